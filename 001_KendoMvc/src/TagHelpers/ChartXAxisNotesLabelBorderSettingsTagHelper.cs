@@ -1,0 +1,67 @@
+using System;
+using System.Threading.Tasks;
+using Microsoft.AspNetCore.Mvc.ViewFeatures;
+using Microsoft.AspNetCore.Mvc.Rendering;
+using System.Collections.Generic;
+using Kendo.Mvc.UI;
+using Kendo.Mvc.Extensions;
+using Microsoft.Extensions.Caching.Memory;
+using Microsoft.AspNetCore.Html;
+using System.Text.Encodings.Web;
+using Microsoft.AspNetCore.Razor.TagHelpers;
+
+namespace Kendo.Mvc.TagHelpers
+{
+    /// <summary>
+    /// Defines the TagHelper which configures the notes border of the chart x axis.
+    /// </summary>
+    [HtmlTargetElement("border", ParentTag = "chart-x-axis-notes-label", TagStructure = TagStructure.WithoutEndTag)]
+    [SuppressTagRendering]
+    public partial class ChartXAxisNotesLabelBorderSettingsTagHelper : TagHelperChildBase
+    {
+        /// <summary>
+        /// The ctor.
+        /// </summary>
+        public ChartXAxisNotesLabelBorderSettingsTagHelper()
+        {
+        }
+        /// <summary>
+        /// Processes the specified <paramref name="context"/>.
+        /// </summary>
+        /// <param name="context">The context.</param>
+        /// <param name="output">The output.</param>
+        public async override Task ProcessAsync(TagHelperContext context, TagHelperOutput output)
+        {
+            await base.ProcessAsync(context, output);
+        }
+
+        /// <summary>
+        /// Add self according to the context.
+        /// </summary>
+        /// <param name="context">The context.</param>
+        protected override void AddSelfToParent(TagHelperContext context)
+        {
+            // This border belongs to the notes label and is found under the label tag helper's
+            // type. The icon border uses a different parent even though the element name is also
+            // "border".
+            Type tagHelperType = typeof(ChartXAxisNotesLabelSettingsTagHelper);
+
+            // Outside a registered notes label, the border is dropped without error. A second
+            // border tag replaces the first.
+            if (context.Items.ContainsKey(tagHelperType))
+            {
+                (context.Items[tagHelperType] as ChartXAxisNotesLabelSettingsTagHelper).Border = this;
+            }
+        }
+
+        /// <summary>
+        /// Serializes the settings.
+        /// </summary>
+        /// <returns></returns>
+        public Dictionary<string, object> Serialize()
+        {
+            // An empty dictionary is returned when nothing was set.
+            return SerializeSettings();
+        }
+    }
+}

@@ -1,0 +1,44 @@
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Microsoft.AspNetCore.Razor.TagHelpers;
+using Kendo.Mvc.UI;
+using Kendo.Mvc.UI.TagHelpers.Internal;
+
+namespace Kendo.Mvc.TagHelpers
+{
+    [HtmlTargetElement("menu-buttons", ParentTag = "tools")]
+[RestrictChildren("menu-button")]
+    [SuppressTagRendering]
+    public class DiagramEditableSettingsToolMenuButtonsTagHelper : TagHelperCollectionBase<DiagramEditableSettingsToolMenuButtonTagHelper>
+    {
+        /// <summary>
+        /// The list starts empty and menu-button children fill it through Add. MenuButtons returns
+        /// the base's InternalRef.
+        /// </summary>
+        public DiagramEditableSettingsToolMenuButtonsTagHelper() : base(new List<DiagramEditableSettingsToolMenuButtonTagHelper>())
+        {
+        }
+
+        public override async Task ProcessAsync(TagHelperContext context, TagHelperOutput output)
+        {
+            await base.ProcessAsync(context, output);
+        }
+
+        protected override void AddSelfToParent(TagHelperContext context)
+        {
+            var parentKey = typeof(DiagramEditableSettingsToolTagHelper);
+            // Attaches to the enclosing tools element. A later menu-buttons element replaces an
+            // earlier one.
+            if (context.Items.ContainsKey(parentKey))
+            {
+                var parent = (DiagramEditableSettingsToolTagHelper)context.Items[parentKey];
+                parent.MenuButtons = this;
+            }
+        }
+
+        public IList<DiagramEditableSettingsToolMenuButtonTagHelper> MenuButtons
+        {
+            get { return InternalRef; }
+        }
+    }
+}

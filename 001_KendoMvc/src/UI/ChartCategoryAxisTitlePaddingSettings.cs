@@ -1,0 +1,62 @@
+using Kendo.Mvc.Extensions;
+
+namespace Kendo.Mvc.UI
+{
+    using System.Collections.Generic;
+
+    /// <summary>
+    /// Padding inside the axis title. Sides are written independently, and the title leaves out
+    /// "padding" when none is set.
+    /// </summary>
+    public class ChartCategoryAxisTitlePaddingSettings<T> where T : class	
+    {
+        /// <summary>
+        /// The public serialize method, used to invoke non-public serialize method.
+        /// </summary>
+        public Dictionary<string, object> Serialize()
+        {
+            return SerializeSettings();
+        }
+		
+		/// <summary>
+        /// Represents the SerializeSettings method.
+        /// </summary>
+        protected virtual Dictionary<string, object> SerializeSettings()
+        {
+            var result = new Dictionary<string, object>();
+
+            // Only null is skipped, so Bottom = 0 still produces {"bottom": 0}.
+            if (Bottom.HasValue)
+            {
+                result["bottom"] = Bottom;
+            }
+
+            if (Left.HasValue)
+            {
+                result["left"] = Left;
+            }
+
+            if (Right.HasValue)
+            {
+                result["right"] = Right;
+            }
+
+            if (Top.HasValue)
+            {
+                result["top"] = Top;
+            }
+
+            return result;
+        }
+
+        public double? Bottom { get; set; }
+
+        public double? Left { get; set; }
+
+        public double? Right { get; set; }
+
+        public double? Top { get; set; }
+
+        public Chart<T> Chart { get; set; }
+    }
+}

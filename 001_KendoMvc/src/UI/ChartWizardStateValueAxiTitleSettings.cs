@@ -1,0 +1,51 @@
+#pragma warning disable 1591
+
+namespace Kendo.Mvc.UI
+{
+    using System.Collections.Generic;
+    using Kendo.Mvc.Extensions;
+
+    /// <summary>
+    /// Provides settings for the value axis title.
+    /// </summary>
+    public class ChartWizardStateValueAxiTitleSettings : JsonObject
+    {
+        public ChartWizardStateValueAxiTitleSettings()
+        {
+        }
+
+        /// <summary>
+        /// The text of the axis title.
+        /// </summary>
+        public string Text { get; set; }
+        /// <summary>
+        /// The color of the axis title.
+        /// </summary>
+        public string Color { get; set; }
+        /// <summary>
+        /// The font of the axis title.
+        /// </summary>
+        public string Font { get; set; }
+
+        /// <summary>
+        /// Each key is written only when its string is non-empty.
+        /// </summary>
+        protected override void Serialize(IDictionary<string, object> json)
+        {
+            if (Text.HasValue())
+            {
+                json["text"] = Text;
+            }
+
+            if (Color.HasValue())
+            {
+                json["color"] = Color;
+            }
+
+            if (Font.HasValue())
+            {
+                json["font"] = Font;
+            }
+        }
+    }
+}

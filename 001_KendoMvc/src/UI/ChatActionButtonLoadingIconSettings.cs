@@ -1,0 +1,32 @@
+namespace Kendo.Mvc.UI
+{
+    using Extensions;
+    using System.Collections.Generic;
+
+    public class ChatActionButtonLoadingIconSettings : JsonObject
+    {
+        public ChatActionButtonLoadingIconSettings()
+        {
+        }
+
+        public string Name { get; set; }
+
+        public IconVariant? Variant { get; set; }
+
+        /// <summary>
+        /// An empty result means the owner writes no "loadingIcon" key.
+        /// </summary>
+        protected override void Serialize(IDictionary<string, object> json)
+        {
+            if (this.Name.HasValue())
+            {
+                json["name"] = this.Name;
+            }
+
+            if (this.Variant != null)
+            {
+                json["variant"] = this.Variant?.Serialize();
+            }
+        }
+    }
+}

@@ -1,0 +1,33 @@
+using System.Collections.Generic;
+using Kendo.Mvc.Extensions;
+
+namespace Kendo.Mvc.UI
+{
+    /// <summary>
+    /// Fill of the editable vertex handles.
+    /// </summary>
+    public class DiagramConnectionDefaultsEditablePointsVertexFillSettings : JsonObject
+    {
+        public DiagramConnectionDefaultsEditablePointsVertexFillSettings()
+        {
+        }
+
+        public string Color { get; set; }
+
+        public double? Opacity { get; set; }
+
+        protected override void Serialize(IDictionary<string, object> json)
+        {
+            // Empty or null color is skipped.
+            if (Color.HasValue())
+            {
+                json["color"] = this.Color;
+            }
+
+            if (Opacity.HasValue)
+            {
+                json["opacity"] = this.Opacity;
+            }
+        }
+    }
+}

@@ -1,0 +1,47 @@
+namespace Kendo.Mvc.UI
+{
+    using System.Collections.Generic;
+
+    using Kendo.Mvc.Extensions;
+
+    /// <summary>
+    /// Stroke of the start cap. Unlike the end-cap stroke, it has no line cap or line join options.
+    /// Unset options are left out.
+    /// </summary>
+    public class DiagramConnectionDefaultsStartCapStrokeSettings<TShapeModel, TConnectionModel> where TShapeModel : class where TConnectionModel : class
+    {
+        public System.Collections.Generic.Dictionary<string, object> Serialize()
+        {
+            return SerializeSettings();
+        }
+
+        public string? Color { get; set; }
+
+        public DiagramDashType? DashType { get; set; }
+
+        public double? Width { get; set; }
+
+        public Diagram<TShapeModel, TConnectionModel> Diagram { get; set; }
+
+        protected virtual System.Collections.Generic.Dictionary<string, object> SerializeSettings()
+        {
+            System.Collections.Generic.Dictionary<string, object> obj = new System.Collections.Generic.Dictionary<string, object>();
+
+            // A null Color makes ?. yield null, which fails == true, so no key is written.
+            if (Color?.HasValue() == true)
+            {
+                obj["color"] = Color;
+            }
+            // DashType is stored through Serialize(), not as the raw enum value.
+            if (DashType.HasValue)
+            {
+                obj["dashType"] = DashType.Serialize();
+            }
+            if (Width.HasValue)
+            {
+                obj["width"] = Width;
+            }
+            return obj;
+        }
+    }
+}

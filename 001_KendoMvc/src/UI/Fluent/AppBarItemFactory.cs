@@ -1,0 +1,28 @@
+namespace Kendo.Mvc.UI.Fluent
+{
+	using System.Collections.Generic;
+	using System.Web;
+	using System.Web.UI;
+
+	public class AppBarItemFactory : IHideObjectMembers
+	{
+		private readonly List<AppBarItem> container;
+
+		public AppBarItemFactory(List<AppBarItem> container)
+		{
+			this.container = container;
+		}
+
+		/// <summary>
+		/// Appends a new item to the shared list and returns a builder bound to that same item.
+		/// </summary>
+		public virtual AppBarItemBuilder Add()
+		{
+			var item = new AppBarItem();
+
+			container.Add(item);
+
+			return new AppBarItemBuilder(item);
+		}
+	}
+}

@@ -1,0 +1,31 @@
+namespace Kendo.Mvc.UI.Fluent
+{
+    using System.Web.Routing;
+    using System.Web.Mvc;
+
+    using Infrastructure;
+
+    /// <summary>
+    /// Holds the chart's message texts. NoData sets the text shown when the chart has no data.
+    /// </summary>
+    public class ChartMessagesSettingsBuilder
+    {
+        public ChartMessagesSettingsBuilder(ChartMessagesSettings container)
+        {
+            Container = container;
+        }
+
+        protected ChartMessagesSettings Container
+        {
+            get;
+            private set;
+        }
+
+
+        public ChartMessagesSettingsBuilder NoData(string value)
+        {
+            Container.NoData = value;
+            return this;
+        }
+    }
+}

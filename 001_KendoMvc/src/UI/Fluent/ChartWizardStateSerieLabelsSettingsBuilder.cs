@@ -1,0 +1,38 @@
+using Kendo.Mvc.Infrastructure;
+using Kendo.Mvc.UI.Fluent;
+
+namespace Kendo.Mvc.UI.Fluent
+{
+    /// <summary>
+    /// Defines the fluent interface for configuring <see cref="ChartWizardStateSerieLabelsSettings"/>.
+    /// </summary>
+    public class ChartWizardStateSerieLabelsSettingsBuilder<T> :
+        IHideObjectMembers
+        where T : class
+    {
+        /// <summary>
+        /// The settings object is edited in place. Only the visibility flag can be set through this
+        /// builder.
+        /// </summary>
+        private readonly ChartWizardStateSerieLabelsSettings container;
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="ChartWizardStateSerieLabelsSettingsBuilder{T}" /> class.
+        /// </summary>
+        /// <param name="settings">The settings object that is being configured.</param>
+        public ChartWizardStateSerieLabelsSettingsBuilder(ChartWizardStateSerieLabelsSettings settings)
+        {
+            this.container = settings;
+        }
+
+        /// <summary>
+        /// When this is never called, Visible keeps whatever the settings object already held.
+        /// </summary>
+        public ChartWizardStateSerieLabelsSettingsBuilder<T> Visible(bool value)
+        {
+            container.Visible = value;
+
+            return this;
+        }
+    }
+}

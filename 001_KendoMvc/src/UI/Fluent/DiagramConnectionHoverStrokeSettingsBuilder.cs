@@ -1,0 +1,24 @@
+namespace Kendo.Mvc.UI.Fluent
+{
+    public class DiagramConnectionHoverStrokeSettingsBuilder<TShapeModel, TConnectionModel> : IHideObjectMembers
+        where TShapeModel : class
+        where TConnectionModel : class
+    {
+        private readonly DiagramConnectionHoverStrokeSettings container;
+
+        public DiagramConnectionHoverStrokeSettingsBuilder(DiagramConnectionHoverStrokeSettings settings)
+        {
+            container = settings;
+        }
+
+        /// <summary>
+        /// The colour string is stored unvalidated, and a later call replaces it.
+        /// </summary>
+        public DiagramConnectionHoverStrokeSettingsBuilder<TShapeModel, TConnectionModel> Color(string value)
+        {
+            container.Color = value;
+
+            return this;
+        }
+    }
+}

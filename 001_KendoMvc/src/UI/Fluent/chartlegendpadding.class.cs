@@ -1,0 +1,71 @@
+namespace Kendo.Mvc.UI.Fluent
+{
+    /// <summary>
+    /// Represents the fluent API for configuring ChartLegendPaddingSettings.
+    /// </summary>
+    public class ChartLegendPaddingSettingsBuilder<T>
+        where T : class
+    {
+        /// <summary>
+        /// Initializes a new instance of the ChartLegendPaddingSettingsBuilder class.
+        /// </summary>
+        /// <param name="container">The settings object.</param>
+        public ChartLegendPaddingSettingsBuilder(ChartLegendPaddingSettings<T> container)
+        {
+            // No null check is made; a null container fails on the first setter call.
+            Container = container;
+        }
+
+        /// <summary>
+        /// The settings instance which should be configured.
+        /// </summary>
+        protected ChartLegendPaddingSettings<T> Container
+        {
+            get;
+            private set;
+        }
+
+        /// <summary>
+        /// Configures the bottom padding of the legend.
+        /// </summary>
+        public ChartLegendPaddingSettingsBuilder<T> Bottom(double value)
+        {
+            // Each side is independent, and setting one side leaves the others unchanged.
+            this.Container.Bottom = value;
+
+            return this;
+        }
+
+        /// <summary>
+        /// Configures the left padding of the legend.
+        /// </summary>
+        public ChartLegendPaddingSettingsBuilder<T> Left(double value)
+        {
+            // No range check is made, so negative or NaN padding is stored as given.
+            this.Container.Left = value;
+
+            return this;
+        }
+
+        /// <summary>
+        /// Configures the right padding of the legend.
+        /// </summary>
+        public ChartLegendPaddingSettingsBuilder<T> Right(double value)
+        {
+            this.Container.Right = value;
+
+            return this;
+        }
+
+        /// <summary>
+        /// Configures the top padding of the legend.
+        /// </summary>
+        public ChartLegendPaddingSettingsBuilder<T> Top(double value)
+        {
+            // A repeated call for the same side overwrites the earlier value.
+            this.Container.Top = value;
+
+            return this;
+        }
+    }
+}

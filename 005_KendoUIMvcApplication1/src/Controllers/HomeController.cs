@@ -1,0 +1,36 @@
+using System;
+using System.Collections.Generic;
+using System.Web;
+using System.Web.Mvc;
+using KendoUIMvcApplication1.Models;
+
+namespace KendoUIMvcApplication1.Controllers
+{
+    public class HomeController : Controller
+    {
+        public ActionResult Index()
+        {
+            List<EmpPro> products = new Movie().GetData();
+            ViewData["products"] = products;
+            return View();
+        }
+        [AcceptVerbs(HttpVerbs.Get)]
+        public JsonResult GetData()
+        {
+            List<EmpPro> products = new Movie().GetData();
+            return Json(products, JsonRequestBehavior.AllowGet);
+
+        }
+        [AcceptVerbs(HttpVerbs.Get)]
+        public JsonResult PutData(int eid)
+        {
+            List<EmpPro> products = new Movie().PutData(eid);
+            return Json(products, JsonRequestBehavior.AllowGet);
+
+        }
+        public ActionResult About()
+        {
+            return View();
+        }
+    }
+}
