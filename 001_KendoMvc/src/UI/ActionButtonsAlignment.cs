@@ -1,0 +1,14 @@
+namespace Kendo.Mvc.UI
+{
+    /// <summary>
+    /// Defines the alignment of the action buttons.
+    /// </summary>
+    public enum ActionButtonsAlignment
+    {
+        Stretched,
+        Justify,
+        Start,
+        Center,
+        End
+    }
+}

@@ -1,0 +1,11 @@
+namespace Kendo.Mvc.UI
+{
+    /// <summary>
+    /// Defines the adaptive rendering of a component.
+    /// </summary>
+    public enum AdaptiveMode
+    {
+        None,
+        Auto
+    }
+}

@@ -1,0 +1,11 @@
+namespace Kendo.Mvc.UI
+{
+    /// <summary>
+    /// Defines the type of an item.
+    /// </summary>
+    public enum ItemType
+    {
+        Button,
+        Spacer
+    }
+}

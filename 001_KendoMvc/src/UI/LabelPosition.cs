@@ -1,0 +1,12 @@
+namespace Kendo.Mvc.UI
+{
+    /// <summary>
+    /// Defines the label position options.
+    /// </summary>
+    public enum LabelPosition
+    {
+        Inside,
+        Before,
+        After
+    }
+}

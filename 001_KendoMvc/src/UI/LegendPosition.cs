@@ -1,0 +1,14 @@
+namespace Kendo.Mvc.UI
+{
+    /// <summary>
+    /// Defines the legend position options.
+    /// </summary>
+    public enum LegendPosition
+    {
+        Top,
+        Bottom,
+        Left,
+        Right,
+        Custom
+    }
+}

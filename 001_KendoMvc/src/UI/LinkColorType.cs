@@ -1,0 +1,12 @@
+namespace Kendo.Mvc.UI
+{
+    /// <summary>
+    /// Defines the link color type options.
+    /// </summary>
+    public enum LinkColorType
+    {
+        Static,
+        Source,
+        Target
+    }
+}

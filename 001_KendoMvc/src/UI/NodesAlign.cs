@@ -1,0 +1,12 @@
+namespace Kendo.Mvc.UI
+{
+    /// <summary>
+    /// Defines the nodes align options.
+    /// </summary>
+    public enum NodesAlign
+    {
+        Stretch,
+        Left,
+        Right
+    }
+}

@@ -1,0 +1,11 @@
+namespace Kendo.Mvc.UI
+{
+    /// <summary>
+    /// Defines the rendering mode of a graphic.
+    /// </summary>
+    public enum RenderingMode
+    {
+        Svg,
+        Canvas
+    }
+}

@@ -1,0 +1,12 @@
+namespace Kendo.Mvc.UI
+{
+    /// <summary>
+    /// Defines when the scroll buttons are shown.
+    /// </summary>
+    public enum ScrollButtonsType
+    {
+        Auto,
+        Hidden,
+        Visible
+    }
+}

@@ -1,0 +1,12 @@
+namespace Kendo.Mvc.UI
+{
+    /// <summary>
+    /// Defines the show in options.
+    /// </summary>
+    public enum ShowIn
+    {
+        Toolbar,
+        Overflow,
+        Both
+    }
+}

@@ -1,0 +1,12 @@
+namespace Kendo.Mvc.UI
+{
+    /// <summary>
+    /// Defines the suggestions layout mode options.
+    /// </summary>
+    public enum SuggestionsLayoutMode
+    {
+        Scroll,
+        Wrap,
+        Scrollbuttons
+    }
+}

@@ -1,0 +1,13 @@
+namespace Kendo.Mvc.UI
+{
+    /// <summary>
+    /// Defines the type of a view.
+    /// </summary>
+    public enum ViewType
+    {
+        Prompt,
+        Output,
+        Commands,
+        Custom
+    }
+}
