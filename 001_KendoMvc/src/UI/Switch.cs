@@ -1,11 +1,10 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Web.UI;
 
 using Kendo.Mvc.Infrastructure;
 
-using System.Web.Mvc;
+using Microsoft.AspNetCore.Mvc.Rendering;
 
 namespace Kendo.Mvc.UI
 {
@@ -106,7 +105,7 @@ namespace Kendo.Mvc.UI
             base.WriteInitializationScript(writer);
         }
 
-        protected override void WriteHtml(HtmlTextWriter writer)
+        protected override void WriteHtml(TextWriter writer)
         {
             new SwitchHtmlBuilder(this)
                 .Build()

@@ -1,7 +1,4 @@
 using System.Collections.Generic;
-using System.Web;
-using System.Web.Mvc;
-using System.Web.UI;
 using Kendo.Mvc.Extensions;
 
 namespace Kendo.Mvc.UI.Fluent

@@ -1,0 +1,11 @@
+namespace Kendo.Mvc.Infrastructure
+{
+    /// <summary>
+    /// The kind of icons the widgets render.
+    /// </summary>
+    public enum IconType
+    {
+        Svg,
+        Font
+    }
+}

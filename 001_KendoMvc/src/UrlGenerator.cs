@@ -1,0 +1,9 @@
+namespace Kendo.Mvc
+{
+    /// <summary>
+    /// The <see cref="IUrlGenerator"/> registered by <see cref="KendoServices"/>.
+    /// </summary>
+    public class UrlGenerator : IUrlGenerator
+    {
+    }
+}
