@@ -1,6 +1,8 @@
 using System.Collections.Generic;
 using Kendo.Mvc.Extensions;
+using Kendo.Mvc.Infrastructure;
 using Kendo.Mvc.Rendering;
+using Microsoft.AspNetCore.Http;
 using Microsoft.Extensions.DependencyInjection;
 
 namespace Kendo.Mvc
@@ -8,12 +10,17 @@ namespace Kendo.Mvc
     public class KendoServices
     {
         /// <summary>
-        /// Each descriptor is transient, so every resolution creates a new generator instance.
+        /// The generators, the initializer and the cache provider are transient, so every resolution
+        /// creates a new instance; the options and the context accessor are single instances.
         /// </summary>
         public static IEnumerable<ServiceDescriptor> GetServices()
         {
             yield return ServiceDescriptor.Transient<IKendoHtmlGenerator, KendoHtmlGenerator>();
             yield return ServiceDescriptor.Transient<IUrlGenerator, UrlGenerator>();
+            yield return ServiceDescriptor.Transient<IJavaScriptInitializer, JavaScriptInitializer>();
+            yield return ServiceDescriptor.Transient<ICacheProvider, CacheProvider>();
+            yield return ServiceDescriptor.Singleton<IKendoOptions, KendoOptions>();
+            yield return ServiceDescriptor.Singleton<IHttpContextAccessor, HttpContextAccessor>();
         }
     }
 }

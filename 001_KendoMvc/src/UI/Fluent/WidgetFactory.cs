@@ -10,8 +10,9 @@ namespace Kendo.Mvc.UI.Fluent
     using System.Linq;
     using System.Reflection;
     using System.Text;
-    using System.Web;
-    using System.Web.Mvc;
+    using Microsoft.AspNetCore.Html;
+    using Microsoft.AspNetCore.Mvc.Rendering;
+    using Microsoft.AspNetCore.Mvc.ViewFeatures;
     using Extensions;
     using Html;
     using Infrastructure;
@@ -32,7 +33,7 @@ namespace Kendo.Mvc.UI.Fluent
         /// Services are resolved once per factory from the current container, so replacing a
         /// registration afterwards does not affect this instance.
         /// </summary>
-        public WidgetFactory(HtmlHelper htmlHelper)
+        public WidgetFactory(IHtmlHelper htmlHelper)
         {
             HtmlHelper = htmlHelper;
             Initializer = DI.Current.Resolve<IJavaScriptInitializer>();
@@ -958,7 +959,7 @@ namespace Kendo.Mvc.UI.Fluent
         /// </summary>
         /// <param name="renderScriptTags">Indicates whether the result should be wrapped in a script block.</param>
         /// <returns>A {string} containing the json serialized culture global settings.</returns>
-        public virtual MvcHtmlString Culture(bool renderScriptTags = true)
+        public virtual IHtmlContent Culture(bool renderScriptTags = true)
         {
             // A null name is passed on to CultureGenerator.Generate.
             return Culture(null, renderScriptTags);
@@ -970,7 +971,7 @@ namespace Kendo.Mvc.UI.Fluent
         /// <param name="name">The name of the parameterless culture to use.</param>
         /// <param name="renderScriptTags">Indicates whether the result should be wrapped in a script block.</param>
         /// <returns>A {string} containing the json serialized culture global settings.</returns>
-        public virtual MvcHtmlString Culture(string name, bool renderScriptTags = true)
+        public virtual IHtmlContent Culture(string name, bool renderScriptTags = true)
         {
             var scriptBuilder = new StringBuilder();
 
@@ -988,7 +989,7 @@ namespace Kendo.Mvc.UI.Fluent
                 scriptBuilder.Append("</script>");
             }
 
-            return new MvcHtmlString(scriptBuilder.ToString());
+            return new HtmlString(scriptBuilder.ToString());
         }
 
         /// <summary>
@@ -997,12 +998,12 @@ namespace Kendo.Mvc.UI.Fluent
         /// <param name="renderScriptTags">Indicates whether the result should be wrapped in a script block.</param>
         /// <param name="renderAsModule">Indicates whether the script should be rendered as module.</param>
         /// <returns>A {string} containing the scripts that were deferred from rendering.</returns>
-        public virtual MvcHtmlString DeferredScripts(bool renderScriptTags = true, bool renderAsModule = false)
+        public virtual IHtmlContent DeferredScripts(bool renderScriptTags = true, bool renderAsModule = false)
         {
             // Returns every deferred script of this request in insertion order. If nothing was
             // deferred it returns an empty string rather than an empty script block.
-            IDictionary items = ViewContext.HttpContext.Items;
-            if (items.Contains(ViewContextExtensions.DeferredScriptsKey))
+            IDictionary<object, object> items = ViewContext.HttpContext.Items;
+            if (items.ContainsKey(ViewContextExtensions.DeferredScriptsKey))
             {
                 // The stored dictionary must hold only string values. Cast<string> throws on
                 // anything else when the sequence is enumerated.
@@ -1010,7 +1011,7 @@ namespace Kendo.Mvc.UI.Fluent
                 return DeferredScripts(scripts.Values.Cast<string>(), renderScriptTags, renderAsModule);
             }
 
-            return MvcHtmlString.Empty;
+            return HtmlString.Empty;
         }
 
         /// <summary>
@@ -1018,7 +1019,7 @@ namespace Kendo.Mvc.UI.Fluent
         /// </summary>
         /// <param name="renderAsModule">Indicates whether the script should be rendered as module.</param>
         /// <returns>A {string} containing the script and link tags</returns>
-        public MvcHtmlString DeferredScriptFile(bool renderAsModule)
+        public IHtmlContent DeferredScriptFile(bool renderAsModule)
         {
             // A fresh guid on every call gives each page render its own cache entries. Two calls
             // in one request therefore produce separate keys and URLs.
@@ -1036,7 +1037,7 @@ namespace Kendo.Mvc.UI.Fluent
             // Both outputs may be empty strings, in which case the result is just a newline. An
             // empty nonce means no nonce attribute is written.
             ComposeDeferredScriptAndStyle(string.Empty, renderAsModule, guid, out string scriptResult, out string styleResult);
-            return new MvcHtmlString(scriptResult + Environment.NewLine + styleResult);
+            return new HtmlString(scriptResult + Environment.NewLine + styleResult);
         }
 
         /// <summary>
@@ -1045,7 +1046,7 @@ namespace Kendo.Mvc.UI.Fluent
         /// <param name="nonce">The nonce to apply on the output script and link tags.</param>
         /// <param name="renderAsModule">Indicates whether the script should be rendered as module.</param>
         /// <returns>A {string} containing the script and link tags</returns>
-        public MvcHtmlString DeferredScriptFile(string nonce = "", bool renderAsModule = false)
+        public IHtmlContent DeferredScriptFile(string nonce = "", bool renderAsModule = false)
         {
             // A call with one bool argument binds to the overload above, while a call with no
             // arguments or with a nonce binds here. The two bodies must stay identical apart from
@@ -1061,14 +1062,14 @@ namespace Kendo.Mvc.UI.Fluent
             }
 
             ComposeDeferredScriptAndStyle(nonce, renderAsModule, guid, out string scriptResult, out string styleResult);
-            return new MvcHtmlString(scriptResult + Environment.NewLine + styleResult);
+            return new HtmlString(scriptResult + Environment.NewLine + styleResult);
         }
 
         /// <summary>
         /// Returns a {string} containing the licensing script wrapped in script tags
         /// </summary>
         /// <returns>A {string} containing {script} HTML tag.</returns>
-        public MvcHtmlString ActivateKendoScripts(string nonce = "", bool renderAsModule = false)
+        public IHtmlContent ActivateKendoScripts(string nonce = "", bool renderAsModule = false)
         {
             // Renders the licensing activation script inline. A null or empty nonce leaves out the
             // nonce attribute.
@@ -1082,20 +1083,20 @@ namespace Kendo.Mvc.UI.Fluent
             scriptBuilder.Append(LicensingScriptInitializer.Initialize(Licensing.ScriptKeys));
             scriptBuilder.Append("</script>");
 
-            return new MvcHtmlString(scriptBuilder.ToString());
+            return new HtmlString(scriptBuilder.ToString());
         }
 
         /// <summary>
         /// Renders one icon from the given settings object as HTML.
         /// </summary>
-        public virtual MvcHtmlString Icon(object iconSettings)
+        public virtual IHtmlContent Icon(object iconSettings)
         {
             var iconBuilder = new IconBuilder();
 
             // The icon is always rendered as a span element.
             var data = iconBuilder.CreateIcon(iconSettings, "span");
 
-            return new MvcHtmlString(data.ToString());
+            return new HtmlString(data.ToString());
         }
 
         /// <summary>
@@ -1106,9 +1107,9 @@ namespace Kendo.Mvc.UI.Fluent
         private void GetDeferredStyles()
         {
             StringWriter deferredStyles = new StringWriter();
-            IDictionary items = HtmlHelper.ViewContext.HttpContext.Items;
+            IDictionary<object, object> items = HtmlHelper.ViewContext.HttpContext.Items;
 
-            if (items.Contains(WidgetBase.StylesKey))
+            if (items.ContainsKey(WidgetBase.StylesKey))
             {
                 List<WidgetBase> styles = (List<WidgetBase>)items[WidgetBase.StylesKey];
 
@@ -1135,9 +1136,9 @@ namespace Kendo.Mvc.UI.Fluent
         /// </summary>
         private bool CacheDeferredStyles(Guid guid)
         {
-            IDictionary items = HtmlHelper.ViewContext.HttpContext.Items;
+            IDictionary<object, object> items = HtmlHelper.ViewContext.HttpContext.Items;
 
-            if (items.Contains(ViewContextExtensions.DeferredStylesKey))
+            if (items.ContainsKey(ViewContextExtensions.DeferredStylesKey))
             {
                 OrderedDictionary styles = (OrderedDictionary)items[ViewContextExtensions.DeferredStylesKey];
                 ICacheProvider cache = DI.Current.Resolve<ICacheProvider>();
@@ -1168,10 +1169,10 @@ namespace Kendo.Mvc.UI.Fluent
         /// </summary>
         private void SerializeDeferredWidgets()
         {
-            IDictionary items = HtmlHelper.ViewContext.HttpContext.Items;
+            IDictionary<object, object> items = HtmlHelper.ViewContext.HttpContext.Items;
             // The key is a plain string literal, not a shared constant. It must match the key
             // under which widgets queue themselves, or nothing is serialized.
-            if (items.Contains("$KendoWidgetsKey$"))
+            if (items.ContainsKey("$KendoWidgetsKey$"))
             {
                 // Read the licensing-script tracking flag before clearing it. It has to be read
                 // before the untrack call below, because that call changes the answer.
@@ -1211,9 +1212,9 @@ namespace Kendo.Mvc.UI.Fluent
         /// </summary>
         private bool CacheDeferredScripts(Guid guid)
         {
-            IDictionary items = HtmlHelper.ViewContext.HttpContext.Items;
+            IDictionary<object, object> items = HtmlHelper.ViewContext.HttpContext.Items;
 
-            if (items.Contains(ViewContextExtensions.DeferredScriptsKey))
+            if (items.ContainsKey(ViewContextExtensions.DeferredScriptsKey))
             {
                 OrderedDictionary scripts = (OrderedDictionary)items[ViewContextExtensions.DeferredScriptsKey];
                 ICacheProvider cache = DI.Current.Resolve<ICacheProvider>();
@@ -1242,7 +1243,7 @@ namespace Kendo.Mvc.UI.Fluent
         /// Concatenates the given scripts with no separator, optionally inside a single script
         /// element. A module type is added only when the tags are rendered.
         /// </summary>
-        private MvcHtmlString DeferredScripts(IEnumerable<string> scripts, bool renderScriptTags, bool renderAsModule)
+        private IHtmlContent DeferredScripts(IEnumerable<string> scripts, bool renderScriptTags, bool renderAsModule)
         {
             var scriptBuilder = new StringBuilder();
 
@@ -1261,7 +1262,7 @@ namespace Kendo.Mvc.UI.Fluent
                 scriptBuilder.Append("</script>");
             }
 
-            return new MvcHtmlString(scriptBuilder.ToString());
+            return new HtmlString(scriptBuilder.ToString());
         }
 
         /// <summary>
@@ -1278,17 +1279,17 @@ namespace Kendo.Mvc.UI.Fluent
             var deferredStylesCached = CacheDeferredStyles(guid);
 
             // For guid g in an application rooted at "/app", the src becomes
-            // "/app/kendo-deferred-scripts-g.js", because VirtualPathUtility.ToAbsolute expands
-            // "~" to the application root. A null or empty nonce leaves out the nonce attribute
+            // "/app/kendo-deferred-scripts-g.js", because the request's PathBase is the
+            // application root. A null or empty nonce leaves out the nonce attribute
             // entirely.
             scriptResult = deferredScriptsCached ?
-                $"<script {scriptType} src=\"{VirtualPathUtility.ToAbsolute($"~/kendo-deferred-scripts-{guid}.js")}\" {(string.IsNullOrEmpty(nonce) ? "" : "nonce=\"" + nonce + "\"")}></script>"
+                $"<script {scriptType} src=\"{$"{ViewContext.HttpContext.Request.PathBase}/kendo-deferred-scripts-{guid}.js"}\" {(string.IsNullOrEmpty(nonce) ? "" : "nonce=\"" + nonce + "\"")}></script>"
                 : "";
 
             // The stylesheet URL follows the same pattern with ".css", and the nonce is applied
             // the same way as on the script tag.
             styleResult = deferredStylesCached
-                ? $"<link href=\"{VirtualPathUtility.ToAbsolute($"~/kendo-deferred-styles-{guid}.css")}\" {(string.IsNullOrEmpty(nonce) ? "" : "nonce=\"" + nonce + "\"")} rel=\"stylesheet\"></link>"
+                ? $"<link href=\"{$"{ViewContext.HttpContext.Request.PathBase}/kendo-deferred-styles-{guid}.css"}\" {(string.IsNullOrEmpty(nonce) ? "" : "nonce=\"" + nonce + "\"")} rel=\"stylesheet\"></link>"
                 : "";
         }
 
@@ -1298,10 +1299,10 @@ namespace Kendo.Mvc.UI.Fluent
         /// <param name="renderScriptTags">Indicates whether the result should be wrapped in a script block.</param>
         /// <param name="renderAsModule">Indicates whether the script should be rendered as module.</param>
         /// <returns>A {string} containing the scripts that were deferred from rendering.</returns>
-        public virtual MvcHtmlString DeferredScriptsFor(string name, bool renderScriptTags = true, bool renderAsModule = false)
+        public virtual IHtmlContent DeferredScriptsFor(string name, bool renderScriptTags = true, bool renderAsModule = false)
         {
-            IDictionary items = ViewContext.HttpContext.Items;
-            if (items.Contains(ViewContextExtensions.DeferredScriptsKey))
+            IDictionary<object, object> items = ViewContext.HttpContext.Items;
+            if (items.ContainsKey(ViewContextExtensions.DeferredScriptsKey))
             {
                 OrderedDictionary scripts = (OrderedDictionary)items[ViewContextExtensions.DeferredScriptsKey];
                 // Lookup is by the name the script was registered under. An unknown name yields an
@@ -1312,7 +1313,7 @@ namespace Kendo.Mvc.UI.Fluent
                 }
             }
 
-            return MvcHtmlString.Empty;
+            return HtmlString.Empty;
         }
 
         /// <summary>
@@ -1365,7 +1366,7 @@ namespace Kendo.Mvc.UI.Fluent
         /// <summary>
         /// Returns a {string} containing the script that applies the configured icon overrides.
         /// </summary>
-        public MvcHtmlString OverrideIcons(bool renderScriptTags = true, bool renderAsModule = false)
+        public IHtmlContent OverrideIcons(bool renderScriptTags = true, bool renderAsModule = false)
         {
             var result = new StringBuilder();
             IDictionary<string, object> iconOverrides = kendoOptions.IconOverrides;
@@ -1401,7 +1402,7 @@ namespace Kendo.Mvc.UI.Fluent
                 result.Clear();
             }
 
-            return new MvcHtmlString(result.ToString());
+            return new HtmlString(result.ToString());
         }
 
         /// <summary>
@@ -1501,7 +1502,7 @@ namespace Kendo.Mvc.UI.Fluent
         /// Gets or sets the HTML helper
         /// </summary>
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public HtmlHelper HtmlHelper { get; set; }
+        public IHtmlHelper HtmlHelper { get; set; }
 
         /// <summary>
         /// Always read through HtmlHelper, so assigning a new HtmlHelper redirects every widget
