@@ -1,35 +1,24 @@
 using System;
 using System.Web;
-using System.Web.Mvc;
-using System.Web.Routing;
-using System.Web.Security;
-using System.Web.UI;
+using Microsoft.AspNetCore.Mvc.Filters;
+using Microsoft.AspNetCore.Routing;
+using Microsoft.AspNetCore.Builder;
 
 namespace KendoUIMvcApplication1
 {
-    public class MvcApplication : System.Web.HttpApplication
+    public class MvcApplication
     {
-        public static void RegisterGlobalFilters(GlobalFilterCollection filters) {
+        public static void RegisterGlobalFilters(FilterCollection filters) {
             filters.Add(new HandleErrorAttribute());
         }
 
-        public static void RegisterRoutes(RouteCollection routes)
+        public static void RegisterRoutes(IEndpointRouteBuilder routes)
         {
-            routes.IgnoreRoute("{resource}.axd/{*pathInfo}");
-
-            routes.MapRoute(
+            routes.MapControllerRoute(
                 "Default", // Route name
-                "{controller}/{action}/{id}", // URL with parameters
-                new { controller = "Home", action = "Index", id = UrlParameter.Optional } // Parameter defaults
+                "{controller}/{action}/{id?}", // URL with parameters
+                new { controller = "Home", action = "Index" } // Parameter defaults
             );
-        }
-
-        protected void Application_Start()
-        {
-            AreaRegistration.RegisterAllAreas();
-
-            RegisterGlobalFilters(GlobalFilters.Filters);
-            RegisterRoutes(RouteTable.Routes);
         }
     }
 }

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Web;
-using System.Web.Mvc;
+using Microsoft.AspNetCore.Mvc;
 using KendoUIMvcApplication1.Models;
 
 namespace KendoUIMvcApplication1.Controllers
@@ -14,18 +14,18 @@ namespace KendoUIMvcApplication1.Controllers
             ViewData["products"] = products;
             return View();
         }
-        [AcceptVerbs(HttpVerbs.Get)]
+        [AcceptVerbs("GET")]
         public JsonResult GetData()
         {
             List<EmpPro> products = new Movie().GetData();
-            return Json(products, JsonRequestBehavior.AllowGet);
+            return Json(products);
 
         }
-        [AcceptVerbs(HttpVerbs.Get)]
+        [AcceptVerbs("GET")]
         public JsonResult PutData(int eid)
         {
             List<EmpPro> products = new Movie().PutData(eid);
-            return Json(products, JsonRequestBehavior.AllowGet);
+            return Json(products);
 
         }
         public ActionResult About()

@@ -1,8 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Web;
-using System.Web.UI;
-using System.Web.Mvc;
+using Microsoft.AspNetCore.Mvc;
 using KendoUIMvcApplication1.Models;
 using Kendo.Mvc.UI;
 using Kendo.Mvc.Extensions;

@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Web;
-using System.Web.Mvc;
+using Microsoft.AspNetCore.Mvc;
+using Microsoft.AspNetCore.Hosting;
+using Microsoft.Extensions.DependencyInjection;
 using KendoUIMVC5.Models;
 using System.IO;
 using Newtonsoft.Json;
@@ -16,7 +18,7 @@ namespace TelerikMvcApp2.Controllers
         {
             // The file is read and parsed again on every grid request, so edits to it show up
             // without a restart.
-            var filePath = System.IO.Path.Combine(Server.MapPath("~"), ("reduceddata.json"));
+            var filePath = System.IO.Path.Combine(HttpContext.RequestServices.GetRequiredService<IWebHostEnvironment>().ContentRootPath, ("reduceddata.json"));
             String jsondata = System.IO.File.ReadAllText(filePath);
             var linq = JsonConvert.DeserializeObject<List<ExampleModel>>(jsondata);
             // Paging, sorting and filtering happen in memory after the whole list is loaded.
