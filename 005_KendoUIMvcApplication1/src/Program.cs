@@ -18,13 +18,16 @@ namespace KendoUIMvcApplication1
             builder.Services.AddControllersWithViews(options => MvcApplication.RegisterGlobalFilters(options.Filters))
                 // JSON keeps the models' member names as written, public fields included.
                 .AddNewtonsoftJson(options => options.SerializerSettings.ContractResolver = new DefaultContractResolver());
-            // The library's services (KendoServices.GetServices(), IMemoryCache, IKendoHttpContextHelper) go here.
+            foreach (var service in Kendo.Mvc.KendoServices.GetServices())
+                builder.Services.Add(service);
+            builder.Services.AddMemoryCache();
+            builder.Services.AddSingleton<Kendo.Mvc.IKendoHttpContextHelper, Kendo.Mvc.KendoHttpContextHelper>();
 
             CreateDatabases(builder.Environment.ContentRootPath);
 
             var app = builder.Build();
             app.UseStaticFiles();
-            // The library's deferred-scripts middleware (KendoDeferredScriptsMiddleware) goes here.
+            app.UseMiddleware<Kendo.Mvc.KendoDeferredScriptsMiddleware>();
             app.UseRouting();
             MvcApplication.RegisterRoutes(app);
             app.Run();

@@ -126,7 +126,7 @@ namespace Kendo.Mvc.UI
 
                 if (HasClientComponent)
                 {
-                    var options = ViewContext.HttpContext.RequestServices.GetService<IKendoOptions>();
+                    var options = ViewContext.HttpContext.RequestServices?.GetService<IKendoOptions>();
 
                     if (options != null && options.DeferToScriptFiles)
                     {
