@@ -17,7 +17,7 @@ namespace Kendo.Mvc.TagHelpers
     /// Configures the icon of the AIPromptToolbarItem.
     /// </summary>
     [Microsoft.AspNetCore.Razor.TagHelpers.HtmlTargetElement("icon", ParentTag = "toolbar-item", TagStructure = Microsoft.AspNetCore.Razor.TagHelpers.TagStructure.WithoutEndTag)]
-    [Microsoft.AspNetCore.Razor.TagHelpers.SuppressTagRendering]
+    [SuppressTagRendering]
     public class AIPromptToolbarItemIconSettingsTagHelper : TagHelperChildBase
     {
         /// <summary>
