@@ -89,6 +89,15 @@ namespace Kendo.Mvc.Extensions
         }
 
         /// <summary>
+        /// Encodes the path part of a URL (spaces and non-ASCII characters); the query string is
+        /// left as it is.
+        /// </summary>
+        public static string EncodeUrl(this string url)
+        {
+            return System.Web.HttpUtility.UrlPathEncode(url);
+        }
+
+        /// <summary>
         /// Removes every white-space character.
         /// </summary>
         public static string RemoveWhiteSpace(this string value)
