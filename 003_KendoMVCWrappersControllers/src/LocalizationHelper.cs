@@ -1,7 +1,5 @@
 using System;
 using System.Web;
-using System.Web.Compilation;
-using System.Web.Configuration;
 using System.Globalization;
 using System.Collections.Generic;
 using System.Linq;

@@ -29,7 +29,7 @@ namespace Telerik.Web.PDF
             this.page = new FixedPage();
         }
 
-        public IDisposable PushClipping(GeometryBase geometry)
+        public IDisposable PushClipping(Windows.Documents.Fixed.Model.Graphics.GeometryBase geometry)
         {
             // Clipping is accepted but not recorded, so the disposable does nothing beyond
             // matching the push.
