@@ -26,6 +26,7 @@ using UglyToad.PdfPig.PdfFonts;
 using UglyToad.PdfPig.Tokenization.Scanner;
 using UglyToad.PdfPig.Tokens;
 using UglyToad.PdfPig.XObjects;
+using Point = Telerik.Documents.Primitives.Point;
 using Shapes = Telerik.Windows.Documents.Core.Shapes;
 
 namespace FixedDocuments.PdfReading
@@ -42,7 +43,7 @@ namespace FixedDocuments.PdfReading
 
         private PathGeometry path = new PathGeometry();
         private PathFigure figure;
-        private Telerik.Documents.Primitives.Point current;
+        private Point current;
         private int rectangles;
         private bool clipPending;
 
@@ -91,7 +92,7 @@ namespace FixedDocuments.PdfReading
 
         public override void MoveTo(double x, double y)
         {
-            current = new Telerik.Documents.Primitives.Point(x, y);
+            current = new Point(x, y);
             figure = new PathFigure { StartPoint = current };
             path.Figures.Add(figure);
         }
@@ -108,7 +109,7 @@ namespace FixedDocuments.PdfReading
 
         public override void LineTo(double x, double y)
         {
-            var segment = new LineSegment { Point = new Telerik.Documents.Primitives.Point(x, y) };
+            var segment = new LineSegment { Point = new Point(x, y) };
             Figure().Segments.Add(segment);
             current = segment.Point;
         }
@@ -150,7 +151,7 @@ namespace FixedDocuments.PdfReading
         {
             var start = figure?.StartPoint;
             ClosePath();
-            return start is Telerik.Documents.Primitives.Point p ? new PdfPoint(p.X, p.Y) : null;
+            return start is Point p ? new PdfPoint(p.X, p.Y) : null;
         }
 
         public override void StrokePath(bool close)
@@ -274,10 +275,10 @@ namespace FixedDocuments.PdfReading
             return path;
         }
 
-        private static Telerik.Documents.Primitives.Point Move(TransformationMatrix matrix, Telerik.Documents.Primitives.Point point)
+        private static Point Move(TransformationMatrix matrix, Point point)
         {
             var (x, y) = matrix.Transform(point.X, point.Y);
-            return new Telerik.Documents.Primitives.Point(x, y);
+            return new Point(x, y);
         }
 
         private static GeometryPropertiesOwner Properties(CurrentGraphicsState state, bool fill, bool stroke)
