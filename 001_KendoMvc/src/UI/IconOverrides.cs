@@ -47,7 +47,7 @@ namespace Kendo.Mvc.UI
     /// Provides helper methods for creating icon elements based on the configured icon type (font or SVG).
     /// Encapsulates logic for icon rendering, enum/class/SVG resolution, and related edge-case handling.
     /// </summary>
-    public class IconBuilder
+    public class IconBuilder : IIconBuilder
     {
         private const string svgIconClassTemplate = "k-svg-i-{0}";
         private readonly IKendoOptions kendoOptions;
@@ -132,6 +132,14 @@ namespace Kendo.Mvc.UI
             // string, with its original casing and prefix kept, becomes the CSS class as it
             // stands. A null icon reaches here too, which adds a null class.
             return this.CreateFontIcon(resolvedIcon as string, elementType);
+        }
+
+        /// <summary>
+        /// Creates the icon in a span element, with the overrides for the given component applied.
+        /// </summary>
+        public IHtmlNode CreateIcon(object icon, IconVariant? variant, string componentName)
+        {
+            return CreateIcon(icon, "span", variant, componentName);
         }
 
         private object ResolveOverride(object icon, string componentName)
