@@ -15,7 +15,12 @@ namespace KendoUIMvcApplication1
         public static void Main(string[] args)
         {
             var builder = WebApplication.CreateBuilder(args);
-            builder.Services.AddControllersWithViews(options => MvcApplication.RegisterGlobalFilters(options.Filters))
+            builder.Services.AddControllersWithViews(options =>
+                {
+                    MvcApplication.RegisterGlobalFilters(options.Filters);
+                    // The patient models hold public fields, which MVC alone does not bind.
+                    options.ModelBinderProviders.Insert(0, new FieldModelBinderProvider());
+                })
                 // JSON keeps the models' member names as written, public fields included.
                 .AddNewtonsoftJson(options => options.SerializerSettings.ContractResolver = new DefaultContractResolver());
             // The library's services (KendoServices.GetServices(), IMemoryCache, IKendoHttpContextHelper) go here.
