@@ -21,6 +21,13 @@ namespace KendoUIMvcApplication1
 
         public async Task BindModelAsync(ModelBindingContext bindingContext)
         {
+            // A nested model with no posted value under its name is left unbound (so a collection
+            // of such models ends where the posted indexes end).
+            if (!bindingContext.IsTopLevelObject && !bindingContext.ValueProvider.ContainsPrefix(bindingContext.ModelName))
+            {
+                return;
+            }
+
             var model = bindingContext.Model ?? Activator.CreateInstance(bindingContext.ModelType);
 
             foreach (var field in fields)
