@@ -165,7 +165,7 @@ namespace Kendo.Mvc
 
             if (target.IsEnum)
             {
-                return value is string name ? Enum.Parse(target, name, true) : Enum.ToObject(target, value);
+                return value is string name ? Enum.Parse(target, name, true) : Enum.ToObject(target, Convert.ToInt64(value, CultureInfo.InvariantCulture));
             }
 
             if (target == typeof(Guid))

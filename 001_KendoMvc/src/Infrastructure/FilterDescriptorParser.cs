@@ -99,15 +99,15 @@ namespace Kendo.Mvc.Infrastructure
             }
 
             var descriptor = new FilterDescriptor { Member = member, Operator = op };
-            bool unary = op >= FilterOperator.IsNull;
-            if (!unary || (At("~") && !At("~and~") && !At("~or~")))
+            if (op < FilterOperator.IsNull)
             {
                 Expect("~");
-                var value = ReadValue();
-                if (!unary)
-                {
-                    descriptor.Value = value;
-                }
+                descriptor.Value = ReadValue();
+            }
+            else if (At("~") && !At("~and~") && !At("~or~") && Skip("~")
+                && position < text.Length && !At(")") && !At("~"))
+            {
+                ReadValue();
             }
             return descriptor;
         }
