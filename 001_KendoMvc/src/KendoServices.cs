@@ -10,8 +10,9 @@ namespace Kendo.Mvc
     public class KendoServices
     {
         /// <summary>
-        /// The generators, the initializer and the cache provider are transient, so every resolution
-        /// creates a new instance; the options and the context accessor are single instances.
+        /// The generators, the initializer, the cache provider and the navigation authorization are
+        /// transient, so every resolution creates a new instance; the options and the context
+        /// accessor are single instances.
         /// </summary>
         public static IEnumerable<ServiceDescriptor> GetServices()
         {
@@ -21,6 +22,7 @@ namespace Kendo.Mvc
             yield return ServiceDescriptor.Transient<ICacheProvider, CacheProvider>();
             yield return ServiceDescriptor.Singleton<IKendoOptions, KendoOptions>();
             yield return ServiceDescriptor.Singleton<IHttpContextAccessor, HttpContextAccessor>();
+            yield return ServiceDescriptor.Transient<INavigationItemAuthorization, NavigationItemAuthorization>();
         }
     }
 }

@@ -1,7 +1,6 @@
 namespace Kendo.Mvc.UI
 {
     using Kendo.Mvc.Extensions;
-    using IHtmlNode = Kendo.Mvc.UI.IHtmlNode;
 
     public class GridLayoutHtmlBuilder : HtmlBuilderBase
     {

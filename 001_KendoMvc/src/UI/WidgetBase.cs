@@ -19,7 +19,7 @@ namespace Kendo.Mvc.UI
     /// IKendoOptions.DeferToScriptFiles, to the script file that WidgetFactory.DeferredScriptFile
     /// links).
     /// </summary>
-    public abstract class WidgetBase : IHtmlAttributesContainer, IHtmlContent
+    public abstract class WidgetBase : IWidget, IHtmlAttributesContainer, IHtmlContent
     {
         /// <summary>
         /// The request item that lists the widgets whose styles are deferred.
