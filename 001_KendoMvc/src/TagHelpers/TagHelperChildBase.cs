@@ -1,5 +1,6 @@
 using System.Reflection;
 using System.Threading.Tasks;
+using Kendo.Mvc.UI;
 using Microsoft.AspNetCore.Razor.TagHelpers;
 
 namespace Kendo.Mvc.TagHelpers
@@ -56,6 +57,14 @@ namespace Kendo.Mvc.TagHelpers
         protected virtual void AddSelfToContext(TagHelperContext context)
         {
             context.Items[GetType()] = this;
+        }
+
+        /// <summary>
+        /// A client-side handler: the function name or JavaScript code is written as script, not as a string.
+        /// </summary>
+        protected ClientHandlerDescriptor CreateHandler(string handler)
+        {
+            return new ClientHandlerDescriptor { HandlerName = handler };
         }
 
         /// <summary>
