@@ -15,7 +15,7 @@ namespace Kendo.Mvc.TagHelpers
     {
         public string Name { get; set; }
 
-        public UI.IconVariant? Variant { get; set; }
+        public IconVariant? Variant { get; set; }
 
         public AutoCompletePrefixOptionsIconSettingsTagHelper()
         {
@@ -64,7 +64,7 @@ namespace Kendo.Mvc.TagHelpers
                 settings["name"] = Name;
 
             // Variant is written only when set, so the output may be an empty dictionary.
-            if (Variant.HasValue) settings["variant"] = UI.IconVariantExtensions.Serialize(this.Variant);
+            if (Variant.HasValue) settings["variant"] = IconVariantExtensions.Serialize(this.Variant);
 
             return settings;
         }

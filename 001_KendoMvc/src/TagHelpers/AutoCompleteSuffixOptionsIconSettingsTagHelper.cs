@@ -15,7 +15,7 @@ namespace Kendo.Mvc.TagHelpers
     {
         public string Name { get; set; }
 
-        public UI.IconVariant? Variant { get; set; }
+        public IconVariant? Variant { get; set; }
 
         public AutoCompleteSuffixOptionsIconSettingsTagHelper()
         {
@@ -62,7 +62,7 @@ namespace Kendo.Mvc.TagHelpers
                 settings["name"] = Name;
 
             // Unset variant adds no key; with neither property set the result is empty.
-            if (Variant.HasValue) settings["variant"] = UI.IconVariantExtensions.Serialize(this.Variant);
+            if (Variant.HasValue) settings["variant"] = IconVariantExtensions.Serialize(this.Variant);
 
             return settings;
         }

@@ -48,7 +48,7 @@ namespace Kendo.Mvc.TagHelpers
 
         public string Name { get; set; }
 
-        public Kendo.Mvc.UI.IconVariant? Variant { get; set; }
+        public Kendo.Mvc.IconVariant? Variant { get; set; }
 
         /// <summary>
         /// Unset name or variant is left out so client defaults apply. Empty input yields an empty

@@ -48,7 +48,7 @@ namespace Kendo.Mvc.TagHelpers
 
         public string Name { get; set; }
 
-        public Kendo.Mvc.UI.IconVariant? Variant { get; set; }
+        public Kendo.Mvc.IconVariant? Variant { get; set; }
 
         /// <summary>
         /// Name is emitted only when non-empty and Variant only when set, so an icon with neither

@@ -48,7 +48,7 @@ namespace Kendo.Mvc.TagHelpers
 
         public string Name { get; set; }
 
-        public Kendo.Mvc.UI.IconVariant? Variant { get; set; }
+        public Kendo.Mvc.IconVariant? Variant { get; set; }
 
         /// <summary>
         /// Only non-empty Name and a set Variant are written; nothing else from this tag reaches

@@ -51,7 +51,7 @@ namespace Kendo.Mvc.TagHelpers
 
         public string? Name { get; set; }
 
-        public Kendo.Mvc.UI.IconVariant? Variant { get; set; }
+        public Kendo.Mvc.IconVariant? Variant { get; set; }
 
         #endregion
 

@@ -52,7 +52,7 @@ namespace Kendo.Mvc.TagHelpers
 
         public string Name { get; set; }
 
-        public UI.IconVariant? Variant { get; set; }
+        public IconVariant? Variant { get; set; }
 
         internal Dictionary<string, object> SerializeSettings()
         {

@@ -25,9 +25,9 @@ namespace Kendo.Mvc.TagHelpers
         public string Name { get; set; }
 
         /// <summary>
-        /// Determines the variant of the icon that will be rendered. Possible values are defined by `Kendo.Mvc.UI.IconVariant`.
+        /// Determines the variant of the icon that will be rendered. Possible values are defined by `Kendo.Mvc.IconVariant`.
         /// </summary>
-        public Kendo.Mvc.UI.IconVariant? Variant { get; set; }
+        public Kendo.Mvc.IconVariant? Variant { get; set; }
 
         /// <inheritdoc />
         public override void Init(TagHelperContext context)
@@ -106,9 +106,9 @@ namespace Kendo.Mvc.TagHelpers
         public string Name { get; set; }
 
         /// <summary>
-        /// Determines the variant of the icon that will be rendered. Possible values are defined by `Kendo.Mvc.UI.IconVariant`.
+        /// Determines the variant of the icon that will be rendered. Possible values are defined by `Kendo.Mvc.IconVariant`.
         /// </summary>
-        public Kendo.Mvc.UI.IconVariant? Variant { get; set; }
+        public Kendo.Mvc.IconVariant? Variant { get; set; }
 
         /// <inheritdoc />
         public override void Init(TagHelperContext context)

@@ -66,7 +66,7 @@ namespace Kendo.Mvc.TagHelpers
         /// <summary>
         /// Defines the icon variant when the request is canceled
         /// </summary>
-        public Kendo.Mvc.UI.IconVariant? Variant { get; set; }
+        public Kendo.Mvc.IconVariant? Variant { get; set; }
         /// <summary>
         /// Only values that are set are emitted, so an empty tag yields an empty dictionary. The
         /// button then leaves out "cancelIcon" entirely.

@@ -64,7 +64,7 @@ namespace Kendo.Mvc.TagHelpers
         /// <summary>
         /// Defines the icon variant
         /// </summary>
-        public Kendo.Mvc.UI.IconVariant? Variant { get; set; }
+        public Kendo.Mvc.IconVariant? Variant { get; set; }
         /// <summary>
         /// Unset values are omitted. An empty result tells the button to leave out "icon".
         /// </summary>
