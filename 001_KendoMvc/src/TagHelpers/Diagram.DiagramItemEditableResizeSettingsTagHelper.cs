@@ -3,7 +3,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using Microsoft.AspNetCore.Razor.TagHelpers;
 using Kendo.Mvc.UI;
-using Kendo.Mvc.UI.TagHelpers.Internal;
 
 namespace Kendo.Mvc.TagHelpers
 {

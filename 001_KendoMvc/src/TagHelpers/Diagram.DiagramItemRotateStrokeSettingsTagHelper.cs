@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using Microsoft.AspNetCore.Razor.TagHelpers;
 using Kendo.Mvc.UI;
-using Kendo.Mvc.UI.TagHelpers.Internal;
 using Kendo.Mvc.Extensions;
 
 namespace Kendo.Mvc.TagHelpers

@@ -4,7 +4,6 @@ using System.Threading.Tasks;
 using Microsoft.AspNetCore.Html;
 using Microsoft.AspNetCore.Razor.TagHelpers;
 using Kendo.Mvc.UI;
-using Kendo.Mvc.UI.TagHelpers.Internal;
 using Kendo.Mvc.Extensions;
 
 namespace Kendo.Mvc.TagHelpers

@@ -6,7 +6,6 @@ namespace Kendo.Mvc.TagHelpers
     using System;
     using System.Threading.Tasks;
     using System.Collections.Generic;
-    using Kendo.Mvc.Infrastructure.DependencyInjection;
     
     /// <summary>
     /// The Diagram ShapeAccessibilitySettings Tag Helper.

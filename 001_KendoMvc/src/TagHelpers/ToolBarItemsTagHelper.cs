@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using Microsoft.AspNetCore.Razor.TagHelpers;
-using Kendo.Mvc.TagHelpers.Infrastructure;
 
 namespace Kendo.Mvc.TagHelpers
 {
