@@ -1,7 +1,7 @@
 namespace Kendo.Mvc.TagHelpers
 {
     /// <summary>
-    /// A toolbar tag that takes the overflow settings of a nested &lt;overflow&gt; tag.
+    /// A toolbar tag helper that a nested overflow settings tag hands itself to.
     /// </summary>
     public interface IOverflowSettingsContainer
     {
