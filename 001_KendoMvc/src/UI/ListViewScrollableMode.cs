@@ -1,0 +1,7 @@
+namespace Kendo.Mvc.UI
+{
+    public enum ListViewScrollableMode
+    {
+        Endless
+    }
+}
