@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using Kendo.Mvc.Extensions;
 using Kendo.Mvc.UI.Html;
-using System.Web.Mvc;
+using Microsoft.AspNetCore.Mvc.Rendering;
 using Kendo.Mvc.Resources;
 
 namespace Kendo.Mvc.UI

@@ -4,7 +4,7 @@ using Kendo.Mvc.UI.Fluent;
 namespace Kendo.Mvc.UI
 {
     using Kendo.Mvc.Extensions;
-    using System.Web.Mvc;
+    using Microsoft.AspNetCore.Mvc.Rendering;
     using System.Linq.Expressions;
 
     /// <summary>
@@ -18,6 +18,6 @@ namespace Kendo.Mvc.UI
         /// </summary>
         /// <param name="htmlHelper">The HTML helper.</param>
         /// <returns></returns>
-        string HiddenFieldHtml(HtmlHelper<T> htmlHelper);
+        string HiddenFieldHtml(IHtmlHelper<T> htmlHelper);
     }
 }

@@ -1,7 +1,8 @@
 using Kendo.Mvc.Extensions;
 using System;
-using System.Web.Mvc;
-using System.Web.Routing;
+using Microsoft.AspNetCore.Mvc;
+using Microsoft.AspNetCore.Mvc.Routing;
+using Microsoft.AspNetCore.Routing;
 
 namespace Kendo.Mvc.UI.Fluent
 {
@@ -73,7 +74,7 @@ namespace Kendo.Mvc.UI.Fluent
         /// </summary>
         public GridSmartBoxAiAssistantSettingsServiceSettingsBuilder<T> Url(string actionName, string controllerName, RouteValueDictionary routeValues)
         {
-            var urlHelper = new UrlHelper(Container.Grid.ViewContext.RequestContext);
+            var urlHelper = new UrlHelper(Container.Grid.ViewContext);
 
             // The resolved URL goes through the string overload, so both paths end in the same
             // field. If the route does not resolve, Action returns null and that null is stored.

@@ -3,7 +3,7 @@ namespace Kendo.Mvc.UI.Fluent
     using System;
 
     using Kendo.Mvc.Extensions;
-    using System.Web.Mvc.Html;
+    using Microsoft.AspNetCore.Mvc.Rendering;
     using Kendo.Mvc.Infrastructure;
 
     public class GridToolBarSettingsBuilder<T> where T : class

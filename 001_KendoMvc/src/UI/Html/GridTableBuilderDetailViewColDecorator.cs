@@ -31,7 +31,7 @@ namespace Kendo.Mvc.UI.Html
 
         private IHtmlNode CreateCol()
         {
-            return new HtmlElement("col", System.Web.Mvc.TagRenderMode.SelfClosing).AddClass("k-hierarchy-col");
+            return new HtmlElement("col", Microsoft.AspNetCore.Mvc.Rendering.TagRenderMode.SelfClosing).AddClass("k-hierarchy-col");
         }
     }
 }

@@ -35,7 +35,7 @@ namespace Kendo.Mvc.UI.Html
 
         private IHtmlNode CreateCol()
         {
-            return new HtmlElement("col", System.Web.Mvc.TagRenderMode.SelfClosing).AddClass("k-group-col");
+            return new HtmlElement("col", Microsoft.AspNetCore.Mvc.Rendering.TagRenderMode.SelfClosing).AddClass("k-group-col");
         }
     }
 }
