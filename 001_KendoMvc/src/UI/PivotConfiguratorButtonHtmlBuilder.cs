@@ -1,7 +1,7 @@
 using Kendo.Mvc.Extensions;
 
 using System;
-using System.Web.UI;
+using System.IO;
 
 namespace Kendo.Mvc.UI
 {
