@@ -3,6 +3,7 @@ namespace Kendo.Mvc.Infrastructure
     using System;
     using System.Collections.Generic;
     using System.Globalization;
+    using System.Linq;
 
     /// <summary>
     /// Reads a filter expression of a request, e.g. <c>(Name~contains~'ab'~or~Name~eq~'c')~and~Age~gt~5</c>.
@@ -41,6 +42,14 @@ namespace Kendo.Mvc.Infrastructure
         private FilterDescriptorParser(string text)
         {
             this.text = text;
+        }
+
+        /// <summary>
+        /// The name of an operator in a request and on the client ("eq", "contains" ...).
+        /// </summary>
+        public static string OperatorName(FilterOperator op)
+        {
+            return Operators.First(pair => pair.Value == op).Key;
         }
 
         public static IFilterDescriptor Parse(string text)
