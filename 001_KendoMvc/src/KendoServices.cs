@@ -21,6 +21,7 @@ namespace Kendo.Mvc
             yield return ServiceDescriptor.Transient<ICacheProvider, CacheProvider>();
             yield return ServiceDescriptor.Singleton<IKendoOptions, KendoOptions>();
             yield return ServiceDescriptor.Singleton<IHttpContextAccessor, HttpContextAccessor>();
+            yield return ServiceDescriptor.Transient<Kendo.Mvc.UI.IGridHtmlBuilderFactory, Kendo.Mvc.UI.GridHtmlBuilderFactory>();
         }
     }
 }

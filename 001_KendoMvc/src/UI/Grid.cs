@@ -20,7 +20,6 @@ namespace Kendo.Mvc.UI
         {
             this.htmlBuilderFactory = htmlBuilderFactory;
             UrlGenerator = urlGenerator;
-            HasClientComponent = true;
 
             DataSource = new DataSource();
             Columns = new List<GridColumnBase<T>>();

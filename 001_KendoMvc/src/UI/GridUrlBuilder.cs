@@ -1,6 +1,7 @@
 namespace Kendo.Mvc.UI
 {
     using Kendo.Mvc.Extensions;
+    using Microsoft.AspNetCore.Mvc;
     using Microsoft.AspNetCore.Mvc.Routing;
     using Microsoft.Extensions.DependencyInjection;
 
