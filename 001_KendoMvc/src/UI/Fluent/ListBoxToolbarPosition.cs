@@ -1,0 +1,10 @@
+namespace Kendo.Mvc.UI.Fluent
+{
+    public enum ListBoxToolbarPosition
+    {
+        Left,
+        Right,
+        Top,
+        Bottom
+    }
+}
