@@ -109,6 +109,16 @@ namespace Kendo.Mvc.UI
             return Attribute("class", string.Join(" ", current));
         }
 
+        /// <summary>
+        /// Removes the given classes; classes the element does not have are skipped.
+        /// </summary>
+        public IHtmlNode RemoveClass(params string[] classes)
+        {
+            var current = Classes();
+            current.RemoveAll(c => classes.Contains(c));
+            return Attribute("class", string.Join(" ", current));
+        }
+
         public IHtmlNode ToggleClass(string @class, bool condition)
         {
             if (condition)

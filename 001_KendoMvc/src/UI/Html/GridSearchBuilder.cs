@@ -14,7 +14,7 @@ namespace Kendo.Mvc.UI.Html
             var toolbarSearchbox = new HtmlElement("span")
                 .AddClass("k-searchbox", "k-input", "k-grid-search");
 
-            IconBuilder.CreateIcon("Search", "span", null, "Grid")
+            new IconBuilder().CreateIcon("Search", "span", null, "Grid")
                 .AddClass("k-input-icon")
                 .AppendTo(toolbarSearchbox);
 
