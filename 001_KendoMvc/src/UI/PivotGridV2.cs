@@ -1,0 +1,84 @@
+namespace Kendo.Mvc.UI
+{
+    using System.Collections.Generic;
+    using System.IO;
+    using System.Linq;
+    using Kendo.Mvc.Extensions;
+    using Kendo.Mvc.Infrastructure;
+    using Microsoft.AspNetCore.Mvc.Rendering;
+
+    /// <summary>
+    /// The pivot grid (second version): the cube's rows, columns and measures from a pivot data source on the page.
+    /// </summary>
+    public class PivotGridV2<T> : WidgetBase where T : class
+    {
+        public PivotGridV2(ViewContext viewContext, IJavaScriptInitializer initializer, IUrlGenerator urlGenerator)
+            : base(viewContext, initializer)
+        {
+            UrlGenerator = urlGenerator;
+        }
+
+        public IUrlGenerator UrlGenerator { get; private set; }
+
+        public string DataSourceId { get; set; }
+
+        public bool? AutoBind { get; set; }
+
+        public double? ColumnWidth { get; set; }
+
+        public string Height { get; set; }
+
+        public bool? Navigatable { get; set; }
+
+        public override void WriteInitializationScript(TextWriter writer)
+        {
+            writer.Write(Initializer.Initialize(Selector, "PivotGridV2", Serialize()));
+
+            base.WriteInitializationScript(writer);
+        }
+
+        /// <summary>
+        /// Event handlers first, then each option that is set; unset options leave their key out.
+        /// </summary>
+        public override IDictionary<string, object> Serialize()
+        {
+            var json = base.Serialize();
+
+            if (DataSourceId.HasValue())
+            {
+                json["dataSource"] = new ClientHandlerDescriptor { HandlerName = DataSourceId };
+            }
+
+            if (AutoBind.HasValue)
+            {
+                json["autoBind"] = AutoBind;
+            }
+
+            if (ColumnWidth.HasValue)
+            {
+                json["columnWidth"] = ColumnWidth;
+            }
+
+            if (Height.HasValue())
+            {
+                json["height"] = Height;
+            }
+
+            if (Navigatable.HasValue)
+            {
+                json["navigatable"] = Navigatable;
+            }
+
+            return json;
+        }
+
+        protected override void WriteHtml(TextWriter writer)
+        {
+            var html = new PivotGridV2HtmlBuilder<T>(this).Build();
+
+            html.WriteTo(writer);
+
+            base.WriteHtml(writer);
+        }
+    }
+}
