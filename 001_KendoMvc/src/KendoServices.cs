@@ -24,6 +24,7 @@ namespace Kendo.Mvc
             yield return ServiceDescriptor.Singleton<IHttpContextAccessor, HttpContextAccessor>();
             yield return ServiceDescriptor.Transient<INavigationItemAuthorization, NavigationItemAuthorization>();
             yield return ServiceDescriptor.Transient<Kendo.Mvc.UI.IGridHtmlBuilderFactory, Kendo.Mvc.UI.GridHtmlBuilderFactory>();
+            yield return ServiceDescriptor.Scoped<Kendo.Mvc.UI.IIconBuilder, Kendo.Mvc.UI.IconBuilder>();
         }
     }
 }
