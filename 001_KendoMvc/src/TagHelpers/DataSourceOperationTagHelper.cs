@@ -31,8 +31,6 @@ namespace Kendo.Mvc.TagHelpers
 
         public string Type { get; set; }
 
-        public string DataType { get; set; }
-
         public string ContentType { get; set; }
 
         /// <summary>
@@ -50,7 +48,7 @@ namespace Kendo.Mvc.TagHelpers
 
         internal Dictionary<string, object> Serialize()
         {
-            var operation = new CrudOperation { Url = Url, Type = Type, DataType = DataType, ContentType = ContentType };
+            var operation = new CrudOperation { Url = Url, Type = Type, ContentType = ContentType };
 
             if (string.IsNullOrEmpty(Url) && !string.IsNullOrEmpty(Action))
             {
