@@ -4,7 +4,6 @@ using Kendo.Mvc.Infrastructure;
 using Kendo.Mvc.Extensions;
 using System.Collections;
 using Kendo.Mvc.UI.Fluent;
-using Kendo.Mvc.Utils;
 
 namespace Kendo.Mvc.UI
 {

@@ -1,0 +1,10 @@
+namespace Kendo.Mvc.UI.Fluent
+{
+    public class FileManagerBuilder : WidgetBuilderBase<FileManager, FileManagerBuilder>, IHideObjectMembers
+    {
+        public FileManagerBuilder(FileManager component)
+            : base(component)
+        {
+        }
+    }
+}
