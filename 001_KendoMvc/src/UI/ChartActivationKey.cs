@@ -1,0 +1,10 @@
+namespace Kendo.Mvc.UI
+{
+    public enum ChartActivationKey
+    {
+        None,
+        Ctrl,
+        Shift,
+        Alt
+    }
+}

@@ -1,0 +1,11 @@
+namespace Kendo.Mvc.UI
+{
+    public enum ChartAxisTitlePosition
+    {
+        Top,
+        Bottom,
+        Left,
+        Right,
+        Center
+    }
+}

@@ -1,0 +1,13 @@
+namespace Kendo.Mvc.UI
+{
+    public enum ChartDashType
+    {
+        Dash,
+        DashDot,
+        Dot,
+        LongDash,
+        LongDashDot,
+        LongDashDotDot,
+        Solid
+    }
+}

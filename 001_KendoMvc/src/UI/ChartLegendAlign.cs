@@ -1,0 +1,9 @@
+namespace Kendo.Mvc.UI
+{
+    public enum ChartLegendAlign
+    {
+        Start,
+        Center,
+        End
+    }
+}

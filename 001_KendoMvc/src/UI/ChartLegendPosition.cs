@@ -1,0 +1,11 @@
+namespace Kendo.Mvc.UI
+{
+    public enum ChartLegendPosition
+    {
+        Top,
+        Bottom,
+        Left,
+        Right,
+        Custom
+    }
+}

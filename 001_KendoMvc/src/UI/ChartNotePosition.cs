@@ -1,0 +1,10 @@
+namespace Kendo.Mvc.UI
+{
+    public enum ChartNotePosition
+    {
+        Top,
+        Bottom,
+        Left,
+        Right
+    }
+}

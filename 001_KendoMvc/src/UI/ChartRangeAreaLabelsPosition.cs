@@ -1,0 +1,10 @@
+namespace Kendo.Mvc.UI
+{
+    public enum ChartRangeAreaLabelsPosition
+    {
+        Above,
+        Below,
+        Left,
+        Right
+    }
+}

@@ -1,0 +1,10 @@
+namespace Kendo.Mvc.UI
+{
+    public enum ChartSeriesGradient
+    {
+        None,
+        Glass,
+        RoundedBevel,
+        SharpBevel
+    }
+}

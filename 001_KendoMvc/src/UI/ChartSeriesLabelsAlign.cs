@@ -1,0 +1,11 @@
+namespace Kendo.Mvc.UI
+{
+    public enum ChartSeriesLabelsAlign
+    {
+        Center,
+        Circle,
+        Column,
+        Left,
+        Right
+    }
+}

@@ -1,0 +1,9 @@
+namespace Kendo.Mvc.UI
+{
+    public enum ChartSeriesStyle
+    {
+        Normal,
+        Smooth,
+        Step
+    }
+}

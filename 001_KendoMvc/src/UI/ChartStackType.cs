@@ -1,0 +1,8 @@
+namespace Kendo.Mvc.UI
+{
+    public enum ChartStackType
+    {
+        Normal,
+        Stack100
+    }
+}

@@ -1,0 +1,12 @@
+namespace Kendo.Mvc.UI
+{
+    public enum ChartTrendline
+    {
+        LinearTrendline,
+        ExponentialTrendline,
+        LogarithmicTrendline,
+        PolynomialTrendline,
+        PowerTrendline,
+        MovingAverageTrendline
+    }
+}

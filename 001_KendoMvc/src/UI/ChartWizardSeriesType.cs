@@ -1,0 +1,11 @@
+namespace Kendo.Mvc.UI
+{
+    public enum ChartWizardSeriesType
+    {
+        Bar,
+        Column,
+        Line,
+        Pie,
+        Scatter
+    }
+}
