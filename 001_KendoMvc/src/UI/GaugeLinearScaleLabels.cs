@@ -1,0 +1,9 @@
+namespace Kendo.Mvc.UI
+{
+    /// <summary>
+    /// Labels of a linear gauge scale.
+    /// </summary>
+    public class GaugeLinearScaleLabels : GaugeScaleLabels
+    {
+    }
+}
