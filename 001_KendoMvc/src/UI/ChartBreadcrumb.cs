@@ -1,8 +1,8 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Web.Mvc;
-using System.Web.UI;
+using Microsoft.AspNetCore.Mvc.Rendering;
+using System.IO;
 using Kendo.Mvc.Extensions;
 using Kendo.Mvc.Infrastructure;
 
@@ -37,7 +37,7 @@ namespace Kendo.Mvc.UI
             base.WriteInitializationScript(writer);
         }
 
-        protected override void WriteHtml(HtmlTextWriter writer)
+        protected override void WriteHtml(TextWriter writer)
         {
             new ChartBreadcrumbHtmlBuilder(this).Build()
                 .WriteTo(writer);

@@ -1,8 +1,8 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Web.Mvc;
-using System.Web.UI;
+using Microsoft.AspNetCore.Mvc.Rendering;
+using System.IO;
 using Kendo.Mvc.Extensions;
 using Kendo.Mvc.Infrastructure;
 
@@ -151,7 +151,7 @@ namespace Kendo.Mvc.UI
             DataSource.Process(fakeRequest, true);
         }
 
-        protected override void WriteHtml(HtmlTextWriter writer)
+        protected override void WriteHtml(TextWriter writer)
         {
             new ChartWizardHtmlBuilder<T>(this).Build()
                 .WriteTo(writer);

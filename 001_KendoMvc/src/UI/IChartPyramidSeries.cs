@@ -1,7 +1,7 @@
 #nullable enable
 using System;
 using System.Linq.Expressions;
-using System.Web.UI;
+using System.IO;
 using Kendo.Mvc.UI.Fluent;
 
 namespace Kendo.Mvc.UI

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 using Kendo.Mvc.Extensions;
 using Kendo.Mvc.Infrastructure;
-using System.Web.Mvc;
+using Microsoft.AspNetCore.Mvc.Rendering;
 
 namespace Kendo.Mvc.UI
 {

@@ -1,7 +1,6 @@
 namespace Kendo.Mvc.UI.Fluent
 {
-	using System.Web;
-	using System.Web.UI;
+	using System.IO;
 
 	public class ArcGaugeColorBuilder : IHideObjectMembers
 	{

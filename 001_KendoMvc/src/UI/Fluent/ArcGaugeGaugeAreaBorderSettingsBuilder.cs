@@ -1,7 +1,6 @@
 namespace Kendo.Mvc.UI.Fluent
 {
-    using System.Web;
-	using System.Web.UI;
+	using System.IO;
 
 	/// <summary>
 	/// Edits the border settings object it was given in place; Opacity and Width are not

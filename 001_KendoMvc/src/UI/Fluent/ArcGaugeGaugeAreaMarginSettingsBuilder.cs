@@ -1,7 +1,6 @@
 namespace Kendo.Mvc.UI.Fluent
 {
-    using System.Web;
-	using System.Web.UI;
+	using System.IO;
 
 	/// <summary>
 	/// Each side is set on its own; a side that is never called keeps whatever the settings object

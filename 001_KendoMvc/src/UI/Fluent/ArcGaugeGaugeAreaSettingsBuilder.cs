@@ -1,8 +1,7 @@
 namespace Kendo.Mvc.UI.Fluent
 {
     using System;
-    using System.Web;
-	using System.Web.UI;
+	using System.IO;
 
 	public class ArcGaugeGaugeAreaSettingsBuilder : IHideObjectMembers
     {

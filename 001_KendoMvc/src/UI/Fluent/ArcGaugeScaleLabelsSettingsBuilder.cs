@@ -1,9 +1,9 @@
 namespace Kendo.Mvc.UI.Fluent
 {
+    using Microsoft.AspNetCore.Html;
     using System;
-	using System.Web;
-	using System.Web.Mvc;
-	using System.Web.UI;
+	using Microsoft.AspNetCore.Mvc.Rendering;
+	using System.IO;
 
 	/// <summary>
 	/// Scale label settings; Border, Margin and Padding are edited through child builders wrapping
@@ -88,7 +88,7 @@ namespace Kendo.Mvc.UI.Fluent
         /// Stores rendered markup in Template, overwriting any string from Template(string);
         /// TemplateId and TemplateHandler are left as they were.
         /// </summary>
-        public ArcGaugeScaleLabelsSettingsBuilder TemplateView(MvcHtmlString value)
+        public ArcGaugeScaleLabelsSettingsBuilder TemplateView(IHtmlContent value)
         {
             container.Template = value.ToHtmlString();
 

@@ -1,7 +1,6 @@
 namespace Kendo.Mvc.UI.Fluent
 {
-    using System.Web;
-	using System.Web.UI;
+	using System.IO;
 
 	/// <summary>
 	/// Plain setters for the major tick marks; Size and Width accept any double, including zero or

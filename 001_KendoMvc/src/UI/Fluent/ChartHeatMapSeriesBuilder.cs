@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
-using System.Web;
-using System.Web.Mvc;
+using Microsoft.AspNetCore.Mvc.Rendering;
 using Kendo.Mvc.Extensions;
 using Kendo.Mvc.UI.Fluent;
 

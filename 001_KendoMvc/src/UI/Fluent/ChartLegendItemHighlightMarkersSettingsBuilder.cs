@@ -1,8 +1,8 @@
 using System;
 namespace Kendo.Mvc.UI.Fluent
 {
-    using System.Web.Routing;
-    using System.Web.Mvc;
+    using Microsoft.AspNetCore.Routing;
+    using Microsoft.AspNetCore.Mvc.Rendering;
 
     using Infrastructure;
 

@@ -1,7 +1,8 @@
 namespace Kendo.Mvc.UI.Fluent
 {
-    using System.Web.Routing;
-    using System.Web.Mvc;
+    using Microsoft.AspNetCore.Html;
+    using Microsoft.AspNetCore.Routing;
+    using Microsoft.AspNetCore.Mvc.Rendering;
 
     using Infrastructure;
 
@@ -37,7 +38,7 @@ namespace Kendo.Mvc.UI.Fluent
             return this;
         }
 
-        public ChartNoDataSettingsBuilder TemplateView(MvcHtmlString templateView)
+        public ChartNoDataSettingsBuilder TemplateView(IHtmlContent templateView)
         {
             Container.Template = templateView.ToHtmlString();
             return this;

@@ -1,5 +1,4 @@
 using Kendo.Mvc.Infrastructure;
-using System.Web;
 
 namespace Kendo.Mvc.UI.Fluent
 {

@@ -1,6 +1,5 @@
 using Kendo.Mvc.Infrastructure;
 using System;
-using System.Web;
 
 namespace Kendo.Mvc.UI.Fluent
 {

@@ -2,7 +2,7 @@ using Kendo.Mvc.Extensions;
 using Kendo.Mvc.Resources;
 using System;
 using System.Linq.Expressions;
-using System.Web.Mvc;
+using Microsoft.AspNetCore.Mvc.Rendering;
 
 namespace Kendo.Mvc.UI.Fluent
 {

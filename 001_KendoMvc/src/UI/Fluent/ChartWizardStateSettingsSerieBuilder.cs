@@ -1,7 +1,7 @@
 using Kendo.Mvc.Extensions;
 using System;
 using System.Linq.Expressions;
-using System.Web.Mvc;
+using Microsoft.AspNetCore.Mvc.Rendering;
 using Kendo.Mvc.Resources;
 
 namespace Kendo.Mvc.UI.Fluent

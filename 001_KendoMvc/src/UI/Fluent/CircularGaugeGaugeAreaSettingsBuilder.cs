@@ -1,6 +1,6 @@
 using System;
 using System.Linq.Expressions;
-using System.Web.Mvc;
+using Microsoft.AspNetCore.Mvc.Rendering;
 
 using Kendo.Mvc.Extensions;
 

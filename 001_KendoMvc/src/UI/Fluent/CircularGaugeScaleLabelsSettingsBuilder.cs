@@ -1,6 +1,7 @@
+using Microsoft.AspNetCore.Html;
 using System;
 using System.Linq.Expressions;
-using System.Web.Mvc;
+using Microsoft.AspNetCore.Mvc.Rendering;
 
 using Kendo.Mvc.Extensions;
 
@@ -95,7 +96,7 @@ namespace Kendo.Mvc.UI.Fluent
         /// Renders the view result to a string at configuration time and stores it as Template,
         /// replacing any Template(string) value.
         /// </summary>
-        public CircularGaugeScaleLabelsSettingsBuilder TemplateView(MvcHtmlString value)
+        public CircularGaugeScaleLabelsSettingsBuilder TemplateView(IHtmlContent value)
         {
             container.Template = value.ToHtmlString();
 

@@ -1,7 +1,6 @@
 namespace Kendo.Mvc.UI.Html
 {
-    using System.Web;
-    using System.Web.Mvc;
+    using Microsoft.AspNetCore.Mvc.Rendering;
     using Kendo.Mvc.Extensions;
     using Kendo.Mvc.Infrastructure;
 
