@@ -61,7 +61,7 @@ namespace Kendo.Mvc.UI
             // A template id wins over an inline template; the client reads the script element.
             if (CenterTemplateId.HasValue())
             {
-                json["centerTemplate"] = new ClientHandlerDescriptor { HandlerName = string.Format("jQuery('{0}{1}').html()", IdPrefix, CenterTemplateId) };
+                json["centerTemplate"] = new ClientHandlerDescriptor { HandlerName = string.Format("jQuery('#{0}').html()", CenterTemplateId) };
             }
             else if (CenterTemplate.HasValue())
             {
