@@ -1,0 +1,127 @@
+namespace Kendo.Mvc.UI
+{
+    using System.Collections.Generic;
+    using System.Linq;
+    using Kendo.Mvc.Extensions;
+
+    /// <summary>
+    /// The legend of a chart: where it sits and how it looks.
+    /// </summary>
+    public class ChartLegend
+    {
+        public ChartLegend()
+        {
+            Border = new ChartElementBorder();
+            Margin = new ChartSpacing();
+            Padding = new ChartSpacing();
+        }
+
+        public bool? Visible { get; set; }
+
+        public ChartLegendPosition? Position { get; set; }
+
+        public ChartLegendOrientation? Orientation { get; set; }
+
+        public ChartLegendAlign? Align { get; set; }
+
+        public string Background { get; set; }
+
+        public double? OffsetX { get; set; }
+
+        public double? OffsetY { get; set; }
+
+        public bool? Reverse { get; set; }
+
+        public string LabelsColor { get; set; }
+
+        public string LabelsTemplate { get; set; }
+
+        public ChartElementBorder Border { get; set; }
+
+        public ChartSpacing Margin { get; set; }
+
+        public ChartSpacing Padding { get; set; }
+
+        public IDictionary<string, object> Serialize()
+        {
+            var result = new Dictionary<string, object>();
+
+            if (Visible.HasValue)
+            {
+                result["visible"] = Visible;
+            }
+
+            if (Position.HasValue)
+            {
+                result["position"] = Position.Serialize();
+            }
+
+            if (Orientation.HasValue)
+            {
+                result["orientation"] = Orientation.Serialize();
+            }
+
+            if (Align.HasValue)
+            {
+                result["align"] = Align.Value.ToString().ToLowerInvariant();
+            }
+
+            if (Background.HasValue())
+            {
+                result["background"] = Background;
+            }
+
+            if (OffsetX.HasValue)
+            {
+                result["offsetX"] = OffsetX;
+            }
+
+            if (OffsetY.HasValue)
+            {
+                result["offsetY"] = OffsetY;
+            }
+
+            if (Reverse.HasValue)
+            {
+                result["reverse"] = Reverse;
+            }
+
+            var labels = new Dictionary<string, object>();
+
+            if (LabelsColor.HasValue())
+            {
+                labels["color"] = LabelsColor;
+            }
+
+            if (LabelsTemplate.HasValue())
+            {
+                labels["template"] = LabelsTemplate;
+            }
+
+            if (labels.Any())
+            {
+                result["labels"] = labels;
+            }
+
+            var border = Border.CreateSerializer().Serialize();
+            if (border.Any())
+            {
+                result["border"] = border;
+            }
+
+            var margin = Margin.CreateSerializer().Serialize();
+            if (margin.Any())
+            {
+                result["margin"] = margin;
+            }
+
+            var padding = Padding.CreateSerializer().Serialize();
+            if (padding.Any())
+            {
+                result["padding"] = padding;
+            }
+
+            return result;
+        }
+    }
+}

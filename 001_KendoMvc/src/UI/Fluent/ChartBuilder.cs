@@ -1,0 +1,113 @@
+namespace Kendo.Mvc.UI.Fluent
+{
+    using System;
+    using System.Collections.Generic;
+
+    /// <summary>
+    /// Configures a <see cref="Chart{T}"/>.
+    /// </summary>
+    public class ChartBuilder<T> : WidgetBuilderBase<Chart<T>, ChartBuilder<T>> where T : class
+    {
+        public ChartBuilder(Chart<T> component)
+            : base(component)
+        {
+        }
+
+        public ChartBuilder<T> AutoBind(bool value)
+        {
+            Component.AutoBind = value;
+            return this;
+        }
+
+        /// <summary>
+        /// Binds the chart to local data.
+        /// </summary>
+        public ChartBuilder<T> Data(IEnumerable<T> data)
+        {
+            Component.Data = data;
+            return this;
+        }
+
+        public ChartBuilder<T> Series(Action<ChartSeriesFactory<T>> configurator)
+        {
+            configurator(new ChartSeriesFactory<T>(Component.Series));
+            return this;
+        }
+
+        /// <summary>
+        /// Adds a category axis; call it again for each further axis.
+        /// </summary>
+        public ChartBuilder<T> CategoryAxis(Action<ChartCategoryAxisBuilder<T>> configurator)
+        {
+            var axis = new ChartCategoryAxis<T>();
+            Component.CategoryAxis.Add(axis);
+            configurator(new ChartCategoryAxisBuilder<T>(axis));
+            return this;
+        }
+
+        /// <summary>
+        /// Adds a value axis; call it again for each further axis.
+        /// </summary>
+        public ChartBuilder<T> ValueAxis(Action<ChartValueAxisBuilder<T>> configurator)
+        {
+            var axis = new ChartValueAxis<T>();
+            Component.ValueAxis.Add(axis);
+            configurator(new ChartValueAxisBuilder<T>(axis));
+            return this;
+        }
+
+        public ChartBuilder<T> Panes(Action<ChartPanesFactory> configurator)
+        {
+            configurator(new ChartPanesFactory(Component));
+            return this;
+        }
+
+        public ChartBuilder<T> Legend(Action<ChartLegendBuilder> configurator)
+        {
+            configurator(new ChartLegendBuilder(Component.Legend));
+            return this;
+        }
+
+        public ChartBuilder<T> ChartArea(Action<ChartAreaBuilder> configurator)
+        {
+            configurator(new ChartAreaBuilder(Component.ChartArea));
+            return this;
+        }
+
+        public ChartBuilder<T> Title(string text)
+        {
+            Component.Title.Text = text;
+            return this;
+        }
+
+        public ChartBuilder<T> Title(Action<ChartTitleBuilder> configurator)
+        {
+            configurator(new ChartTitleBuilder(Component.Title));
+            return this;
+        }
+
+        public ChartBuilder<T> Tooltip(Action<ChartTooltipBuilder> configurator)
+        {
+            configurator(new ChartTooltipBuilder(Component.Tooltip));
+            return this;
+        }
+
+        public ChartBuilder<T> Theme(string value)
+        {
+            Component.Theme = value;
+            return this;
+        }
+
+        public ChartBuilder<T> Transitions(bool value)
+        {
+            Component.Transitions = value;
+            return this;
+        }
+
+        public ChartBuilder<T> Events(Action<ChartEventBuilder> configurator)
+        {
+            configurator(new ChartEventBuilder(Component.Events));
+            return this;
+        }
+    }
+}

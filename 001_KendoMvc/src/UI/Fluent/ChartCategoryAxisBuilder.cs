@@ -1,0 +1,78 @@
+namespace Kendo.Mvc.UI.Fluent
+{
+    using System;
+    using System.Collections;
+
+    /// <summary>
+    /// Configures a category axis of a chart.
+    /// </summary>
+    public class ChartCategoryAxisBuilder<T> : IHideObjectMembers where T : class
+    {
+        private readonly ChartCategoryAxis<T> axis;
+
+        public ChartCategoryAxisBuilder(ChartCategoryAxis<T> axis)
+        {
+            this.axis = axis;
+        }
+
+        public ChartCategoryAxisBuilder<T> Name(string value)
+        {
+            axis.Name = value;
+            return this;
+        }
+
+        public ChartCategoryAxisBuilder<T> Field(string value)
+        {
+            axis.Field = value;
+            return this;
+        }
+
+        public ChartCategoryAxisBuilder<T> Categories(IEnumerable value)
+        {
+            axis.Categories = value;
+            return this;
+        }
+
+        public ChartCategoryAxisBuilder<T> Type(string value)
+        {
+            axis.Type = value;
+            return this;
+        }
+
+        public ChartCategoryAxisBuilder<T> BaseUnit(string value)
+        {
+            axis.BaseUnit = value;
+            return this;
+        }
+
+        public ChartCategoryAxisBuilder<T> LabelsFormat(string value)
+        {
+            axis.LabelsFormat = value;
+            return this;
+        }
+
+        public ChartCategoryAxisBuilder<T> Reverse(bool value)
+        {
+            axis.Reverse = value;
+            return this;
+        }
+
+        public ChartCategoryAxisBuilder<T> Visible(bool value)
+        {
+            axis.Visible = value;
+            return this;
+        }
+
+        public ChartCategoryAxisBuilder<T> Title(string text)
+        {
+            axis.Title.Text = text;
+            return this;
+        }
+
+        public ChartCategoryAxisBuilder<T> Title(Action<ChartTitleBuilder> configurator)
+        {
+            configurator(new ChartTitleBuilder(axis.Title));
+            return this;
+        }
+    }
+}
