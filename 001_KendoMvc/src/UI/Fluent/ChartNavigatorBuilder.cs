@@ -1,0 +1,45 @@
+namespace Kendo.Mvc.UI.Fluent
+{
+    using System;
+
+    /// <summary>
+    /// Configures the navigator of a stock chart.
+    /// </summary>
+    public class ChartNavigatorBuilder<T> : IHideObjectMembers where T : class
+    {
+        private readonly ChartNavigator<T> navigator;
+
+        public ChartNavigatorBuilder(ChartNavigator<T> navigator)
+        {
+            this.navigator = navigator;
+        }
+
+        public ChartNavigatorBuilder<T> Series(Action<ChartSeriesFactory<T>> configurator)
+        {
+            configurator(new ChartSeriesFactory<T>(navigator.Series));
+            return this;
+        }
+
+        public ChartNavigatorBuilder<T> Visible(bool value)
+        {
+            navigator.Visible = value;
+            return this;
+        }
+
+        public ChartNavigatorBuilder<T> Position(ChartNavigatorPosition value)
+        {
+            navigator.Position = value;
+            return this;
+        }
+
+        /// <summary>
+        /// The date range that is selected at first.
+        /// </summary>
+        public ChartNavigatorBuilder<T> Select(DateTime from, DateTime to)
+        {
+            navigator.SelectFrom = from;
+            navigator.SelectTo = to;
+            return this;
+        }
+    }
+}
