@@ -1,0 +1,46 @@
+namespace Kendo.Mvc.UI.Fluent
+{
+    using System;
+    using System.Collections.Generic;
+
+    /// <summary>
+    /// Configures a <see cref="ChartWizard{T}"/>.
+    /// </summary>
+    public class ChartWizardBuilder<T> : WidgetBuilderBase<ChartWizard<T>, ChartWizardBuilder<T>> where T : class
+    {
+        public ChartWizardBuilder(ChartWizard<T> component)
+            : base(component)
+        {
+        }
+
+        public ChartWizardBuilder<T> DataColumns(Action<ChartWizardDataColumnFactory> configurator)
+        {
+            configurator(new ChartWizardDataColumnFactory(Component.DataColumns));
+            return this;
+        }
+
+        /// <summary>
+        /// Binds the wizard to local data.
+        /// </summary>
+        public ChartWizardBuilder<T> BindTo(IEnumerable<T> data)
+        {
+            Component.DataSource.Data = data;
+            return this;
+        }
+
+        /// <summary>
+        /// Uses the data source declared elsewhere on the page under this id.
+        /// </summary>
+        public ChartWizardBuilder<T> DataSourceId(string value)
+        {
+            Component.DataSourceId = value;
+            return this;
+        }
+
+        public ChartWizardBuilder<T> Events(Action<ChartWizardEventBuilder> configurator)
+        {
+            configurator(new ChartWizardEventBuilder(Component.Events));
+            return this;
+        }
+    }
+}
