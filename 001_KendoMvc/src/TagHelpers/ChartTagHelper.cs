@@ -16,8 +16,8 @@ namespace Kendo.Mvc.TagHelpers
     /// carries any option.
     /// </summary>
     [HtmlTargetElement("kendo-chart")]
-    [RestrictChildren("category-axis", "value-axis", "series", "chart-area", "chart-legend", "chart-title", "chart-subtitle", "tooltip", "zoomable", "no-data", "messages")]
-    public class ChartTagHelper : TagHelperBase
+    [RestrictChildren("datasource", "category-axis", "value-axis", "series", "chart-area", "chart-legend", "chart-title", "chart-subtitle", "tooltip", "zoomable", "no-data", "messages")]
+    public class ChartTagHelper : TagHelperBase, IDataBoundWidget<DataSourceTagHelper>
     {
         public ChartTagHelper(IKendoHtmlGenerator generator) : base(generator)
         {
@@ -26,7 +26,13 @@ namespace Kendo.Mvc.TagHelpers
         public bool? AutoBind { get; set; }
 
         /// <summary>
-        /// The id of a data source declared elsewhere on the page.
+        /// The data source given as a child datasource tag.
+        /// </summary>
+        [HtmlAttributeNotBound]
+        public DataSourceTagHelper Datasource { get; set; }
+
+        /// <summary>
+        /// The id of a data source declared elsewhere on the page; it wins over a child datasource.
         /// </summary>
         public string DatasourceId { get; set; }
 
@@ -395,6 +401,10 @@ namespace Kendo.Mvc.TagHelpers
             if (DatasourceId.HasValue())
             {
                 settings["dataSourceId"] = DatasourceId;
+            }
+            else if (Datasource != null)
+            {
+                settings["dataSource"] = Datasource.Serialize();
             }
 
             return settings;
