@@ -1,0 +1,10 @@
+namespace Kendo.Mvc.UI
+{
+    public enum CalendarView
+    {
+        Month,
+        Year,
+        Decade,
+        Century
+    }
+}

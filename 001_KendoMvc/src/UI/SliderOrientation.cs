@@ -1,0 +1,8 @@
+namespace Kendo.Mvc.UI
+{
+    public enum SliderOrientation
+    {
+        Horizontal,
+        Vertical
+    }
+}

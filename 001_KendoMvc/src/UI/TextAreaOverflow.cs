@@ -1,0 +1,11 @@
+namespace Kendo.Mvc.UI
+{
+    public enum TextAreaOverflow
+    {
+        Auto,
+        Hidden,
+        Visible,
+        Scroll,
+        Clip
+    }
+}

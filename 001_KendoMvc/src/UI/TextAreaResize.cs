@@ -1,0 +1,11 @@
+namespace Kendo.Mvc.UI
+{
+    public enum TextAreaResize
+    {
+        None,
+        Both,
+        Horizontal,
+        Vertical,
+        Auto
+    }
+}
