@@ -28,7 +28,7 @@ namespace Kendo.Mvc.UI
         public IHtmlNode Build()
         {
             string value = "";
-            System.Web.Mvc.ModelState attemptedValue;
+            Microsoft.AspNetCore.Mvc.ModelBinding.ModelStateEntry attemptedValue;
 
             // A value counts only when ModelState has an entry under the component name and that
             // entry holds a value, so a fresh form renders no value.
@@ -39,7 +39,7 @@ namespace Kendo.Mvc.UI
                 value = attemptedValue.Value.ConvertTo(typeof(string), null) as string;
             }
 
-            return new HtmlElement("input", System.Web.Mvc.TagRenderMode.SelfClosing)
+            return new HtmlElement("input", Microsoft.AspNetCore.Mvc.Rendering.TagRenderMode.SelfClosing)
                                         .Attributes(new { name = component.Name, id = component.Id })
                                         .ToggleAttribute("value", value, value.HasValue())
                                         .Attributes(component.GetUnobtrusiveValidationAttributes())

@@ -6,7 +6,7 @@ namespace Kendo.Mvc.UI
 {
     public class CheckBox : WidgetBase, IFormEditor
     {
-        public CheckBox(System.Web.Mvc.ViewContext viewContext, Kendo.Mvc.Infrastructure.IJavaScriptInitializer initializer, IUrlGenerator urlGenerator)
+        public CheckBox(Microsoft.AspNetCore.Mvc.Rendering.ViewContext viewContext, Kendo.Mvc.Infrastructure.IJavaScriptInitializer initializer, IUrlGenerator urlGenerator)
             : base(viewContext, initializer, null)
         {
             UrlGenerator = urlGenerator;
@@ -86,7 +86,7 @@ namespace Kendo.Mvc.UI
             base.WriteInitializationScript(writer);
         }
 
-        protected override void WriteHtml(System.Web.UI.HtmlTextWriter writer)
+        protected override void WriteHtml(System.IO.TextWriter writer)
         {
             IEnumerable<IHtmlNode> nodes = new CheckBoxHtmlBuilder(this).Build();
 

@@ -4,7 +4,8 @@ using Kendo.Mvc.Extensions;
 
 namespace Kendo.Mvc.UI
 {
-    using System.Web.Mvc;
+    using Microsoft.AspNetCore.Mvc.Rendering;
+    using Microsoft.AspNetCore.Mvc.ViewFeatures;
 
     /// <summary>
     /// Builds the list element for a checkbox group, carrying validation markers and the data-role

@@ -6,8 +6,9 @@ using Kendo.Mvc.Extensions;
 namespace Kendo.Mvc.UI
 {
     using System.Linq.Expressions;
-    using System.Web.UI;
-    using System.Web.Mvc;
+    using System.IO;
+    using Microsoft.AspNetCore.Mvc.Rendering;
+    using Microsoft.AspNetCore.Mvc.ViewFeatures;
     
     public class CheckBoxHtmlBuilder
     {

@@ -4,8 +4,9 @@ namespace Kendo.Mvc.UI
     using Kendo.Mvc.Infrastructure;
     using System.Collections.Generic;
     using System.Linq;
-    using System.Web.Mvc;
-    using System.Web.UI;
+    using Microsoft.AspNetCore.Mvc.Rendering;
+    using Microsoft.AspNetCore.Mvc.ViewFeatures;
+    using System.IO;
 
     /// <summary>
     /// Represents the Kendo UI ColorGradient widget.
@@ -156,8 +157,8 @@ namespace Kendo.Mvc.UI
         /// <summary>
         /// Renders the HTML markup of this instance.
         /// </summary>
-        /// <param name="writer">The HtmlTextWriter instance that should be used for rendering.</param>
-        protected override void WriteHtml(HtmlTextWriter writer)
+        /// <param name="writer">The TextWriter instance that should be used for rendering.</param>
+        protected override void WriteHtml(TextWriter writer)
         {
             new ColorGradientHtmlBuilder(this)
                 .Build()

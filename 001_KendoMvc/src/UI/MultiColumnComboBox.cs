@@ -2,7 +2,8 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
-using System.Web.Mvc;
+using Microsoft.AspNetCore.Mvc.Rendering;
+using Microsoft.AspNetCore.Mvc.ViewFeatures;
 using Kendo.Mvc.Extensions;
 using Kendo.Mvc.Infrastructure;
 
@@ -316,10 +317,10 @@ namespace Kendo.Mvc.UI
         }
 
         /// <summary>
-        /// Renders the <see cref="System.Web.UI.HtmlTextWriter" /> content of the component
+        /// Renders the <see cref="System.IO.TextWriter" /> content of the component
         /// </summary>
-        /// <param name="writer">An HtmlTextWriter instance</param>
-        protected override void WriteHtml(System.Web.UI.HtmlTextWriter writer)
+        /// <param name="writer">An TextWriter instance</param>
+        protected override void WriteHtml(System.IO.TextWriter writer)
         {
             new Kendo.Mvc.UI.Html.DropDownListHtmlBuilderBase(this).Build().WriteTo(writer);
 

@@ -1,8 +1,9 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Web.Mvc;
-using System.Web.UI;
+using Microsoft.AspNetCore.Mvc.Rendering;
+using Microsoft.AspNetCore.Mvc.ViewFeatures;
+using System.IO;
 
 using Kendo.Mvc.Extensions;
 using Kendo.Mvc.Infrastructure;
@@ -122,7 +123,7 @@ namespace Kendo.Mvc.UI
         /// </summary>
         /// <param name="writer">The writer.</param>
         /// <returns></returns>
-        protected override void WriteHtml(HtmlTextWriter writer)
+        protected override void WriteHtml(TextWriter writer)
         {
             var attributes = new Dictionary<string, object>()
             {

@@ -1,8 +1,9 @@
 using System.IO;
 using System.Collections.Generic;
 
-using System.Web.UI;
-using System.Web.Mvc;
+using System.IO;
+using Microsoft.AspNetCore.Mvc.Rendering;
+using Microsoft.AspNetCore.Mvc.ViewFeatures;
 using Kendo.Mvc.Resources;
 using Kendo.Mvc.Infrastructure;
 using Kendo.Mvc.Extensions;
@@ -192,7 +193,7 @@ namespace Kendo.Mvc.UI
         /// <summary>
         /// The builder's markup is written before the base class output.
         /// </summary>
-        protected override void WriteHtml(HtmlTextWriter writer)
+        protected override void WriteHtml(TextWriter writer)
         {
             new SignatureHtmlBuilder(this)
                 .Build()

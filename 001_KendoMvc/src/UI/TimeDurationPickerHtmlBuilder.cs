@@ -1,7 +1,8 @@
 namespace Kendo.Mvc.UI
 {
     using System.Collections.Generic;
-    using System.Web.Mvc;
+    using Microsoft.AspNetCore.Mvc.Rendering;
+    using Microsoft.AspNetCore.Mvc.ViewFeatures;
     using Kendo.Mvc.Extensions;
 
     /// <summary>

@@ -1,4 +1,3 @@
-using System.Web.UI.WebControls;
 using Kendo.Mvc.Extensions;
 
 namespace Kendo.Mvc.UI.Fluent
@@ -29,7 +28,7 @@ namespace Kendo.Mvc.UI.Fluent
             return this as TDropDownBuilder;
         }
 
-        public virtual TDropDownBuilder TemplateView(System.Web.Mvc.MvcHtmlString templateView)
+        public virtual TDropDownBuilder TemplateView(Microsoft.AspNetCore.Html.IHtmlContent templateView)
         {
             // This writes Template, the same property as Template(string), so the later call wins.
             // A null view throws here.

@@ -64,7 +64,7 @@ namespace Kendo.Mvc.UI.Fluent
         /// Specifies a template from a partial view. Used when the checkboxes are server-side binded.
         /// </summary>
         /// <param name="templateView">The object that represents a partial view.</param>
-        public DropDownTreeCheckboxesBuilder TemplateView(System.Web.Mvc.MvcHtmlString templateView)
+        public DropDownTreeCheckboxesBuilder TemplateView(Microsoft.AspNetCore.Html.IHtmlContent templateView)
         {
             // The partial view is stored as its rendered HTML string, not as a client handler.
             settings.Template = templateView.ToHtmlString();

@@ -2,8 +2,8 @@ namespace Kendo.Mvc.UI.Fluent
 {
     using System;
     using System.Linq.Expressions;
-    using System.Web.Mvc;
-    using System.Web.Mvc.Html;
+    using Microsoft.AspNetCore.Mvc.Rendering;
+    using Microsoft.AspNetCore.Mvc.ViewFeatures;
     
     public class FormGridSettingsBuilder<T> : IHideObjectMembers where T : class
 	{

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Web;
-using System.Web.Mvc;
+using Microsoft.AspNetCore.Mvc.Rendering;
+using Microsoft.AspNetCore.Mvc.ViewFeatures;
 namespace Kendo.Mvc.UI.Fluent
 {
     public class FormGridSettingsColFactory<T> : IHideObjectMembers where T : class

@@ -2,7 +2,8 @@ namespace Kendo.Mvc.UI.Fluent
 {
     using Kendo.Mvc.Infrastructure;
     using System.Linq.Expressions;
-    using System.Web.Mvc;
+    using Microsoft.AspNetCore.Mvc.Rendering;
+    using Microsoft.AspNetCore.Mvc.ViewFeatures;
 
     /// <summary>
     /// Each method sets both the editor name and the component on the same FormItem. A later call

@@ -2,8 +2,8 @@ namespace Kendo.Mvc.UI.Fluent
 {
     using System.Collections.Generic;
     using System.Linq.Expressions;
-    using System.Web.Helpers;
-    using System.Web.Mvc;
+    using Microsoft.AspNetCore.Mvc.Rendering;
+    using Microsoft.AspNetCore.Mvc.ViewFeatures;
 
     
     /// <summary>

@@ -4,7 +4,8 @@ namespace Kendo.Mvc.UI.Fluent
     using System.Collections.Generic;
 
     using System.Linq.Expressions;
-    using System.Web.Mvc;
+    using Microsoft.AspNetCore.Mvc.Rendering;
+    using Microsoft.AspNetCore.Mvc.ViewFeatures;
     
     public class FormItemsContainerBuilder<T> : IHideObjectMembers where T : class
     {

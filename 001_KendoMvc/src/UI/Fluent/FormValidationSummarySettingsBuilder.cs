@@ -73,7 +73,7 @@ namespace Kendo.Mvc.UI.Fluent
         /// Sets the template from a view, partial, or a script
         /// </summary>
         /// <param name="value">The value that will be assigned to the property.</param>
-        public FormValidationSummarySettingsBuilder<T> TemplateView(System.Web.Mvc.MvcHtmlString value)
+        public FormValidationSummarySettingsBuilder<T> TemplateView(Microsoft.AspNetCore.Html.IHtmlContent value)
         {
             // The rendered view markup is stored in Template, so this and Template replace each
             // other and the last call wins.

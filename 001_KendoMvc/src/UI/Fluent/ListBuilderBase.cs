@@ -1,7 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.Web.UI;
+using System.IO;
 using Kendo.Mvc.Extensions;
 
 namespace Kendo.Mvc.UI.Fluent
@@ -133,7 +133,7 @@ namespace Kendo.Mvc.UI.Fluent
             return this as TDropDownBuilder;
         }
 
-        public TDropDownBuilder FixedGroupTemplateView(System.Web.Mvc.MvcHtmlString fixedGroupTemplateView)
+        public TDropDownBuilder FixedGroupTemplateView(Microsoft.AspNetCore.Html.IHtmlContent fixedGroupTemplateView)
         {
             // The view is rendered to a string immediately, and a null view throws.
             Component.FixedGroupTemplate = fixedGroupTemplateView.ToHtmlString();
@@ -165,7 +165,7 @@ namespace Kendo.Mvc.UI.Fluent
             return this as TDropDownBuilder;
         }
 
-        public TDropDownBuilder GroupTemplateView(System.Web.Mvc.MvcHtmlString groupTemplateView)
+        public TDropDownBuilder GroupTemplateView(Microsoft.AspNetCore.Html.IHtmlContent groupTemplateView)
         {
             // This shares GroupTemplate with GroupTemplate(string).
             Component.GroupTemplate = groupTemplateView.ToHtmlString();
@@ -218,7 +218,7 @@ namespace Kendo.Mvc.UI.Fluent
             return this as TDropDownBuilder;
         }
 
-        public TDropDownBuilder HeaderTemplateView(System.Web.Mvc.MvcHtmlString headerTemplateView)
+        public TDropDownBuilder HeaderTemplateView(Microsoft.AspNetCore.Html.IHtmlContent headerTemplateView)
         {
             // This shares HeaderTemplate with HeaderTemplate(string).
             Component.HeaderTemplate = headerTemplateView.ToHtmlString();
@@ -250,7 +250,7 @@ namespace Kendo.Mvc.UI.Fluent
             return this as TDropDownBuilder;
         }
 
-        public TDropDownBuilder FooterTemplateView(System.Web.Mvc.MvcHtmlString footerTemplateView)
+        public TDropDownBuilder FooterTemplateView(Microsoft.AspNetCore.Html.IHtmlContent footerTemplateView)
         {
             // This shares FooterTemplate with FooterTemplate(string).
             Component.FooterTemplate = footerTemplateView.ToHtmlString();
@@ -282,7 +282,7 @@ namespace Kendo.Mvc.UI.Fluent
             return this as TDropDownBuilder;
         }
 
-        public TDropDownBuilder NoDataTemplateView(System.Web.Mvc.MvcHtmlString noDataTemplateView)
+        public TDropDownBuilder NoDataTemplateView(Microsoft.AspNetCore.Html.IHtmlContent noDataTemplateView)
         {
             // This shares NoDataTemplate with NoDataTemplate(string).
             Component.NoDataTemplate = noDataTemplateView.ToHtmlString();

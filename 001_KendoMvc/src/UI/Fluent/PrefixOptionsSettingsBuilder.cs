@@ -1,7 +1,8 @@
 using System;
 using System.Web;
-using System.Web.Mvc;
-using System.Web.UI;
+using Microsoft.AspNetCore.Mvc.Rendering;
+using Microsoft.AspNetCore.Mvc.ViewFeatures;
+using System.IO;
 
 namespace Kendo.Mvc.UI.Fluent
 {
@@ -76,7 +77,7 @@ namespace Kendo.Mvc.UI.Fluent
         /// Stores the rendered markup in Template, so this and Template(string) overwrite each
         /// other; the last call wins.
         /// </summary>
-        public PrefixOptionsSettingsBuilder TemplateView(MvcHtmlString value)
+        public PrefixOptionsSettingsBuilder TemplateView(IHtmlContent value)
         {
             container.Template = value.ToHtmlString();
             return this;

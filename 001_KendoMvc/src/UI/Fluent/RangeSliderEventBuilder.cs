@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
-using System.Web.UI;
+using System.IO;
 
 namespace Kendo.Mvc.UI.Fluent
 {

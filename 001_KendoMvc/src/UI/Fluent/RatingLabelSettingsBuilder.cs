@@ -1,6 +1,7 @@
 namespace Kendo.Mvc.UI.Fluent
 {
-    using System.Web.Mvc;
+    using Microsoft.AspNetCore.Mvc.Rendering;
+    using Microsoft.AspNetCore.Mvc.ViewFeatures;
 
     /// <summary>
     /// Represents the Fluent API for configuring the label displayed on the rating item.
@@ -44,7 +45,7 @@ namespace Kendo.Mvc.UI.Fluent
         /// <summary>
         /// Specifies a template as an Html helper to be used to generate the label of the item.
         /// </summary>
-        public RatingLabelSettingsBuilder TemplateView(MvcHtmlString value)
+        public RatingLabelSettingsBuilder TemplateView(IHtmlContent value)
         {
             // This writes the same property as Template, so whichever of the two is called last
             // wins. A null value fails before anything is stored.

@@ -1,8 +1,9 @@
 using System;
-using System.Web.UI;
+using System.IO;
 using System.Linq.Expressions;
 using System.Web;
-using System.Web.Mvc;
+using Microsoft.AspNetCore.Mvc.Rendering;
+using Microsoft.AspNetCore.Mvc.ViewFeatures;
 using Kendo.Mvc;
 using Kendo.Mvc.Infrastructure;
 using Kendo.Mvc.Extensions;

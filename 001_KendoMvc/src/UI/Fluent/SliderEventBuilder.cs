@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
-using System.Web.UI;
+using System.IO;
 using Kendo.Mvc.Infrastructure;
 
 namespace Kendo.Mvc.UI.Fluent

@@ -1,6 +1,7 @@
 namespace Kendo.Mvc.UI.Html
 {
-    using System.Web.Mvc;
+    using Microsoft.AspNetCore.Mvc.Rendering;
+    using Microsoft.AspNetCore.Mvc.ViewFeatures;
     using Kendo.Mvc.Extensions;
 
     /// <summary>

@@ -1,6 +1,7 @@
 namespace Kendo.Mvc.UI.Html
 {
-    using System.Web.Mvc;
+    using Microsoft.AspNetCore.Mvc.Rendering;
+    using Microsoft.AspNetCore.Mvc.ViewFeatures;
 
     /// <summary>
     /// Defines the HTML building abilities of <see cref="MultiSelect"/>

@@ -2,7 +2,8 @@ namespace Kendo.Mvc.UI.Html
 {
     using System;
     using System.Collections.Generic;
-    using System.Web.Mvc;
+    using Microsoft.AspNetCore.Mvc.Rendering;
+    using Microsoft.AspNetCore.Mvc.ViewFeatures;
     using Kendo.Mvc.Extensions;
     using Kendo.Mvc.Infrastructure;
 
