@@ -112,13 +112,13 @@ namespace Kendo.Mvc.UI
 
             var services = viewContext.HttpContext?.RequestServices;
             var provider = services?.GetService<ValidationHtmlAttributeProvider>();
-            var metadataProvider = services?.GetService<IModelMetadataProvider>();
-            if (provider == null || metadataProvider == null)
+            var expressions = services?.GetService<ModelExpressionProvider>();
+            if (provider == null || expressions == null)
             {
                 return attributes;
             }
 
-            var explorer = ExpressionMetadataProvider.FromStringExpression(instance.Name, instance.ViewData, metadataProvider);
+            var explorer = expressions.CreateModelExpression(instance.ViewData, instance.Name).ModelExplorer;
             var stringAttributes = new Dictionary<string, string>();
             provider.AddAndTrackValidationAttributes(viewContext, explorer, instance.Name, stringAttributes);
 
