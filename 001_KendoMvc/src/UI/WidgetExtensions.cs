@@ -112,13 +112,23 @@ namespace Kendo.Mvc.UI
 
             var services = viewContext.HttpContext?.RequestServices;
             var provider = services?.GetService<ValidationHtmlAttributeProvider>();
-            var expressions = services?.GetService<ModelExpressionProvider>();
-            if (provider == null || expressions == null)
+            var explorer = instance.ViewData.ModelExplorer;
+            if (provider == null || explorer == null)
             {
                 return attributes;
             }
 
-            var explorer = expressions.CreateModelExpression(instance.ViewData, instance.Name).ModelExplorer;
+            // The property is found along the dotted name ("Address.City"); an unknown part
+            // gives no attributes.
+            foreach (var part in instance.Name.Split('.'))
+            {
+                explorer = explorer.GetExplorerForProperty(part);
+                if (explorer == null)
+                {
+                    return attributes;
+                }
+            }
+
             var stringAttributes = new Dictionary<string, string>();
             provider.AddAndTrackValidationAttributes(viewContext, explorer, instance.Name, stringAttributes);
 
