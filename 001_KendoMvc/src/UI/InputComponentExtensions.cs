@@ -35,13 +35,13 @@ namespace Kendo.Mvc.UI
         /// </summary>
         public static string GetAttemptedValue<T>(this IInputComponent<T> instance) where T : struct
         {
-            System.Web.Mvc.ModelState modelState;
+            Microsoft.AspNetCore.Mvc.ModelBinding.ModelStateEntry modelState;
 
-            if (instance.ViewData.ModelState.TryGetValue(instance.Name, out modelState) && modelState.Value != null)
+            if (instance.ViewData.ModelState.TryGetValue(instance.Name, out modelState) && modelState.AttemptedValue != null)
             {
                 instance.Value = default(T?);
 
-                return modelState.Value.ConvertTo(typeof(string), null) as string;
+                return modelState.AttemptedValue;
             }
 
             return null;

@@ -1,4 +1,4 @@
-using System.Web.UI;
+using System.IO;
 using Kendo.Mvc.UI.Fluent;
 
 namespace Kendo.Mvc.UI.Fluent

@@ -1,7 +1,7 @@
 namespace Kendo.Mvc.UI.Fluent
 {
     using Microsoft.AspNetCore.Mvc.Rendering;
-    using Microsoft.AspNetCore.Mvc.ViewFeatures;
+    using Microsoft.AspNetCore.Html;
 
     /// <summary>
     /// Represents the Fluent API for configuring the label displayed on the rating item.
