@@ -1,0 +1,13 @@
+namespace Kendo.Mvc.UI
+{
+    /// <summary>
+    /// Defines the values of the FloatingActionButtonFillMode option.
+    /// </summary>
+    public enum FloatingActionButtonFillMode
+    {
+        /// <summary>
+        /// Serialized as "solid".
+        /// </summary>
+        Solid
+    }
+}
