@@ -2,7 +2,7 @@ namespace Kendo.Mvc.UI.Fluent
 {
     using System;
     using System.Collections.Generic;
-    using System.Web.Mvc;
+    using Microsoft.AspNetCore.Mvc.Rendering;
 
     /// <summary>
     /// Defines the fluent interface for configuring the events of the <see cref="ProgressBar"/>.
