@@ -3,8 +3,8 @@ using Kendo.Mvc.Extensions;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Web;
-using System.Web.Mvc;
+using Microsoft.AspNetCore.Mvc.Rendering;
+using System.IO;
 using Kendo.Mvc.UI.Fluent;
 
 namespace Kendo.Mvc.UI
@@ -205,6 +205,128 @@ namespace Kendo.Mvc.UI
             {
                 json["preventScroll"] = PreventScroll;
             }
+        }
+    }
+
+    /// <summary>
+    /// The Dialog widget: its element and the client options that were set.
+    /// </summary>
+    public class Dialog : WidgetBase
+    {
+        public Dialog(ViewContext viewContext, IJavaScriptInitializer initializer, IUrlGenerator urlGenerator)
+            : base(viewContext, initializer)
+        {
+            UrlGenerator = urlGenerator;
+            Modal = new DialogModalSettings();
+            Messages = new DialogMessagesSettings();
+            Actions = new List<DialogAction>();
+        }
+
+        public IUrlGenerator UrlGenerator { get; private set; }
+
+        public string Title { get; set; }
+
+        public string Content { get; set; }
+
+        public object Width { get; set; }
+
+        public object Height { get; set; }
+
+        public object MinWidth { get; set; }
+
+        public object MinHeight { get; set; }
+
+        public bool? Closable { get; set; }
+
+        public bool? Visible { get; set; }
+
+        public string ButtonLayout { get; set; }
+
+        public DialogModalSettings Modal { get; private set; }
+
+        public DialogMessagesSettings Messages { get; private set; }
+
+        public List<DialogAction> Actions { get; private set; }
+
+        public override void WriteInitializationScript(TextWriter writer)
+        {
+            writer.Write(Initializer.Initialize(Selector, "Dialog", Serialize()));
+            base.WriteInitializationScript(writer);
+        }
+
+        public override IDictionary<string, object> Serialize()
+        {
+            var settings = base.Serialize();
+
+            if (Title.HasValue())
+            {
+                settings["title"] = Title;
+            }
+            if (Content.HasValue())
+            {
+                settings["content"] = Content;
+            }
+            if (Width != null)
+            {
+                settings["width"] = Width;
+            }
+            if (Height != null)
+            {
+                settings["height"] = Height;
+            }
+            if (MinWidth != null)
+            {
+                settings["minWidth"] = MinWidth;
+            }
+            if (MinHeight != null)
+            {
+                settings["minHeight"] = MinHeight;
+            }
+            if (Closable.HasValue)
+            {
+                settings["closable"] = Closable;
+            }
+            if (Visible.HasValue)
+            {
+                settings["visible"] = Visible;
+            }
+            if (ButtonLayout.HasValue())
+            {
+                settings["buttonLayout"] = ButtonLayout;
+            }
+            var messagesJson = Messages.ToJson();
+            if (messagesJson.Count > 0)
+            {
+                settings["messages"] = messagesJson;
+            }
+            if (Actions.Any())
+            {
+                settings["actions"] = Actions.Select(item => item.ToJson());
+            }
+            // Modal(false) sends false; otherwise the modal settings are sent when any is set.
+            if (!Modal.Enabled)
+            {
+                settings["modal"] = false;
+            }
+            else
+            {
+                var modalJson = Modal.ToJson();
+                if (modalJson.Count > 0)
+                {
+                    settings["modal"] = modalJson;
+                }
+            }
+
+            return settings;
+        }
+
+        protected override void WriteHtml(TextWriter writer)
+        {
+            new HtmlElement("div")
+                .Attribute("id", Id)
+                .Attributes(HtmlAttributes)
+                .WriteTo(writer);
+            base.WriteHtml(writer);
         }
     }
 }
