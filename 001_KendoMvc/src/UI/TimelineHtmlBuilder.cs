@@ -1,7 +1,7 @@
 namespace Kendo.Mvc.UI
 {
     using System.Collections.Generic;
-    using System.Web.Mvc;
+    using Microsoft.AspNetCore.Mvc.Rendering;
     using Kendo.Mvc.Extensions;
 
     /// <summary>
