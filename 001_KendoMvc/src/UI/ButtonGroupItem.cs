@@ -3,9 +3,7 @@ namespace Kendo.Mvc.UI
     using System;
     using System.Collections.Generic;
     using System.Linq;
-    using System.Web;
-    using System.Web.Routing;
-    using System.Web.Util;
+    using Microsoft.AspNetCore.Routing;
     using Extensions;
 
     /// <summary>
@@ -95,7 +93,7 @@ namespace Kendo.Mvc.UI
                 var attributes = new Dictionary<string, object>();
                 // The AntiXss encoder is detected by its type name only, so no compile-time
                 // reference to it is needed.
-                var hasAntiXss = HttpEncoder.Current != null && HttpEncoder.Current.GetType().ToString().Contains("AntiXssEncoder");
+                var hasAntiXss = false; // ASP.NET Core has no replaceable AntiXss HttpEncoder
 
                 HtmlAttributes.Each((KeyValuePair<string, object> attr) =>
                 {

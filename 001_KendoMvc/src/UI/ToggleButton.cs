@@ -4,7 +4,7 @@ namespace Kendo.Mvc.UI
     using System.Collections.Generic;
     using System.IO;
     using System.Linq;
-    using System.Web.Mvc;
+    using Microsoft.AspNetCore.Mvc.Rendering;
     using Kendo.Mvc.Extensions;
 
     /// <summary>
@@ -407,7 +407,7 @@ namespace Kendo.Mvc.UI
         /// Writes the inner html.
         /// </summary>
         /// <param name="writer">The writer.</param>
-        protected override void WriteHtml(System.Web.UI.HtmlTextWriter writer)
+        protected override void WriteHtml(TextWriter writer)
         {                        
             // The markup from the ToggleButton builder is written before the base class output.
             new ToggleButtonHtmlBuilder(this)

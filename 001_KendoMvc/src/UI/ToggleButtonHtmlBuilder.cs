@@ -2,7 +2,7 @@ namespace Kendo.Mvc.UI
 {
     using Kendo.Mvc.Extensions;
     using System.Collections.Generic;
-    using System.Web.UI;
+    using System.IO;
 
     public class ToggleButtonHtmlBuilder
     {

@@ -1,5 +1,7 @@
 using Kendo.Mvc.Infrastructure;
-using System.Web.Mvc;
+using Microsoft.AspNetCore.Html;
+using Kendo.Mvc.Extensions;
+using Microsoft.AspNetCore.Mvc.Rendering;
 
 namespace Kendo.Mvc.UI.Fluent
 {
@@ -108,7 +110,7 @@ namespace Kendo.Mvc.UI.Fluent
         /// The view is rendered to its HTML string now and stored as Template, overwriting any
         /// Template value; a null argument throws here.
         /// </summary>
-        public ButtonGroupItemBadgeBuilder TemplateView(MvcHtmlString value)
+        public ButtonGroupItemBadgeBuilder TemplateView(IHtmlContent value)
         {
             Container.Template = value.ToHtmlString();
             return this;

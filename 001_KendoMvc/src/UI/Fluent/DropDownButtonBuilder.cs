@@ -1,8 +1,8 @@
 using Kendo.Mvc.Extensions;
+using Microsoft.AspNetCore.Html;
 using System;
-using System.Web;
-using System.Web.Mvc;
-using System.Web.UI;
+using Microsoft.AspNetCore.Mvc.Rendering;
+using System.IO;
 
 namespace Kendo.Mvc.UI.Fluent
 {
@@ -124,7 +124,7 @@ namespace Kendo.Mvc.UI.Fluent
         /// %&gt;
         /// </code>
         /// </example>
-        public DropDownButtonBuilder ItemTemplateView(MvcHtmlString value)
+        public DropDownButtonBuilder ItemTemplateView(IHtmlContent value)
         {
             // This writes the same ItemTemplate property as ItemTemplate(string), so whichever
             // call comes last wins. The partial is rendered to a string now, and a null value

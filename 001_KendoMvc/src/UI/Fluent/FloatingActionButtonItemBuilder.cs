@@ -1,6 +1,7 @@
 using System;
-using System.Web;
-using System.Web.Mvc;
+using Microsoft.AspNetCore.Html;
+using Kendo.Mvc.Extensions;
+using Microsoft.AspNetCore.Mvc.Rendering;
 namespace Kendo.Mvc.UI.Fluent
 {
     /// <summary>
@@ -71,7 +72,7 @@ namespace Kendo.Mvc.UI.Fluent
         /// Stores into the same Template field as Template(string), so whichever of the two is
         /// called last wins; a null value throws on ToHtmlString.
         /// </summary>
-        public FloatingActionButtonItemBuilder TemplateView(MvcHtmlString value)
+        public FloatingActionButtonItemBuilder TemplateView(IHtmlContent value)
         {
             container.Template = value.ToHtmlString();
             return this;

@@ -1,4 +1,3 @@
-using System.Web;
 namespace Kendo.Mvc.UI.Fluent
 {
     /// <summary>
