@@ -1,8 +1,8 @@
 using Kendo.Mvc.Infrastructure;
 using System.Collections.Generic;
 using System.IO;
-using System.Web.Mvc;
-using System.Web.UI;
+using Microsoft.AspNetCore.Mvc.Rendering;
+using Microsoft.AspNetCore.Mvc.ViewFeatures;
 using Kendo.Mvc.Extensions;
 using System.Linq;
 
@@ -81,7 +81,7 @@ namespace Kendo.Mvc.UI
             }
         }
 
-        protected override void WriteHtml(HtmlTextWriter writer)
+        protected override void WriteHtml(TextWriter writer)
         {
             new GridLayoutHtmlBuilder(this).Build().WriteTo(writer);
 

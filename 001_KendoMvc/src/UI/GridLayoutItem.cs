@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using Kendo.Mvc.Extensions;
-using System.Web.Routing;
+using Microsoft.AspNetCore.Routing;
 using Kendo.Mvc.Infrastructure;
 
 namespace Kendo.Mvc.UI
