@@ -1,5 +1,5 @@
-using IHtmlNode = Kendo.Mvc.Utils.Html.IHtmlNode;
-using HtmlElement = Kendo.Mvc.Utils.Html.HtmlElement;
+using IHtmlNode = Kendo.Mvc.UI.IHtmlNode;
+using HtmlElement = Kendo.Mvc.UI.HtmlElement;
 
 namespace Kendo.Mvc.UI
 {

@@ -1,10 +1,10 @@
 namespace Kendo.Mvc.UI.Fluent
 {
     using System;
-    using System.Web.UI;
+    using System.IO;
     using Kendo.Mvc.Infrastructure;
     using Kendo.Mvc.Extensions;
-    using System.Web.Mvc;
+    using Microsoft.AspNetCore.Mvc.Rendering;
 
     /// <summary>
     /// Defines the fluent interface for configuring the <see cref="ActionSheetActionButton" />.

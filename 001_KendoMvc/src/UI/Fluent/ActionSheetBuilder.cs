@@ -1,8 +1,9 @@
 namespace Kendo.Mvc.UI.Fluent
 {
     using System;
+    using Microsoft.AspNetCore.Html;
+    using Kendo.Mvc.Extensions;
     using Kendo.Mvc.UI;
-    using System.Web;
 
     /// <summary>
     /// Defines the fluent interface for configuring the <see cref="ActionSheet" />.
@@ -61,7 +62,7 @@ namespace Kendo.Mvc.UI.Fluent
             return this;
         }
 
-        public ActionSheetBuilder ContentTemplateView(System.Web.Mvc.MvcHtmlString value)
+        public ActionSheetBuilder ContentTemplateView(IHtmlContent value)
         {
             container.ContentTemplate = value.ToHtmlString();
             return this;
@@ -98,7 +99,7 @@ namespace Kendo.Mvc.UI.Fluent
             return this;
         }
 
-        public ActionSheetBuilder FooterTemplateView(System.Web.Mvc.MvcHtmlString value)
+        public ActionSheetBuilder FooterTemplateView(IHtmlContent value)
         {
             container.FooterTemplate = value.ToHtmlString();
             return this;

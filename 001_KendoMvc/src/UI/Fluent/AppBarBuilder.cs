@@ -2,8 +2,7 @@ namespace Kendo.Mvc.UI.Fluent
 {
     using System;
     using System.Collections.Generic;
-	using System.Web;
-	using System.Web.UI;
+	using System.IO;
 
 	/// <summary>
 	/// Chained settings for an app bar; each call overwrites the value of that option set by an

@@ -1,9 +1,10 @@
 namespace Kendo.Mvc.UI.Fluent
 {
 	using System;
-	using System.Web;
-	using System.Web.Mvc;
-	using System.Web.UI;
+	using Microsoft.AspNetCore.Html;
+	using Kendo.Mvc.Extensions;
+	using Microsoft.AspNetCore.Mvc.Rendering;
+	using System.IO;
 
 	public class AppBarItemBuilder : IHideObjectMembers
 	{
@@ -39,7 +40,7 @@ namespace Kendo.Mvc.UI.Fluent
 		/// Writes the rendered markup into Template, replacing any earlier Template string;
 		/// whichever of Template(string) and TemplateView runs last wins.
 		/// </summary>
-		public AppBarItemBuilder TemplateView(MvcHtmlString value)
+		public AppBarItemBuilder TemplateView(IHtmlContent value)
 		{
 			container.Template = value.ToHtmlString();
 

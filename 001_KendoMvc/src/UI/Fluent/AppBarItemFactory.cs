@@ -1,8 +1,7 @@
 namespace Kendo.Mvc.UI.Fluent
 {
 	using System.Collections.Generic;
-	using System.Web;
-	using System.Web.UI;
+	using System.IO;
 
 	public class AppBarItemFactory : IHideObjectMembers
 	{
