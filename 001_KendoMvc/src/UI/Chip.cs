@@ -7,7 +7,7 @@ namespace Kendo.Mvc.UI
 {
     public class Chip : WidgetBase
     {
-        public Chip(System.Web.Mvc.ViewContext viewContext, Kendo.Mvc.Infrastructure.IJavaScriptInitializer initializer, IUrlGenerator urlGenerator)
+        public Chip(Microsoft.AspNetCore.Mvc.Rendering.ViewContext viewContext, Kendo.Mvc.Infrastructure.IJavaScriptInitializer initializer, IUrlGenerator urlGenerator)
             : base(viewContext, initializer, null)
         {
             UrlGenerator = urlGenerator;
@@ -150,7 +150,7 @@ namespace Kendo.Mvc.UI
             return json;
         }
 
-        protected override void WriteHtml(System.Web.UI.HtmlTextWriter writer)
+        protected override void WriteHtml(TextWriter writer)
         {
             var html = new ChipHtmlBuilder(this).Build();
 

@@ -4,8 +4,7 @@ namespace Kendo.Mvc.UI
     using System;
     using System.Collections.Generic;
     using System.Linq;
-    using System.Web;
-    using System.Web.UI;
+    using System.IO;
     using System.Xml.Serialization;
     using Kendo.Mvc.Rendering;
     

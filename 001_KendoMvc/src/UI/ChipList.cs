@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.IO;
-using System.Web.UI;
 using System.Linq;
 using Kendo.Mvc.Extensions;
 
@@ -8,7 +7,7 @@ namespace Kendo.Mvc.UI
 {
     public class ChipList : WidgetBase
     {
-        public ChipList(System.Web.Mvc.ViewContext viewContext, Kendo.Mvc.Infrastructure.IJavaScriptInitializer initializer, IUrlGenerator urlGenerator)
+        public ChipList(Microsoft.AspNetCore.Mvc.Rendering.ViewContext viewContext, Kendo.Mvc.Infrastructure.IJavaScriptInitializer initializer, IUrlGenerator urlGenerator)
             : base(viewContext, initializer, null)
         {
             UrlGenerator = urlGenerator;
@@ -92,7 +91,7 @@ namespace Kendo.Mvc.UI
             return json;
         }
 
-        protected override void WriteHtml(HtmlTextWriter writer)
+        protected override void WriteHtml(TextWriter writer)
         {
             var html = new ChipListHtmlBuilder(this).Build();
 

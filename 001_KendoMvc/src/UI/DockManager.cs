@@ -1,9 +1,8 @@
 using Kendo.Mvc.Infrastructure;
 using System.Collections.Generic;
 using System.Linq;
-using System.Web;
-using System.Web.Mvc;
-using System.Web.UI;
+using Microsoft.AspNetCore.Mvc.Rendering;
+using System.IO;
 using Kendo.Mvc.UI.Fluent;
 
 namespace Kendo.Mvc.UI
@@ -48,7 +47,7 @@ namespace Kendo.Mvc.UI
             }
             return json;
         }
-        protected override void WriteHtml(HtmlTextWriter writer)
+        protected override void WriteHtml(TextWriter writer)
         {
             var htmlBuilder = new DockManagerHtmlBuilder(this);
             // The widget's own markup is written before the base class output.

@@ -3,8 +3,7 @@ using Kendo.Mvc.Infrastructure;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Web.Mvc;
-using System.Web.UI;
+using Microsoft.AspNetCore.Mvc.Rendering;
 
 namespace Kendo.Mvc.UI
 {
@@ -108,7 +107,7 @@ namespace Kendo.Mvc.UI
             return settings;
         }
 
-        protected override void WriteHtml(HtmlTextWriter writer)
+        protected override void WriteHtml(TextWriter writer)
         {
             // The control's markup is written before anything the base class appends.
             new SegmentedControlHtmlBuilder(this).Build().WriteTo(writer);

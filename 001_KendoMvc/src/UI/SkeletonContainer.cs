@@ -1,8 +1,7 @@
 using System.IO;
 using System.Collections.Generic;
 
-using System.Web.UI;
-using System.Web.Mvc;
+using Microsoft.AspNetCore.Mvc.Rendering;
 using Kendo.Mvc.Resources;
 using System.Linq;
 using Kendo.Mvc.Infrastructure;
@@ -88,7 +87,7 @@ namespace Kendo.Mvc.UI
             return options;
         }
 
-        protected override void WriteHtml(HtmlTextWriter writer)
+        protected override void WriteHtml(TextWriter writer)
         {
             new SkeletonContainerHtmlBuilder(this)
                 .Build()

@@ -1,5 +1,4 @@
 using System;
-using System.Web;
 namespace Kendo.Mvc.UI.Fluent
 {
     /// <summary>

@@ -1,4 +1,6 @@
-using System.Web.UI;
+using System.IO;
+using Microsoft.AspNetCore.Html;
+using Kendo.Mvc.Extensions;
 using System;
 using Kendo.Mvc.Infrastructure;
 using System.Linq.Expressions;
@@ -46,7 +48,7 @@ namespace Kendo.Mvc.UI.Fluent
         }
         /// <summary>Sets the Html of the template using the Razor Helper.</summary>
         /// <param name="value">The value.</param>
-        public SkeletonContainerBuilder TemplateView(System.Web.Mvc.MvcHtmlString value)
+        public SkeletonContainerBuilder TemplateView(IHtmlContent value)
         {
             // The value must not be null, because ToHtmlString is called on it.
             container.Template = value.ToHtmlString();

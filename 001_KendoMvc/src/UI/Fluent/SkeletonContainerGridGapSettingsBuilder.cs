@@ -1,5 +1,5 @@
 using System;
-using System.Web.UI;
+using System.IO;
 
 namespace Kendo.Mvc.UI.Fluent
 {

@@ -1,4 +1,4 @@
-using System.Web.UI;
+using System.IO;
 using System;
 
 namespace Kendo.Mvc.UI.Fluent
