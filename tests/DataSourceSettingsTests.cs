@@ -90,5 +90,22 @@ namespace Tests
             Assert.Equal(5, dataSource.Total);
             Assert.Equal(new[] { 3m, 2m }, dataSource.Data.Cast<Product>().Select(p => p.Price));
         }
+
+        [Fact]
+        public void DataSource_widget_writes_its_variable_with_the_inline_data_answered()
+        {
+            var products = new[] { 5m, 1m, 4m }.Select((p, i) => new Product { Id = i, Name = "P" + i, Price = p }).ToList();
+            var widget = new DataSourceWidget<Product>(DataSourceTagHelperTests.NewViewContext(), new JavaScriptInitializer(), new UrlGenerator());
+
+            var html = new DataSourceWidgetBuilder<Product>(widget)
+                .Name("products")
+                .Ajax(ajax => ajax.PageSize(2).Sort(sort => sort.Add(p => p.Price)).Read(read => read.Url("/Products/Read")))
+                .BindTo(products)
+                .ToHtmlString();
+
+            Assert.Contains("var products = new kendo.data.DataSource({\"type\":\"aspnetmvc-ajax\",\"transport\":{\"read\":{\"url\":\"/Products/Read\"}}", html);
+            Assert.Contains("\"data\":{\"Data\":[{\"Id\":1,\"Name\":\"P1\",\"Price\":1.0},{\"Id\":2,\"Name\":\"P2\",\"Price\":4.0}],\"Total\":3", html);
+            Assert.Contains("\"sort\":[{\"field\":\"Price\",\"dir\":\"asc\"}]", html);
+        }
     }
 }

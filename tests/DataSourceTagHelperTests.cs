@@ -34,7 +34,7 @@ namespace Tests
             public DataSourceTagHelper Datasource { get; set; }
         }
 
-        private static ViewContext NewViewContext()
+        internal static ViewContext NewViewContext()
         {
             IServiceCollection services = new ServiceCollection();
             foreach (var service in KendoServices.GetServices())
