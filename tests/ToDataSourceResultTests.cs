@@ -159,7 +159,7 @@ namespace Tests
             var result = Answer("group=" + Uri.EscapeDataString("Kind-desc~Age-asc") + "&aggregate=" + Uri.EscapeDataString("Age-sum-max~Weight-average~Name-count"));
 
             var totals = result.AggregateResults.ToDictionary(a => a.Member + "." + a.AggregateMethodName, a => a.Value);
-            Assert.Equal(14m, totals["Age.sum"]);
+            Assert.Equal(14L, totals["Age.sum"]);
             Assert.Equal(5, totals["Age.max"]);
             Assert.Equal((20.5 + 4 + 30) / 3, (double)totals["Weight.average"], 6);
             Assert.Equal(4, totals["Name.count"]);
@@ -167,11 +167,23 @@ namespace Tests
             var kinds = result.Data.Cast<DataSourceGroup>().ToList();
             Assert.Equal(new object[] { Kind.Dog, Kind.Cat }, kinds.Select(g => g.Key));
             Assert.True(kinds[0].HasSubgroups);
-            Assert.Equal(8m, kinds[0].Aggregates["Age"]["sum"]);
+            Assert.Equal(8L, kinds[0].Aggregates["Age"]["sum"]);
             var catAges = kinds[1].Items.Cast<DataSourceGroup>().ToList();
             Assert.Equal(new object[] { 1, 5 }, catAges.Select(g => g.Key));
             Assert.Equal("Tom", Assert.Single(catAges[1].Items.Cast<Pet>()).Name);
             Assert.Equal(4.0, catAges[1].Aggregates["Weight"]["average"]);
+        }
+
+        [Fact]
+        public void A_group_cut_by_the_page_keeps_the_aggregates_of_all_its_items()
+        {
+            var result = Answer("page=1&pageSize=3&group=Kind-desc&aggregate=" + Uri.EscapeDataString("Age-sum~Weight-sum"));
+
+            var cats = result.Data.Cast<DataSourceGroup>().Last();
+            Assert.Equal(Kind.Cat, cats.Key);
+            Assert.Equal(1, cats.Count);
+            Assert.Equal(6L, cats.Aggregates["Age"]["sum"]);
+            Assert.Equal(4.0, cats.Aggregates["Weight"]["sum"]);
         }
     }
 }

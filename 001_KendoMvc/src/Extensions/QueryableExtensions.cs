@@ -69,9 +69,11 @@ namespace Kendo.Mvc.Extensions
             result.Total = source.Count();
 
             var aggregates = request.Aggregates ?? new List<AggregateDescriptor>();
+            List<T> filtered = null;
             if (aggregates.Count > 0)
             {
-                result.AggregateResults = Aggregate(source.ToList(), aggregates)
+                filtered = source.ToList();
+                result.AggregateResults = Aggregate(filtered, aggregates)
                     .SelectMany(member => member.Value.Select(f => new AggregateResult { Member = member.Key, AggregateMethodName = f.Key, Value = f.Value }))
                     .ToList();
             }
@@ -92,24 +94,32 @@ namespace Kendo.Mvc.Extensions
             }
 
             var data = source.ToList();
-            result.Data = groups.Count > 0 ? Group(data, groups, 0, aggregates) : data;
+            result.Data = groups.Count > 0 ? Group(data, filtered, groups, 0, aggregates) : data;
 
             return result;
         }
 
-        private static List<DataSourceGroup> Group<T>(IEnumerable<T> items, IList<GroupDescriptor> groups, int level, IList<AggregateDescriptor> aggregates)
+        /// <summary>
+        /// Groups the page's items; a group's aggregates cover every filtered item with its key
+        /// (<paramref name="all"/>, null when no aggregates are asked), also those on other pages.
+        /// </summary>
+        private static List<DataSourceGroup> Group<T>(IEnumerable<T> items, IList<T> all, IList<GroupDescriptor> groups, int level, IList<AggregateDescriptor> aggregates)
         {
             var key = Getter<T>(groups[level].Member);
             bool last = level == groups.Count - 1;
 
-            return items.GroupBy(key).Select(g => new DataSourceGroup
+            return items.GroupBy(key).Select(g =>
             {
-                Member = groups[level].Member,
-                Key = g.Key,
-                HasSubgroups = !last,
-                Count = g.Count(),
-                Items = last ? g.ToList() : (IEnumerable)Group(g, groups, level + 1, aggregates),
-                Aggregates = Aggregate(g.ToList(), aggregates),
+                var whole = all == null ? null : all.Where(item => Equals(key(item), g.Key)).ToList();
+                return new DataSourceGroup
+                {
+                    Member = groups[level].Member,
+                    Key = g.Key,
+                    HasSubgroups = !last,
+                    Count = g.Count(),
+                    Items = last ? g.ToList() : (IEnumerable)Group(g, whole, groups, level + 1, aggregates),
+                    Aggregates = Aggregate(whole ?? new List<T>(), aggregates),
+                };
             }).ToList();
         }
 
@@ -134,14 +144,16 @@ namespace Kendo.Mvc.Extensions
 
         private static object Compute(string function, int count, List<object> values)
         {
-            // Sums and averages of float/double members stay double; other numbers go through decimal.
+            // Sums of whole numbers stay whole; of float/double members double; others decimal.
+            // Averages are double or decimal likewise.
             bool floating = values.Any(v => v is double || v is float);
+            bool whole = values.All(v => v is int || v is long || v is short || v is byte || v is sbyte || v is ushort || v is uint);
             switch (function)
             {
                 case "count":
                     return count;
                 case "sum":
-                    return floating ? values.Sum(Convert.ToDouble) : (object)values.Sum(Convert.ToDecimal);
+                    return whole ? values.Sum(Convert.ToInt64) : floating ? values.Sum(Convert.ToDouble) : (object)values.Sum(Convert.ToDecimal);
                 case "average":
                     return values.Count == 0 ? null : floating ? values.Average(Convert.ToDouble) : (object)values.Average(Convert.ToDecimal);
                 case "min":
