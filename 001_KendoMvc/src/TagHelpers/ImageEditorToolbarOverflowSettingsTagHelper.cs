@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using Kendo.Mvc.TagHelpers.Extensions;
 using Microsoft.AspNetCore.Razor.TagHelpers;
 using Kendo.Mvc.UI;
 

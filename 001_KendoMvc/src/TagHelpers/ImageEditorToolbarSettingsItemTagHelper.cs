@@ -3,7 +3,6 @@ using Microsoft.AspNetCore.Html;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using Kendo.Mvc.TagHelpers.Extensions;
 using Kendo.Mvc.Extensions;
 
 namespace Kendo.Mvc.TagHelpers

@@ -7,6 +7,7 @@ using Microsoft.AspNetCore.Html;
 using Microsoft.AspNetCore.Razor.TagHelpers;
 
 using Kendo.Mvc.Extensions;
+using Kendo.Mvc.UI;
 
 namespace Kendo.Mvc.TagHelpers
 {

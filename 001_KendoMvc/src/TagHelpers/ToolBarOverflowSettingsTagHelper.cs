@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using Microsoft.AspNetCore.Razor.TagHelpers;
-using Kendo.Mvc.TagHelpers.Infrastructure;
 using Kendo.Mvc.UI;
 
 namespace Kendo.Mvc.TagHelpers

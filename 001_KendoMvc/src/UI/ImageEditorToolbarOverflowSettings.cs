@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Web.UI.WebControls;
 using Kendo.Mvc.Extensions;
 
 namespace Kendo.Mvc.UI

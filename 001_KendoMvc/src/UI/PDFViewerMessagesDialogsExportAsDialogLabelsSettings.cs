@@ -1,7 +1,6 @@
 using Kendo.Mvc.Extensions;
 using Kendo.Mvc.Infrastructure;
 using Kendo.Mvc.Resources;
-using Kendo.Mvc.UI.Interfaces;
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;

@@ -2,7 +2,6 @@ using Kendo.Mvc.Extensions;
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
-using Kendo.Mvc.UI.Interfaces;
 using Kendo.Mvc.Infrastructure;
 using Kendo.Mvc.Resources;
 

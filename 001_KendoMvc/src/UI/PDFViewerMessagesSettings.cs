@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using System.Linq;
-using Kendo.Mvc.UI.Interfaces;
 using Kendo.Mvc.Resources;
 
 namespace Kendo.Mvc.UI

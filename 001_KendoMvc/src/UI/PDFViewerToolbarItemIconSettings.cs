@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Web.UI;
-using System.Web.UI.HtmlControls;
 using Kendo.Mvc.Extensions;
 
 namespace Kendo.Mvc.UI

@@ -1,6 +1,5 @@
 using Kendo.Mvc.Extensions;
 using Kendo.Mvc.Resources;
-using Kendo.Mvc.UI.Scaffolding;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 
 using Kendo.Mvc.Infrastructure;
 
@@ -20,6 +21,10 @@ namespace Kendo.Mvc.UI
             UrlGenerator = urlGenerator;
             DataSource = new DataSource();
             ColumnsDataSource = new DataSource();
+            CardMenu = new List<TaskBoardCardMenu>();
+            PreviewPane = new TaskBoardPreviewPaneSettings();
+            Toolbar = new TaskBoardToolbar();
+            Resources = new List<TaskBoardResource>();
         }
 
         public IUrlGenerator UrlGenerator { get; private set; }
@@ -31,12 +36,45 @@ namespace Kendo.Mvc.UI
 
         public DataSource ColumnsDataSource { get; private set; }
 
+        public List<TaskBoardCardMenu> CardMenu { get; private set; }
+
+        public TaskBoardPreviewPaneSettings PreviewPane { get; private set; }
+
+        public TaskBoardToolbar Toolbar { get; private set; }
+
+        public List<TaskBoardResource> Resources { get; private set; }
+
         public override IDictionary<string, object> Serialize()
         {
             var json = new Dictionary<string, object>(Events);
 
             json["dataSource"] = DataSource.ToJson();
             json["columns"] = ColumnsDataSource.ToJson();
+
+            // Each of the settings below is written only when something in it was set.
+            var cardMenu = CardMenu.ToJson();
+            if (cardMenu.Any())
+            {
+                json["cardMenu"] = cardMenu;
+            }
+
+            var previewPane = PreviewPane.ToJson();
+            if (previewPane.Any())
+            {
+                json["previewPane"] = previewPane;
+            }
+
+            var toolbar = Toolbar.ToJson();
+            if (toolbar.Any())
+            {
+                json["toolbar"] = toolbar;
+            }
+
+            var resources = Resources.ToJson();
+            if (resources.Any())
+            {
+                json["resources"] = resources;
+            }
 
             return json;
         }

@@ -2,7 +2,7 @@ namespace Kendo.Mvc.UI
 {
     using Kendo.Mvc.Extensions;
     using System.Collections.Generic;
-    using System.Web.Mvc;
+    using Microsoft.AspNetCore.Mvc.Rendering;
 
     /// <summary>
     /// Represents a editor task board resource.

@@ -1,4 +1,3 @@
-using Kendo.Mvc.Utils;
 using System;
 
 namespace Kendo.Mvc.UI.Fluent

@@ -1,4 +1,3 @@
-using Kendo.Mvc.Utils;
 
 namespace Kendo.Mvc.UI.Fluent
 {

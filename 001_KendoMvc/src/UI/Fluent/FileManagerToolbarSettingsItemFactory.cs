@@ -1,4 +1,3 @@
-using Kendo.Mvc.Utils;
 using System.Collections.Generic;
 
 namespace Kendo.Mvc.UI.Fluent

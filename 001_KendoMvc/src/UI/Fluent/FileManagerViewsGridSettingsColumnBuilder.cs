@@ -1,6 +1,8 @@
 namespace Kendo.Mvc.UI.Fluent
 {
-    using System.Web.Mvc;
+    using Microsoft.AspNetCore.Mvc.Rendering;
+    using Microsoft.AspNetCore.Html;
+    using Kendo.Mvc.Extensions;
 
     using Kendo.Mvc.UI;
 
@@ -39,7 +41,7 @@ namespace Kendo.Mvc.UI.Fluent
         /// Writes the same HeaderTemplate property as HeaderTemplate(string), so the later of the
         /// two calls wins. A null value throws here.
         /// </summary>
-        public FileManagerViewsGridSettingsColumnBuilder HeaderTemplateView(MvcHtmlString value)
+        public FileManagerViewsGridSettingsColumnBuilder HeaderTemplateView(IHtmlContent value)
         {
             container.HeaderTemplate = value.ToHtmlString();
             return this;
@@ -82,7 +84,7 @@ namespace Kendo.Mvc.UI.Fluent
         /// <summary>
         /// Shares the Template property with Template(string), so the later call wins.
         /// </summary>
-        public FileManagerViewsGridSettingsColumnBuilder TemplateView(MvcHtmlString value)
+        public FileManagerViewsGridSettingsColumnBuilder TemplateView(IHtmlContent value)
         {
             container.Template = value.ToHtmlString();
             return this;

@@ -1,6 +1,6 @@
 namespace Kendo.Mvc.UI.Fluent
 {
-    using System.Web.Mvc;
+    using Microsoft.AspNetCore.Mvc.Rendering;
     /// <summary>
     /// Defines the fluent interface for configuring the Gantt assignments data source.
     /// </summary>

@@ -2,7 +2,9 @@ namespace Kendo.Mvc.UI.Fluent
 {
     using System;
     using System.Collections.Generic;
-    using System.Web.Mvc;
+    using Microsoft.AspNetCore.Mvc.Rendering;
+    using Microsoft.AspNetCore.Html;
+    using Kendo.Mvc.Extensions;
     using Kendo.Mvc.UI;
     using Kendo.Mvc.Infrastructure;
 
@@ -163,7 +165,7 @@ namespace Kendo.Mvc.UI.Fluent
         /// This writes Template, so it and Template(string) overwrite each other. A null
         /// templateView throws NullReferenceException at ToHtmlString.
         /// </summary>
-        public PDFSettingsBuilder TemplateView(MvcHtmlString templateView)
+        public PDFSettingsBuilder TemplateView(IHtmlContent templateView)
         {
             pdf.Template = templateView.ToHtmlString();
             return this;

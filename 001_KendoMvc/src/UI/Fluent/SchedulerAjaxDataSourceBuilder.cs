@@ -1,7 +1,6 @@
 using Kendo.Mvc.Infrastructure;
 using System;
-using System.Web;
-using System.Web.Mvc;
+using Microsoft.AspNetCore.Mvc.Rendering;
 
 namespace Kendo.Mvc.UI.Fluent
 {

@@ -1,7 +1,9 @@
 using Kendo.Mvc.Infrastructure;
 using System;
 using System.Linq.Expressions;
-using System.Web.Mvc;
+using Microsoft.AspNetCore.Mvc.Rendering;
+using Microsoft.AspNetCore.Html;
+using Kendo.Mvc.Extensions;
 
 namespace Kendo.Mvc.UI.Fluent
 {
@@ -73,7 +75,7 @@ namespace Kendo.Mvc.UI.Fluent
         /// Sets the header template using a view.
         /// </summary>
         /// <param name="value">The view to use as the header template.</param>
-        public TaskBoardEditableSettingsBuilder<TCard, TColumn> HeaderTemplateView(MvcHtmlString value)
+        public TaskBoardEditableSettingsBuilder<TCard, TColumn> HeaderTemplateView(IHtmlContent value)
         {
             // The view's markup is stored as plain text in HeaderTemplate. A null value throws
             // here.

@@ -57,7 +57,7 @@ using System.Web.Mvc;
         /// <summary>
         /// Specifies the partial view to use for rendering the card details in the panel body.
         /// </summary>
-        public TaskBoardPreviewPaneSettingsBuilder<TCard, TColumn> TemplateView(MvcHtmlString value)
+        public TaskBoardPreviewPaneSettingsBuilder<TCard, TColumn> TemplateView(IHtmlContent value)
         {
             container.Template = value.ToHtmlString();
             return this;
@@ -102,7 +102,7 @@ using System.Web.Mvc;
         /// <summary>
         /// Specifies the partial view to use for rendering the panel header body.
         /// </summary>
-        public TaskBoardPreviewPaneSettingsBuilder<TCard, TColumn> HeaderTemplateView(MvcHtmlString value)
+        public TaskBoardPreviewPaneSettingsBuilder<TCard, TColumn> HeaderTemplateView(IHtmlContent value)
         {
             container.HeaderTemplate = value.ToHtmlString();
             return this;

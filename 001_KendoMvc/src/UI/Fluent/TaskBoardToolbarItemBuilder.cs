@@ -6,7 +6,6 @@ namespace Kendo.Mvc.UI.Fluent
     using System.Collections.Generic;
 
     using Kendo.Mvc.Extensions;
-    using System.Web;
 #if MVC5
     using System.Web.Mvc;
 #else
@@ -133,7 +132,7 @@ namespace Kendo.Mvc.UI.Fluent
         /// <summary>
         /// Specifies the view to use as a template.
         /// </summary>
-        public TaskBoardToolbarItemBuilder<TCard, TColumn> TemplateView(MvcHtmlString value)
+        public TaskBoardToolbarItemBuilder<TCard, TColumn> TemplateView(IHtmlContent value)
         {
             container.Template = value.ToHtmlString();
             return this;
