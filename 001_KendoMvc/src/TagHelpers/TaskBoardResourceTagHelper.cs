@@ -36,9 +36,15 @@ namespace Kendo.Mvc.TagHelpers
 
         public string Title { get; set; }
 
+        [HtmlAttributeName("datacolorfield")]
+
         public string DataColorField { get; set; }
 
+        [HtmlAttributeName("datatextfield")]
+
         public string DataTextField { get; set; }
+
+        [HtmlAttributeName("datavaluefield")]
 
         public string DataValueField { get; set; }
 

@@ -48,9 +48,15 @@ namespace Kendo.Mvc.TagHelpers
         /// </summary>
         public IEnumerable BindColumnsTo { get; set; }
 
+        [HtmlAttributeName("datastatusfield")]
+
         public string DataStatusField { get; set; }
 
+        [HtmlAttributeName("datatitlefield")]
+
         public string DataTitleField { get; set; }
+
+        [HtmlAttributeName("datadescriptionfield")]
 
         public string DataDescriptionField { get; set; }
 
