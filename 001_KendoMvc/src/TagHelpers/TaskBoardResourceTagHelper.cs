@@ -37,15 +37,12 @@ namespace Kendo.Mvc.TagHelpers
         public string Title { get; set; }
 
         [HtmlAttributeName("datacolorfield")]
-
         public string DataColorField { get; set; }
 
         [HtmlAttributeName("datatextfield")]
-
         public string DataTextField { get; set; }
 
         [HtmlAttributeName("datavaluefield")]
-
         public string DataValueField { get; set; }
 
         public bool? Multiple { get; set; }

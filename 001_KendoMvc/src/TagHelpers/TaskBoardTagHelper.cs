@@ -49,15 +49,12 @@ namespace Kendo.Mvc.TagHelpers
         public IEnumerable BindColumnsTo { get; set; }
 
         [HtmlAttributeName("datastatusfield")]
-
         public string DataStatusField { get; set; }
 
         [HtmlAttributeName("datatitlefield")]
-
         public string DataTitleField { get; set; }
 
         [HtmlAttributeName("datadescriptionfield")]
-
         public string DataDescriptionField { get; set; }
 
         public string OnChange { get; set; }

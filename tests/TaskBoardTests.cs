@@ -1,0 +1,146 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Text.Encodings.Web;
+using System.Threading.Tasks;
+using Kendo.Mvc;
+using Kendo.Mvc.Infrastructure;
+using Kendo.Mvc.Rendering;
+using Kendo.Mvc.TagHelpers;
+using Kendo.Mvc.UI;
+using Kendo.Mvc.UI.Fluent;
+using Microsoft.AspNetCore.Http;
+using Microsoft.AspNetCore.Mvc.ModelBinding;
+using Microsoft.AspNetCore.Mvc.Rendering;
+using Microsoft.AspNetCore.Mvc.ViewFeatures;
+using Microsoft.AspNetCore.Razor.TagHelpers;
+using Microsoft.Extensions.DependencyInjection;
+using Xunit;
+
+namespace Tests
+{
+    public class TaskBoardTests
+    {
+        public class Card
+        {
+            public string Title { get; set; }
+
+            public string Status { get; set; }
+        }
+
+        internal static ViewContext NewViewContext()
+        {
+            IServiceCollection services = new ServiceCollection();
+            foreach (var service in KendoServices.GetServices())
+            {
+                services.Add(service);
+            }
+
+            var httpContext = new DefaultHttpContext { RequestServices = services.BuildServiceProvider() };
+            new HttpContextAccessor().HttpContext = httpContext;
+
+            return new ViewContext
+            {
+                HttpContext = httpContext,
+                ViewData = new ViewDataDictionary(new EmptyModelMetadataProvider(), new ModelStateDictionary())
+            };
+        }
+
+        /// <summary>
+        /// Runs a tag helper the way Razor does, its children inside its child content.
+        /// </summary>
+        internal static async Task<string> Render(TagHelper parent, string tagName, params TagHelper[] children)
+        {
+            var items = new Dictionary<object, object>();
+            var context = new TagHelperContext(tagName, new TagHelperAttributeList(), items, "parent");
+            parent.Init(context);
+
+            var output = new TagHelperOutput(tagName, new TagHelperAttributeList(), async (useCached, encoder) =>
+            {
+                foreach (var child in children)
+                {
+                    var childContext = new TagHelperContext("child", new TagHelperAttributeList(), new Dictionary<object, object>(items), "child");
+                    var childOutput = new TagHelperOutput("child", new TagHelperAttributeList(), (c, e) => Task.FromResult<TagHelperContent>(new DefaultTagHelperContent()));
+                    child.Init(childContext);
+                    await child.ProcessAsync(childContext, childOutput);
+                }
+
+                return new DefaultTagHelperContent();
+            });
+
+            await parent.ProcessAsync(context, output);
+
+            using var writer = new StringWriter();
+            output.WriteTo(writer, HtmlEncoder.Default);
+            return writer.ToString();
+        }
+
+        private static TaskBoardBuilder<Card, object> NewBuilder()
+        {
+            var factory = new TaskBoard<Card, object>(NewViewContext(), new JavaScriptInitializer(), null);
+            return new TaskBoardBuilder<Card, object>(factory).Name("board");
+        }
+
+        [Fact]
+        public void Task_board_renders_its_div_and_script_with_cards_columns_and_toolbar()
+        {
+            var html = NewBuilder()
+                .DataSource(d => d.BindTo(new[] { new Card { Title = "Write", Status = "todo" } }))
+                .Columns(c => c.Add().Text("To do").Status("todo"))
+                .Toolbar(t => t.Items(i => i.Add().Name("addColumn")).Overflow(o => o.Mode(ToolBarOverflowMode.Scroll)))
+                .ToHtmlString();
+
+            Assert.Equal(
+                "<div data-role=\"taskboard\" id=\"board\"></div>" +
+                "<script>kendo.syncReady(function(){jQuery(\"#board\").kendoTaskBoard({" +
+                "\"dataSource\":{\"data\":[{\"Title\":\"Write\",\"Status\":\"todo\"}]}," +
+                "\"columns\":{\"data\":[{\"Text\":\"To do\",\"Status\":\"todo\"}]}," +
+                "\"toolbar\":{\"items\":[{\"name\":\"addColumn\"}],\"overflow\":{\"mode\":\"scroll\"}}});});</script>",
+                html);
+        }
+
+        [Fact]
+        public void Settings_left_unset_are_not_written()
+        {
+            var html = NewBuilder().ToHtmlString();
+
+            Assert.Contains("kendoTaskBoard({\"dataSource\":{},\"columns\":{}})", html);
+        }
+
+        [Fact]
+        public void Card_menu_preview_pane_and_resources_are_written_as_set()
+        {
+            var html = NewBuilder()
+                .CardMenu(m => m.Add().Name("edit").Text("Edit").Icon(i => i.Name("pencil")))
+                .PreviewPane(p => p.TemplateId("details"))
+                .Resource("owner", r => { r.Title = "Owner"; r.DataSource.Data = new[] { "Ann" }; })
+                .ToHtmlString();
+
+            Assert.Contains("\"cardMenu\":[{\"name\":\"edit\",\"text\":\"Edit\",\"icon\":{\"name\":\"pencil\"}}]", html);
+            Assert.Contains("\"previewPane\":{\"template\":jQuery('#details').html()}", html);
+            Assert.Contains("\"resources\":[{\"dataSource\":[\"Ann\"],\"field\":\"owner\",\"title\":\"Owner\"}]", html);
+        }
+
+        [Fact]
+        public async Task Task_board_tag_renders_its_div_and_script_with_its_children()
+        {
+            var tagHelper = new TaskBoardTagHelper(new KendoHtmlGenerator())
+            {
+                ViewContext = NewViewContext(),
+                Name = "board",
+                BindColumnsTo = new[] { new { text = "To do", status = "todo" } },
+                DataStatusField = "state",
+                OnChange = "onChange"
+            };
+            var editable = new TaskBoardEditableSettingsTagHelper { HeaderTemplate = "<b>Edit</b>" };
+
+            var html = await Render(tagHelper, "kendo-taskboard", editable);
+
+            Assert.Equal(
+                "<div id=\"board\" data-role=\"taskboard\"></div>" +
+                "<script>kendo.syncReady(function(){jQuery(\"#board\").kendoTaskBoard({\"change\":onChange," +
+                "\"columns\":[{\"text\":\"To do\",\"status\":\"todo\"}],\"dataStatusField\":\"state\"," +
+                "\"editable\":{\"headerTemplate\":\"<b>Edit<\\/b>\"}});});</script>",
+                html);
+        }
+    }
+}
