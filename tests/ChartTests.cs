@@ -73,5 +73,114 @@ namespace Tests
                 "\"tooltip\":{\"format\":\"{0}\",\"visible\":true}}"),
                 html);
         }
+
+        [Fact]
+        public void Chart_with_nothing_set_writes_no_options()
+        {
+            var html = new ChartBuilder<Sale>(new Chart<Sale>(NewViewContext(), new JavaScriptInitializer(), new UrlGenerator()))
+                .Name("empty")
+                .ToHtmlString();
+
+            Assert.Equal("<div id=\"empty\"></div>" + Script("empty", "Chart", "{}"), html);
+        }
+
+        [Fact]
+        public void Chart_series_take_member_paths_field_names_or_their_own_data()
+        {
+            var chart = new Chart<Sale>(NewViewContext(), new JavaScriptInitializer(), new UrlGenerator());
+
+            new ChartBuilder<Sale>(chart).Series(series =>
+            {
+                series.Pie(s => s.Amount, s => s.Month);
+                series.Bar("Target");
+                series.Area(new[] { 1, 2 });
+            });
+
+            var json = chart.Serialize();
+            var items = (System.Collections.Generic.List<System.Collections.Generic.IDictionary<string, object>>)json["series"];
+            Assert.Equal("pie", items[0]["type"]);
+            Assert.Equal("Amount", items[0]["field"]);
+            Assert.Equal("Month", items[0]["categoryField"]);
+            Assert.Equal("Target", items[1]["field"]);
+            Assert.False(items[1].ContainsKey("categoryField"));
+            Assert.Equal(new[] { 1, 2 }, items[2]["data"]);
+        }
+
+        [Fact]
+        public void Chart_events_panes_and_title_are_written_under_their_keys()
+        {
+            var html = new ChartBuilder<Sale>(new Chart<Sale>(NewViewContext(), new JavaScriptInitializer(), new UrlGenerator()))
+                .Name("events")
+                .Title(title => title.Text("Sales").Position(ChartTitlePosition.Bottom))
+                .Panes(panes => panes.Add("top").Height(100))
+                .ChartArea(area => area.Background("#eee").Margin(5))
+                .Events(events => events.SeriesClick("onSeriesClick"))
+                .ToHtmlString();
+
+            Assert.Contains("{\"seriesClick\":onSeriesClick,", html);
+            Assert.Contains("\"panes\":[{\"name\":\"top\",\"height\":100}]", html);
+            Assert.Contains("\"chartArea\":{\"background\":\"#eee\",\"margin\":{\"top\":5,\"right\":5,\"bottom\":5,\"left\":5}}", html);
+            Assert.Contains("\"title\":{\"text\":\"Sales\",\"position\":\"bottom\"}", html);
+        }
+
+        [Fact]
+        public void Stock_chart_renders_its_navigator_and_date_field()
+        {
+            var html = new StockChartBuilder<Sale>(new StockChart<Sale>(NewViewContext(), new JavaScriptInitializer(), new UrlGenerator()))
+                .Name("stock")
+                .DateField("Date")
+                .Series(series => series.Line("Amount"))
+                .Navigator(navigator => navigator
+                    .Series(series => series.Area("Amount"))
+                    .Position(ChartNavigatorPosition.Top))
+                .ToHtmlString();
+
+            Assert.Equal(
+                "<div id=\"stock\"></div>" + Script("stock", "StockChart",
+                "{\"series\":[{\"type\":\"line\",\"field\":\"Amount\"}]," +
+                "\"navigator\":{\"series\":[{\"type\":\"area\",\"field\":\"Amount\"}],\"position\":\"top\"}," +
+                "\"dateField\":\"Date\"}"),
+                html);
+        }
+
+        [Fact]
+        public void Stock_chart_writes_its_date_field_even_when_unset()
+        {
+            var chart = new StockChart<Sale>(NewViewContext(), new JavaScriptInitializer(), new UrlGenerator());
+
+            var json = chart.Serialize();
+
+            Assert.True(json.ContainsKey("dateField"));
+            Assert.Null(json["dateField"]);
+            Assert.False(json.ContainsKey("navigator"));
+        }
+
+        [Fact]
+        public void Sparkline_renders_a_span_with_its_type_and_values()
+        {
+            var html = new SparklineBuilder<object>(new Sparkline<object>(NewViewContext(), new JavaScriptInitializer(), new UrlGenerator()))
+                .Name("spark")
+                .Type("column")
+                .Data(new[] { 1, 3, 2 })
+                .ToHtmlString();
+
+            Assert.Equal(
+                "<span class=\"k-sparkline\" id=\"spark\"></span>" + Script("spark", "Sparkline", "{\"type\":\"column\",\"data\":[1,3,2]}"),
+                html);
+        }
+
+        [Fact]
+        public void Chart_breadcrumb_names_its_chart_and_root_item()
+        {
+            var html = new ChartBreadcrumbBuilder(new ChartBreadcrumb(NewViewContext(), new JavaScriptInitializer(), new UrlGenerator()))
+                .Name("crumbs")
+                .Chart("sales")
+                .RootItem(item => item.Text("All"))
+                .ToHtmlString();
+
+            Assert.Equal(
+                "<div data-role=\"chartbreadcrumb\" id=\"crumbs\"></div>" + Script("crumbs", "ChartBreadcrumb", "{\"chart\":\"sales\",\"rootItem\":{\"text\":\"All\"}}"),
+                html);
+        }
     }
 }

@@ -1,6 +1,7 @@
 namespace Kendo.Mvc.UI.Fluent
 {
     using Microsoft.AspNetCore.Html;
+    using Kendo.Mvc.Extensions;
     using System;
 	using Microsoft.AspNetCore.Mvc.Rendering;
 	using System.IO;

@@ -1,6 +1,7 @@
 namespace Kendo.Mvc.UI.Fluent
 {
     using Microsoft.AspNetCore.Html;
+    using Kendo.Mvc.Extensions;
     using Microsoft.AspNetCore.Routing;
     using Microsoft.AspNetCore.Mvc.Rendering;
 
