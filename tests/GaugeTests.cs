@@ -41,8 +41,8 @@ namespace Tests
 
             Assert.Equal(
                 "<div data-role=\"arcgauge\" id=\"arc\"></div>" + Script("arc", "ArcGauge",
-                "{\"colors\":[{\"color\":\"green\",\"from\":0.0,\"to\":50.0}]," +
-                "\"scale\":{\"labels\":{\"position\":\"outside\",\"visible\":true},\"max\":100.0,\"min\":0.0},\"value\":65.0}"),
+                "{\"colors\":[{\"color\":\"green\",\"from\":0,\"to\":50}]," +
+                "\"scale\":{\"labels\":{\"position\":\"outside\",\"visible\":true},\"max\":100,\"min\":0},\"value\":65}"),
                 html);
         }
 
@@ -72,7 +72,7 @@ namespace Tests
 
             Assert.Equal(
                 "<div data-role=\"circulargauge\" id=\"circle\"></div>" + Script("circle", "CircularGauge",
-                "{\"centerTemplate\":\"#: value #%\",\"scale\":{\"majorTicks\":{\"visible\":false},\"max\":50.0},\"value\":30.0}"),
+                "{\"centerTemplate\":\"#: value #%\",\"scale\":{\"majorTicks\":{\"visible\":false},\"max\":50},\"value\":30}"),
                 html);
         }
 
@@ -87,8 +87,8 @@ namespace Tests
 
             Assert.Equal(
                 "<div id=\"linear\"></div>" + Script("linear", "LinearGauge",
-                "{\"pointer\":[{\"value\":20.0,\"shape\":\"arrow\"}]," +
-                "\"scale\":{\"min\":0.0,\"max\":40.0,\"minorTicks\":{\"dashType\":\"dot\"},\"vertical\":false}}"),
+                "{\"pointer\":[{\"value\":20,\"shape\":\"arrow\"}]," +
+                "\"scale\":{\"min\":0,\"max\":40,\"minorTicks\":{\"dashType\":\"dot\"},\"vertical\":false}}"),
                 html);
         }
 
@@ -104,8 +104,8 @@ namespace Tests
 
             Assert.Equal(
                 "<div id=\"radial\"></div>" + Script("radial", "RadialGauge",
-                "{\"pointer\":[{\"value\":10.0},{\"value\":70.0,\"color\":\"red\"}]," +
-                "\"scale\":{\"endAngle\":210.0,\"startAngle\":-30.0,\"labels\":{\"position\":\"inside\"}}}"),
+                "{\"pointer\":[{\"value\":10},{\"value\":70,\"color\":\"red\"}]," +
+                "\"scale\":{\"endAngle\":210,\"startAngle\":-30,\"labels\":{\"position\":\"inside\"}}}"),
                 html);
         }
     }
