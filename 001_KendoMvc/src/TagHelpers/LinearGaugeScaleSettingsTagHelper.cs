@@ -1,0 +1,95 @@
+namespace Kendo.Mvc.TagHelpers
+{
+    using System.Collections.Generic;
+    using System.Linq;
+    using System.Threading.Tasks;
+    using Kendo.Mvc.Extensions;
+    using Kendo.Mvc.UI;
+    using Microsoft.AspNetCore.Razor.TagHelpers;
+
+    /// <summary>
+    /// Scale of the linear gauge. Only the options that are set are written.
+    /// </summary>
+    [HtmlTargetElement("scale", ParentTag = "kendo-lineargauge", TagStructure = TagStructure.NormalOrSelfClosing)]
+    [SuppressTagRendering]
+    public class LinearGaugeScaleSettingsTagHelper : TagHelperChildBase
+    {
+        public override async Task ProcessAsync(TagHelperContext context, TagHelperOutput output)
+        {
+            await base.ProcessAsync(context, output);
+        }
+
+        protected override void AddSelfToParent(TagHelperContext context)
+        {
+            var parentType = typeof(LinearGaugeTagHelper);
+
+            if (context.Items.ContainsKey(parentType))
+            {
+                (context.Items[parentType] as LinearGaugeTagHelper).Scale = this;
+            }
+        }
+
+        public double? Min { get; set; }
+
+        public double? Max { get; set; }
+
+        public double? MajorUnit { get; set; }
+
+        public double? MinorUnit { get; set; }
+
+        public bool? Reverse { get; set; }
+
+        public bool? Vertical { get; set; }
+
+        public bool? Mirror { get; set; }
+
+        public double? RangeSize { get; set; }
+
+        public Dictionary<string, object> Serialize()
+        {
+            var result = new Dictionary<string, object>();
+
+            if (Min.HasValue)
+            {
+                result["min"] = Min;
+            }
+
+            if (Max.HasValue)
+            {
+                result["max"] = Max;
+            }
+
+            if (MajorUnit.HasValue)
+            {
+                result["majorUnit"] = MajorUnit;
+            }
+
+            if (MinorUnit.HasValue)
+            {
+                result["minorUnit"] = MinorUnit;
+            }
+
+            if (Reverse.HasValue)
+            {
+                result["reverse"] = Reverse;
+            }
+
+            if (Vertical.HasValue)
+            {
+                result["vertical"] = Vertical;
+            }
+
+            if (Mirror.HasValue)
+            {
+                result["mirror"] = Mirror;
+            }
+
+            if (RangeSize.HasValue)
+            {
+                result["rangeSize"] = RangeSize;
+            }
+
+            return result;
+        }
+    }
+}
