@@ -1,0 +1,186 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Text.Encodings.Web;
+using System.Threading.Tasks;
+using Kendo.Mvc;
+using Kendo.Mvc.Rendering;
+using Kendo.Mvc.TagHelpers;
+using Kendo.Mvc.UI;
+using Microsoft.AspNetCore.Http;
+using Microsoft.AspNetCore.Mvc.ModelBinding;
+using Microsoft.AspNetCore.Mvc.Rendering;
+using Microsoft.AspNetCore.Mvc.ViewFeatures;
+using Microsoft.AspNetCore.Razor.TagHelpers;
+using Microsoft.Extensions.DependencyInjection;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// Runs the chart and gauge tags the way Razor does: each tag is initialized, then processed
+    /// with its children running inside its child content, each level with a copy of the items.
+    /// </summary>
+    public class ChartTagHelperTests
+    {
+        private class Tag
+        {
+            public Tag(string name, TagHelper helper, params Tag[] children)
+            {
+                Name = name;
+                Helper = helper;
+                Children = children;
+            }
+
+            public string Name { get; }
+
+            public TagHelper Helper { get; }
+
+            public Tag[] Children { get; }
+        }
+
+        private static ViewContext NewViewContext()
+        {
+            IServiceCollection services = new ServiceCollection();
+            foreach (var service in KendoServices.GetServices())
+            {
+                services.Add(service);
+            }
+
+            var httpContext = new DefaultHttpContext { RequestServices = services.BuildServiceProvider() };
+            new HttpContextAccessor().HttpContext = httpContext;
+
+            return new ViewContext
+            {
+                HttpContext = httpContext,
+                ViewData = new ViewDataDictionary(new EmptyModelMetadataProvider(), new ModelStateDictionary())
+            };
+        }
+
+        private static async Task<TagHelperOutput> Run(Tag tag, IDictionary<object, object> items)
+        {
+            var context = new TagHelperContext(tag.Name, new TagHelperAttributeList(), items, tag.Name);
+            tag.Helper.Init(context);
+
+            // Razor runs the child content once and hands the cached result to later calls.
+            Task<TagHelperContent> childContent = null;
+
+            var output = new TagHelperOutput(tag.Name, new TagHelperAttributeList(), (useCached, encoder) =>
+            {
+                if (childContent == null || !useCached)
+                {
+                    childContent = RunChildren(tag, items);
+                }
+
+                return childContent;
+            });
+
+            await tag.Helper.ProcessAsync(context, output);
+
+            return output;
+        }
+
+        private static async Task<TagHelperContent> RunChildren(Tag tag, IDictionary<object, object> items)
+        {
+            foreach (var child in tag.Children)
+            {
+                await Run(child, new Dictionary<object, object>(items));
+            }
+
+            return new DefaultTagHelperContent();
+        }
+
+        private static async Task<string> Render(Tag tag)
+        {
+            var output = await Run(tag, new Dictionary<object, object>());
+
+            using var writer = new StringWriter();
+            output.WriteTo(writer, HtmlEncoder.Default);
+            return writer.ToString();
+        }
+
+        private static string Script(string id, string widget, string options)
+        {
+            return "kendo.syncReady(function(){jQuery(\"#" + id + "\").kendo" + widget + "(" + options + ");});</script>";
+        }
+
+        [Fact]
+        public async Task Chart_tag_with_two_series_axes_legend_and_tooltip_renders_its_element_and_script()
+        {
+            var chart = new Tag("kendo-chart", new ChartTagHelper(new KendoHtmlGenerator()) { ViewContext = NewViewContext(), Name = "sales", OnSeriesClick = "onSeriesClick" },
+                new Tag("series", new ChartSeriesTagHelperCollection(),
+                    new Tag("series-item", new ChartSeriesTagHelper { Type = "column", Name = "Amount", Data = new object[] { 10, 20 } }),
+                    new Tag("series-item", new ChartSeriesTagHelper { Type = "line", Name = "Target", Data = new object[] { 12, 15 }, Style = ChartSeriesStyle.Smooth })),
+                new Tag("category-axis", new ChartCategoryAxisTagHelperCollection(),
+                    new Tag("category-axis-item", new ChartCategoryAxisTagHelper { Categories = new object[] { "Jan", "Feb" } },
+                        new Tag("chart-category-axis-item-title", new ChartCategoryAxisTitleSettingsTagHelper { Text = "Month" }))),
+                new Tag("value-axis", new ChartValueAxisTagHelperCollection(),
+                    new Tag("value-axis-item", new ChartValueAxisTagHelper { Min = 0 })),
+                new Tag("chart-legend", new ChartLegendSettingsTagHelper { Position = ChartLegendPosition.Bottom }),
+                new Tag("tooltip", new ChartTooltipSettingsTagHelper { Visible = true, Format = "{0}" }));
+
+            var html = await Render(chart);
+
+            Assert.StartsWith("<div id=\"sales\" name=\"sales\"></div><script>", html);
+            Assert.EndsWith(Script("sales", "Chart",
+                "{\"seriesClick\":onSeriesClick," +
+                "\"series\":[{\"type\":\"column\",\"name\":\"Amount\",\"data\":[10,20]},{\"type\":\"line\",\"name\":\"Target\",\"data\":[12,15],\"style\":\"smooth\"}]," +
+                "\"categoryAxis\":[{\"categories\":[\"Jan\",\"Feb\"],\"title\":{\"text\":\"Month\"}}]," +
+                "\"valueAxis\":[{\"min\":0}]," +
+                "\"legend\":{\"position\":\"bottom\"}," +
+                "\"tooltip\":{\"visible\":true,\"format\":\"{0}\"}}"), html);
+        }
+
+        [Fact]
+        public async Task Chart_tag_with_no_children_writes_no_options()
+        {
+            var html = await Render(new Tag("kendo-chart", new ChartTagHelper(new KendoHtmlGenerator()) { ViewContext = NewViewContext(), Name = "empty" }));
+
+            Assert.EndsWith(Script("empty", "Chart", "{}"), html);
+        }
+
+        [Fact]
+        public async Task Stock_chart_tag_renders_its_navigator_and_date_field()
+        {
+            var stock = new Tag("kendo-stockchart", new StockChartTagHelper(new KendoHtmlGenerator()) { ViewContext = NewViewContext(), Name = "stock", DateField = "Date" },
+                new Tag("navigator", new StockChartNavigatorSettingsTagHelper { Position = ChartNavigatorPosition.Bottom },
+                    new Tag("navigator-series", new ChartSeriesTagHelperCollection(),
+                        new Tag("series-item", new ChartSeriesTagHelper { Type = "area", Field = "Close" }))),
+                new Tag("series", new ChartSeriesTagHelperCollection(),
+                    new Tag("series-item", new ChartSeriesTagHelper { Type = "candlestick", Field = "Close" })));
+
+            var html = await Render(stock);
+
+            Assert.EndsWith(Script("stock", "StockChart",
+                "{\"series\":[{\"type\":\"candlestick\",\"field\":\"Close\"}]," +
+                "\"dateField\":\"Date\"," +
+                "\"navigator\":{\"series\":[{\"type\":\"area\",\"field\":\"Close\"}],\"position\":\"bottom\"}}"), html);
+        }
+
+        [Fact]
+        public async Task Gauge_tags_render_their_scales_and_pointers()
+        {
+            var arc = await Render(new Tag("kendo-arcgauge", new ArcGaugeTagHelper(new KendoHtmlGenerator()) { ViewContext = NewViewContext(), Name = "arc", Value = 40 },
+                new Tag("scale", new ArcGaugeScaleSettingsTagHelper { Max = 80 },
+                    new Tag("labels", new ArcGaugeScaleLabelsSettingsTagHelper { Visible = false }))));
+
+            var radial = await Render(new Tag("kendo-radialgauge", new RadialGaugeTagHelper(new KendoHtmlGenerator()) { ViewContext = NewViewContext(), Name = "radial" },
+                new Tag("pointers", new RadialGaugePointersTagHelper(),
+                    new Tag("pointer", new RadialGaugePointerTagHelper { Value = 10 }),
+                    new Tag("pointer", new RadialGaugePointerTagHelper { Value = 20, Color = "red" })),
+                new Tag("scale", new RadialGaugeScaleSettingsTagHelper { StartAngle = 0, EndAngle = 180 })));
+
+            var linear = await Render(new Tag("kendo-lineargauge", new LinearGaugeTagHelper(new KendoHtmlGenerator()) { ViewContext = NewViewContext(), Name = "linear" },
+                new Tag("pointers", new LinearGaugePointersTagHelper(),
+                    new Tag("pointer", new LinearGaugePointerTagHelper { Value = 5, Shape = "arrow" })),
+                new Tag("scale", new LinearGaugeScaleSettingsTagHelper { Vertical = false })));
+
+            var circular = await Render(new Tag("kendo-circulargauge", new CircularGaugeTagHelper(new KendoHtmlGenerator()) { ViewContext = NewViewContext(), Name = "circle", Value = 30, CenterTemplateId = "center" }));
+
+            Assert.StartsWith("<div data-role=\"arcgauge\" id=\"arc\" name=\"arc\"></div>", arc);
+            Assert.EndsWith(Script("arc", "ArcGauge", "{\"value\":40,\"scale\":{\"labels\":{\"visible\":false},\"max\":80}}"), arc);
+            Assert.EndsWith(Script("radial", "RadialGauge", "{\"pointer\":[{\"value\":10},{\"value\":20,\"color\":\"red\"}],\"scale\":{\"startAngle\":0,\"endAngle\":180}}"), radial);
+            Assert.EndsWith(Script("linear", "LinearGauge", "{\"pointer\":[{\"value\":5,\"shape\":\"arrow\"}],\"scale\":{\"vertical\":false}}"), linear);
+            Assert.EndsWith(Script("circle", "CircularGauge", "{\"centerTemplate\":jQuery('#center').html(),\"value\":30}"), circular);
+        }
+    }
+}
