@@ -1,40 +1,28 @@
-using System.Collections.Generic;
-using System.Linq.Expressions;
-using Kendo.Mvc.Extensions;
 namespace Kendo.Mvc.UI
 {
-    public class PropertyGridContextMenuBodyIconSettings<T> where T : class
+    using System.Collections.Generic;
+    using Kendo.Mvc.Extensions;
+
+    /// <summary>
+    /// The icon of a context menu item of the property grid. Each option is written only when it is set.
+    /// </summary>
+    public class PropertyGridContextMenuBodyIconSettings : JsonObject
     {
         public string Name { get; set; }
+
         public IconVariant? Variant { get; set; }
-        public PropertyGrid<T> PropertyGrid { get; set; }
-        /// <summary>
-        /// Only settings that are set become keys, so an empty or null Name and a null Variant are
-        /// omitted; with neither set the dictionary is empty.
-        /// </summary>
-        protected virtual Dictionary<string, object> SerializeSettings()
+
+        protected override void Serialize(IDictionary<string, object> json)
         {
-            var result = new Dictionary<string, object>();
-            if (Name?.HasValue() == true)
+            if (Name.HasValue())
             {
-                result["name"] = Name;
+                json["name"] = Name;
             }
 
             if (Variant.HasValue)
             {
-                result["variant"] = Variant.Serialize();
+                json["variant"] = Variant.Value.Serialize();
             }
-
-            return result;
-        }
-
-        /// <summary>
-        /// Public entry that defers to the overridable SerializeSettings, letting subclasses change
-        /// the output.
-        /// </summary>
-        public Dictionary<string, object> Serialize()
-        {
-            return SerializeSettings();
         }
     }
 }

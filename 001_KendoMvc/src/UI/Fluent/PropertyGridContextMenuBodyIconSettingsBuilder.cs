@@ -1,7 +1,7 @@
 namespace Kendo.Mvc.UI.Fluent
 {
-    using System.Web.Mvc;
-    using System.Web.UI;
+    using Microsoft.AspNetCore.Mvc.Rendering;
+    using System.IO;
 
     /// <summary>
     /// Edits the context menu icon settings in place; T only fixes the builder's generic type.

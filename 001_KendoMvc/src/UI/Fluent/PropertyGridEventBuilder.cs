@@ -1,7 +1,7 @@
 namespace Kendo.Mvc.UI.Fluent
 {
     using System.Collections.Generic;
-    using System.Web.Mvc;
+    using Microsoft.AspNetCore.Mvc.Rendering;
 
     /// <summary>
     /// Each method stores a handler under a client event name. These keys must match the client

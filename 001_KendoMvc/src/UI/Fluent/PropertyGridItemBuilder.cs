@@ -1,7 +1,7 @@
 using System;
 using System.Linq.Expressions;
-using System.Web;
-using System.Web.Mvc;
+using Microsoft.AspNetCore.Html;
+using Microsoft.AspNetCore.Mvc.Rendering;
 
 using Kendo.Mvc.Extensions;
 using Kendo.Mvc.Infrastructure;
@@ -147,7 +147,7 @@ namespace Kendo.Mvc.UI.Fluent
         /// <summary>
         /// The rendered HTML goes into the same Template slot that Template(string) uses.
         /// </summary>
-        public PropertyGridItemBuilder<T> TemplateView(MvcHtmlString value)
+        public PropertyGridItemBuilder<T> TemplateView(IHtmlContent value)
         {
             container.Template = value.ToHtmlString();
 

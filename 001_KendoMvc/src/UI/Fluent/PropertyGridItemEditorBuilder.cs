@@ -9,10 +9,10 @@ namespace Kendo.Mvc.UI.Fluent
     /// </summary>
     public class PropertyGridItemEditorBuilder<T> where T : class
     {
-        private readonly System.Web.Mvc.ViewContext viewContext;
+        private readonly Microsoft.AspNetCore.Mvc.Rendering.ViewContext viewContext;
         private readonly IUrlGenerator generator;
 
-        public PropertyGridItemEditorBuilder(PropertyGridItem container, System.Web.Mvc.ViewContext viewContext, IUrlGenerator generator)
+        public PropertyGridItemEditorBuilder(PropertyGridItem container, Microsoft.AspNetCore.Mvc.Rendering.ViewContext viewContext, IUrlGenerator generator)
         {
             this.container = container;
             this.viewContext = viewContext;

@@ -1,4 +1,4 @@
-using System.Web.Mvc;
+using Microsoft.AspNetCore.Mvc.Rendering;
 using Kendo.Mvc.Extensions;
 
 namespace Kendo.Mvc.UI.Fluent

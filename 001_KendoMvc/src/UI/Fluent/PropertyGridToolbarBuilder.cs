@@ -1,7 +1,7 @@
 using System;
 using System.Web;
-using System.Web.Mvc;
-using System.Web.UI;
+using Microsoft.AspNetCore.Mvc.Rendering;
+using System.IO;
 
 using Kendo.Mvc.Extensions;
 using Kendo.Mvc.Infrastructure;
