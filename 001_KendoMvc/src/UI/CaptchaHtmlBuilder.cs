@@ -32,11 +32,11 @@ namespace Kendo.Mvc.UI
 
             // A value counts only when ModelState has an entry under the component name and that
             // entry holds a value, so a fresh form renders no value.
-            if (this.component.ViewData.ModelState.TryGetValue(this.component.Name, out attemptedValue) && attemptedValue.Value != null)
+            if (this.component.ViewData.ModelState.TryGetValue(this.component.Name, out attemptedValue) && attemptedValue.AttemptedValue != null)
             {
                 // The attempted value is converted to a string with a null culture; if the result
                 // is not a string, value becomes null rather than staying empty.
-                value = attemptedValue.Value.ConvertTo(typeof(string), null) as string;
+                value = attemptedValue.AttemptedValue;
             }
 
             return new HtmlElement("input", Microsoft.AspNetCore.Mvc.Rendering.TagRenderMode.SelfClosing)

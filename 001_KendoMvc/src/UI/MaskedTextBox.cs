@@ -34,7 +34,7 @@ namespace Kendo.Mvc.UI
 
         public bool? UnmaskOnPost { get; set; }
 
-        public bool? Enabled { get; set; }
+        public bool Enabled { get; set; } = true;
 
         public bool? Readonly { get; set; }
 
@@ -88,9 +88,9 @@ namespace Kendo.Mvc.UI
                 json["unmaskOnPost"] = UnmaskOnPost;
             }
 
-            if (Enabled.HasValue)
+            if (!Enabled)
             {
-                json["enable"] = Enabled;
+                json["enable"] = false;
             }
 
             if (Readonly.HasValue)

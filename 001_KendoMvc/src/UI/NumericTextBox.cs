@@ -24,6 +24,13 @@ namespace Kendo.Mvc.UI
 
         public T? Value { get; set; }
 
+        /// <summary>
+        /// The selector prefix of a template id in the prefix and suffix options.
+        /// </summary>
+        public string IdPrefix { get; } = "#";
+
+        public string IdSuffix { get; } = "#";
+
         public T? Min { get; set; }
 
         public T? Max { get; set; }

@@ -43,6 +43,13 @@ namespace Kendo.Mvc.UI
 
         public string Value { get; set; }
 
+        /// <summary>
+        /// The selector prefix of a template id in the prefix and suffix options.
+        /// </summary>
+        public string IdPrefix { get; } = "#";
+
+        public string IdSuffix { get; } = "#";
+
         public ComponentSize? Size { get; set; }
 
         public Rounded? Rounded { get; set; }

@@ -2,7 +2,7 @@ using Kendo.Mvc.Extensions;
 using System;
 using System.Collections.Generic;
 using Microsoft.AspNetCore.Mvc.Rendering;
-using Microsoft.AspNetCore.Mvc.ViewFeatures;
+using Microsoft.AspNetCore.Mvc.ModelBinding;
 
 namespace Kendo.Mvc.UI
 {
@@ -22,15 +22,15 @@ namespace Kendo.Mvc.UI
         public IHtmlNode Build()
         {
             string textValue = "";
-            ModelState modelState;
+            ModelStateEntry modelState;
 
             if (component.ViewData.ModelState.TryGetValue(component.Name, out modelState) &&
-                modelState.Value != null)
+                modelState.AttemptedValue != null)
             {
                 // Clearing Value keeps later code from rendering the model value in place of the
                 // posted one.
                 component.Value = null;
-                textValue = modelState.Value.ConvertTo(typeof(string), null) as string;
+                textValue = modelState.AttemptedValue;
             }
             else
             {

@@ -19,7 +19,7 @@ namespace Kendo.Mvc.UI
         /// </summary>
         public static T GetValue<T>(this WidgetBase instance, object value)
         {
-            return instance.GetValue<T>(instance.Name, value, null);
+            return Lookup<T>(instance, instance.Name, value, null);
         }
 
         /// <summary>
@@ -27,7 +27,12 @@ namespace Kendo.Mvc.UI
         /// of the model state first, then the given value, then the view data entry. A format
         /// such as "{0}" applies to the given value and the view data entry.
         /// </summary>
-        public static T GetValue<T>(this WidgetBase instance, string name, object value, string format = null)
+        public static T GetValue<T>(this WidgetBase instance, string name, T value, string format = null)
+        {
+            return Lookup<T>(instance, name, value, format);
+        }
+
+        private static T Lookup<T>(WidgetBase instance, string name, object value, string format)
         {
             ModelStateEntry state;
             if (name != null && instance.ViewData != null && instance.ViewData.ModelState.TryGetValue(name, out state) && state.AttemptedValue != null)

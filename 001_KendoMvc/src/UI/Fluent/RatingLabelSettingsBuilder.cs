@@ -1,6 +1,6 @@
 namespace Kendo.Mvc.UI.Fluent
 {
-    using Microsoft.AspNetCore.Mvc.Rendering;
+    using Kendo.Mvc.Extensions;
     using Microsoft.AspNetCore.Html;
 
     /// <summary>
