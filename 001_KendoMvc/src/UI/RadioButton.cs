@@ -154,7 +154,7 @@ namespace Kendo.Mvc.UI
         {
             var value = "";
             var expected = "";
-            ModelState state;
+            Microsoft.AspNetCore.Mvc.ModelBinding.ModelStateEntry state;
 
             var model = Name.HasValue() ? ViewData.Eval(Name) : null;
 
@@ -163,17 +163,17 @@ namespace Kendo.Mvc.UI
                 expected = Value.ToString();
             }
 
-            if (ViewData.ModelState.TryGetValue(Name, out state) && state.Value != null)
+            if (ViewData.ModelState.TryGetValue(Name, out state) && state.AttemptedValue != null)
             {
-                value = state.Value.ConvertTo(typeof(string), null) as string;
+                value = state.AttemptedValue;
             }
             else if (model != null && (model.GetType().IsPredefinedType() || model.GetType().IsEnumType()))
             {
                 value = model.ToString();
             }
-            else if (ModelMetadata != null && ModelMetadata.Model != null)
+            else if (ModelMetadata != null && model != null)
             {
-                value = ModelMetadata.Model.ToString();
+                value = model.ToString();
             }
 
             return value.HasValue() && value == expected;
