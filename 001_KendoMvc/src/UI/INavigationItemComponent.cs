@@ -2,7 +2,7 @@ using Kendo.Mvc.Infrastructure;
 
 namespace Kendo.Mvc.UI {
     using System;
-    using System.Web.Mvc;
+    using Microsoft.AspNetCore.Mvc.Rendering;
 
     /// <summary>
     /// Defines the configuration of a component for navigation items.
