@@ -1,9 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Web;
-using System.Web.Mvc;
-using System.Web.UI;
+using Microsoft.AspNetCore.Mvc.Rendering;
+using System.IO;
 using Kendo.Mvc.Extensions;
 
 namespace Kendo.Mvc.UI.Fluent
@@ -117,6 +116,88 @@ namespace Kendo.Mvc.UI.Fluent
             Container.Add(itemAction);
 
             return new TabStripItemActionBuilder(itemAction);
+        }
+    }
+
+    /// <summary>
+    /// Fluent builder for a TabStrip; each call overwrites the value an earlier call set.
+    /// </summary>
+    public class TabStripBuilder : WidgetBuilderBase<TabStrip, TabStripBuilder>, IHideObjectMembers
+    {
+        public TabStripBuilder(TabStrip component)
+            : base(component)
+        {
+        }
+
+        public TabStripBuilder Items(Action<TabStripItemFactory> addAction)
+        {
+            addAction(new TabStripItemFactory(Component, Component.ViewContext));
+            return this;
+        }
+
+        public TabStripBuilder TabPosition(string value)
+        {
+            Component.TabPosition = value;
+            return this;
+        }
+
+        public TabStripBuilder TabAlignment(TabStripTabAlignment value)
+        {
+            Component.TabAlignment = value;
+            return this;
+        }
+
+        public TabStripBuilder Collapsible(bool value)
+        {
+            Component.Collapsible = value;
+            return this;
+        }
+
+        public TabStripBuilder Navigatable(bool value)
+        {
+            Component.Navigatable = value;
+            return this;
+        }
+
+        public TabStripBuilder Size(ComponentSize value)
+        {
+            Component.Size = value;
+            return this;
+        }
+
+        public TabStripBuilder Scrollable(bool value)
+        {
+            Component.Scrollable.Enabled = value;
+            return this;
+        }
+
+        public TabStripBuilder Scrollable(Action<TabStripScrollableSettingsBuilder> configurator)
+        {
+            Component.Scrollable.Enabled = true;
+            configurator(new TabStripScrollableSettingsBuilder(Component.Scrollable));
+            return this;
+        }
+
+        public TabStripBuilder SelectedIndex(int index)
+        {
+            for (var i = 0; i < Component.Items.Count; i++)
+            {
+                Component.Items[i].Selected = i == index;
+            }
+
+            return this;
+        }
+
+        public TabStripBuilder SecurityTrimming(Action<SecurityTrimmingBuilder> configurator)
+        {
+            configurator(new SecurityTrimmingBuilder(Component.SecurityTrimming));
+            return this;
+        }
+
+        public TabStripBuilder ItemAction(Action<TabStripItem> action)
+        {
+            Component.ItemAction = action;
+            return this;
         }
     }
 }

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq.Expressions;
-using System.Web.Mvc;
+using Microsoft.AspNetCore.Mvc.Rendering;
 
 using Kendo.Mvc.Infrastructure;
 using Kendo.Mvc.UI.Fluent;
@@ -20,10 +20,10 @@ namespace Kendo.Mvc.UI.Fluent
 
         }
 
-        public TabStripItemBuilder Type(HttpVerbs verb)
+        public TabStripItemBuilder Type(string verb)
         {
-            // The enum name is upper-cased with the invariant culture, so HttpVerbs.Post always
-            // becomes "POST" whatever the server culture is.
+            // The verb is upper-cased with the invariant culture, so "post" always becomes "POST"
+            // whatever the server culture is.
             Item.Type = verb.ToString().ToUpperInvariant();
 
             return this;

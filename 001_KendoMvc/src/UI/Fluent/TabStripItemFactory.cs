@@ -1,5 +1,5 @@
 using System.Linq.Expressions;
-using System.Web.Mvc;
+using Microsoft.AspNetCore.Mvc.Rendering;
 
 using Kendo.Mvc.Infrastructure;
 using Kendo.Mvc.UI.Fluent;

@@ -1,6 +1,5 @@
 using Kendo.Mvc.UI;
 using Kendo.Mvc.UI.Fluent;
-using Kendo.Mvc.UI.ListView;
 using System.ComponentModel;
 
 namespace Kendo.Mvc.UI.Fluent
