@@ -1,7 +1,7 @@
 using Kendo.Mvc.Infrastructure;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
-using System.Web.Mvc;
+using Microsoft.AspNetCore.Mvc.Rendering;
 using Kendo.Mvc.Extensions;
 using Kendo.Mvc.Resources;
 using Kendo.Mvc.UI;
