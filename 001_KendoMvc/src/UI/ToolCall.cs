@@ -1,12 +1,10 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Web.Mvc;
-using System.Web.UI;
+using Microsoft.AspNetCore.Mvc.Rendering;
 using Kendo.Mvc.Extensions;
 using Kendo.Mvc.Infrastructure;
 using Kendo.Mvc.UI.Fluent;
-using IWidgetContainer = Kendo.Mvc.UI.Fluent.IWidgetContainer;
 
 namespace Kendo.Mvc.UI
 {
@@ -138,7 +136,7 @@ namespace Kendo.Mvc.UI
         /// The markup is written before the base output, so the element exists when the start-up
         /// script looks it up by Selector.
         /// </summary>
-        protected override void WriteHtml(HtmlTextWriter writer)
+        protected override void WriteHtml(TextWriter writer)
         {
             new ToolCallHtmlBuilder(this).Build().WriteTo(writer);
             base.WriteHtml(writer);
