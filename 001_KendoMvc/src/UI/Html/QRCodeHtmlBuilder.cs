@@ -1,7 +1,6 @@
 namespace Kendo.Mvc.UI.Html
 {
-    using System.Web;
-    using System.Web.Mvc;
+    using Microsoft.AspNetCore.Mvc.Rendering;
     using Kendo.Mvc.Extensions;
     using Kendo.Mvc.Infrastructure;
 
@@ -20,6 +19,7 @@ namespace Kendo.Mvc.UI.Html
         public IHtmlNode CreateQRCode()
         {
             var builder = new HtmlElement("div")
+                .Attribute("id", qrCode.Id)
                 .Attributes(qrCode.HtmlAttributes)
                 .AddClass("k-qrcode");
 
