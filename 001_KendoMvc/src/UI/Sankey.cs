@@ -2,8 +2,8 @@ namespace Kendo.Mvc.UI
 {
     using System.Collections.Generic;
     using System.Linq;
-    using System.Web.Mvc;
-    using System.Web.UI;
+    using Microsoft.AspNetCore.Mvc.Rendering;
+    using System.IO;
     using Kendo.Mvc.Extensions;
     using Kendo.Mvc.Infrastructure;
 
@@ -165,7 +165,7 @@ namespace Kendo.Mvc.UI
         /// <summary>
         /// The markup from SankeyHtmlBuilder is written before the base class output.
         /// </summary>
-        protected override void WriteHtml(HtmlTextWriter writer) 
+        protected override void WriteHtml(TextWriter writer) 
         {
             new SankeyHtmlBuilder(this)
                 .Build()

@@ -36,7 +36,7 @@ namespace Kendo.Mvc.UI.Fluent
             return this;
         }
 
-        public SankeyLinksLabelsSettingsBuilder AriaTemplateView(System.Web.Mvc.MvcHtmlString value)
+        public SankeyLinksLabelsSettingsBuilder AriaTemplateView(Microsoft.AspNetCore.Html.IHtmlContent value)
         {
             // Writes the same AriaTemplate field as AriaTemplate(string), so whichever is called
             // last wins; a null value throws here.

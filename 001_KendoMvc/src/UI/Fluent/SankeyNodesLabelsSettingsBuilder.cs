@@ -1,6 +1,8 @@
 using Kendo.Mvc.UI;
+using Kendo.Mvc.Extensions;
 using Kendo.Mvc.UI.Fluent;
-using System.Web.Mvc;
+using Microsoft.AspNetCore.Mvc.Rendering;
+using Microsoft.AspNetCore.Html;
 
 namespace Kendo.Mvc.UI.Fluent
 {
@@ -47,7 +49,7 @@ namespace Kendo.Mvc.UI.Fluent
         /// The rendered view markup is stored in AriaTemplate, replacing any string set by
         /// AriaTemplate(string); a null value throws here.
         /// </summary>
-        public SankeyNodesLabelsSettingsBuilder AriaTemplateView(MvcHtmlString value)
+        public SankeyNodesLabelsSettingsBuilder AriaTemplateView(IHtmlContent value)
         {
             container.AriaTemplate = value.ToHtmlString();
 

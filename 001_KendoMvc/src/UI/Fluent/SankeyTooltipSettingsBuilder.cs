@@ -1,3 +1,5 @@
+using Kendo.Mvc.Extensions;
+
 namespace Kendo.Mvc.UI.Fluent
 {
     /// <summary>
@@ -72,7 +74,7 @@ namespace Kendo.Mvc.UI.Fluent
         /// Defines the link template with a Razor Partial View file.
         /// </summary>
         /// <param name="value">the path to the desired template.</param>
-        public SankeyTooltipSettingsBuilder LinkTemplateView(System.Web.Mvc.MvcHtmlString value)
+        public SankeyTooltipSettingsBuilder LinkTemplateView(Microsoft.AspNetCore.Html.IHtmlContent value)
         {
             // Rendered view markup is stored as inline template text, so this and
             // LinkTemplate(string) overwrite each other. A null value throws here when
@@ -128,7 +130,7 @@ namespace Kendo.Mvc.UI.Fluent
         /// Defines the node template with a Razor Partial View file.
         /// </summary>
         /// <param name="value">the path to the desired template.</param>
-        public SankeyTooltipSettingsBuilder NodeTemplateView(System.Web.Mvc.MvcHtmlString value)
+        public SankeyTooltipSettingsBuilder NodeTemplateView(Microsoft.AspNetCore.Html.IHtmlContent value)
         {
             // Shares the NodeTemplate slot with NodeTemplate(string), so the last of the two calls
             // wins. A null value throws on ToHtmlString.
