@@ -2,7 +2,7 @@
 
 namespace Kendo.Mvc.UI.Fluent
 {
-    using System.Web.Mvc;
+    using Microsoft.AspNetCore.Mvc.Rendering;
 
     /// <summary>
     /// Fluent builder for the default connector fill shown on hover; each call overwrites one

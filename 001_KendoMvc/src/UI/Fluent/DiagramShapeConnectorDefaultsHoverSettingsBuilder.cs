@@ -3,7 +3,7 @@
 namespace Kendo.Mvc.UI.Fluent
 {
     using System;
-    using System.Web.Mvc;
+    using Microsoft.AspNetCore.Mvc.Rendering;
 
     /// <summary>
     /// Fluent builder for default connector hover settings; fill and stroke each have a plain

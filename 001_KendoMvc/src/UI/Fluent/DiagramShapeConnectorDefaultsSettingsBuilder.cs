@@ -3,7 +3,7 @@
 namespace Kendo.Mvc.UI.Fluent
 {
     using System;
-    using System.Web.Mvc;
+    using Microsoft.AspNetCore.Mvc.Rendering;
 
     /// <summary>
     /// Fluent builder for defaults applied to shape connectors: size, offset, hover state, fill and

@@ -3,7 +3,7 @@
 namespace Kendo.Mvc.UI.Fluent
 {
     using System.Collections.Generic;
-    using System.Web.Mvc;
+    using Microsoft.AspNetCore.Mvc.Rendering;
 
     /// <summary>
     /// Adds connectors to a list shared with the caller; each Add appends one new connector.

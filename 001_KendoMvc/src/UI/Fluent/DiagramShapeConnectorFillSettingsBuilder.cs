@@ -2,7 +2,7 @@
 
 namespace Kendo.Mvc.UI.Fluent
 {
-    using System.Web.Mvc;
+    using Microsoft.AspNetCore.Mvc.Rendering;
 
     /// <summary>
     /// Fluent builder for one connector's fill; writes color and opacity onto the wrapped settings

@@ -2,7 +2,7 @@
 
 namespace Kendo.Mvc.UI.Fluent
 {
-    using System.Web.Mvc;
+    using Microsoft.AspNetCore.Mvc.Rendering;
 
     /// <summary>
     /// Fluent builder for one connector's hover fill; each call overwrites one property and returns

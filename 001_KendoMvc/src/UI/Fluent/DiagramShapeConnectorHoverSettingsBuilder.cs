@@ -3,7 +3,7 @@
 namespace Kendo.Mvc.UI.Fluent
 {
     using System;
-    using System.Web.Mvc;
+    using Microsoft.AspNetCore.Mvc.Rendering;
 
     /// <summary>
     /// Fluent builder for one connector's hover state; fill and stroke accept a plain string or a

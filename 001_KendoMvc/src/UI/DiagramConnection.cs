@@ -1,0 +1,75 @@
+using System.Collections.Generic;
+using System.Linq;
+using Kendo.Mvc.Extensions;
+
+namespace Kendo.Mvc.UI
+{
+    /// <summary>
+    /// A connection given inline to the diagram: from one shape (or point) to another.
+    /// </summary>
+    public class DiagramConnection : JsonObject
+    {
+        public DiagramConnection()
+        {
+            Points = new List<DiagramConnectionPoint>();
+        }
+
+        public string From { get; set; }
+
+        public string To { get; set; }
+
+        public string FromConnector { get; set; }
+
+        public string ToConnector { get; set; }
+
+        public string Type { get; set; }
+
+        public string ContentText { get; set; }
+
+        public string StartCap { get; set; }
+
+        public string EndCap { get; set; }
+
+        public List<DiagramConnectionPoint> Points { get; private set; }
+
+        protected override void Serialize(IDictionary<string, object> json)
+        {
+            if (From.HasValue())
+            {
+                json["from"] = From;
+            }
+            if (To.HasValue())
+            {
+                json["to"] = To;
+            }
+            if (FromConnector.HasValue())
+            {
+                json["fromConnector"] = FromConnector;
+            }
+            if (ToConnector.HasValue())
+            {
+                json["toConnector"] = ToConnector;
+            }
+            if (Type.HasValue())
+            {
+                json["type"] = Type;
+            }
+            if (ContentText.HasValue())
+            {
+                json["content"] = new Dictionary<string, object> { { "text", ContentText } };
+            }
+            if (StartCap.HasValue())
+            {
+                json["startCap"] = StartCap;
+            }
+            if (EndCap.HasValue())
+            {
+                json["endCap"] = EndCap;
+            }
+            if (Points.Any())
+            {
+                json["points"] = Points.ToJson();
+            }
+        }
+    }
+}

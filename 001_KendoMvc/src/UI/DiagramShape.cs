@@ -1,0 +1,94 @@
+using System.Collections.Generic;
+using System.Linq;
+using Kendo.Mvc.Extensions;
+
+namespace Kendo.Mvc.UI
+{
+    /// <summary>
+    /// A shape given inline to the diagram; only what is set is written.
+    /// </summary>
+    public class DiagramShape<TShapeModel, TConnectionModel> where TShapeModel : class where TConnectionModel : class
+    {
+        public DiagramShape()
+        {
+            Fill = new DiagramShapeFillSettings<TShapeModel, TConnectionModel>();
+            Stroke = new DiagramShapeStrokeSettings<TShapeModel, TConnectionModel>();
+            Connectors = new List<DiagramShapeConnector>();
+        }
+
+        public string Id { get; set; }
+
+        public string Type { get; set; }
+
+        public string Path { get; set; }
+
+        public double? X { get; set; }
+
+        public double? Y { get; set; }
+
+        public double? Width { get; set; }
+
+        public double? Height { get; set; }
+
+        public string ContentText { get; set; }
+
+        public DiagramShapeFillSettings<TShapeModel, TConnectionModel> Fill { get; private set; }
+
+        public DiagramShapeStrokeSettings<TShapeModel, TConnectionModel> Stroke { get; private set; }
+
+        public List<DiagramShapeConnector> Connectors { get; private set; }
+
+        public Dictionary<string, object> Serialize()
+        {
+            var settings = new Dictionary<string, object>();
+
+            if (Id.HasValue())
+            {
+                settings["id"] = Id;
+            }
+            if (Type.HasValue())
+            {
+                settings["type"] = Type;
+            }
+            if (Path.HasValue())
+            {
+                settings["path"] = Path;
+            }
+            if (X.HasValue)
+            {
+                settings["x"] = X;
+            }
+            if (Y.HasValue)
+            {
+                settings["y"] = Y;
+            }
+            if (Width.HasValue)
+            {
+                settings["width"] = Width;
+            }
+            if (Height.HasValue)
+            {
+                settings["height"] = Height;
+            }
+            if (ContentText.HasValue())
+            {
+                settings["content"] = new Dictionary<string, object> { { "text", ContentText } };
+            }
+            var fill = Fill.Serialize();
+            if (fill.Any())
+            {
+                settings["fill"] = fill;
+            }
+            var stroke = Stroke.Serialize();
+            if (stroke.Any())
+            {
+                settings["stroke"] = stroke;
+            }
+            if (Connectors.Any())
+            {
+                settings["connectors"] = Connectors.ToJson();
+            }
+            return settings;
+        }
+    }
+}

@@ -1,0 +1,63 @@
+using System.Collections.Generic;
+using System.Linq;
+using Kendo.Mvc.Extensions;
+
+namespace Kendo.Mvc.UI
+{
+    /// <summary>
+    /// The defaults every shape of the diagram starts from; only what is set is written.
+    /// </summary>
+    public class DiagramShapeDefaultsSettings<TShapeModel, TConnectionModel> where TShapeModel : class where TConnectionModel : class
+    {
+        public DiagramShapeDefaultsSettings()
+        {
+            Fill = new DiagramShapeDefaultsFillSettings<TShapeModel, TConnectionModel>();
+            Stroke = new DiagramShapeDefaultsStrokeSettings<TShapeModel, TConnectionModel>();
+        }
+
+        public string Type { get; set; }
+
+        public double? Width { get; set; }
+
+        public double? Height { get; set; }
+
+        public bool? Editable { get; set; }
+
+        public DiagramShapeDefaultsFillSettings<TShapeModel, TConnectionModel> Fill { get; private set; }
+
+        public DiagramShapeDefaultsStrokeSettings<TShapeModel, TConnectionModel> Stroke { get; private set; }
+
+        public Dictionary<string, object> Serialize()
+        {
+            var settings = new Dictionary<string, object>();
+
+            if (Type.HasValue())
+            {
+                settings["type"] = Type;
+            }
+            if (Width.HasValue)
+            {
+                settings["width"] = Width;
+            }
+            if (Height.HasValue)
+            {
+                settings["height"] = Height;
+            }
+            if (Editable.HasValue)
+            {
+                settings["editable"] = Editable;
+            }
+            var fill = Fill.Serialize();
+            if (fill.Any())
+            {
+                settings["fill"] = fill;
+            }
+            var stroke = Stroke.Serialize();
+            if (stroke.Any())
+            {
+                settings["stroke"] = stroke;
+            }
+            return settings;
+        }
+    }
+}

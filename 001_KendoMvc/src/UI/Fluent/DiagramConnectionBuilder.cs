@@ -1,0 +1,88 @@
+using System;
+
+namespace Kendo.Mvc.UI.Fluent
+{
+    /// <summary>
+    /// Sets the options of a diagram connection.
+    /// </summary>
+    public class DiagramConnectionBuilder<TShapeModel, TConnectionModel> : IHideObjectMembers
+        where TShapeModel : class
+        where TConnectionModel : class
+    {
+        private readonly DiagramConnection container;
+
+        public DiagramConnectionBuilder(DiagramConnection connection)
+        {
+            container = connection;
+        }
+
+        /// <summary>
+        /// The id of the shape the connection starts from.
+        /// </summary>
+        public DiagramConnectionBuilder<TShapeModel, TConnectionModel> From(string shapeId)
+        {
+            container.From = shapeId;
+            return this;
+        }
+
+        /// <summary>
+        /// The id of the shape the connection ends at.
+        /// </summary>
+        public DiagramConnectionBuilder<TShapeModel, TConnectionModel> To(string shapeId)
+        {
+            container.To = shapeId;
+            return this;
+        }
+
+        public DiagramConnectionBuilder<TShapeModel, TConnectionModel> FromConnector(string value)
+        {
+            container.FromConnector = value;
+            return this;
+        }
+
+        public DiagramConnectionBuilder<TShapeModel, TConnectionModel> ToConnector(string value)
+        {
+            container.ToConnector = value;
+            return this;
+        }
+
+        /// <summary>
+        /// The route type: "polyline" or "cascading".
+        /// </summary>
+        public DiagramConnectionBuilder<TShapeModel, TConnectionModel> Type(string value)
+        {
+            container.Type = value;
+            return this;
+        }
+
+        public DiagramConnectionBuilder<TShapeModel, TConnectionModel> Content(string text)
+        {
+            container.ContentText = text;
+            return this;
+        }
+
+        /// <summary>
+        /// The cap at the start: "none", "ArrowStart" or "FilledCircle".
+        /// </summary>
+        public DiagramConnectionBuilder<TShapeModel, TConnectionModel> StartCap(string value)
+        {
+            container.StartCap = value;
+            return this;
+        }
+
+        /// <summary>
+        /// The cap at the end: "none", "ArrowEnd" or "FilledCircle".
+        /// </summary>
+        public DiagramConnectionBuilder<TShapeModel, TConnectionModel> EndCap(string value)
+        {
+            container.EndCap = value;
+            return this;
+        }
+
+        public DiagramConnectionBuilder<TShapeModel, TConnectionModel> Points(Action<DiagramConnectionPointFactory<TShapeModel, TConnectionModel>> configurator)
+        {
+            configurator(new DiagramConnectionPointFactory<TShapeModel, TConnectionModel>(container.Points));
+            return this;
+        }
+    }
+}

@@ -1,0 +1,48 @@
+namespace Kendo.Mvc.UI.Fluent
+{
+    /// <summary>
+    /// Sets the defaults of the diagram's connections.
+    /// </summary>
+    public class DiagramConnectionDefaultsSettingsBuilder<TShapeModel, TConnectionModel> : IHideObjectMembers
+        where TShapeModel : class
+        where TConnectionModel : class
+    {
+        private readonly DiagramConnectionDefaultsSettings<TShapeModel, TConnectionModel> container;
+
+        public DiagramConnectionDefaultsSettingsBuilder(DiagramConnectionDefaultsSettings<TShapeModel, TConnectionModel> settings)
+        {
+            container = settings;
+        }
+
+        public DiagramConnectionDefaultsSettingsBuilder<TShapeModel, TConnectionModel> Type(string value)
+        {
+            container.Type = value;
+            return this;
+        }
+
+        public DiagramConnectionDefaultsSettingsBuilder<TShapeModel, TConnectionModel> StartCap(string value)
+        {
+            container.StartCap = value;
+            return this;
+        }
+
+        public DiagramConnectionDefaultsSettingsBuilder<TShapeModel, TConnectionModel> EndCap(string value)
+        {
+            container.EndCap = value;
+            return this;
+        }
+
+        public DiagramConnectionDefaultsSettingsBuilder<TShapeModel, TConnectionModel> Editable(bool value)
+        {
+            container.Editable = value;
+            return this;
+        }
+
+        public DiagramConnectionDefaultsSettingsBuilder<TShapeModel, TConnectionModel> Stroke(string color, double width)
+        {
+            container.Stroke.Color = color;
+            container.Stroke.Width = width;
+            return this;
+        }
+    }
+}

@@ -1,0 +1,54 @@
+namespace Kendo.Mvc.UI.Fluent
+{
+    /// <summary>
+    /// Sets the defaults of the diagram's shapes.
+    /// </summary>
+    public class DiagramShapeDefaultsSettingsBuilder<TShapeModel, TConnectionModel> : IHideObjectMembers
+        where TShapeModel : class
+        where TConnectionModel : class
+    {
+        private readonly DiagramShapeDefaultsSettings<TShapeModel, TConnectionModel> container;
+
+        public DiagramShapeDefaultsSettingsBuilder(DiagramShapeDefaultsSettings<TShapeModel, TConnectionModel> settings)
+        {
+            container = settings;
+        }
+
+        public DiagramShapeDefaultsSettingsBuilder<TShapeModel, TConnectionModel> Type(string value)
+        {
+            container.Type = value;
+            return this;
+        }
+
+        public DiagramShapeDefaultsSettingsBuilder<TShapeModel, TConnectionModel> Width(double value)
+        {
+            container.Width = value;
+            return this;
+        }
+
+        public DiagramShapeDefaultsSettingsBuilder<TShapeModel, TConnectionModel> Height(double value)
+        {
+            container.Height = value;
+            return this;
+        }
+
+        public DiagramShapeDefaultsSettingsBuilder<TShapeModel, TConnectionModel> Editable(bool value)
+        {
+            container.Editable = value;
+            return this;
+        }
+
+        public DiagramShapeDefaultsSettingsBuilder<TShapeModel, TConnectionModel> Fill(string color)
+        {
+            container.Fill.Color = color;
+            return this;
+        }
+
+        public DiagramShapeDefaultsSettingsBuilder<TShapeModel, TConnectionModel> Stroke(string color, double width)
+        {
+            container.Stroke.Color = color;
+            container.Stroke.Width = width;
+            return this;
+        }
+    }
+}
