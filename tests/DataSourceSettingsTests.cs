@@ -20,7 +20,7 @@ namespace Tests
             public decimal Price { get; set; }
         }
 
-        private static string Script(DataSource dataSource)
+        private static string Script(JsonObject dataSource)
         {
             return new JavaScriptInitializer().Serialize(dataSource.ToJson(), '"');
         }
@@ -106,6 +106,25 @@ namespace Tests
             Assert.Contains("var products = new kendo.data.DataSource({\"type\":\"aspnetmvc-ajax\",\"transport\":{\"read\":{\"url\":\"/Products/Read\"}}", html);
             Assert.Contains("\"data\":{\"Data\":[{\"Id\":1,\"Name\":\"P1\",\"Price\":1.0},{\"Id\":2,\"Name\":\"P2\",\"Price\":4.0}],\"Total\":3", html);
             Assert.Contains("\"sort\":[{\"field\":\"Price\",\"dir\":\"asc\"}]", html);
+        }
+
+        [Fact]
+        public void Pivot_builder_writes_axes_measures_and_joins_its_filters_with_and()
+        {
+            var dataSource = new PivotDataSource();
+            new PivotAjaxDataSourceBuilder<Product>(dataSource, null, null)
+                .Transport(t => t.Read(r => r.Url("/Pivot/Read")))
+                .Columns(c => c.Add("Name").Expand(true))
+                .Rows(r => r.Add("Price"))
+                .Measures(m => m.Values("Sum").Axis("rows"))
+                .Filter(f => f.Add(p => p.Price).IsGreaterThan(10))
+                .Filter(f => f.Add(p => p.Name).IsEqualTo("a").Or().IsEqualTo("b"));
+
+            var script = Script(dataSource);
+            Assert.Contains("\"transport\":{\"read\":{\"url\":\"/Pivot/Read\"}}", script);
+            Assert.Contains("\"columns\":[{\"name\":\"Name\",\"expand\":true}],\"rows\":[{\"name\":\"Price\"}]", script);
+            Assert.Contains("\"measures\":{\"values\":[\"Sum\"],\"axis\":\"rows\"}", script);
+            Assert.Contains("\"filter\":{\"logic\":\"and\",\"filters\":[{\"field\":\"Price\",\"operator\":\"gt\",\"value\":10},{\"logic\":\"or\",\"filters\":[{\"field\":\"Name\",\"operator\":\"eq\",\"value\":\"a\"},{\"field\":\"Name\",\"operator\":\"eq\",\"value\":\"b\"}]}]}", script);
         }
     }
 }

@@ -227,7 +227,7 @@ namespace Kendo.Mvc.UI
             }
         }
 
-        private static IDictionary<string, object> Sort(SortDescriptor sort)
+        internal static IDictionary<string, object> Sort(SortDescriptor sort)
         {
             return new Dictionary<string, object>
             {
@@ -243,7 +243,7 @@ namespace Kendo.Mvc.UI
                 .ToList();
         }
 
-        private static IDictionary<string, object> Filter(IFilterDescriptor filter)
+        internal static IDictionary<string, object> Filter(IFilterDescriptor filter)
         {
             if (filter is CompositeFilterDescriptor composite)
             {

@@ -41,12 +41,25 @@ namespace Kendo.Mvc.UI
         /// </summary>
         public ClientHandlerDescriptor ParameterMap { get; set; }
 
+        /// <summary>
+        /// The prefix of the request's parameter names; written when set, or as "" when
+        /// <see cref="SerializeEmptyPrefix"/>.
+        /// </summary>
+        public string Prefix { get; set; }
+
+        public bool SerializeEmptyPrefix { get; set; }
+
         protected override void Serialize(IDictionary<string, object> json)
         {
             Write(json, "read", Read, FunctionRead);
             Write(json, "create", Create, FunctionCreate);
             Write(json, "update", Update, FunctionUpdate);
             Write(json, "destroy", Destroy, FunctionDestroy);
+
+            if (!string.IsNullOrEmpty(Prefix) || SerializeEmptyPrefix)
+            {
+                json["prefix"] = Prefix ?? string.Empty;
+            }
 
             if (ParameterMap != null && ParameterMap.HasValue())
             {
