@@ -162,5 +162,41 @@ namespace Tests
             Assert.Contains("var tree = new kendo.data.HierarchicalDataSource({\"transport\":{\"read\":{\"url\":\"/nodes\"", html);
             Assert.DoesNotContain("kendo.data.DataSource(", html);
         }
+
+        [Fact]
+        public async Task Pivot_datasource_writes_its_axes_measures_transport_and_cube()
+        {
+            var pivot = new PivotDataSourceTagHelper(new KendoHtmlGenerator()) { ViewContext = NewViewContext(), Name = "sales", Type = "xmla" };
+            var html = await Render(new Tag
+            {
+                Name = "kendo-pivotdatasource",
+                Helpers = new TagHelper[] { pivot },
+                Children = new[]
+                {
+                    new Tag { Name = "columns", Helpers = new TagHelper[] { new PivotDataSourceColumnsTagHelperCollection() }, Children = new[] { new Tag { Name = "pivot-datasource-column", Helpers = new TagHelper[] { new PivotDataSourceColumnTagHelper { Name = "Year", Expand = true } } } } },
+                    new Tag { Name = "rows", Helpers = new TagHelper[] { new PivotDataSourceRowsTagHelperCollection() }, Children = new[] { new Tag { Name = "pivot-datasource-row", Helpers = new TagHelper[] { new PivotDataSourceRowTagHelper { Name = "Region" } } } } },
+                    new Tag { Name = "measures", Helpers = new TagHelper[] { new PivotDataSourceMeasuresSettingsTagHelper { Values = new[] { "Total" } } } },
+                    Transport("/Sales/Read"),
+                    new Tag
+                    {
+                        Name = "schema",
+                        Helpers = new TagHelper[] { new PivotDataSourceSchemaSettingsTagHelper() },
+                        Children = new[]
+                        {
+                            new Tag
+                            {
+                                Name = "cube",
+                                Helpers = new TagHelper[] { new PivotDataSourceSchemaCubeTagHelper() },
+                                Children = new[] { new Tag { Name = "measures", Helpers = new TagHelper[] { new PivotDataSourceCubeMeasuresTagHelper() }, Children = new[] { new Tag { Name = "measure", Helpers = new TagHelper[] { new PivotDataSourceCubeMeasureTagHelper { Name = "Total", Field = "Amount", Aggregate = "sum" } } } } } },
+                            },
+                        },
+                    },
+                },
+            }, new Dictionary<object, object>());
+
+            Assert.Contains("var sales = new kendo.data.PivotDataSource({\"type\":\"xmla\",\"columns\":[{\"name\":\"Year\",\"expand\":true}],\"rows\":[{\"name\":\"Region\"}],\"measures\":{\"values\":[\"Total\"]}", html);
+            Assert.Contains("\"transport\":{\"read\":{\"url\":\"/Sales/Read\",\"type\":\"POST\"}}", html);
+            Assert.Contains("\"schema\":{\"cube\":{\"measures\":{\"Total\":{\"field\":\"Amount\",\"aggregate\":\"sum\"}}}}", html);
+        }
     }
 }

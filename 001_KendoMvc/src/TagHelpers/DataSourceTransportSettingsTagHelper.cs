@@ -4,11 +4,14 @@ namespace Kendo.Mvc.TagHelpers
     using Microsoft.AspNetCore.Razor.TagHelpers;
 
     /// <summary>
-    /// The transport of a data source tag: its read, create, update and destroy children, and the
+    /// The transport of a data source tag (also of the pivot data source tags): its read, create, update and destroy children, and the
     /// parameter map handler.
     /// </summary>
     [HtmlTargetElement("transport", ParentTag = "kendo-datasource")]
     [HtmlTargetElement("transport", ParentTag = "datasource")]
+    [HtmlTargetElement("transport", ParentTag = "kendo-pivotdatasource")]
+    [HtmlTargetElement("transport", ParentTag = "kendo-pivotdatasourcev2")]
+    [HtmlTargetElement("transport", ParentTag = "pivot-datasource")]
     [RestrictChildren("read", "create", "update", "destroy")]
     [SuppressTagRendering]
     public class DataSourceTransportSettingsTagHelper : TagHelperChildBase
@@ -26,6 +29,10 @@ namespace Kendo.Mvc.TagHelpers
             if (context.Items.TryGetValue(typeof(DataSourceTagHelper), out var parent))
             {
                 ((DataSourceTagHelper)parent).Transport = this;
+            }
+            else if (context.Items.TryGetValue(typeof(PivotDataSourceBaseTagHelper), out var pivot))
+            {
+                ((PivotDataSourceBaseTagHelper)pivot).Transport = this;
             }
         }
 
