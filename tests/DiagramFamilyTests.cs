@@ -1,0 +1,184 @@
+using System.Collections.Generic;
+using Kendo.Mvc;
+using Kendo.Mvc.Infrastructure;
+using Kendo.Mvc.UI;
+using Kendo.Mvc.UI.Fluent;
+using Microsoft.AspNetCore.Http;
+using Microsoft.AspNetCore.Mvc.ModelBinding;
+using Microsoft.AspNetCore.Mvc.Rendering;
+using Microsoft.AspNetCore.Mvc.ViewFeatures;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The HTML helpers of the diagrams, maps and codes family: each renders its element and the
+    /// initialization script with the options its builders set, and leaves out what is not set.
+    /// </summary>
+    public class DiagramFamilyTests
+    {
+        public class Employee
+        {
+            public int Id { get; set; }
+
+            public int? ParentId { get; set; }
+
+            public string Name { get; set; }
+        }
+
+        private static ViewContext NewViewContext()
+        {
+            return new ViewContext
+            {
+                HttpContext = new DefaultHttpContext(),
+                ViewData = new ViewDataDictionary(new EmptyModelMetadataProvider(), new ModelStateDictionary())
+            };
+        }
+
+        private static string Script(string id, string widget, string options)
+        {
+            return "<script>kendo.syncReady(function(){jQuery(\"#" + id + "\").kendo" + widget + "(" + options + ");});</script>";
+        }
+
+        [Fact]
+        public void Diagram_with_shapes_connections_and_defaults_renders_its_element_and_script()
+        {
+            var html = new DiagramBuilder<object, object>(new Diagram<object, object>(NewViewContext(), new JavaScriptInitializer(), new UrlGenerator()))
+                .Name("flow")
+                .ShapeDefaults(d => d.Type("rectangle").Width(120).Fill("#eee"))
+                .ConnectionDefaults(d => d.EndCap("ArrowEnd").Stroke("#333", 2))
+                .Shapes(shapes =>
+                {
+                    shapes.Add().Id("a").X(10).Y(20).Content("Start")
+                        .Connectors(c => c.Add().Name("bottom").Fill("red"));
+                    shapes.Add().Id("b").Fill(f => f.Color("#0f0").Opacity(0.5));
+                })
+                .Connections(connections => connections.Add().From("a").To("b").Content("next")
+                    .Points(p => p.Add().X(5).Y(6)))
+                .Layout("tree")
+                .ToHtmlString();
+
+            Assert.Equal(
+                "<div id=\"flow\"></div>" + Script("flow", "Diagram",
+                "{\"shapes\":[{\"id\":\"a\",\"x\":10,\"y\":20,\"content\":{\"text\":\"Start\"},\"connectors\":[{\"name\":\"bottom\",\"fill\":\"red\"}]}," +
+                "{\"id\":\"b\",\"fill\":{\"color\":\"#0f0\",\"opacity\":0.5}}]," +
+                "\"connections\":[{\"from\":\"a\",\"to\":\"b\",\"content\":{\"text\":\"next\"},\"points\":[{\"x\":5,\"y\":6}]}]," +
+                "\"shapeDefaults\":{\"type\":\"rectangle\",\"width\":120,\"fill\":{\"color\":\"#eee\"}}," +
+                "\"connectionDefaults\":{\"endCap\":\"ArrowEnd\",\"stroke\":{\"color\":\"#333\",\"width\":2}}," +
+                "\"layout\":{\"type\":\"tree\"}}"),
+                html);
+        }
+
+        [Fact]
+        public void Map_with_a_tile_layer_and_markers_renders_its_element_and_script()
+        {
+            var html = new MapBuilder(new Map(NewViewContext(), new JavaScriptInitializer(), new UrlGenerator()))
+                .Name("map")
+                .Center(42.7, 23.3)
+                .Zoom(3)
+                .Layers(layers => layers.Add().Type("tile").UrlTemplate("https://#= subdomain #.tile.example/#= zoom #/#= x #/#= y #.png").Subdomains("a", "b"))
+                .Markers(markers => markers.Add().Location(42.7, 23.3).Title("Sofia").Shape(MapMarkersShape.PinTarget))
+                .ToHtmlString();
+
+            Assert.Equal(
+                "<div id=\"map\"></div>" + Script("map", "Map",
+                "{\"center\":[42.7,23.3],\"zoom\":3," +
+                "\"layers\":[{\"type\":\"tile\",\"urlTemplate\":\"https://#= subdomain #.tile.example/#= zoom #/#= x #/#= y #.png\",\"subdomains\":[\"a\",\"b\"]}]," +
+                "\"markers\":[{\"location\":[42.7,23.3],\"title\":\"Sofia\",\"shape\":\"pinTarget\"}]}"),
+                html);
+        }
+
+        [Fact]
+        public void Sankey_with_nodes_and_links_renders_its_element_and_script()
+        {
+            var html = new SankeyBuilder(new Sankey(NewViewContext(), new JavaScriptInitializer(), new UrlGenerator()))
+                .Name("flows")
+                .Data(data =>
+                {
+                    data.Nodes(nodes =>
+                    {
+                        nodes.Add().Id(1).Label(l => l.Text("In"));
+                        nodes.Add().Id(2).Label(l => l.Text("Out"));
+                    });
+                    data.Links(links => links.Add().SourceId(1).TargetId(2).Value(3));
+                })
+                .Legend(legend => legend.Visible(false))
+                .Tooltip(tooltip => tooltip.NodeTemplateId("nodeTemplate"))
+                .ToHtmlString();
+
+            Assert.Equal(
+                "<div data-role=\"sankey\" id=\"flows\"></div>" + Script("flows", "Sankey",
+                "{\"data\":{\"links\":[{\"sourceId\":1,\"targetId\":2,\"value\":3}],\"nodes\":[{\"label\":{\"text\":\"In\"},\"id\":1},{\"label\":{\"text\":\"Out\"},\"id\":2}]}," +
+                "\"legend\":{\"visible\":false}," +
+                "\"tooltip\":{\"nodeTemplate\":jQuery('#nodeTemplate').html()}}"),
+                html);
+        }
+
+        [Fact]
+        public void OrgChart_bound_to_data_renders_its_element_and_script()
+        {
+            var html = new OrgChartBuilder<Employee>(new OrgChart<Employee>(NewViewContext(), new JavaScriptInitializer(), new UrlGenerator()))
+                .Name("org")
+                .BindTo(new[] { new Employee { Id = 1, Name = "Ann" } })
+                .Editable(false)
+                .ToHtmlString();
+
+            Assert.Equal(
+                "<div data-role=\"orgchart\" id=\"org\"></div>" + Script("org", "OrgChart",
+                "{\"dataSource\":{\"data\":[{\"Id\":1,\"ParentId\":null,\"Name\":\"Ann\"}]},\"editable\":false}"),
+                html);
+        }
+
+        [Fact]
+        public void TreeMap_bound_to_data_renders_its_element_and_script()
+        {
+            var html = new TreeMapBuilder(new TreeMap(NewViewContext(), new JavaScriptInitializer(), new UrlGenerator()))
+                .Name("tiles")
+                .BindTo(new[] { new { name = "A", value = 1 } })
+                .TextField("name")
+                .ValueField("value")
+                .Colors("#fff", "#000")
+                .ToHtmlString();
+
+            Assert.Equal(
+                "<div id=\"tiles\"></div>" + Script("tiles", "TreeMap",
+                "{\"dataSource\":{\"data\":[{\"name\":\"A\",\"value\":1}]},\"textField\":\"name\",\"valueField\":\"value\",\"colors\":[\"#fff\",\"#000\"]}"),
+                html);
+        }
+
+        [Fact]
+        public void Barcode_renders_its_element_and_script()
+        {
+            var html = new BarcodeBuilder(new Barcode(NewViewContext(), new JavaScriptInitializer()))
+                .Name("code")
+                .Value("123456")
+                .Encoding(BarcodeSymbology.Code128)
+                .Border(b => b.Color("#000").Width(1).DashType(ChartDashType.Dot))
+                .Padding(p => p.Top(5))
+                .ToHtmlString();
+
+            Assert.Equal(
+                "<div id=\"code\" class=\"k-barcode\"></div>" + Script("code", "Barcode",
+                "{\"value\":\"123456\",\"type\":\"Code128\",\"border\":{\"color\":\"#000\",\"width\":1,\"dashType\":\"dot\"},\"padding\":{\"top\":5}}"),
+                html);
+        }
+
+        [Fact]
+        public void QRCode_renders_its_element_and_script()
+        {
+            var html = new QRCodeBuilder(new QRCode(NewViewContext(), new JavaScriptInitializer()))
+                .Name("qr")
+                .Value("https://example.org")
+                .ErrorCorrection(QRErrorCorrectionLevel.H)
+                .Encoding(QREncoding.UTF_8)
+                .Border("#000", 0)
+                .Overlay(o => o.Type("swiss"))
+                .ToHtmlString();
+
+            Assert.Equal(
+                "<div id=\"qr\" class=\"k-qrcode\"></div>" + Script("qr", "QRCode",
+                "{\"border\":{\"width\":0,\"color\":\"#000\"},\"encoding\":\"UTF_8\",\"errorCorrection\":\"H\",\"value\":\"https://example.org\",\"overlay\":{\"type\":\"swiss\"}}"),
+                html);
+        }
+    }
+}
