@@ -1,0 +1,72 @@
+using System.Threading.Tasks;
+using Kendo.Mvc.Rendering;
+using Kendo.Mvc.TagHelpers;
+using Kendo.Mvc.UI;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The tag helpers of the diagrams, maps and codes family with their child tags render the
+    /// element and initialization script the HTML helpers render.
+    /// </summary>
+    public class DiagramFamilyTagHelperTests
+    {
+        private static string Script(string id, string widget, string options)
+        {
+            return "<script>kendo.syncReady(function(){jQuery(\"#" + id + "\").kendo" + widget + "(" + options + ");});</script>";
+        }
+
+        [Fact]
+        public async Task Map_tag_with_a_layer_and_markers_renders_its_element_and_script()
+        {
+            var tree = new TagHelperRunner
+            {
+                Helper = new MapTagHelper(new KendoHtmlGenerator())
+                {
+                    ViewContext = TagHelperRunner.NewViewContext(),
+                    Name = "map",
+                    Center = new[] { 42.7, 23.3 },
+                    Zoom = 3,
+                    OnReset = "onReset"
+                },
+                Tag = "kendo-map",
+                Children = new[]
+                {
+                    new TagHelperRunner
+                    {
+                        Helper = new MapLayersTagHelper(), Tag = "layers",
+                        Children = new[]
+                        {
+                            new TagHelperRunner
+                            {
+                                Helper = new MapLayerTagHelper { Type = "tile", UrlTemplate = "https://t.example/#= zoom #.png" }, Tag = "layer",
+                                Children = new[] { new TagHelperRunner { Helper = new MapLayerAttributionSettingsTagHelper { Text = "(c) example" }, Tag = "attribution" } }
+                            }
+                        }
+                    },
+                    new TagHelperRunner
+                    {
+                        Helper = new MapMarkersTagHelper(), Tag = "markers",
+                        Children = new[]
+                        {
+                            new TagHelperRunner
+                            {
+                                Helper = new MapMarkerTagHelper { Location = new[] { 42.7, 23.3 }, Title = "Sofia", Shape = MapMarkersShape.Pin }, Tag = "map-marker",
+                                Children = new[] { new TagHelperRunner { Helper = new MapTooltipTagHelper { Content = "Capital" }, Tag = "tooltip" } }
+                            },
+                            new TagHelperRunner { Helper = new MapMarkerTagHelper { Location = new[] { 43.2, 27.9 } }, Tag = "map-marker" }
+                        }
+                    }
+                }
+            };
+
+            Assert.Equal(
+                "<div id=\"map\" name=\"map\"></div>" + Script("map", "Map",
+                "{\"reset\":onReset,\"center\":[42.7,23.3],\"zoom\":3," +
+                "\"layers\":[{\"type\":\"tile\",\"urlTemplate\":\"https://t.example/#= zoom #.png\",\"attribution\":{\"text\":\"(c) example\"}}]," +
+                "\"markers\":[{\"location\":[42.7,23.3],\"title\":\"Sofia\",\"tooltip\":{\"content\":\"Capital\"},\"shape\":\"pin\"},{\"location\":[43.2,27.9]}]}"),
+                await tree.Run());
+        }
+    }
+}
