@@ -68,5 +68,55 @@ namespace Tests
                 "\"markers\":[{\"location\":[42.7,23.3],\"title\":\"Sofia\",\"tooltip\":{\"content\":\"Capital\"},\"shape\":\"pin\"},{\"location\":[43.2,27.9]}]}"),
                 await tree.Run());
         }
+
+        [Fact]
+        public async Task OrgChart_tag_with_its_data_source_and_messages_renders_its_element_and_script()
+        {
+            var tree = new TagHelperRunner
+            {
+                Helper = new OrgChartTagHelper(new KendoHtmlGenerator()) { ViewContext = TagHelperRunner.NewViewContext(), Name = "org", OnSelect = "onSelect" },
+                Tag = "kendo-orgchart",
+                Children = new[]
+                {
+                    new TagHelperRunner
+                    {
+                        Helper = new OrgChartDataSourceTagHelper(new KendoHtmlGenerator()) { ViewContext = TagHelperRunner.NewViewContext() },
+                        Tag = "orgchart-datasource",
+                        Children = new[]
+                        {
+                            new TagHelperRunner
+                            {
+                                Helper = new OrgChartDataSourceSchemaSettingsTagHelper(), Tag = "schema",
+                                Children = new[] { new TagHelperRunner { Helper = new OrgChartDataSourceSchemaModelSettingsTagHelper { Id = "Id", ParentId = "ParentId" }, Tag = "orgchart-model" } }
+                            }
+                        }
+                    },
+                    new TagHelperRunner { Helper = new OrgChartMessagesSettingsTagHelper { Label = "Team" }, Tag = "messages" }
+                }
+            };
+
+            Assert.Equal(
+                "<div data-role=\"orgchart\" id=\"org\" name=\"org\"></div>" + Script("org", "OrgChart",
+                "{\"select\":onSelect,\"dataSource\":{\"schema\":{\"model\":{\"id\":\"Id\",\"parentId\":\"ParentId\"}}},\"messages\":{\"label\":\"Team\"}}"),
+                await tree.Run());
+        }
+
+        [Fact]
+        public async Task QRCode_and_barcode_tags_render_their_elements_and_scripts()
+        {
+            var qr = new TagHelperRunner
+            {
+                Helper = new QRCodeTagHelper(new KendoHtmlGenerator()) { ViewContext = TagHelperRunner.NewViewContext(), Name = "qr", Value = "abc", ErrorCorrection = QRErrorCorrectionLevel.M },
+                Tag = "kendo-qrcode"
+            };
+            var barcode = new TagHelperRunner
+            {
+                Helper = new BarcodeTagHelper(new KendoHtmlGenerator()) { ViewContext = TagHelperRunner.NewViewContext(), Name = "bc", Value = "123", Type = BarcodeSymbology.EAN8 },
+                Tag = "kendo-barcode"
+            };
+
+            Assert.Equal("<div class=\"k-qrcode\" id=\"qr\" name=\"qr\"></div>" + Script("qr", "QRCode", "{\"value\":\"abc\",\"errorCorrection\":\"M\"}"), await qr.Run());
+            Assert.Equal("<div class=\"k-barcode\" id=\"bc\" name=\"bc\"></div>" + Script("bc", "Barcode", "{\"value\":\"123\",\"type\":\"EAN8\"}"), await barcode.Run());
+        }
     }
 }
