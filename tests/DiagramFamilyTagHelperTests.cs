@@ -118,5 +118,49 @@ namespace Tests
             Assert.Equal("<div class=\"k-qrcode\" id=\"qr\" name=\"qr\"></div>" + Script("qr", "QRCode", "{\"value\":\"abc\",\"errorCorrection\":\"M\"}"), await qr.Run());
             Assert.Equal("<div class=\"k-barcode\" id=\"bc\" name=\"bc\"></div>" + Script("bc", "Barcode", "{\"value\":\"123\",\"type\":\"EAN8\"}"), await barcode.Run());
         }
+
+        [Fact]
+        public async Task Sankey_tag_with_nodes_and_links_renders_its_element_and_script()
+        {
+            var tree = new TagHelperRunner
+            {
+                Helper = new SankeyTagHelper(new KendoHtmlGenerator()) { ViewContext = TagHelperRunner.NewViewContext(), Name = "flows", OnNodeClick = "onNode" },
+                Tag = "kendo-sankey",
+                Children = new[]
+                {
+                    new TagHelperRunner
+                    {
+                        Helper = new SankeyDataSettingsTagHelper(), Tag = "data",
+                        Children = new[]
+                        {
+                            new TagHelperRunner
+                            {
+                                Helper = new SankeyDataSettingsNodeTagHelper { Id = "1" }, Tag = "nodes",
+                                Children = new[]
+                                {
+                                    new TagHelperRunner
+                                    {
+                                        Helper = new SankeyDataNodeLabelSettingsTagHelper { Text = "In" }, Tag = "label",
+                                        Children = new[] { new TagHelperRunner { Helper = new SankeyDataNodeLabelMarginSettingsTagHelper { Left = 4 }, Tag = "margin" } }
+                                    }
+                                }
+                            },
+                            new TagHelperRunner { Helper = new SankeyDataSettingsNodeTagHelper { Id = "2" }, Tag = "nodes" },
+                            new TagHelperRunner
+                            {
+                                Helper = new SankeyDataSettingsLinkTagHelper { SourceId = "1", TargetId = "2", Value = 3 }, Tag = "links",
+                                Children = new[] { new TagHelperRunner { Helper = new SankeyDataLinkHighlightSettingsTagHelper { Opacity = 0.8 }, Tag = "highlight" } }
+                            }
+                        }
+                    }
+                }
+            };
+
+            Assert.Equal(
+                "<div data-role=\"sankey\" id=\"flows\" name=\"flows\"></div>" + Script("flows", "Sankey",
+                "{\"nodeClick\":onNode,\"data\":{\"links\":[{\"sourceId\":\"1\",\"targetId\":\"2\",\"value\":3,\"highlight\":{\"opacity\":0.8}}]," +
+                "\"nodes\":[{\"id\":\"1\",\"label\":{\"text\":\"In\",\"margin\":{\"left\":4}}},{\"id\":\"2\"}]}}"),
+                await tree.Run());
+        }
     }
 }
