@@ -162,5 +162,40 @@ namespace Tests
                 "\"nodes\":[{\"id\":\"1\",\"label\":{\"text\":\"In\",\"margin\":{\"left\":4}}},{\"id\":\"2\"}]}}"),
                 await tree.Run());
         }
+
+        [Fact]
+        public async Task Diagram_tag_with_shapes_connections_and_defaults_renders_its_element_and_script()
+        {
+            var tree = new TagHelperRunner
+            {
+                Helper = new DiagramTagHelper(new KendoHtmlGenerator()) { ViewContext = TagHelperRunner.NewViewContext(), Name = "flow", LayoutType = "tree" },
+                Tag = "kendo-diagram",
+                Children = new[]
+                {
+                    new TagHelperRunner { Helper = new DiagramShapeDefaultsSettingsTagHelper { Type = "rectangle", Width = 120 }, Tag = "shape-defaults" },
+                    new TagHelperRunner { Helper = new DiagramConnectionDefaultsSettingsTagHelper { EndCap = "ArrowEnd" }, Tag = "connection-defaults" },
+                    new TagHelperRunner
+                    {
+                        Helper = new DiagramShapesTagHelper(), Tag = "shapes",
+                        Children = new[]
+                        {
+                            new TagHelperRunner { Helper = new DiagramShapeTagHelper { Id = "a", X = 10 }, Tag = "shape" },
+                            new TagHelperRunner { Helper = new DiagramShapeTagHelper { Id = "b", Fill = "#0f0" }, Tag = "shape" }
+                        }
+                    },
+                    new TagHelperRunner
+                    {
+                        Helper = new DiagramConnectionsTagHelper(), Tag = "connections",
+                        Children = new[] { new TagHelperRunner { Helper = new DiagramConnectionTagHelper { FromId = "a", ToId = "b" }, Tag = "connection" } }
+                    }
+                }
+            };
+
+            Assert.Equal(
+                "<div id=\"flow\" name=\"flow\"></div>" + Script("flow", "Diagram",
+                "{\"shapes\":[{\"id\":\"a\",\"x\":10},{\"id\":\"b\",\"fill\":\"#0f0\"}],\"connections\":[{\"from\":\"a\",\"to\":\"b\"}]," +
+                "\"shapeDefaults\":{\"type\":\"rectangle\",\"width\":120},\"connectionDefaults\":{\"endCap\":\"ArrowEnd\"},\"layout\":{\"type\":\"tree\"}}"),
+                await tree.Run());
+        }
     }
 }

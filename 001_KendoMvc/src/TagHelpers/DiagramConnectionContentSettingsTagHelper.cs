@@ -8,6 +8,7 @@ using System.Threading.Tasks;
 using Microsoft.AspNetCore.Mvc.ViewFeatures;
 using Kendo.Mvc.Rendering;
 using Kendo.Mvc.Extensions;
+using Kendo.Mvc.UI;
 
 namespace Kendo.Mvc.TagHelpers
 {

@@ -128,12 +128,12 @@ namespace Kendo.Mvc.TagHelpers
             // function by that name.
             if (ConnectionTemplateHandler.HasValue())
             {
-                result["connectionTemplate"] = new Kendo.Mvc.ClientHandlerDescriptor { HandlerName = this.ConnectionTemplateHandler };
+                result["connectionTemplate"] = new Kendo.Mvc.UI.ClientHandlerDescriptor { HandlerName = this.ConnectionTemplateHandler };
             }
 
             if (ShapeTemplateHandler.HasValue())
             {
-                result["shapeTemplate"] = new Kendo.Mvc.ClientHandlerDescriptor { HandlerName = this.ShapeTemplateHandler };
+                result["shapeTemplate"] = new Kendo.Mvc.UI.ClientHandlerDescriptor { HandlerName = this.ShapeTemplateHandler };
             }
 
             // A delay is written only when set, so the client default applies otherwise; the boxed
