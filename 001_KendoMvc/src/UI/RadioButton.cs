@@ -1,8 +1,9 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Web.Mvc;
-using System.Web.UI;
+using Microsoft.AspNetCore.Mvc.Rendering;
+using Microsoft.AspNetCore.Mvc.ViewFeatures;
+using System.IO;
 
 using Kendo.Mvc.Extensions;
 using Kendo.Mvc.Infrastructure;
@@ -122,7 +123,7 @@ namespace Kendo.Mvc.UI
         /// </summary>
         /// <param name="writer">The writer.</param>
         /// <returns></returns>
-        protected override void WriteHtml(HtmlTextWriter writer)
+        protected override void WriteHtml(TextWriter writer)
         {
             var attributes = new Dictionary<string, object>()
             {
@@ -153,7 +154,7 @@ namespace Kendo.Mvc.UI
         {
             var value = "";
             var expected = "";
-            ModelState state;
+            Microsoft.AspNetCore.Mvc.ModelBinding.ModelStateEntry state;
 
             var model = Name.HasValue() ? ViewData.Eval(Name) : null;
 
@@ -162,17 +163,17 @@ namespace Kendo.Mvc.UI
                 expected = Value.ToString();
             }
 
-            if (ViewData.ModelState.TryGetValue(Name, out state) && state.Value != null)
+            if (ViewData.ModelState.TryGetValue(Name, out state) && state.AttemptedValue != null)
             {
-                value = state.Value.ConvertTo(typeof(string), null) as string;
+                value = state.AttemptedValue;
             }
             else if (model != null && (model.GetType().IsPredefinedType() || model.GetType().IsEnumType()))
             {
                 value = model.ToString();
             }
-            else if (ModelMetadata != null && ModelMetadata.Model != null)
+            else if (ModelMetadata != null && model != null)
             {
-                value = ModelMetadata.Model.ToString();
+                value = model.ToString();
             }
 
             return value.HasValue() && value == expected;
