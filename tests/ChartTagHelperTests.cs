@@ -182,5 +182,15 @@ namespace Tests
             Assert.EndsWith(Script("linear", "LinearGauge", "{\"pointer\":[{\"value\":5,\"shape\":\"arrow\"}],\"scale\":{\"vertical\":false}}"), linear);
             Assert.EndsWith(Script("circle", "CircularGauge", "{\"centerTemplate\":jQuery('#center').html(),\"value\":30}"), circular);
         }
+
+        [Fact]
+        public async Task Sparkline_tag_renders_a_span_with_its_type_and_values()
+        {
+            var html = await Render(new Tag("kendo-sparkline", new SparklineTagHelper(new KendoHtmlGenerator()) { ViewContext = NewViewContext(), Name = "spark", Type = "bar", Data = new object[] { 1, 2 } },
+                new Tag("tooltip", new ChartTooltipSettingsTagHelper { Visible = false })));
+
+            Assert.StartsWith("<span class=\"k-sparkline\" id=\"spark\" name=\"spark\"></span>", html);
+            Assert.EndsWith(Script("spark", "Sparkline", "{\"tooltip\":{\"visible\":false},\"type\":\"bar\",\"data\":[1,2]}"), html);
+        }
     }
 }
