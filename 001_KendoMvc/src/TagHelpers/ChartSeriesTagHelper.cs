@@ -58,6 +58,48 @@ namespace Kendo.Mvc.TagHelpers
 
         public bool? Visible { get; set; }
 
+        [HtmlAttributeNotBound]
+        public ChartSeriesFocusHighlightSettingsTagHelper FocusHighlight { get; set; }
+
+        [HtmlAttributeNotBound]
+        public ChartSeriesLegendItemSettingsTagHelper LegendItem { get; set; }
+
+        [HtmlAttributeNotBound]
+        public ChartSeriesLineSettingsTagHelper Line { get; set; }
+
+        [HtmlAttributeNotBound]
+        public ChartSeriesMarginSettingsTagHelper Margin { get; set; }
+
+        [HtmlAttributeNotBound]
+        public ChartSeriesMeanSettingsTagHelper Mean { get; set; }
+
+        [HtmlAttributeNotBound]
+        public ChartSeriesMedianSettingsTagHelper Median { get; set; }
+
+        [HtmlAttributeNotBound]
+        public ChartSeriesNegativeValuesSettingsTagHelper NegativeValues { get; set; }
+
+        [HtmlAttributeNotBound]
+        public ChartSeriesTargetSettingsTagHelper Target { get; set; }
+
+        [HtmlAttributeNotBound]
+        public ChartSeriesTooltipSettingsTagHelper Tooltip { get; set; }
+
+        [HtmlAttributeNotBound]
+        public ChartSeriesTrendlineSettingsTagHelper Trendline { get; set; }
+
+        [HtmlAttributeNotBound]
+        public ChartSeriesWhiskersSettingsTagHelper Whiskers { get; set; }
+
+        [HtmlAttributeNotBound]
+        public ChartSeriesMarkersSettingsTagHelper Markers { get; set; }
+
+        [HtmlAttributeNotBound]
+        public ChartSeriesHighlightSettingsTagHelper Highlight { get; set; }
+
+        [HtmlAttributeNotBound]
+        public ChartSeriesErrorBarsSettingsTagHelper ErrorBars { get; set; }
+
         public Dictionary<string, object> Serialize()
         {
             var result = new Dictionary<string, object>();
@@ -130,6 +172,146 @@ namespace Kendo.Mvc.TagHelpers
             if (Visible.HasValue)
             {
                 result["visible"] = Visible;
+            }
+
+            if (FocusHighlight != null)
+            {
+                var focusHighlightSettings = FocusHighlight.Serialize();
+
+                if (focusHighlightSettings.Any())
+                {
+                    result["focusHighlight"] = focusHighlightSettings;
+                }
+            }
+
+            if (LegendItem != null)
+            {
+                var legendItemSettings = LegendItem.Serialize();
+
+                if (legendItemSettings.Any())
+                {
+                    result["legendItem"] = legendItemSettings;
+                }
+            }
+
+            if (Line != null)
+            {
+                var lineSettings = Line.Serialize();
+
+                if (lineSettings.Any())
+                {
+                    result["line"] = lineSettings;
+                }
+            }
+
+            if (Margin != null)
+            {
+                var marginSettings = Margin.Serialize();
+
+                if (marginSettings.Any())
+                {
+                    result["margin"] = marginSettings;
+                }
+            }
+
+            if (Mean != null)
+            {
+                var meanSettings = Mean.Serialize();
+
+                if (meanSettings.Any())
+                {
+                    result["mean"] = meanSettings;
+                }
+            }
+
+            if (Median != null)
+            {
+                var medianSettings = Median.Serialize();
+
+                if (medianSettings.Any())
+                {
+                    result["median"] = medianSettings;
+                }
+            }
+
+            if (NegativeValues != null)
+            {
+                var negativeValuesSettings = NegativeValues.Serialize();
+
+                if (negativeValuesSettings.Any())
+                {
+                    result["negativeValues"] = negativeValuesSettings;
+                }
+            }
+
+            if (Target != null)
+            {
+                var targetSettings = Target.Serialize();
+
+                if (targetSettings.Any())
+                {
+                    result["target"] = targetSettings;
+                }
+            }
+
+            if (Tooltip != null)
+            {
+                var tooltipSettings = Tooltip.Serialize();
+
+                if (tooltipSettings.Any())
+                {
+                    result["tooltip"] = tooltipSettings;
+                }
+            }
+
+            if (Trendline != null)
+            {
+                var trendlineSettings = Trendline.Serialize();
+
+                if (trendlineSettings.Any())
+                {
+                    result["trendline"] = trendlineSettings;
+                }
+            }
+
+            if (Whiskers != null)
+            {
+                var whiskersSettings = Whiskers.Serialize();
+
+                if (whiskersSettings.Any())
+                {
+                    result["whiskers"] = whiskersSettings;
+                }
+            }
+
+            if (Markers != null)
+            {
+                var markersSettings = Markers.Serialize();
+
+                if (markersSettings.Any())
+                {
+                    result["markers"] = markersSettings;
+                }
+            }
+
+            if (Highlight != null)
+            {
+                var highlightSettings = Highlight.Serialize();
+
+                if (highlightSettings.Any())
+                {
+                    result["highlight"] = highlightSettings;
+                }
+            }
+
+            if (ErrorBars != null)
+            {
+                var errorBarsSettings = ErrorBars.Serialize();
+
+                if (errorBarsSettings.Any())
+                {
+                    result["errorBars"] = errorBarsSettings;
+                }
             }
 
             return result;

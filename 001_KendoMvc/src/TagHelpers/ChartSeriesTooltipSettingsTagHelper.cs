@@ -1,5 +1,6 @@
 #nullable enable
 
+using Kendo.Mvc.UI;
 using System;
 using System.Collections.Generic;
 using System.Linq;
