@@ -100,6 +100,9 @@ namespace Kendo.Mvc.TagHelpers
         [HtmlAttributeNotBound]
         public ChartSeriesErrorBarsSettingsTagHelper ErrorBars { get; set; }
 
+        [HtmlAttributeNotBound]
+        public ChartSeriesNotesSettingsTagHelper Notes { get; set; }
+
         public Dictionary<string, object> Serialize()
         {
             var result = new Dictionary<string, object>();
@@ -311,6 +314,16 @@ namespace Kendo.Mvc.TagHelpers
                 if (errorBarsSettings.Any())
                 {
                     result["errorBars"] = errorBarsSettings;
+                }
+            }
+
+            if (Notes != null)
+            {
+                var notesSettings = Notes.Serialize();
+
+                if (notesSettings.Any())
+                {
+                    result["notes"] = notesSettings;
                 }
             }
 
