@@ -16,7 +16,7 @@ namespace Kendo.Mvc.TagHelpers
     /// carries any option.
     /// </summary>
     [HtmlTargetElement("kendo-chart")]
-    [RestrictChildren("datasource", "category-axis", "value-axis", "y-axis", "series", "chart-area", "chart-legend", "chart-title", "chart-subtitle", "tooltip", "zoomable", "no-data", "messages")]
+    [RestrictChildren("datasource", "category-axis", "value-axis", "x-axis", "y-axis", "series", "chart-area", "chart-legend", "chart-title", "chart-subtitle", "tooltip", "zoomable", "no-data", "messages")]
     public class ChartTagHelper : TagHelperBase, IDataBoundWidget<DataSourceTagHelper>
     {
         public ChartTagHelper(IKendoHtmlGenerator generator) : base(generator)
@@ -50,6 +50,9 @@ namespace Kendo.Mvc.TagHelpers
 
         [HtmlAttributeNotBound]
         public ChartValueAxisTagHelperCollection ValueAxis { get; set; }
+
+        [HtmlAttributeNotBound]
+        public ChartXAxisTagHelperCollection XAxis { get; set; }
 
         [HtmlAttributeNotBound]
         public ChartYAxisTagHelperCollection YAxis { get; set; }
@@ -312,6 +315,11 @@ namespace Kendo.Mvc.TagHelpers
             if (ValueAxis != null && ValueAxis.ValueAxis.Any())
             {
                 settings["valueAxis"] = ValueAxis.ValueAxis.Select(item => item.Serialize()).ToList();
+            }
+
+            if (XAxis != null && XAxis.XAxis.Any())
+            {
+                settings["xAxis"] = XAxis.XAxis.Select(item => item.Serialize()).ToList();
             }
 
             if (YAxis != null && YAxis.YAxis.Any())
