@@ -46,6 +46,12 @@ namespace Kendo.Mvc.TagHelpers
         [HtmlAttributeNotBound]
         public ChartCategoryAxisTitleSettingsTagHelper Title { get; set; }
 
+        [HtmlAttributeNotBound]
+        public ChartCategoryAxisSelectSettingsTagHelper Select { get; set; }
+
+        [HtmlAttributeNotBound]
+        public ChartCategoryAxisHighlightSettingsTagHelper Highlight { get; set; }
+
         public Dictionary<string, object> Serialize()
         {
             var result = new Dictionary<string, object>();
@@ -92,6 +98,26 @@ namespace Kendo.Mvc.TagHelpers
                 if (titleSettings.Any())
                 {
                     result["title"] = titleSettings;
+                }
+            }
+
+            if (Select != null)
+            {
+                var selectSettings = Select.Serialize();
+
+                if (selectSettings.Any())
+                {
+                    result["select"] = selectSettings;
+                }
+            }
+
+            if (Highlight != null)
+            {
+                var highlightSettings = Highlight.Serialize();
+
+                if (highlightSettings.Any())
+                {
+                    result["highlight"] = highlightSettings;
                 }
             }
 

@@ -52,6 +52,9 @@ namespace Kendo.Mvc.TagHelpers
 
         public double? Spacing { get; set; }
 
+        [HtmlAttributeNotBound]
+        public ChartLegendTitleSettingsTagHelper Title { get; set; }
+
         public Dictionary<string, object> Serialize()
         {
             var result = new Dictionary<string, object>();
@@ -109,6 +112,16 @@ namespace Kendo.Mvc.TagHelpers
             if (Spacing.HasValue)
             {
                 result["spacing"] = Spacing;
+            }
+
+            if (Title != null)
+            {
+                var titleSettings = Title.Serialize();
+
+                if (titleSettings.Any())
+                {
+                    result["title"] = titleSettings;
+                }
             }
 
             return result;

@@ -1,5 +1,6 @@
 namespace Kendo.Mvc.TagHelpers
 {
+    using Kendo.Mvc.UI;
     using System.Collections.Generic;
     using System.Linq;
     using System.Text.Encodings.Web;

@@ -16,7 +16,7 @@ namespace Kendo.Mvc.TagHelpers
     /// carries any option.
     /// </summary>
     [HtmlTargetElement("kendo-chart")]
-    [RestrictChildren("datasource", "category-axis", "value-axis", "x-axis", "y-axis", "series", "chart-area", "chart-legend", "chart-title", "chart-subtitle", "tooltip", "zoomable", "no-data", "messages")]
+    [RestrictChildren("datasource", "category-axis", "value-axis", "x-axis", "y-axis", "series", "series-defaults", "panes", "pane-defaults", "chart-area", "chart-legend", "chart-title", "chart-subtitle", "tooltip", "zoomable", "no-data", "messages")]
     public class ChartTagHelper : TagHelperBase, IDataBoundWidget<DataSourceTagHelper>
     {
         public ChartTagHelper(IKendoHtmlGenerator generator) : base(generator)
@@ -56,6 +56,15 @@ namespace Kendo.Mvc.TagHelpers
 
         [HtmlAttributeNotBound]
         public ChartYAxisTagHelperCollection YAxis { get; set; }
+
+        [HtmlAttributeNotBound]
+        public ChartPanesTagHelper Panes { get; set; }
+
+        [HtmlAttributeNotBound]
+        public ChartPaneDefaultsSettingsTagHelper PaneDefaults { get; set; }
+
+        [HtmlAttributeNotBound]
+        public ChartSeriesDefaultsSettingsTagHelper SeriesDefaults { get; set; }
 
         [HtmlAttributeNotBound]
         public ChartChartAreaSettingsTagHelper ChartArea { get; set; }
@@ -325,6 +334,31 @@ namespace Kendo.Mvc.TagHelpers
             if (YAxis != null && YAxis.YAxis.Any())
             {
                 settings["yAxis"] = YAxis.YAxis.Select(item => item.Serialize()).ToList();
+            }
+
+            if (Panes != null && Panes.Panes.Any())
+            {
+                settings["panes"] = Panes.Panes.Select(item => item.Serialize()).ToList();
+            }
+
+            if (PaneDefaults != null)
+            {
+                var paneDefaultsSettings = PaneDefaults.Serialize();
+
+                if (paneDefaultsSettings.Any())
+                {
+                    settings["paneDefaults"] = paneDefaultsSettings;
+                }
+            }
+
+            if (SeriesDefaults != null)
+            {
+                var seriesDefaultsSettings = SeriesDefaults.Serialize();
+
+                if (seriesDefaultsSettings.Any())
+                {
+                    settings["seriesDefaults"] = seriesDefaultsSettings;
+                }
             }
 
             if (ChartArea != null)
