@@ -28,18 +28,18 @@ namespace Kendo.Mvc.UI
         public IHtmlNode Build()
         {
             string value = "";
-            System.Web.Mvc.ModelState attemptedValue;
+            Microsoft.AspNetCore.Mvc.ModelBinding.ModelStateEntry attemptedValue;
 
             // A value counts only when ModelState has an entry under the component name and that
             // entry holds a value, so a fresh form renders no value.
-            if (this.component.ViewData.ModelState.TryGetValue(this.component.Name, out attemptedValue) && attemptedValue.Value != null)
+            if (this.component.ViewData.ModelState.TryGetValue(this.component.Name, out attemptedValue) && attemptedValue.AttemptedValue != null)
             {
                 // The attempted value is converted to a string with a null culture; if the result
                 // is not a string, value becomes null rather than staying empty.
-                value = attemptedValue.Value.ConvertTo(typeof(string), null) as string;
+                value = attemptedValue.AttemptedValue;
             }
 
-            return new HtmlElement("input", System.Web.Mvc.TagRenderMode.SelfClosing)
+            return new HtmlElement("input", Microsoft.AspNetCore.Mvc.Rendering.TagRenderMode.SelfClosing)
                                         .Attributes(new { name = component.Name, id = component.Id })
                                         .ToggleAttribute("value", value, value.HasValue())
                                         .Attributes(component.GetUnobtrusiveValidationAttributes())
