@@ -182,5 +182,20 @@ namespace Tests
                 "<div data-role=\"chartbreadcrumb\" id=\"crumbs\"></div>" + Script("crumbs", "ChartBreadcrumb", "{\"chart\":\"sales\",\"rootItem\":{\"text\":\"All\"}}"),
                 html);
         }
+
+        [Fact]
+        public void Chart_no_data_template_id_wins_over_the_inline_template()
+        {
+            var chart = new Chart<Sale>(NewViewContext(), new JavaScriptInitializer(), new UrlGenerator());
+
+            new ChartBuilder<Sale>(chart)
+                .NoData(noData => noData.Template("<b>none</b>").TemplateId("empty-template"))
+                .Messages(messages => messages.NoData("Nothing yet"));
+
+            var json = chart.Serialize();
+            var template = (ClientHandlerDescriptor)((System.Collections.Generic.IDictionary<string, object>)json["noData"])["template"];
+            Assert.Equal("jQuery('#empty-template').html()", template.HandlerName);
+            Assert.Equal("Nothing yet", ((System.Collections.Generic.IDictionary<string, object>)json["messages"])["noData"]);
+        }
     }
 }

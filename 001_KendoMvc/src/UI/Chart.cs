@@ -64,6 +64,10 @@ namespace Kendo.Mvc.UI
 
         public ChartTooltip Tooltip { get; private set; }
 
+        public ChartNoDataSettings NoData { get; } = new ChartNoDataSettings();
+
+        public ChartMessagesSettings Messages { get; } = new ChartMessagesSettings();
+
         public string Theme { get; set; }
 
         public bool? Transitions { get; set; }
@@ -124,6 +128,8 @@ namespace Kendo.Mvc.UI
             SerializeData("chartArea", ChartArea.Serialize(), result);
             SerializeData("title", Title.CreateSerializer().Serialize(), result);
             SerializeData("tooltip", Tooltip.CreateSerializer().Serialize(), result);
+            SerializeData("noData", NoData.Serialize(), result);
+            SerializeData("messages", Messages.Serialize(), result);
 
             if (Theme.HasValue())
             {

@@ -92,6 +92,18 @@ namespace Kendo.Mvc.UI.Fluent
             return this;
         }
 
+        public ChartBuilder<T> NoData(Action<ChartNoDataSettingsBuilder> configurator)
+        {
+            configurator(new ChartNoDataSettingsBuilder(Component.NoData));
+            return this;
+        }
+
+        public ChartBuilder<T> Messages(Action<ChartMessagesSettingsBuilder> configurator)
+        {
+            configurator(new ChartMessagesSettingsBuilder(Component.Messages));
+            return this;
+        }
+
         public ChartBuilder<T> Theme(string value)
         {
             Component.Theme = value;
