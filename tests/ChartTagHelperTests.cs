@@ -192,5 +192,20 @@ namespace Tests
             Assert.StartsWith("<span class=\"k-sparkline\" id=\"spark\" name=\"spark\"></span>", html);
             Assert.EndsWith(Script("spark", "Sparkline", "{\"tooltip\":{\"visible\":false},\"type\":\"bar\",\"data\":[1,2]}"), html);
         }
+
+        [Fact]
+        public async Task Chart_wizard_and_breadcrumb_tags_render_their_element_and_script()
+        {
+            var wizard = await Render(new Tag("kendo-chartwizard", new ChartWizardTagHelper(new KendoHtmlGenerator()) { ViewContext = NewViewContext(), Name = "wizard", DatasourceId = "sales", OnClose = "onClose" },
+                new Tag("messages", new ChartWizardMessagesSettingsTagHelper { Export = "Save" }),
+                new Tag("state", new ChartWizardStateSettingsTagHelper { SeriesType = "bar", CategoryField = "Month" })));
+
+            var crumbs = await Render(new Tag("kendo-chartbreadcrumb", new ChartBreadcrumbTagHelper(new KendoHtmlGenerator()) { ViewContext = NewViewContext(), Name = "crumbs", Chart = "sales" }));
+
+            Assert.EndsWith(Script("wizard", "ChartWizard",
+                "{\"close\":onClose,\"dataSource\":\"sales\",\"messages\":{\"export\":\"Save\"},\"state\":{\"categoryField\":\"Month\",\"seriesType\":\"bar\"}}"), wizard);
+            Assert.StartsWith("<div data-role=\"chartbreadcrumb\" id=\"crumbs\" name=\"crumbs\"></div>", crumbs);
+            Assert.EndsWith(Script("crumbs", "ChartBreadcrumb", "{\"chart\":\"sales\"}"), crumbs);
+        }
     }
 }
