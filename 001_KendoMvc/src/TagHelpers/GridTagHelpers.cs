@@ -2,8 +2,8 @@ namespace Kendo.Mvc.TagHelpers
 {
     using System.Collections.Generic;
     using System.Linq;
-    using Kendo.Mvc.Utils;
     using Kendo.Mvc.Extensions;
+    using Kendo.Mvc.UI;
     using Microsoft.AspNetCore.Razor.TagHelpers;
 
     /// <summary>

@@ -4,6 +4,7 @@ namespace Kendo.Mvc.TagHelpers
     using System.Collections.Generic;
     using System.Threading.Tasks;
     using Kendo.Mvc.Extensions;
+    using Kendo.Mvc.UI;
     using Microsoft.AspNetCore.Html;
     using Microsoft.AspNetCore.Razor.TagHelpers;
 
