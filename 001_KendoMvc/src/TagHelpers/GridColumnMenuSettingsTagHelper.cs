@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Threading.Tasks;
 using Kendo.Mvc.Extensions;
 using Microsoft.AspNetCore.Razor.TagHelpers;
 
@@ -23,13 +22,6 @@ namespace Kendo.Mvc.TagHelpers
 
         [HtmlAttributeNotBound]
         public GridColumnMenuColumnsSettingsTagHelper Columns { get; set; }
-
-        public override async Task ProcessAsync(TagHelperContext context, TagHelperOutput output)
-        {
-            await output.GetChildContentAsync();
-
-            await base.ProcessAsync(context, output);
-        }
 
         protected override void AddSelfToParent(TagHelperContext context)
         {

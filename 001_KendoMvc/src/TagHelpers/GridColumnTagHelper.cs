@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using System.Threading.Tasks;
 using Kendo.Mvc.Extensions;
 using Microsoft.AspNetCore.Razor.TagHelpers;
 
@@ -39,13 +38,6 @@ namespace Kendo.Mvc.TagHelpers
 
         [HtmlAttributeNotBound]
         public GridColumnSortableSettingsTagHelper Sortable { get; set; }
-
-        public override async Task ProcessAsync(TagHelperContext context, TagHelperOutput output)
-        {
-            await output.GetChildContentAsync();
-
-            await base.ProcessAsync(context, output);
-        }
 
         protected override void AddSelfToParent(TagHelperContext context)
         {
