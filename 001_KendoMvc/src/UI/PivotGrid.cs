@@ -16,9 +16,12 @@ namespace Kendo.Mvc.UI
             : base(viewContext, initializer)
         {
             UrlGenerator = urlGenerator;
+            DataSource = new PivotDataSource();
         }
 
         public IUrlGenerator UrlGenerator { get; private set; }
+
+        public PivotDataSource DataSource { get; private set; }
 
         public string DataSourceId { get; set; }
 
@@ -50,9 +53,18 @@ namespace Kendo.Mvc.UI
         {
             var json = base.Serialize();
 
+            // A data source on the page, given by name, wins over the configured one.
             if (DataSourceId.HasValue())
             {
                 json["dataSource"] = new ClientHandlerDescriptor { HandlerName = DataSourceId };
+            }
+            else
+            {
+                var dataSource = DataSource.ToJson();
+                if (dataSource.Any())
+                {
+                    json["dataSource"] = dataSource;
+                }
             }
 
             if (Configurator.HasValue())

@@ -104,6 +104,12 @@ namespace Kendo.Mvc.UI.Fluent
             return this;
         }
 
+        public ListBoxBuilder DataSource(Action<DataSourceBuilder<object>> configurator)
+        {
+            configurator(new DataSourceBuilder<object>(Component.DataSource, Component.ViewContext, Component.UrlGenerator));
+            return this;
+        }
+
         public ListBoxBuilder Events(Action<ListBoxEventBuilder> configurator)
         {
             configurator(new ListBoxEventBuilder(Component.Events));

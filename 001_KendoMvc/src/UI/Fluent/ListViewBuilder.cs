@@ -121,6 +121,12 @@ namespace Kendo.Mvc.UI.Fluent
             return this;
         }
 
+        public ListViewBuilder<T> DataSource(Action<DataSourceBuilder<T>> configurator)
+        {
+            configurator(new DataSourceBuilder<T>(Component.DataSource, Component.ViewContext, Component.UrlGenerator));
+            return this;
+        }
+
         public ListViewBuilder<T> Events(Action<ListViewEventBuilder> configurator)
         {
             configurator(new ListViewEventBuilder(Component.Events));

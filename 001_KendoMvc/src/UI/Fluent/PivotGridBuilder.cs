@@ -11,6 +11,12 @@ namespace Kendo.Mvc.UI.Fluent
         {
         }
 
+        public PivotGridBuilder<T> DataSource(Action<PivotAjaxDataSourceBuilder<T>> configurator)
+        {
+            configurator(new PivotAjaxDataSourceBuilder<T>(Component.DataSource, Component.ViewContext, Component.UrlGenerator));
+            return this;
+        }
+
         public PivotGridBuilder<T> DataSourceId(string value)
         {
             Component.DataSourceId = value;

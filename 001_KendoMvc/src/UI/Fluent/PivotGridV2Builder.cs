@@ -11,6 +11,12 @@ namespace Kendo.Mvc.UI.Fluent
         {
         }
 
+        public PivotGridV2Builder<T> DataSource(Action<PivotCustomDataSourceV2Builder> configurator)
+        {
+            configurator(new PivotCustomDataSourceV2Builder(Component.DataSource, Component.ViewContext, Component.UrlGenerator));
+            return this;
+        }
+
         public PivotGridV2Builder<T> DataSourceId(string value)
         {
             Component.DataSourceId = value;

@@ -103,6 +103,12 @@ namespace Kendo.Mvc.UI.Fluent
             return this;
         }
 
+        public TreeListBuilder<T> DataSource(Action<DataSourceBuilder<T>> configurator)
+        {
+            configurator(new DataSourceBuilder<T>(Component.DataSource, Component.ViewContext, Component.UrlGenerator));
+            return this;
+        }
+
         public TreeListBuilder<T> Events(Action<TreeListEventBuilder> configurator)
         {
             configurator(new TreeListEventBuilder(Component.Events));
