@@ -68,5 +68,57 @@ namespace Tests
             Assert.Contains("\"destroy\":{\"url\":\"/Patient/Patient_Delete\"}", html);
             Assert.Contains("\"model\":{\"id\":\"patientID\"", html);
         }
+        private class Employee
+        {
+            public int Id { get; set; }
+            public int? ManagerId { get; set; }
+            public string Name { get; set; }
+        }
+
+        [Fact]
+        public void Family_widgets_render_their_element_and_script_with_the_settings_set()
+        {
+            var vc = NewViewContext();
+            var init = new JavaScriptInitializer();
+            var urls = new UrlGenerator();
+
+            var treeList = new TreeListBuilder<Employee>(new TreeList<Employee>(vc, init, urls)).Name("tree")
+                .Columns(c => { c.Add(e => e.Name).Title("Name").Expandable(true); c.Add().Command("edit"); })
+                .Toolbar(t => t.Create()).Sortable().Height("300px")
+                .DataSource(d => d.Ajax().Read(r => r.Url("/Employees/Read")))
+                .ToHtmlString();
+            Assert.Contains("jQuery(\"#tree\").kendoTreeList({\"columns\":[{\"field\":\"Name\",\"title\":\"Name\",\"expandable\":true},{\"command\":[{\"name\":\"edit\"}]}],\"toolbar\":[{\"name\":\"create\"}],\"sortable\":true", treeList);
+            Assert.Contains("\"read\":{\"url\":\"/Employees/Read\"}", treeList);
+
+            var listView = new ListViewBuilder<Employee>(new ListView<Employee>(vc, init, urls)).Name("list").TagName("ul")
+                .ClientTemplateId("item").Pageable().Selectable(ListViewSelectionMode.Multiple).Grid(3)
+                .ToHtmlString();
+            Assert.StartsWith("<div><ul id=\"list\"></ul></div><script>", listView);
+            Assert.Contains("kendoListView({\"template\":kendo.template(jQuery('#item').html()),\"pageable\":true,\"selectable\":\"multiple\",\"layout\":\"grid\",\"grid\":{\"cols\":3}})", listView);
+
+            var listBox = new ListBoxBuilder(new ListBox(vc, init, urls)).Name("box").DataTextField("Name").Selectable(ListBoxSelectable.Multiple)
+                .Toolbar(t => t.Position(ListBoxToolbarPosition.Right).Tools("moveUp", "remove")).ToHtmlString();
+            Assert.Contains("<select id=\"box\"></select>", listBox);
+            Assert.Contains("kendoListBox({\"dataTextField\":\"Name\",\"toolbar\":{\"position\":\"right\",\"tools\":[\"moveUp\",\"remove\"]},\"selectable\":\"multiple\"})", listBox);
+
+            var pager = new PagerBuilder(new Pager(vc, init, urls)).Name("pager").DataSource("ds").ButtonCount(5).Input(true).ToHtmlString();
+            Assert.Contains("kendoPager({\"dataSource\":ds,\"buttonCount\":5,\"input\":true})", pager);
+
+            var pivot = new PivotGridBuilder<Employee>(new PivotGrid<Employee>(vc, init, urls)).Name("pivot").Configurator("#conf").ColumnWidth(120)
+                .DataSource(d => d.Columns(c => c.Add("Name").Expand(true)).Measures(m => m.Values("Count")))
+                .ToHtmlString();
+            Assert.Contains("kendoPivotGrid({\"dataSource\":{\"columns\":[{\"name\":\"Name\",\"expand\":true}],\"measures\":{\"values\":[\"Count\"]}},\"configurator\":\"#conf\",\"columnWidth\":120})", pivot);
+            var configurator = new PivotConfiguratorBuilder(new PivotConfigurator(vc, init, urls)).Name("conf").DataSource("pivotSource").Filterable()
+                .Sortable(s => s.AllowUnsort(false)).ToHtmlString();
+            Assert.Contains("kendoPivotConfigurator({\"dataSource\":pivotSource,\"filterable\":true,\"sortable\":{\"allowUnsort\":false}})", configurator);
+
+            var filter = new FilterBuilder<Employee>(new Filter<Employee>(vc, init, urls)).Name("filter").DataSource("ds").ExpressionPreview()
+                .Fields(f => f.Add(e => e.Name).Label("Name")).ToHtmlString();
+            Assert.Contains("<div data-role=\"filter\" id=\"filter\"></div>", filter);
+            Assert.Contains("kendoFilter({\"dataSource\":ds,\"expressionPreview\":true,\"fields\":[{\"name\":\"Name\",\"type\":\"string\",\"label\":\"Name\"}]", filter);
+
+            var spreadsheet = new SpreadsheetBuilder(new Spreadsheet(vc, init, urls)).Name("sheet").Rows(50).Columns(10).Events(e => e.Change("onChange")).ToHtmlString();
+            Assert.Contains("kendoSpreadsheet({\"change\":onChange,\"columns\":10,\"rows\":50})", spreadsheet);
+        }
     }
 }
