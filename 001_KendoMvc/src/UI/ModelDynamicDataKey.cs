@@ -10,7 +10,7 @@ namespace Kendo.Mvc.UI
     /// Used for runtime definition of the ModelDataKey.
     /// Does require the GetValue method to be safe, in order to protect from complex expressions.
     /// </summary>
-    internal class ModelDynamicDataKey : IDataKey<dynamic>
+    internal class ModelDynamicDataKey : IDataKey<object>
     {
         public ModelDynamicDataKey(string memberName, Expression<Func<dynamic, dynamic>> expression)
         {
