@@ -104,7 +104,7 @@ namespace Kendo.Mvc.UI
             }
         }
 
-        protected IDictionary<string, object> SeriailzeBaseOptions()
+        protected virtual IDictionary<string, object> SeriailzeBaseOptions()
         {
             var json = new Dictionary<string, object>(Events);
 

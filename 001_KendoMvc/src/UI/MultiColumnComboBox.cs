@@ -348,15 +348,15 @@ namespace Kendo.Mvc.UI
                 else
                 {
                     object defaultValue = Value;
-                    ValueProviderResult result = ViewContext.Controller.ValueProvider.GetValue(inputName);
+                    Microsoft.AspNetCore.Mvc.ModelBinding.ValueProviderResult result = ViewContext.HttpContext.Request.HasFormContentType ? new Microsoft.AspNetCore.Mvc.ModelBinding.FormValueProvider(Microsoft.AspNetCore.Mvc.ModelBinding.BindingSource.Form, ViewContext.HttpContext.Request.Form, CultureInfo.CurrentCulture).GetValue(inputName) : new Microsoft.AspNetCore.Mvc.ModelBinding.QueryStringValueProvider(Microsoft.AspNetCore.Mvc.ModelBinding.BindingSource.Query, ViewContext.HttpContext.Request.Query, CultureInfo.CurrentCulture).GetValue(inputName);
 
                     /* In cases where a DataValueField is set the defaultValue is the hidden field value.In that case at this moment
                      * defaultValue is the value of the hidden field which is not desired for combobox, so we ignore it.
                     */
-                    if (result != null && !string.IsNullOrEmpty(this.GetValue<string>(defaultValue)))
+                    if (result != Microsoft.AspNetCore.Mvc.ModelBinding.ValueProviderResult.None && !string.IsNullOrEmpty(this.GetValue<string>(defaultValue)))
                     {
                         // The posted entry is converted to a string using the current culture.
-                        value = (string)result.ConvertTo(typeof(string), CultureInfo.CurrentCulture);
+                        value = result.FirstValue;
                     }
                 }
             }

@@ -32,7 +32,7 @@ namespace Kendo.Mvc.UI
 
         public bool? Space { get; set; }
 
-        public string Type { get; set; }
+        public OTPType? Type { get; set; }
 
         public string InputMode { get; set; }
 
@@ -75,9 +75,9 @@ namespace Kendo.Mvc.UI
                 json["space"] = Space;
             }
 
-            if (Type.HasValue())
+            if (Type.HasValue)
             {
-                json["type"] = Type;
+                json["type"] = Type.Value.Serialize();
             }
 
             if (InputMode.HasValue())

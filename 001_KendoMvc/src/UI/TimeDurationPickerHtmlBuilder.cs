@@ -77,13 +77,13 @@ namespace Kendo.Mvc.UI
         private string GetAttemptedValue(TimeDurationPicker instance)
         {
             // get value from ModelState Value
-            if (instance.ViewData.ModelState.TryGetValue(instance.Name, out ModelState modelState) && modelState.Value != null)
+            if (instance.ViewData.ModelState.TryGetValue(instance.Name, out Microsoft.AspNetCore.Mvc.ModelBinding.ModelStateEntry modelState) && modelState.AttemptedValue != null)
             {
                 // set to null to ensure that the value from the ModelState will be used instead.
                 instance.Value = null;
 
                 // A null culture makes ConvertTo use the culture stored with the posted value.
-                return modelState.Value.ConvertTo(typeof(string), null) as string;
+                return modelState.AttemptedValue;
             }
 
             return null;

@@ -1,5 +1,6 @@
 namespace Kendo.Mvc.UI.Fluent
 {
+    using Kendo.Mvc.Extensions;
     /// <summary>
     /// Template, TemplateId and TemplateView all assign the same Template property, so whichever
     /// runs last wins.

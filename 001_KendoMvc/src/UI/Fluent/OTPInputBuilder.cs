@@ -42,7 +42,7 @@ namespace Kendo.Mvc.UI.Fluent
             return this;
         }
 
-        public OTPInputBuilder Type(string value)
+        public OTPInputBuilder Type(OTPType value)
         {
             Component.Type = value;
             return this;

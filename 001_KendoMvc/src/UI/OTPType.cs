@@ -1,0 +1,9 @@
+namespace Kendo.Mvc.UI
+{
+    public enum OTPType
+    {
+        Text,
+        Number,
+        Password
+    }
+}
