@@ -15,6 +15,15 @@ namespace Kendo.Mvc.UI
     public static class WidgetExtensions
     {
         /// <summary>
+        /// The widget's value under its own Name, typed as the given value (a plain value such
+        /// as a string, so that a converter delegate never takes this overload).
+        /// </summary>
+        public static T GetValue<T>(this WidgetBase instance, T value) where T : IConvertible
+        {
+            return Lookup<T>(instance, instance.Name, value, null);
+        }
+
+        /// <summary>
         /// The widget's value under its own Name (see the overload with a name).
         /// </summary>
         public static T GetValue<T>(this WidgetBase instance, object value)

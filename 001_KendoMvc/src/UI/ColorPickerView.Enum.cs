@@ -1,0 +1,8 @@
+namespace Kendo.Mvc.UI
+{
+    public enum ColorPickerView
+    {
+        Gradient,
+        Palette
+    }
+}

@@ -1,0 +1,12 @@
+namespace Kendo.Mvc.UI
+{
+    public enum RecurrenceEditorFrequency
+    {
+        Never,
+        Hourly,
+        Daily,
+        Weekly,
+        Monthly,
+        Yearly
+    }
+}
