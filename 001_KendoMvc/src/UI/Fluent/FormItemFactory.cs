@@ -2,6 +2,7 @@ namespace Kendo.Mvc.UI.Fluent
 {
     using System.Collections.Generic;
     using System.Linq.Expressions;
+    using Kendo.Mvc.Extensions;
     using Microsoft.AspNetCore.Mvc.Rendering;
     using Microsoft.AspNetCore.Mvc.ViewFeatures;
 
@@ -57,7 +58,7 @@ namespace Kendo.Mvc.UI.Fluent
             var item = new FormItem
             {
                 Field = "__RequestVerificationToken",
-                EditorTemplate = AntiForgery.GetHtml().ToHtmlString()
+                EditorTemplate = ((IHtmlGenerator)viewContext.HttpContext.RequestServices.GetService(typeof(IHtmlGenerator))).GenerateAntiforgery(viewContext).ToHtmlString()
             };
 
             container.Add(item);

@@ -1,6 +1,7 @@
 namespace Kendo.Mvc.UI.Fluent
 {
     using Kendo.Mvc.Infrastructure;
+    using Kendo.Mvc.Extensions;
 
     /// <summary>
     /// Defines the fluent interface for configuring the form validation summary settings.
