@@ -96,5 +96,11 @@ namespace Kendo.Mvc.UI.Fluent
             Component.Template.Html = value;
             return this;
         }
+
+        public ToggleButtonBuilder Badge(Action<ToggleButtonBadgeSettingsBuilder> configurator)
+        {
+            configurator(new ToggleButtonBadgeSettingsBuilder(Component.Badge));
+            return this;
+        }
     }
 }
