@@ -117,10 +117,7 @@ namespace Kendo.Mvc.UI
 
         protected override void WriteHtml(TextWriter writer)
         {
-            new HtmlElement("div")
-                .Attribute("id", Id)
-                .Attributes(HtmlAttributes)
-                .WriteTo(writer);
+            // No element of its own: the widget is set up on an element that is already on the page.
             base.WriteHtml(writer);
         }
     }
