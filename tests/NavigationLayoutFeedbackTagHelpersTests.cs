@@ -1,0 +1,162 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Text.Encodings.Web;
+using System.Threading.Tasks;
+using Kendo.Mvc;
+using Kendo.Mvc.Rendering;
+using Kendo.Mvc.TagHelpers;
+using Kendo.Mvc.UI;
+using Microsoft.AspNetCore.Http;
+using Microsoft.AspNetCore.Mvc.ModelBinding;
+using Microsoft.AspNetCore.Mvc.Rendering;
+using Microsoft.AspNetCore.Mvc.ViewFeatures;
+using Microsoft.AspNetCore.Razor.TagHelpers;
+using Microsoft.Extensions.DependencyInjection;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// Runs the family's tags the way Razor does: Init, then ProcessAsync, each child running inside
+    /// its parent's child content with a copy of the parent's items, at any depth.
+    /// </summary>
+    public class NavigationLayoutFeedbackTagHelpersTests
+    {
+        private sealed class Tag
+        {
+            public Tag(string name, TagHelper helper, string text = null, params Tag[] children)
+            {
+                Name = name;
+                Helper = helper;
+                Text = text;
+                Children = children;
+            }
+
+            public string Name { get; }
+            public TagHelper Helper { get; }
+            public string Text { get; }
+            public Tag[] Children { get; }
+        }
+
+        private static ViewContext NewViewContext()
+        {
+            IServiceCollection services = new ServiceCollection();
+            foreach (var service in KendoServices.GetServices())
+            {
+                services.Add(service);
+            }
+
+            var httpContext = new DefaultHttpContext { RequestServices = services.BuildServiceProvider() };
+            new HttpContextAccessor().HttpContext = httpContext;
+
+            return new ViewContext
+            {
+                HttpContext = httpContext,
+                ViewData = new ViewDataDictionary(new EmptyModelMetadataProvider(), new ModelStateDictionary())
+            };
+        }
+
+        private static async Task<TagHelperOutput> Process(Tag tag, IDictionary<object, object> parentItems)
+        {
+            var items = new Dictionary<object, object>(parentItems);
+            var context = new TagHelperContext(tag.Name, new TagHelperAttributeList(), items, tag.Name);
+            tag.Helper.Init(context);
+
+            // Like Razor, the child content is produced once and handed out again on later calls.
+            TagHelperContent cached = null;
+            var output = new TagHelperOutput(tag.Name, new TagHelperAttributeList(), async (useCached, encoder) =>
+            {
+                if (cached != null)
+                {
+                    return cached;
+                }
+
+                var content = new DefaultTagHelperContent();
+                if (tag.Text != null)
+                {
+                    content.Append(tag.Text);
+                }
+
+                foreach (var child in tag.Children)
+                {
+                    var childOutput = await Process(child, items);
+                    content.AppendHtml(childOutput);
+                }
+
+                cached = content;
+                return content;
+            });
+
+            await tag.Helper.ProcessAsync(context, output);
+            return output;
+        }
+
+        private static async Task<string> Render(Tag tag)
+        {
+            var output = await Process(tag, new Dictionary<object, object>());
+            using var writer = new StringWriter();
+            output.WriteTo(writer, HtmlEncoder.Default);
+            return writer.ToString();
+        }
+
+        private static string Script(string id, string widget, string options)
+        {
+            return "<script>kendo.syncReady(function(){jQuery(\"#" + id + "\").kendo" + widget + "(" + options + ");});</script>";
+        }
+
+        [Fact]
+        public async Task Button_tag_renders_its_content_icon_and_badge()
+        {
+            var button = new ButtonTagHelper(new KendoHtmlGenerator()) { ViewContext = NewViewContext(), Name = "save", ThemeColor = ThemeColor.Primary, OnClick = "onSave" };
+
+            var html = await Render(new Tag("kendo-button", button, "Save",
+                new Tag("icon", new ButtonIconSettingsTagHelper { Name = "save" }),
+                new Tag("badge", new ButtonBadgeSettingsTagHelper { Text = "2", ThemeColor = BadgeColor.Error })));
+
+            Assert.Equal("<button id=\"save\" name=\"save\" type=\"button\">Save</button>" +
+                Script("save", "Button", "{\"click\":onSave,\"icon\":{\"name\":\"save\"},\"themeColor\":\"primary\",\"badge\":{\"text\":\"2\",\"themeColor\":\"error\"}}"), html);
+        }
+
+        [Fact]
+        public async Task ButtonGroup_tag_renders_its_items_with_their_badges()
+        {
+            var group = new ButtonGroupTagHelper(new KendoHtmlGenerator()) { ViewContext = NewViewContext(), Name = "align", Index = 1 };
+
+            var html = await Render(new Tag("kendo-buttongroup", group, null,
+                new Tag("buttongroup-items", new ButtonGroupItemsTagHelper(), null,
+                    new Tag("item", new ButtonGroupItemTagHelper { Text = "Left" }),
+                    new Tag("item", new ButtonGroupItemTagHelper { Text = "Right", Selected = true }, null,
+                        new Tag("badge", new ButtonGroupItemBadgeSettingsTagHelper { Text = "new" })))));
+
+            Assert.Equal("<div id=\"align\" name=\"align\"></div>" +
+                Script("align", "ButtonGroup", "{\"index\":1,\"items\":[{\"text\":\"Left\"},{\"text\":\"Right\",\"selected\":true,\"badge\":{\"text\":\"new\"}}]}"), html);
+        }
+
+        [Fact]
+        public async Task SplitButton_tag_renders_its_items_messages_and_popup()
+        {
+            var split = new SplitButtonTagHelper(new KendoHtmlGenerator()) { ViewContext = NewViewContext(), Name = "paste", Text = "Paste" };
+
+            var html = await Render(new Tag("kendo-splitbutton", split, null,
+                new Tag("splitbutton-items", new SplitButtonItemsTagHelper(), null,
+                    new Tag("item", new SplitButtonItemTagHelper { Text = "Plain", Click = "onPlain" })),
+                new Tag("messages", new SplitButtonMessagesSettingsTagHelper { LabelSuffix = "more" }),
+                new Tag("popup", new SplitButtonPopupSettingsTagHelper { AppendTo = "body" })));
+
+            Assert.Equal("<button id=\"paste\" name=\"paste\">Paste</button>" +
+                Script("paste", "SplitButton", "{\"items\":[{\"text\":\"Plain\",\"click\":onPlain}],\"popup\":{\"appendTo\":\"body\"},\"messages\":{\"labelSuffix\":\"more\"}}"), html);
+        }
+
+        [Fact]
+        public async Task Chip_badge_and_avatar_tags_render_their_element_and_options()
+        {
+            var chip = await Render(new Tag("kendo-chip", new ChipTagHelper(new KendoHtmlGenerator()) { ViewContext = NewViewContext(), Name = "c", Label = "Tag", Removable = true }));
+            var badge = await Render(new Tag("kendo-badge", new BadgeTagHelper(new KendoHtmlGenerator()) { ViewContext = NewViewContext(), Name = "b", Text = "5" }));
+            var avatar = await Render(new Tag("kendo-avatar", new AvatarTagHelper(new KendoHtmlGenerator()) { ViewContext = NewViewContext(), Name = "a", Type = AvatarType.Text, Text = "AB" }));
+
+            Assert.Equal("<span id=\"c\" name=\"c\"></span>" + Script("c", "Chip", "{\"label\":\"Tag\",\"removable\":true}"), chip);
+            Assert.Equal("<span id=\"b\" name=\"b\"></span>" + Script("b", "Badge", "{\"text\":\"5\"}"), badge);
+            Assert.Equal("<div id=\"a\" name=\"a\"></div>" + Script("a", "Avatar", "{\"text\":\"AB\",\"type\":\"text\"}"), avatar);
+        }
+    }
+}
