@@ -74,7 +74,7 @@ namespace Tests
                 var content = new DefaultTagHelperContent();
                 if (tag.Text != null)
                 {
-                    content.Append(tag.Text);
+                    content.AppendHtml(tag.Text);
                 }
 
                 foreach (var child in tag.Children)
@@ -157,6 +157,43 @@ namespace Tests
             Assert.Equal("<span id=\"c\" name=\"c\"></span>" + Script("c", "Chip", "{\"label\":\"Tag\",\"removable\":true}"), chip);
             Assert.Equal("<span id=\"b\" name=\"b\"></span>" + Script("b", "Badge", "{\"text\":\"5\"}"), badge);
             Assert.Equal("<div id=\"a\" name=\"a\"></div>" + Script("a", "Avatar", "{\"text\":\"AB\",\"type\":\"text\"}"), avatar);
+        }
+
+        [Fact]
+        public async Task ToolBar_tag_renders_its_item_kinds_with_menu_buttons()
+        {
+            var toolbar = new ToolBarTagHelper(new KendoHtmlGenerator()) { ViewContext = NewViewContext(), Name = "tools" };
+
+            var html = await Render(new Tag("kendo-toolbar", toolbar, null,
+                new Tag("toolbar-items", new ToolBarItemsTagHelper(), null,
+                    new Tag("item", new ToolBarItemTagHelper { Type = CommandType.Button, Text = "Bold", Togglable = true }),
+                    new Tag("item", new ToolBarItemTagHelper { Type = CommandType.Separator }),
+                    new Tag("item", new ToolBarItemTagHelper { Type = CommandType.SplitButton, Text = "Paste" }, null,
+                        new Tag("menu-buttons", new ToolBarItemMenuButtonsTagHelper(), null,
+                            new Tag("toolbar-button", new ToolBarItemMenuButtonTagHelper { Text = "Plain" }))))));
+
+            Assert.Equal("<div id=\"tools\" name=\"tools\"></div>" + Script("tools", "ToolBar",
+                "{\"items\":[{\"type\":\"button\",\"text\":\"Bold\",\"togglable\":true},{\"type\":\"separator\"},{\"type\":\"splitButton\",\"text\":\"Paste\",\"menuButtons\":[{\"text\":\"Plain\"}]}]}"), html);
+        }
+
+        [Fact]
+        public async Task Tooltip_tag_renders_no_element_and_is_set_up_on_its_target()
+        {
+            var html = await Render(new Tag("kendo-tooltip", new TooltipTagHelper(new KendoHtmlGenerator()) { ViewContext = NewViewContext(), Name = "tip", For = "#grid", Filter = "td", Position = "top" }));
+
+            Assert.Equal("<script>kendo.syncReady(function(){jQuery(\"#grid\").kendoTooltip({\"filter\":\"td\",\"position\":\"top\"});});</script>", html);
+        }
+
+        [Fact]
+        public async Task Window_and_tile_layout_tags_render_their_content_and_containers()
+        {
+            var window = await Render(new Tag("kendo-window", new WindowTagHelper(new KendoHtmlGenerator()) { ViewContext = NewViewContext(), Name = "win", Title = "Hello", Modal = true }, "<p>Body</p>"));
+            var tiles = await Render(new Tag("kendo-tilelayout", new TileLayoutTagHelper(new KendoHtmlGenerator()) { ViewContext = NewViewContext(), Name = "tiles", Columns = 2 }, null,
+                new Tag("containers", new TileLayoutContainersTagHelper(), null,
+                    new Tag("container", new TileLayoutContainerTagHelper { BodyTemplate = "A", ColSpan = 2 }))));
+
+            Assert.Equal("<div id=\"win\" name=\"win\"><p>Body</p></div>" + Script("win", "Window", "{\"title\":\"Hello\",\"modal\":true}"), window);
+            Assert.Equal("<div id=\"tiles\" name=\"tiles\"></div>" + Script("tiles", "TileLayout", "{\"columns\":2,\"containers\":[{\"bodyTemplate\":\"A\",\"colSpan\":2}]}"), tiles);
         }
     }
 }

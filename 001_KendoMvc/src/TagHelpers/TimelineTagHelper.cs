@@ -32,12 +32,16 @@ namespace Kendo.Mvc.TagHelpers
 
         public bool? ShowDateLabels { get; set; }
 
+        [HtmlAttributeName("date-field")]
         public string DataDateField { get; set; }
 
+        [HtmlAttributeName("title-field")]
         public string DataTitleField { get; set; }
 
+        [HtmlAttributeName("subtitle-field")]
         public string DataSubtitleField { get; set; }
 
+        [HtmlAttributeName("description-field")]
         public string DataDescriptionField { get; set; }
 
 
