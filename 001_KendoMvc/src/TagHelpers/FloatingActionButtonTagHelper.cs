@@ -12,7 +12,7 @@ using Microsoft.AspNetCore.Razor.TagHelpers;
 namespace Kendo.Mvc.TagHelpers
 {
     /// <summary>
-    /// The tag helper of the FloatingActionButton: a button and its client options.
+    /// The tag helper of the FloatingActionButton: a button, its client options and its items.
     /// </summary>
     [HtmlTargetElement("kendo-floatingactionbutton")]
     public class FloatingActionButtonTagHelper : TagHelperBase
@@ -43,6 +43,9 @@ namespace Kendo.Mvc.TagHelpers
         public bool? Enabled { get; set; }
 
         public bool? Visible { get; set; }
+
+        [HtmlAttributeNotBound]
+        public FloatingActionButtonItemsTagHelper Items { get; set; }
 
         public string OnClick { get; set; }
 
@@ -150,6 +153,11 @@ namespace Kendo.Mvc.TagHelpers
             if (Visible.HasValue)
             {
                 settings["visible"] = Visible;
+            }
+
+            if (Items != null && Items.Any())
+            {
+                settings["items"] = Items.Select(item => item.Serialize()).ToList();
             }
 
             return settings;
