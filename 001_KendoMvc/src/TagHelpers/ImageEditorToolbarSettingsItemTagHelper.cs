@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using Kendo.Mvc.Extensions;
+using Kendo.Mvc.UI;
 
 namespace Kendo.Mvc.TagHelpers
 {
