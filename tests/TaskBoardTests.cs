@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Text.Encodings.Web;
 using System.Threading.Tasks;
 using Kendo.Mvc;
@@ -46,24 +47,40 @@ namespace Tests
         }
 
         /// <summary>
-        /// Runs a tag helper the way Razor does, its children inside its child content.
+        /// A child tag and its own children.
         /// </summary>
-        internal static async Task<string> Render(TagHelper parent, string tagName, params TagHelper[] children)
+        internal class Tag
+        {
+            public TagHelper Helper;
+
+            public Tag[] Children;
+        }
+
+        internal static Tag T(TagHelper helper, params Tag[] children)
+        {
+            return new Tag { Helper = helper, Children = children };
+        }
+
+        /// <summary>
+        /// Runs a tag helper the way Razor does: Init, then ProcessAsync, each child running inside
+        /// its parent's child content with a copy of the parent's items.
+        /// </summary>
+        internal static Task<string> Render(TagHelper parent, string tagName, params TagHelper[] children)
+        {
+            return Render(parent, tagName, children.Select(c => T(c)).ToArray());
+        }
+
+        internal static async Task<string> Render(TagHelper parent, string tagName, params Tag[] children)
         {
             var items = new Dictionary<object, object>();
             var context = new TagHelperContext(tagName, new TagHelperAttributeList(), items, "parent");
             parent.Init(context);
 
+            // Razor runs the child content once and hands out the cached result afterwards.
+            Task run = null;
             var output = new TagHelperOutput(tagName, new TagHelperAttributeList(), async (useCached, encoder) =>
             {
-                foreach (var child in children)
-                {
-                    var childContext = new TagHelperContext("child", new TagHelperAttributeList(), new Dictionary<object, object>(items), "child");
-                    var childOutput = new TagHelperOutput("child", new TagHelperAttributeList(), (c, e) => Task.FromResult<TagHelperContent>(new DefaultTagHelperContent()));
-                    child.Init(childContext);
-                    await child.ProcessAsync(childContext, childOutput);
-                }
-
+                await (run ??= RunChildren(children, items));
                 return new DefaultTagHelperContent();
             });
 
@@ -72,6 +89,23 @@ namespace Tests
             using var writer = new StringWriter();
             output.WriteTo(writer, HtmlEncoder.Default);
             return writer.ToString();
+        }
+
+        private static async Task RunChildren(Tag[] children, IDictionary<object, object> parentItems)
+        {
+            foreach (var child in children)
+            {
+                var items = new Dictionary<object, object>(parentItems);
+                var childContext = new TagHelperContext("child", new TagHelperAttributeList(), items, "child");
+                Task run = null;
+                var childOutput = new TagHelperOutput("child", new TagHelperAttributeList(), async (c, e) =>
+                {
+                    await (run ??= RunChildren(child.Children, items));
+                    return new DefaultTagHelperContent();
+                });
+                child.Helper.Init(childContext);
+                await child.Helper.ProcessAsync(childContext, childOutput);
+            }
         }
 
         private static TaskBoardBuilder<Card, object> NewBuilder()

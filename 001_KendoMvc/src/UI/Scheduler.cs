@@ -1,5 +1,7 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 
 using Kendo.Mvc.Infrastructure;
 
@@ -8,26 +10,67 @@ using Microsoft.AspNetCore.Mvc.Rendering;
 namespace Kendo.Mvc.UI
 {
     /// <summary>
-    /// The scheduler: a div and the script that turns it into a scheduler over its data source.
+    /// The scheduler: a div and the script that turns it into a scheduler over its data source,
+    /// with its views and resources.
     /// </summary>
-    public class Scheduler<T> : WidgetBase where T : class, ISchedulerEvent
+    public class Scheduler<T> : WidgetBase, IScheduler where T : class, ISchedulerEvent
     {
         public Scheduler(ViewContext viewContext, IJavaScriptInitializer initializer, IUrlGenerator urlGenerator)
             : base(viewContext, initializer, null)
         {
             UrlGenerator = urlGenerator;
             DataSource = new DataSource();
+            Views = new List<SchedulerViewBase>();
+            Resources = new List<SchedulerResource>();
         }
 
         public IUrlGenerator UrlGenerator { get; private set; }
 
         public DataSource DataSource { get; private set; }
 
+        public List<SchedulerViewBase> Views { get; private set; }
+
+        public List<SchedulerResource> Resources { get; private set; }
+
+        /// <summary>
+        /// The day shown first.
+        /// </summary>
+        public DateTime? Date { get; set; }
+
+        public string Timezone { get; set; }
+
+        public int? Height { get; set; }
+
         public override IDictionary<string, object> Serialize()
         {
             var json = new Dictionary<string, object>(Events);
 
             json["dataSource"] = DataSource.ToJson();
+
+            if (Views.Any())
+            {
+                json["views"] = Views.ToJson();
+            }
+
+            if (Resources.Any())
+            {
+                json["resources"] = Resources.ToJson();
+            }
+
+            if (Date.HasValue)
+            {
+                json["date"] = Date;
+            }
+
+            if (!string.IsNullOrEmpty(Timezone))
+            {
+                json["timezone"] = Timezone;
+            }
+
+            if (Height.HasValue)
+            {
+                json["height"] = Height;
+            }
 
             return json;
         }

@@ -1,0 +1,37 @@
+using System.Collections.Generic;
+
+using Kendo.Mvc.Extensions;
+
+namespace Kendo.Mvc.UI
+{
+    /// <summary>
+    /// Base of the scheduler views that show hours (days side by side): the hours shown, written as
+    /// "HH:mm" when set.
+    /// </summary>
+    public abstract class SchedulerMultiDayView : SchedulerViewBase
+    {
+        protected SchedulerMultiDayView(SchedulerViewType type, IScheduler scheduler)
+            : base(type, scheduler)
+        {
+        }
+
+        public System.DateTime? StartTime { get; set; }
+
+        public System.DateTime? EndTime { get; set; }
+
+        protected override void Serialize(IDictionary<string, object> json)
+        {
+            base.Serialize(json);
+
+            if (StartTime.HasValue)
+            {
+                json["startTime"] = StartTime.Value.ToString("HH:mm");
+            }
+
+            if (EndTime.HasValue)
+            {
+                json["endTime"] = EndTime.Value.ToString("HH:mm");
+            }
+        }
+    }
+}
