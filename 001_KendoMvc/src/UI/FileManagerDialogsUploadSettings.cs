@@ -1,0 +1,56 @@
+using System.Collections.Generic;
+using System.Linq;
+
+using Kendo.Mvc.Extensions;
+
+namespace Kendo.Mvc.UI
+{
+    /// <summary>
+    /// A dialog of the file manager: its size, title, content and buttons.
+    /// </summary>
+    public class FileManagerDialogsUploadSettings : JsonObject
+    {
+        public FileManagerDialogsUploadSettings()
+        {
+            Actions = new List<FileManagerDialogsUploadSettingsAction>();
+        }
+
+        public double? Width { get; set; }
+
+        public string Title { get; set; }
+
+        public bool? Closable { get; set; }
+
+        public string Content { get; set; }
+
+        public List<FileManagerDialogsUploadSettingsAction> Actions { get; set; }
+
+        protected override void Serialize(IDictionary<string, object> json)
+        {
+            if (Width.HasValue)
+            {
+                json["width"] = Width;
+            }
+
+            if (Title.HasValue())
+            {
+                json["title"] = Title;
+            }
+
+            if (Closable.HasValue)
+            {
+                json["closable"] = Closable;
+            }
+
+            if (Content.HasValue())
+            {
+                json["content"] = Content;
+            }
+
+            if (Actions.Any())
+            {
+                json["actions"] = Actions.ToJson();
+            }
+        }
+    }
+}

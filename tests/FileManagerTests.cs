@@ -1,0 +1,59 @@
+using System.Threading.Tasks;
+using Kendo.Mvc.Infrastructure;
+using Kendo.Mvc.Rendering;
+using Kendo.Mvc.TagHelpers;
+using Kendo.Mvc.UI;
+using Kendo.Mvc.UI.Fluent;
+using Xunit;
+
+namespace Tests
+{
+    public class FileManagerTests
+    {
+        private static FileManagerBuilder NewBuilder()
+        {
+            return new FileManagerBuilder(new FileManager(TaskBoardTests.NewViewContext(), new JavaScriptInitializer(), null)).Name("files");
+        }
+
+        [Fact]
+        public void File_manager_renders_its_div_and_script_with_toolbar_views_dialogs_and_texts()
+        {
+            var html = NewBuilder()
+                .UploadUrl("/Files/Upload")
+                .Toolbar(t => { t.Add("createFolder"); t.Add().Type("separator"); })
+                .Views(v => v.Grid(g => g.Columns(c => c.Add().Field("name").Title("Name").Width(200))))
+                .Dialogs(d => d.MoveConfirm(m => m.Title("Move").Actions(a => a.Add().Text("OK").Action("onMove").Primary(true))))
+                .Messages(m => m.Toolbar(t => t.CreateFolder("New folder")).Dialogs(d => d.DeleteConfirm(c => c.OkText("Yes"))))
+                .ToHtmlString();
+
+            Assert.StartsWith("<div id=\"files\"></div><script>kendo.syncReady(function(){jQuery(\"#files\").kendoFileManager({\"dataSource\":{},\"uploadUrl\":\"/Files/Upload\",", html);
+            Assert.Contains("\"toolbar\":{\"items\":[{\"name\":\"createFolder\"},{\"type\":\"separator\"}]}", html);
+            Assert.Contains("\"views\":{\"grid\":{\"columns\":[{\"field\":\"name\",\"title\":\"Name\",\"width\":200}]}}", html);
+            Assert.Contains("\"dialogs\":{\"moveConfirm\":{\"title\":\"Move\",\"actions\":[{\"text\":\"OK\",\"action\":onMove,\"primary\":true}]}}", html);
+            Assert.Contains("\"messages\":{\"toolbar\":{\"createFolder\":\"New folder\"},\"dialogs\":{\"deleteConfirm\":{\"okText\":\"Yes\"}}}", html);
+        }
+
+        [Fact]
+        public void Groups_with_nothing_set_are_left_out()
+        {
+            Assert.Contains("kendoFileManager({\"dataSource\":{}})", NewBuilder().ToHtmlString());
+        }
+
+        [Fact]
+        public async Task File_manager_tag_renders_its_div_and_script_with_its_children()
+        {
+            var tagHelper = new FileManagerTagHelper(new KendoHtmlGenerator()) { ViewContext = TaskBoardTests.NewViewContext(), Name = "files", InitialView = "grid" };
+
+            var html = await TaskBoardTests.Render(tagHelper, "kendo-filemanager",
+                TaskBoardTests.T(new FileManagerViewsSettingsTagHelper(),
+                    TaskBoardTests.T(new FileManagerViewsListSettingsTagHelper { TemplateHandler = "itemTemplate" })),
+                TaskBoardTests.T(new FileManagerMessagesSettingsTagHelper(),
+                    TaskBoardTests.T(new FileManagerMessagesToolbarSettingsTagHelper { Upload = "Send" })));
+
+            Assert.Equal(
+                "<div id=\"files\"></div><script>kendo.syncReady(function(){jQuery(\"#files\").kendoFileManager({" +
+                "\"initialView\":\"grid\",\"views\":{\"list\":{\"template\":itemTemplate}},\"messages\":{\"toolbar\":{\"upload\":\"Send\"}}});});</script>",
+                html);
+        }
+    }
+}
