@@ -15,7 +15,7 @@ namespace Kendo.Mvc.UI.Fluent
     using Microsoft.AspNetCore.Mvc.ViewFeatures;
     using Extensions;
     using Html;
-    using Infrastructure;
+    using Kendo.Mvc.Infrastructure;
 
     /// <summary>
     /// Defines the fluent factory methods for working with UI widgets
