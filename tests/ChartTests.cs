@@ -197,5 +197,25 @@ namespace Tests
             Assert.Equal("jQuery('#empty-template').html()", template.HandlerName);
             Assert.Equal("Nothing yet", ((System.Collections.Generic.IDictionary<string, object>)json["messages"])["noData"]);
         }
+
+        [Fact]
+        public void Stock_chart_navigator_writes_its_range_hint_and_a_disabled_mousewheel()
+        {
+            var chart = new StockChart<Sale>(NewViewContext(), new JavaScriptInitializer(), new UrlGenerator());
+
+            new StockChartBuilder<Sale>(chart).Navigator(navigator => navigator
+                .Select(new DateTime(2024, 1, 1), new DateTime(2024, 3, 1, 12, 0, 0))
+                .SelectMousewheel(false)
+                .Hint(true, "{0:d}"));
+
+            var navigatorJson = (System.Collections.Generic.IDictionary<string, object>)chart.Serialize()["navigator"];
+            var select = (System.Collections.Generic.IDictionary<string, object>)navigatorJson["select"];
+            Assert.Equal("2024/01/01 00:00:00", select["from"]);
+            Assert.Equal("2024/03/01 12:00:00", select["to"]);
+            Assert.Equal(false, select["mousewheel"]);
+            var hint = (System.Collections.Generic.IDictionary<string, object>)navigatorJson["hint"];
+            Assert.Equal(true, hint["visible"]);
+            Assert.Equal("{0:d}", hint["format"]);
+        }
     }
 }

@@ -1,6 +1,5 @@
 namespace Kendo.Mvc.UI
 {
-    using System;
     using System.Collections.Generic;
     using Kendo.Mvc.Extensions;
     using Microsoft.AspNetCore.Mvc.Rendering;
@@ -31,15 +30,9 @@ namespace Kendo.Mvc.UI
 
         public ChartNavigatorPosition? Position { get; set; }
 
-        /// <summary>
-        /// Start of the selected range.
-        /// </summary>
-        public DateTime? SelectFrom { get; set; }
+        public ChartNavigatorSelection Select { get; } = new ChartNavigatorSelection();
 
-        /// <summary>
-        /// End of the selected range.
-        /// </summary>
-        public DateTime? SelectTo { get; set; }
+        public ChartNavigatorHint Hint { get; } = new ChartNavigatorHint();
 
         public IChartSerializer CreateSerializer()
         {

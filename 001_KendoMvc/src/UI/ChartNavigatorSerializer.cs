@@ -31,22 +31,16 @@ namespace Kendo.Mvc.UI
                 result["position"] = navigator.Position.Serialize();
             }
 
-            // Each bound of the range is written only when it is set.
-            var select = new Dictionary<string, object>();
-
-            if (navigator.SelectFrom.HasValue)
-            {
-                select["from"] = navigator.SelectFrom;
-            }
-
-            if (navigator.SelectTo.HasValue)
-            {
-                select["to"] = navigator.SelectTo;
-            }
-
+            var select = navigator.Select.CreateSerializer().Serialize();
             if (select.Any())
             {
                 result["select"] = select;
+            }
+
+            var hint = navigator.Hint.CreateSerializer().Serialize();
+            if (hint.Any())
+            {
+                result["hint"] = hint;
             }
 
             return result;

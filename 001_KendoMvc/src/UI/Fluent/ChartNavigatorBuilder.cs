@@ -37,8 +37,24 @@ namespace Kendo.Mvc.UI.Fluent
         /// </summary>
         public ChartNavigatorBuilder<T> Select(DateTime from, DateTime to)
         {
-            navigator.SelectFrom = from;
-            navigator.SelectTo = to;
+            navigator.Select.From = from;
+            navigator.Select.To = to;
+            return this;
+        }
+
+        /// <summary>
+        /// Turns the mouse wheel off for the selection.
+        /// </summary>
+        public ChartNavigatorBuilder<T> SelectMousewheel(bool enabled)
+        {
+            navigator.Select.Mousewheel.Enabled = enabled;
+            return this;
+        }
+
+        public ChartNavigatorBuilder<T> Hint(bool visible, string format)
+        {
+            navigator.Hint.Visible = visible;
+            navigator.Hint.Format = format;
             return this;
         }
     }
