@@ -217,5 +217,20 @@ namespace Tests
             Assert.Equal(true, hint["visible"]);
             Assert.Equal("{0:d}", hint["format"]);
         }
+
+        [Fact]
+        public void Category_axis_writes_only_the_base_unit_steps_that_are_set()
+        {
+            var chart = new Chart<Sale>(NewViewContext(), new JavaScriptInitializer(), new UrlGenerator());
+
+            new ChartBuilder<Sale>(chart).CategoryAxis(axis => axis
+                .Type("date")
+                .AutoBaseUnitSteps(steps => steps.Days(1, 3).Months(1)));
+
+            var axisJson = ((System.Collections.Generic.List<System.Collections.Generic.IDictionary<string, object>>)chart.Serialize()["categoryAxis"])[0];
+            var steps = (System.Collections.Generic.IDictionary<string, object>)axisJson["autoBaseUnitSteps"];
+            Assert.Equal(new[] { "days", "months" }, steps.Keys);
+            Assert.Equal(new[] { 1, 3 }, steps["days"]);
+        }
     }
 }

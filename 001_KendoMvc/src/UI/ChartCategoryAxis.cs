@@ -28,6 +28,8 @@ namespace Kendo.Mvc.UI
 
         public ChartTitle Title { get; } = new ChartTitle();
 
+        public ChartAxisBaseUnitSteps AutoBaseUnitSteps { get; } = new ChartAxisBaseUnitSteps();
+
         public IDictionary<string, object> Serialize()
         {
             var result = new Dictionary<string, object>();
@@ -70,6 +72,12 @@ namespace Kendo.Mvc.UI
             if (Visible.HasValue)
             {
                 result["visible"] = Visible;
+            }
+
+            var autoBaseUnitSteps = AutoBaseUnitSteps.Serialize();
+            if (autoBaseUnitSteps.Any())
+            {
+                result["autoBaseUnitSteps"] = autoBaseUnitSteps;
             }
 
             var title = Title.CreateSerializer().Serialize();

@@ -74,5 +74,11 @@ namespace Kendo.Mvc.UI.Fluent
             configurator(new ChartTitleBuilder(axis.Title));
             return this;
         }
+
+        public ChartCategoryAxisBuilder<T> AutoBaseUnitSteps(Action<ChartAxisBaseUnitStepsBuilder> configurator)
+        {
+            configurator(new ChartAxisBaseUnitStepsBuilder(axis.AutoBaseUnitSteps));
+            return this;
+        }
     }
 }
