@@ -232,5 +232,19 @@ namespace Tests
             Assert.Equal(new[] { "days", "months" }, steps.Keys);
             Assert.Equal(new[] { 1, 3 }, steps["days"]);
         }
+
+        [Fact]
+        public void Value_axis_plot_bands_are_written_in_order_with_their_labels()
+        {
+            var chart = new Chart<Sale>(NewViewContext(), new JavaScriptInitializer(), new UrlGenerator());
+
+            new ChartBuilder<Sale>(chart).ValueAxis(axis => axis
+                .PlotBand(band => band.From(0).To(10).Color("red").Label(label => label.Text("low").Margin(margin => margin.Top(2))))
+                .PlotBand(band => band.From(10).To(20).Opacity(0.5)));
+
+            var html = new ChartBuilder<Sale>(chart).Name("bands").ToHtmlString();
+
+            Assert.Contains("\"valueAxis\":[{\"plotBands\":[{\"from\":0,\"to\":10,\"color\":\"red\",\"label\":{\"margin\":{\"top\":2},\"text\":\"low\"}},{\"from\":10,\"to\":20,\"opacity\":0.5}]}]", html);
+        }
     }
 }

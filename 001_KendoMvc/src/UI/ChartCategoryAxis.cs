@@ -28,6 +28,8 @@ namespace Kendo.Mvc.UI
 
         public ChartTitle Title { get; } = new ChartTitle();
 
+        public List<ChartPlotBand> PlotBands { get; } = new List<ChartPlotBand>();
+
         public ChartAxisBaseUnitSteps AutoBaseUnitSteps { get; } = new ChartAxisBaseUnitSteps();
 
         public IDictionary<string, object> Serialize()
@@ -78,6 +80,11 @@ namespace Kendo.Mvc.UI
             if (autoBaseUnitSteps.Any())
             {
                 result["autoBaseUnitSteps"] = autoBaseUnitSteps;
+            }
+
+            if (PlotBands.Any())
+            {
+                result["plotBands"] = PlotBands.Select(band => band.ToJson()).ToList();
             }
 
             var title = Title.CreateSerializer().Serialize();

@@ -27,6 +27,8 @@ namespace Kendo.Mvc.UI
 
         public ChartTitle Title { get; } = new ChartTitle();
 
+        public List<ChartPlotBand> PlotBands { get; } = new List<ChartPlotBand>();
+
         public IDictionary<string, object> Serialize()
         {
             var result = new Dictionary<string, object>();
@@ -69,6 +71,11 @@ namespace Kendo.Mvc.UI
             if (Visible.HasValue)
             {
                 result["visible"] = Visible;
+            }
+
+            if (PlotBands.Any())
+            {
+                result["plotBands"] = PlotBands.Select(band => band.ToJson()).ToList();
             }
 
             var title = Title.CreateSerializer().Serialize();

@@ -80,5 +80,16 @@ namespace Kendo.Mvc.UI.Fluent
             configurator(new ChartAxisBaseUnitStepsBuilder(axis.AutoBaseUnitSteps));
             return this;
         }
+
+        /// <summary>
+        /// Adds a plot band; call it again for each further band.
+        /// </summary>
+        public ChartCategoryAxisBuilder<T> PlotBand(Action<ChartPlotBandsBuilder> configurator)
+        {
+            var band = new ChartPlotBand();
+            axis.PlotBands.Add(band);
+            configurator(new ChartPlotBandsBuilder(band));
+            return this;
+        }
     }
 }

@@ -74,5 +74,16 @@ namespace Kendo.Mvc.UI.Fluent
             configurator(new ChartTitleBuilder(axis.Title));
             return this;
         }
+
+        /// <summary>
+        /// Adds a plot band; call it again for each further band.
+        /// </summary>
+        public ChartValueAxisBuilder<T> PlotBand(Action<ChartPlotBandsBuilder> configurator)
+        {
+            var band = new ChartPlotBand();
+            axis.PlotBands.Add(band);
+            configurator(new ChartPlotBandsBuilder(band));
+            return this;
+        }
     }
 }
