@@ -28,6 +28,10 @@ namespace Kendo.Mvc.UI
 
         public ChartTitle Title { get; } = new ChartTitle();
 
+        public List<ChartPlotBand> PlotBands { get; } = new List<ChartPlotBand>();
+
+        public ChartAxisBaseUnitSteps AutoBaseUnitSteps { get; } = new ChartAxisBaseUnitSteps();
+
         public IDictionary<string, object> Serialize()
         {
             var result = new Dictionary<string, object>();
@@ -70,6 +74,17 @@ namespace Kendo.Mvc.UI
             if (Visible.HasValue)
             {
                 result["visible"] = Visible;
+            }
+
+            var autoBaseUnitSteps = AutoBaseUnitSteps.Serialize();
+            if (autoBaseUnitSteps.Any())
+            {
+                result["autoBaseUnitSteps"] = autoBaseUnitSteps;
+            }
+
+            if (PlotBands.Any())
+            {
+                result["plotBands"] = PlotBands.Select(band => band.ToJson()).ToList();
             }
 
             var title = Title.CreateSerializer().Serialize();
