@@ -39,6 +39,12 @@ namespace Kendo.Mvc.TagHelpers
         [HtmlAttributeNotBound]
         public GridColumnSortableSettingsTagHelper Sortable { get; set; }
 
+        [HtmlAttributeNotBound]
+        public GridColumnGroupableSettingsTagHelper GroupableSettings { get; set; }
+
+        [HtmlAttributeNotBound]
+        public GridColumnExportableSettingsTagHelper Exportable { get; set; }
+
         protected override void AddSelfToParent(TagHelperContext context)
         {
             var parent = typeof(GridColumnsTagHelper);
@@ -117,6 +123,18 @@ namespace Kendo.Mvc.TagHelpers
                 {
                     settings["sortable"] = Sortable.Enabled;
                 }
+            }
+
+            if (GroupableSettings != null)
+            {
+                var groupable = GroupableSettings.Serialize();
+                settings["groupable"] = GroupableSettings.Enabled == false ? false : (groupable.Any() ? (object)groupable : true);
+            }
+
+            if (Exportable != null)
+            {
+                var exportable = Exportable.SerializeSettings();
+                settings["exportable"] = exportable.Any() ? (object)exportable : Exportable.Enabled ?? true;
             }
 
             if (Commands != null && Commands.Any())

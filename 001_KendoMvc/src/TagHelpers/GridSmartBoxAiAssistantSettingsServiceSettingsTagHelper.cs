@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 
 using Kendo.Mvc.Extensions;
+using Kendo.Mvc.UI;
 
 using Microsoft.AspNetCore.Razor.TagHelpers;
 

@@ -32,6 +32,21 @@ namespace Kendo.Mvc.TagHelpers
         [HtmlAttributeNotBound]
         public GridColumnMenuSettingsTagHelper ColumnMenu { get; set; }
 
+        [HtmlAttributeNotBound]
+        public GridAllowCopySettingsTagHelper AllowCopy { get; set; }
+
+        [HtmlAttributeNotBound]
+        public GridPinnableSettingsTagHelper Pinnable { get; set; }
+
+        [HtmlAttributeNotBound]
+        public GridSelectableSettings SelectableSettings { get; set; }
+
+        [HtmlAttributeNotBound]
+        public GridStackedLayoutSettingsSettingsTagHelper StackedLayoutSettings { get; set; }
+
+        [HtmlAttributeNotBound]
+        public GridSmartBoxSettingsTagHelper SmartBox { get; set; }
+
         public bool? Pageable { get; set; }
 
         public bool? Sortable { get; set; }
@@ -146,6 +161,37 @@ namespace Kendo.Mvc.TagHelpers
                 settings["columnMenu"] = columnMenu.Count > 0 ? (object)columnMenu : true;
             }
 
+            // A settings tag that is switched off writes false; one with settings writes them,
+            // otherwise true.
+            if (AllowCopy != null)
+            {
+                settings["allowCopy"] = Feature(AllowCopy.Enabled, AllowCopy.Serialize());
+            }
+
+            if (Pinnable != null)
+            {
+                settings["pinnable"] = Feature(Pinnable.Enabled, Pinnable.Serialize());
+            }
+
+            if (SelectableSettings != null)
+            {
+                settings["selectable"] = SelectableSettings.SerializeSettings();
+            }
+
+            if (StackedLayoutSettings != null)
+            {
+                var stackedLayout = StackedLayoutSettings.Serialize();
+                if (stackedLayout.Any())
+                {
+                    settings["stackedLayoutSettings"] = stackedLayout;
+                }
+            }
+
+            if (SmartBox != null)
+            {
+                settings["smartBox"] = SmartBox.Serialize();
+            }
+
             if (Editable.HasValue())
             {
                 settings["editable"] = new Dictionary<string, object> { ["mode"] = Editable };
@@ -185,6 +231,16 @@ namespace Kendo.Mvc.TagHelpers
             {
                 events[name] = CreateHandler(handler);
             }
+        }
+
+        private static object Feature(bool? enabled, Dictionary<string, object> settings)
+        {
+            if (enabled == false)
+            {
+                return false;
+            }
+
+            return settings.Any() ? settings : true;
         }
 
         private static void AddFlag(Dictionary<string, object> settings, string key, bool? value)
