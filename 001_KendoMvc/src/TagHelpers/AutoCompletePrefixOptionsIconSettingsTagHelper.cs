@@ -1,3 +1,4 @@
+using Kendo.Mvc.UI;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using Kendo.Mvc.Extensions;

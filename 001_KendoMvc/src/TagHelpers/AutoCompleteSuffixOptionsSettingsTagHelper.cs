@@ -1,3 +1,5 @@
+using Kendo.Mvc.UI;
+
 namespace Kendo.Mvc.TagHelpers
 {
     using Kendo.Mvc.Extensions;

@@ -1,3 +1,4 @@
+using Kendo.Mvc.UI;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,3 +1,7 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+
 namespace Kendo.Mvc.TagHelpers;
 
 using Microsoft.AspNetCore.Razor.TagHelpers;

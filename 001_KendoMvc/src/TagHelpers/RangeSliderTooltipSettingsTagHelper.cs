@@ -1,3 +1,8 @@
+using System;
+using Kendo.Mvc.UI;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+
 namespace Kendo.Mvc.TagHelpers;
 
 using Extensions;

@@ -1,3 +1,4 @@
+using Kendo.Mvc.UI;
 using System.Collections.Generic;
 
 namespace Kendo.Mvc.TagHelpers

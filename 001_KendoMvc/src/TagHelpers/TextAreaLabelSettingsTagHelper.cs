@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Threading.Tasks;
 using Kendo.Mvc.Extensions;
 using Microsoft.AspNetCore.Razor.TagHelpers;
 

@@ -1,3 +1,7 @@
+using Kendo.Mvc.UI;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using System.Linq;
 using Kendo.Mvc.Extensions;
 using Microsoft.AspNetCore.Html;
 using Microsoft.AspNetCore.Razor.TagHelpers;

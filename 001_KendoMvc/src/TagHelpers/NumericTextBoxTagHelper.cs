@@ -1,0 +1,215 @@
+namespace Kendo.Mvc.TagHelpers
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Linq;
+    using System.Threading.Tasks;
+    using Kendo.Mvc.Extensions;
+    using Kendo.Mvc.Rendering;
+    using Kendo.Mvc.UI;
+    using Microsoft.AspNetCore.Mvc.TagHelpers;
+    using Microsoft.AspNetCore.Razor.TagHelpers;
+
+    /// <summary>
+    /// The &lt;kendo-numerictextbox&gt; tag: a text input and its NumericTextBox script.
+    /// </summary>
+    [HtmlTargetElement("kendo-numerictextbox")]
+    public class NumericTextBoxTagHelper : TagHelperBase
+    {
+        public NumericTextBoxTagHelper(IKendoHtmlGenerator generator)
+            : base(generator)
+        {
+        }
+
+        [HtmlAttributeNotBound]
+        public NumericTextBoxLabelSettingsTagHelper Label { get; set; }
+
+        [HtmlAttributeNotBound]
+        public NumericTextBoxPrefixOptionsSettingsTagHelper PrefixOptions { get; set; }
+
+        [HtmlAttributeNotBound]
+        public NumericTextBoxSuffixOptionsSettingsTagHelper SuffixOptions { get; set; }
+
+        public double? Value { get; set; }
+
+        public double? Min { get; set; }
+
+        public double? Max { get; set; }
+
+        public double? Step { get; set; }
+
+        public string Format { get; set; }
+
+        public int? Decimals { get; set; }
+
+        public string Culture { get; set; }
+
+        public string Placeholder { get; set; }
+
+        public bool? Spinners { get; set; }
+
+        public bool? Enable { get; set; }
+
+        public bool? Readonly { get; set; }
+
+        public ComponentSize? Size { get; set; }
+
+        public Rounded? Rounded { get; set; }
+
+        public FillMode? FillMode { get; set; }
+
+        public string OnChange { get; set; }
+
+        public string OnSpin { get; set; }
+
+        public override async Task ProcessAsync(TagHelperContext context, TagHelperOutput output)
+        {
+            // The child tags hand themselves over before the settings are serialized.
+            await output.GetChildContentAsync();
+            await base.ProcessAsync(context, output);
+        }
+
+        protected override void WriteHtml(TagHelperOutput output)
+        {
+            GenerateId(output);
+            var htmlAttributes = new Dictionary<string, object>();
+            htmlAttributes["type"] = "text";
+            if (Value.HasValue)
+            {
+                htmlAttributes["value"] = Value.Value.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            }
+
+            var tag = Generator.GenerateTag("input", ViewContext, Id, Name, htmlAttributes);
+            output.TagName = "input";
+            output.TagMode = TagMode.SelfClosing;
+            output.Content.Clear();
+            output.MergeAttributes(tag);
+        }
+
+        protected override string GetInitializationScript()
+        {
+            return Initializer.Initialize(Selector, "NumericTextBox", Serialize());
+        }
+
+        protected override Dictionary<string, object> SerializeEvents()
+        {
+            var events = new Dictionary<string, object>();
+
+            if (OnChange.HasValue())
+            {
+                events["change"] = CreateHandler(OnChange);
+            }
+
+            if (OnSpin.HasValue())
+            {
+                events["spin"] = CreateHandler(OnSpin);
+            }
+
+            return events;
+        }
+
+        protected override Dictionary<string, object> SerializeSettings()
+        {
+            var settings = base.SerializeSettings();
+
+            if (Label != null)
+            {
+                var label = Label.Serialize();
+                if (label.Any())
+                {
+                    settings["label"] = label;
+                }
+            }
+
+            if (PrefixOptions != null)
+            {
+                var prefixOptions = PrefixOptions.Serialize();
+                if (prefixOptions.Any())
+                {
+                    settings["prefixOptions"] = prefixOptions;
+                }
+            }
+
+            if (SuffixOptions != null)
+            {
+                var suffixOptions = SuffixOptions.Serialize();
+                if (suffixOptions.Any())
+                {
+                    settings["suffixOptions"] = suffixOptions;
+                }
+            }
+
+            if (Value.HasValue)
+            {
+                settings["value"] = Value;
+            }
+
+            if (Min.HasValue)
+            {
+                settings["min"] = Min;
+            }
+
+            if (Max.HasValue)
+            {
+                settings["max"] = Max;
+            }
+
+            if (Step.HasValue)
+            {
+                settings["step"] = Step;
+            }
+
+            if (Format.HasValue())
+            {
+                settings["format"] = Format;
+            }
+
+            if (Decimals.HasValue)
+            {
+                settings["decimals"] = Decimals;
+            }
+
+            if (Culture.HasValue())
+            {
+                settings["culture"] = Culture;
+            }
+
+            if (Placeholder.HasValue())
+            {
+                settings["placeholder"] = Placeholder;
+            }
+
+            if (Spinners.HasValue)
+            {
+                settings["spinners"] = Spinners;
+            }
+
+            if (Enable.HasValue)
+            {
+                settings["enable"] = Enable;
+            }
+
+            if (Readonly.HasValue)
+            {
+                settings["readonly"] = Readonly;
+            }
+
+            if (Size.HasValue)
+            {
+                settings["size"] = Size.Value.Serialize();
+            }
+
+            if (Rounded.HasValue)
+            {
+                settings["rounded"] = Rounded.Value.Serialize();
+            }
+
+            if (FillMode.HasValue)
+            {
+                settings["fillMode"] = FillMode.Value.Serialize();
+            }
+
+            return settings;
+        }
+    }
+}

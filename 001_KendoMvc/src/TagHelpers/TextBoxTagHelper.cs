@@ -1,0 +1,172 @@
+namespace Kendo.Mvc.TagHelpers
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Linq;
+    using System.Threading.Tasks;
+    using Kendo.Mvc.Extensions;
+    using Kendo.Mvc.Rendering;
+    using Kendo.Mvc.UI;
+    using Microsoft.AspNetCore.Mvc.TagHelpers;
+    using Microsoft.AspNetCore.Razor.TagHelpers;
+
+    /// <summary>
+    /// The &lt;kendo-textbox&gt; tag: a text input and its TextBox script; label, prefix-options and suffix-options child tags.
+    /// </summary>
+    [HtmlTargetElement("kendo-textbox")]
+    public class TextBoxTagHelper : TagHelperBase
+    {
+        public TextBoxTagHelper(IKendoHtmlGenerator generator)
+            : base(generator)
+        {
+        }
+
+        [HtmlAttributeNotBound]
+        public TextBoxLabelSettingsTagHelper Label { get; set; }
+
+        [HtmlAttributeNotBound]
+        public TextBoxPrefixOptionsSettingsTagHelper PrefixOptions { get; set; }
+
+        [HtmlAttributeNotBound]
+        public TextBoxSuffixOptionsSettingsTagHelper SuffixOptions { get; set; }
+
+        public string Value { get; set; }
+
+        public string Placeholder { get; set; }
+
+        public bool? Enable { get; set; }
+
+        public bool? Readonly { get; set; }
+
+        public bool? ClearButton { get; set; }
+
+        public string InputMode { get; set; }
+
+        public ComponentSize? Size { get; set; }
+
+        public Rounded? Rounded { get; set; }
+
+        public FillMode? FillMode { get; set; }
+
+        public string OnChange { get; set; }
+
+        public override async Task ProcessAsync(TagHelperContext context, TagHelperOutput output)
+        {
+            // The child tags hand themselves over before the settings are serialized.
+            await output.GetChildContentAsync();
+            await base.ProcessAsync(context, output);
+        }
+
+        protected override void WriteHtml(TagHelperOutput output)
+        {
+            GenerateId(output);
+            var htmlAttributes = new Dictionary<string, object>();
+            if (Value != null)
+            {
+                htmlAttributes["value"] = Value;
+            }
+
+            var tag = Generator.GenerateTag("input", ViewContext, Id, Name, htmlAttributes);
+            output.TagName = "input";
+            output.TagMode = TagMode.SelfClosing;
+            output.Content.Clear();
+            output.MergeAttributes(tag);
+        }
+
+        protected override string GetInitializationScript()
+        {
+            return Initializer.Initialize(Selector, "TextBox", Serialize());
+        }
+
+        protected override Dictionary<string, object> SerializeEvents()
+        {
+            var events = new Dictionary<string, object>();
+
+            if (OnChange.HasValue())
+            {
+                events["change"] = CreateHandler(OnChange);
+            }
+
+            return events;
+        }
+
+        protected override Dictionary<string, object> SerializeSettings()
+        {
+            var settings = base.SerializeSettings();
+
+            if (Label != null)
+            {
+                var label = Label.Serialize();
+                if (label.Any())
+                {
+                    settings["label"] = label;
+                }
+            }
+
+            if (PrefixOptions != null)
+            {
+                var prefixOptions = PrefixOptions.Serialize();
+                if (prefixOptions.Any())
+                {
+                    settings["prefixOptions"] = prefixOptions;
+                }
+            }
+
+            if (SuffixOptions != null)
+            {
+                var suffixOptions = SuffixOptions.Serialize();
+                if (suffixOptions.Any())
+                {
+                    settings["suffixOptions"] = suffixOptions;
+                }
+            }
+
+            if (Value.HasValue())
+            {
+                settings["value"] = Value;
+            }
+
+            if (Placeholder.HasValue())
+            {
+                settings["placeholder"] = Placeholder;
+            }
+
+            if (Enable.HasValue)
+            {
+                settings["enable"] = Enable;
+            }
+
+            if (Readonly.HasValue)
+            {
+                settings["readonly"] = Readonly;
+            }
+
+            if (ClearButton.HasValue)
+            {
+                settings["clearButton"] = ClearButton;
+            }
+
+            if (InputMode.HasValue())
+            {
+                settings["inputMode"] = InputMode;
+            }
+
+            if (Size.HasValue)
+            {
+                settings["size"] = Size.Value.Serialize();
+            }
+
+            if (Rounded.HasValue)
+            {
+                settings["rounded"] = Rounded.Value.Serialize();
+            }
+
+            if (FillMode.HasValue)
+            {
+                settings["fillMode"] = FillMode.Value.Serialize();
+            }
+
+            return settings;
+        }
+    }
+}
