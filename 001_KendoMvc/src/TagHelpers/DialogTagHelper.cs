@@ -46,6 +46,9 @@ namespace Kendo.Mvc.TagHelpers
 
         public string OnHide { get; set; }
 
+        [HtmlAttributeNotBound]
+        public DialogActionsTagHelper Actions { get; set; }
+
         public override async Task ProcessAsync(TagHelperContext context, TagHelperOutput output)
         {
             // The child tags run first, so their settings are in place when the widget is written.
@@ -132,6 +135,11 @@ namespace Kendo.Mvc.TagHelpers
             if (Height.HasValue())
             {
                 settings["height"] = Height;
+            }
+
+            if (Actions != null && Actions.Any())
+            {
+                settings["actions"] = Actions.Select(item => item.Serialize()).ToList();
             }
 
             return settings;

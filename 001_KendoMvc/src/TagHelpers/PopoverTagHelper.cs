@@ -42,6 +42,9 @@ namespace Kendo.Mvc.TagHelpers
 
         public string OnHide { get; set; }
 
+        [HtmlAttributeNotBound]
+        public PopoverActionsTagHelper Actions { get; set; }
+
         public override async Task ProcessAsync(TagHelperContext context, TagHelperOutput output)
         {
             // The child tags run first, so their settings are in place when the widget is written.
@@ -116,6 +119,11 @@ namespace Kendo.Mvc.TagHelpers
             if (ActionsLayout.HasValue())
             {
                 settings["actionsLayout"] = ActionsLayout;
+            }
+
+            if (Actions != null && Actions.Any())
+            {
+                settings["actions"] = Actions.Select(item => item.Serialize()).ToList();
             }
 
             return settings;

@@ -2,6 +2,7 @@ using Kendo.Mvc.Rendering;
 using Kendo.Mvc.UI;
 using Kendo.Mvc.Extensions;
 
+using Microsoft.AspNetCore.Mvc.TagHelpers;
 using Microsoft.AspNetCore.Razor.TagHelpers;
 using System.Collections.Generic;
 using System.Linq;
