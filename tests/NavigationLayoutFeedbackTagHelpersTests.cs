@@ -88,6 +88,13 @@ namespace Tests
             });
 
             await tag.Helper.ProcessAsync(context, output);
+
+            // Razor writes the child content of a tag whose helper left the content alone.
+            if (!output.IsContentModified)
+            {
+                output.Content.SetHtmlContent(await output.GetChildContentAsync());
+            }
+
             return output;
         }
 
@@ -194,6 +201,37 @@ namespace Tests
 
             Assert.Equal("<div id=\"win\" name=\"win\"><p>Body</p></div>" + Script("win", "Window", "{\"title\":\"Hello\",\"modal\":true}"), window);
             Assert.Equal("<div id=\"tiles\" name=\"tiles\"></div>" + Script("tiles", "TileLayout", "{\"columns\":2,\"containers\":[{\"bodyTemplate\":\"A\",\"colSpan\":2}]}"), tiles);
+        }
+
+        [Fact]
+        public async Task Menu_tag_nests_items_at_any_depth_and_dialog_tag_sends_its_actions()
+        {
+            var menu = await Render(new Tag("kendo-menu", new MenuTagHelper(new KendoHtmlGenerator()) { ViewContext = NewViewContext(), Name = "main" }, null,
+                new Tag("menu-item", new MenuItemTagHelper { Text = "File" }, null,
+                    new Tag("menu-item", new MenuItemTagHelper { Text = "Open", Url = "/open" }),
+                    new Tag("menu-item", new MenuItemTagHelper { Text = "Recent" }, null,
+                        new Tag("menu-item", new MenuItemTagHelper { Text = "a.txt" }))),
+                new Tag("menu-item", new MenuItemTagHelper { Text = "Help" })));
+            var dialog = await Render(new Tag("kendo-dialog", new DialogTagHelper(new KendoHtmlGenerator()) { ViewContext = NewViewContext(), Name = "ask", Title = "Sure?" }, "Delete?",
+                new Tag("actions", new DialogActionsTagHelper(), null,
+                    new Tag("action", new DialogActionTagHelper { Text = "Yes", Primary = true, Action = "onYes" }))));
+
+            Assert.Equal("<ul id=\"main\" name=\"main\"></ul>" + Script("main", "Menu",
+                "{\"dataSource\":[{\"text\":\"File\",\"items\":[{\"text\":\"Open\",\"url\":\"/open\"},{\"text\":\"Recent\",\"items\":[{\"text\":\"a.txt\"}]}]},{\"text\":\"Help\"}]}"), menu);
+            Assert.Equal("<div id=\"ask\" name=\"ask\">Delete?</div>" + Script("ask", "Dialog",
+                "{\"title\":\"Sure?\",\"actions\":[{\"text\":\"Yes\",\"action\":onYes,\"primary\":true}]}"), dialog);
+        }
+
+        [Fact]
+        public async Task Splitter_tag_renders_one_element_per_pane_with_its_content()
+        {
+            var html = await Render(new Tag("kendo-splitter", new SplitterTagHelper(new KendoHtmlGenerator()) { ViewContext = NewViewContext(), Name = "split" }, null,
+                new Tag("panes", new SplitterPanesTagHelper(), null,
+                    new Tag("pane", new SplitterPaneTagHelper { Size = "30%" }, "Left"),
+                    new Tag("pane", new SplitterPaneTagHelper { Collapsible = true }, "Right"))));
+
+            Assert.Equal("<div id=\"split\" name=\"split\"><div>Left</div><div>Right</div></div>" + Script("split", "Splitter",
+                "{\"panes\":[{\"size\":\"30%\"},{\"collapsible\":true}]}"), html);
         }
     }
 }

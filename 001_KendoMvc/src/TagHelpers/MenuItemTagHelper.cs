@@ -12,7 +12,7 @@ using Microsoft.AspNetCore.Razor.TagHelpers;
 namespace Kendo.Mvc.TagHelpers
 {
     /// <summary>
-    /// One item of a Menu tag, with the items nested in it.
+    /// One item of a Menu or ContextMenu tag, with the items nested in it.
     /// </summary>
     [HtmlTargetElement("menu-item", TagStructure = TagStructure.NormalOrSelfClosing)]
     [SuppressTagRendering]
@@ -52,6 +52,10 @@ namespace Kendo.Mvc.TagHelpers
             else if (context.Items.ContainsKey(typeof(MenuTagHelper)))
             {
                 (context.Items[typeof(MenuTagHelper)] as MenuTagHelper).Items.Add(this);
+            }
+            else if (context.Items.ContainsKey(typeof(ContextMenuTagHelper)))
+            {
+                (context.Items[typeof(ContextMenuTagHelper)] as ContextMenuTagHelper).Items.Add(this);
             }
         }
 
