@@ -176,5 +176,31 @@ namespace Tests
                 "\"editable\":{\"headerTemplate\":\"<b>Edit<\\/b>\"}});});</script>",
                 html);
         }
+
+        [Fact]
+        public void Column_settings_write_their_header_buttons()
+        {
+            var html = NewBuilder()
+                .ColumnSettings(c => c.Width(300).Buttons(b => b.Add().Name("addCard")))
+                .ToHtmlString();
+
+            Assert.Contains("\"columnSettings\":{\"buttons\":[{\"name\":\"addCard\"}],\"width\":300}", html);
+        }
+
+        [Fact]
+        public async Task Card_menu_and_column_buttons_take_their_icon_children_unless_an_icon_is_named()
+        {
+            var tagHelper = new TaskBoardTagHelper(new KendoHtmlGenerator()) { ViewContext = NewViewContext(), Name = "board" };
+
+            var html = await Render(tagHelper, "kendo-taskboard",
+                T(new TaskBoardCardMenuItemsTagHelper(),
+                    T(new TaskBoardCardMenuTagHelper { Name = "edit" }, T(new TaskBoardCardMenuIconSettingsTagHelper { Name = "pencil" })),
+                    T(new TaskBoardCardMenuTagHelper { Name = "delete", Icon = "trash" }, T(new TaskBoardCardMenuIconSettingsTagHelper { Name = "x" }))),
+                T(new TaskBoardColumnSettingsTagHelper(),
+                    T(new TaskBoardColumnSettingsSettingsButtonsTagHelper(), T(new TaskBoardColumnSettingsSettingsButtonTagHelper { Name = "addCard" }))));
+
+            Assert.Contains("\"cardMenu\":[{\"name\":\"edit\",\"icon\":{\"name\":\"pencil\"}},{\"name\":\"delete\",\"icon\":\"trash\"}]", html);
+            Assert.Contains("\"columnSettings\":{\"buttons\":[{\"name\":\"addCard\"}]}", html);
+        }
     }
 }

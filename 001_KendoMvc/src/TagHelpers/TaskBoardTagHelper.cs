@@ -15,7 +15,7 @@ namespace Kendo.Mvc.TagHelpers
     /// nested datasource or bind-to, the columns from bind-columns-to, and the child tags.
     /// </summary>
     [HtmlTargetElement("kendo-taskboard")]
-    [RestrictChildren("datasource", "editable", "preview-pane", "taskboard-resources", "toolbar")]
+    [RestrictChildren("datasource", "card-menu", "column-settings", "editable", "preview-pane", "taskboard-resources", "toolbar")]
     public class TaskBoardTagHelper : TagHelperBase, IDataBoundWidget<DataSourceTagHelper>
     {
         public TaskBoardTagHelper(IKendoHtmlGenerator generator)
@@ -25,6 +25,12 @@ namespace Kendo.Mvc.TagHelpers
 
         [HtmlAttributeNotBound]
         public DataSourceTagHelper Datasource { get; set; }
+
+        [HtmlAttributeNotBound]
+        public TaskBoardCardMenuItemsTagHelper CardMenu { get; set; }
+
+        [HtmlAttributeNotBound]
+        public TaskBoardColumnSettingsTagHelper ColumnSettings { get; set; }
 
         [HtmlAttributeNotBound]
         public TaskBoardEditableSettingsTagHelper Editable { get; set; }
@@ -125,6 +131,17 @@ namespace Kendo.Mvc.TagHelpers
             if (DataDescriptionField.HasValue())
             {
                 settings["dataDescriptionField"] = DataDescriptionField;
+            }
+
+            if (CardMenu != null && CardMenu.Any())
+            {
+                settings["cardMenu"] = CardMenu.Select(m => m.Serialize()).ToList();
+            }
+
+            var columnSettings = ColumnSettings?.Serialize();
+            if (columnSettings != null && columnSettings.Any())
+            {
+                settings["columnSettings"] = columnSettings;
             }
 
             if (Editable != null)

@@ -22,6 +22,7 @@ namespace Kendo.Mvc.UI
             DataSource = new DataSource();
             ColumnsDataSource = new DataSource();
             CardMenu = new List<TaskBoardCardMenu>();
+            ColumnSettings = new TaskBoardColumnSettings();
             PreviewPane = new TaskBoardPreviewPaneSettings();
             Toolbar = new TaskBoardToolbar();
             Resources = new List<TaskBoardResource>();
@@ -37,6 +38,8 @@ namespace Kendo.Mvc.UI
         public DataSource ColumnsDataSource { get; private set; }
 
         public List<TaskBoardCardMenu> CardMenu { get; private set; }
+
+        public TaskBoardColumnSettings ColumnSettings { get; private set; }
 
         public TaskBoardPreviewPaneSettings PreviewPane { get; private set; }
 
@@ -56,6 +59,12 @@ namespace Kendo.Mvc.UI
             if (cardMenu.Any())
             {
                 json["cardMenu"] = cardMenu;
+            }
+
+            var columnSettings = ColumnSettings.ToJson();
+            if (columnSettings.Any())
+            {
+                json["columnSettings"] = columnSettings;
             }
 
             var previewPane = PreviewPane.ToJson();

@@ -5,7 +5,7 @@ using Kendo.Mvc.Extensions;
 namespace Kendo.Mvc.UI.Fluent
 {
     /// <summary>
-    /// Fluent builder of a task board: its cards, columns, card menu, preview pane and toolbar.
+    /// Fluent builder of a task board: its cards, columns, column settings, card menu, preview pane, toolbar and resources.
     /// </summary>
     public class TaskBoardBuilder<TCard, TColumn> : WidgetBuilderBase<TaskBoard<TCard, TColumn>, TaskBoardBuilder<TCard, TColumn>>, IHideObjectMembers
         where TCard : class
@@ -49,6 +49,13 @@ namespace Kendo.Mvc.UI.Fluent
         public TaskBoardBuilder<TCard, TColumn> CardMenu(Action<TaskBoardCardMenuFactory<TCard, TColumn>> configurator)
         {
             configurator(new TaskBoardCardMenuFactory<TCard, TColumn>(Component.CardMenu));
+
+            return this;
+        }
+
+        public TaskBoardBuilder<TCard, TColumn> ColumnSettings(Action<TaskBoardColumnSettingsBuilder<TCard, TColumn>> configurator)
+        {
+            configurator(new TaskBoardColumnSettingsBuilder<TCard, TColumn>(Component.ColumnSettings));
 
             return this;
         }
