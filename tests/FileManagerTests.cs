@@ -1,4 +1,5 @@
 using System.Threading.Tasks;
+using Kendo.Mvc;
 using Kendo.Mvc.Infrastructure;
 using Kendo.Mvc.Rendering;
 using Kendo.Mvc.TagHelpers;
@@ -54,6 +55,18 @@ namespace Tests
                 "<div id=\"files\"></div><script>kendo.syncReady(function(){jQuery(\"#files\").kendoFileManager({" +
                 "\"initialView\":\"grid\",\"views\":{\"list\":{\"template\":itemTemplate}},\"messages\":{\"toolbar\":{\"upload\":\"Send\"}}});});</script>",
                 html);
+        }
+
+        [Fact]
+        public void Context_menu_and_breadcrumb_write_their_items_and_icons()
+        {
+            var html = NewBuilder()
+                .ContextMenu(c => c.Items(i => { i.Add().Name("rename"); i.Add().Text("Zip").Command("ZipCommand").IconSettings(s => s.Name("file-zip").Variant(IconVariant.Solid)); }))
+                .Breadcrumb(b => b.RootIcon(r => r.Name("home")))
+                .ToHtmlString();
+
+            Assert.Contains("\"breadcrumb\":{\"rootIcon\":{\"name\":\"home\"}}", html);
+            Assert.Contains("\"contextMenu\":{\"items\":[{\"name\":\"rename\"},{\"text\":\"Zip\",\"command\":\"ZipCommand\",\"icon\":{\"name\":\"file-zip\",\"variant\":\"solid\"}}]}", html);
         }
     }
 }

@@ -11,10 +11,10 @@ namespace Kendo.Mvc.TagHelpers
 {
     /// <summary>
     /// The tag helper of the file manager: its div and initialization script, with the files from
-    /// a nested datasource, and the toolbar, views, dialogs, breadcrumb, upload and texts of its child tags.
+    /// a nested datasource, and the toolbar, views, dialogs, breadcrumb, context menu, upload and texts of its child tags.
     /// </summary>
     [HtmlTargetElement("kendo-filemanager")]
-    [RestrictChildren("datasource", "toolbar", "views", "dialogs", "breadcrumb", "upload", "messages")]
+    [RestrictChildren("datasource", "toolbar", "views", "dialogs", "breadcrumb", "context-menu", "upload", "messages")]
     public class FileManagerTagHelper : TagHelperBase, IDataBoundWidget<DataSourceTagHelper>
     {
         public FileManagerTagHelper(IKendoHtmlGenerator generator)
@@ -36,6 +36,9 @@ namespace Kendo.Mvc.TagHelpers
 
         [HtmlAttributeNotBound]
         public FileManagerBreadcrumbSettingsTagHelper Breadcrumb { get; set; }
+
+        [HtmlAttributeNotBound]
+        public FileManagerContextMenuSettingsTagHelper ContextMenu { get; set; }
 
         [HtmlAttributeNotBound]
         public FileManagerUploadSettingsTagHelper Upload { get; set; }
@@ -115,6 +118,7 @@ namespace Kendo.Mvc.TagHelpers
                 ["views"] = Views?.Serialize(),
                 ["dialogs"] = Dialogs?.Serialize(),
                 ["breadcrumb"] = Breadcrumb?.Serialize(),
+                ["contextMenu"] = ContextMenu?.Serialize(),
                 ["upload"] = Upload?.Serialize(),
                 ["messages"] = Messages?.Serialize()
             };

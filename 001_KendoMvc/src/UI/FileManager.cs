@@ -11,7 +11,7 @@ namespace Kendo.Mvc.UI
 {
     /// <summary>
     /// The file manager: a div and the script that turns it into a file manager over its data
-    /// source, with its toolbar, views, dialogs, breadcrumb, upload and texts.
+    /// source, with its toolbar, views, dialogs, breadcrumb, context menu, upload and texts.
     /// </summary>
     public class FileManager : WidgetBase
     {
@@ -24,6 +24,7 @@ namespace Kendo.Mvc.UI
             Views = new FileManagerViewsSettings();
             Dialogs = new FileManagerDialogsSettings();
             Breadcrumb = new FileManagerBreadcrumbSettings();
+            ContextMenu = new FileManagerContextMenuSettings();
             Upload = new FileManagerUploadSettings();
             Messages = new FileManagerMessagesSettings();
         }
@@ -39,6 +40,8 @@ namespace Kendo.Mvc.UI
         public FileManagerDialogsSettings Dialogs { get; private set; }
 
         public FileManagerBreadcrumbSettings Breadcrumb { get; private set; }
+
+        public FileManagerContextMenuSettings ContextMenu { get; private set; }
 
         public FileManagerUploadSettings Upload { get; private set; }
 
@@ -84,6 +87,7 @@ namespace Kendo.Mvc.UI
                 ["views"] = Views,
                 ["dialogs"] = Dialogs,
                 ["breadcrumb"] = Breadcrumb,
+                ["contextMenu"] = ContextMenu,
                 ["upload"] = Upload,
                 ["messages"] = Messages
             };

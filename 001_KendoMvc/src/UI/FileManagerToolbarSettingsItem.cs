@@ -106,10 +106,11 @@ namespace Kendo.Mvc.UI
                 json["icon"] = Icon;
             }
 
+            // An icon name wins over the icon settings.
             var iconSettings = IconSettings.ToJson();
-            if (iconSettings.Any())
+            if (!Icon.HasValue() && iconSettings.Any())
             {
-                json["iconSettings"] = iconSettings;
+                json["icon"] = iconSettings;
             }
 
             if (Id.HasValue())

@@ -4,7 +4,7 @@ namespace Kendo.Mvc.UI.Fluent
 {
     /// <summary>
     /// Fluent builder of a file manager: its data source, upload address, toolbar, views, dialogs,
-    /// breadcrumb and texts.
+    /// breadcrumb, context menu and texts.
     /// </summary>
     public class FileManagerBuilder : WidgetBuilderBase<FileManager, FileManagerBuilder>, IHideObjectMembers
     {
@@ -81,6 +81,13 @@ namespace Kendo.Mvc.UI.Fluent
         public FileManagerBuilder Breadcrumb(Action<FileManagerBreadcrumbSettingsBuilder> configurator)
         {
             configurator(new FileManagerBreadcrumbSettingsBuilder(Component.Breadcrumb));
+
+            return this;
+        }
+
+        public FileManagerBuilder ContextMenu(Action<FileManagerContextMenuSettingsBuilder> configurator)
+        {
+            configurator(new FileManagerContextMenuSettingsBuilder(Component.ContextMenu));
 
             return this;
         }
