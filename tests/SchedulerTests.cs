@@ -75,5 +75,16 @@ namespace Tests
                 "\"toolbar\":[{\"name\":\"pdf\"}],\"messages\":{\"today\":\"Now\"},\"timezone\":\"Etc/UTC\"});});</script>",
                 html);
         }
+
+        [Fact]
+        public void Messages_write_only_the_texts_that_are_set()
+        {
+            var html = NewBuilder()
+                .Messages(m => m.Today("Heute").MoreEventsPopover(p => p.NoEvents("Nichts")).RecurrenceEditor(r => r.Summary(s => s.Until("bis"))))
+                .ToHtmlString();
+
+            Assert.Contains("\"messages\":{\"today\":\"Heute\",\"moreEventsPopover\":{\"noEvents\":\"Nichts\"},\"recurrenceEditor\":{\"summary\":{\"until\":\"bis\"}}}", html);
+            Assert.DoesNotContain("messages", NewBuilder().ToHtmlString());
+        }
     }
 }

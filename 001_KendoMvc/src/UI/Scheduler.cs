@@ -22,6 +22,7 @@ namespace Kendo.Mvc.UI
             DataSource = new DataSource();
             Views = new List<SchedulerViewBase>();
             Resources = new List<SchedulerResource>();
+            Messages = new SchedulerMessagesSettings<T> { Scheduler = this };
         }
 
         public IUrlGenerator UrlGenerator { get; private set; }
@@ -31,6 +32,8 @@ namespace Kendo.Mvc.UI
         public List<SchedulerViewBase> Views { get; private set; }
 
         public List<SchedulerResource> Resources { get; private set; }
+
+        public SchedulerMessagesSettings<T> Messages { get; private set; }
 
         /// <summary>
         /// The day shown first.
@@ -55,6 +58,12 @@ namespace Kendo.Mvc.UI
             if (Resources.Any())
             {
                 json["resources"] = Resources.ToJson();
+            }
+
+            var messages = Messages.Serialize();
+            if (messages.Any())
+            {
+                json["messages"] = messages;
             }
 
             if (Date.HasValue)

@@ -3,7 +3,7 @@ using System;
 namespace Kendo.Mvc.UI.Fluent
 {
     /// <summary>
-    /// Fluent builder of a scheduler: its data source, views, resources and first day.
+    /// Fluent builder of a scheduler: its data source, views, resources, texts and first day.
     /// </summary>
     public class SchedulerBuilder<T> : WidgetBuilderBase<Scheduler<T>, SchedulerBuilder<T>>, IHideObjectMembers
         where T : class, ISchedulerEvent
@@ -55,6 +55,13 @@ namespace Kendo.Mvc.UI.Fluent
 
             configurator(resource);
             Component.Resources.Add(resource);
+
+            return this;
+        }
+
+        public SchedulerBuilder<T> Messages(Action<SchedulerMessagesSettingsBuilder<T>> configurator)
+        {
+            configurator(new SchedulerMessagesSettingsBuilder<T>(Component.Messages));
 
             return this;
         }
