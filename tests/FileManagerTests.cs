@@ -13,7 +13,7 @@ namespace Tests
     {
         private static FileManagerBuilder NewBuilder()
         {
-            return new FileManagerBuilder(new FileManager(TaskBoardTests.NewViewContext(), new JavaScriptInitializer(), null)).Name("files");
+            return new FileManagerBuilder(new FileManager(TaskBoardTests.NewViewContext(), TaskBoardTests.Service<IJavaScriptInitializer>(), TaskBoardTests.Service<IUrlGenerator>())).Name("files");
         }
 
         [Fact]
@@ -43,7 +43,7 @@ namespace Tests
         [Fact]
         public async Task File_manager_tag_renders_its_div_and_script_with_its_children()
         {
-            var tagHelper = new FileManagerTagHelper(new KendoHtmlGenerator()) { ViewContext = TaskBoardTests.NewViewContext(), Name = "files", InitialView = "grid" };
+            var tagHelper = new FileManagerTagHelper(TaskBoardTests.Service<IKendoHtmlGenerator>()) { ViewContext = TaskBoardTests.NewViewContext(), Name = "files", InitialView = "grid" };
 
             var html = await TaskBoardTests.Render(tagHelper, "kendo-filemanager",
                 TaskBoardTests.T(new FileManagerViewsSettingsTagHelper(),

@@ -1,5 +1,6 @@
 using System;
 using System.Threading.Tasks;
+using Kendo.Mvc;
 using Kendo.Mvc.Infrastructure;
 using Kendo.Mvc.Rendering;
 using Kendo.Mvc.TagHelpers;
@@ -25,7 +26,7 @@ namespace Tests
 
         private static GanttBuilder<Job, Link> NewBuilder()
         {
-            return new GanttBuilder<Job, Link>(new Gantt<Job, Link>(TaskBoardTests.NewViewContext(), new JavaScriptInitializer(), null)).Name("gantt");
+            return new GanttBuilder<Job, Link>(new Gantt<Job, Link>(TaskBoardTests.NewViewContext(), TaskBoardTests.Service<IJavaScriptInitializer>(), TaskBoardTests.Service<IUrlGenerator>())).Name("gantt");
         }
 
         [Fact]
@@ -62,7 +63,7 @@ namespace Tests
         [Fact]
         public async Task Gantt_tag_renders_its_div_and_script_with_its_columns()
         {
-            var tagHelper = new GanttTagHelper(new KendoHtmlGenerator())
+            var tagHelper = new GanttTagHelper(TaskBoardTests.Service<IKendoHtmlGenerator>())
             {
                 ViewContext = TaskBoardTests.NewViewContext(),
                 Name = "gantt",

@@ -1,4 +1,5 @@
 using System.Threading.Tasks;
+using Kendo.Mvc;
 using Kendo.Mvc.Infrastructure;
 using Kendo.Mvc.Rendering;
 using Kendo.Mvc.TagHelpers;
@@ -12,7 +13,7 @@ namespace Tests
     {
         private static ImageEditorBuilder NewBuilder()
         {
-            return new ImageEditorBuilder(new ImageEditor(TaskBoardTests.NewViewContext(), new JavaScriptInitializer(), null)).Name("editor");
+            return new ImageEditorBuilder(new ImageEditor(TaskBoardTests.NewViewContext(), TaskBoardTests.Service<IJavaScriptInitializer>(), TaskBoardTests.Service<IUrlGenerator>())).Name("editor");
         }
 
         [Fact]
@@ -43,7 +44,7 @@ namespace Tests
         [Fact]
         public async Task Image_editor_tag_renders_its_div_and_script_with_its_children()
         {
-            var tagHelper = new ImageEditorTagHelper(new KendoHtmlGenerator()) { ViewContext = TaskBoardTests.NewViewContext(), Name = "editor", ImageUrl = "/img/a.png" };
+            var tagHelper = new ImageEditorTagHelper(TaskBoardTests.Service<IKendoHtmlGenerator>()) { ViewContext = TaskBoardTests.NewViewContext(), Name = "editor", ImageUrl = "/img/a.png" };
             var toolbar = new ImageEditorToolbarSettingsTagHelper { Enabled = false };
 
             var html = await TaskBoardTests.Render(tagHelper, "kendo-imageeditor", toolbar);

@@ -1,4 +1,5 @@
 using System.Threading.Tasks;
+using Kendo.Mvc;
 using Kendo.Mvc.Infrastructure;
 using Kendo.Mvc.Rendering;
 using Kendo.Mvc.TagHelpers;
@@ -12,7 +13,7 @@ namespace Tests
     {
         private static PDFViewerBuilder NewBuilder()
         {
-            return new PDFViewerBuilder(new PDFViewer(TaskBoardTests.NewViewContext(), new JavaScriptInitializer(), null)).Name("pdf");
+            return new PDFViewerBuilder(new PDFViewer(TaskBoardTests.NewViewContext(), TaskBoardTests.Service<IJavaScriptInitializer>(), TaskBoardTests.Service<IUrlGenerator>())).Name("pdf");
         }
 
         [Fact]
@@ -43,7 +44,7 @@ namespace Tests
         [Fact]
         public async Task PDF_viewer_tag_renders_its_div_and_script_with_its_children()
         {
-            var tagHelper = new PDFViewerTagHelper(new KendoHtmlGenerator()) { ViewContext = TaskBoardTests.NewViewContext(), Name = "pdf", Width = 800 };
+            var tagHelper = new PDFViewerTagHelper(TaskBoardTests.Service<IKendoHtmlGenerator>()) { ViewContext = TaskBoardTests.NewViewContext(), Name = "pdf", Width = 800 };
             var processing = new PDFViewerDplProcessingSettingsTagHelper { ReadUrl = "/Pdf/Read", LoadOnDemand = true };
             var messages = new PDFViewerMessagesSettingsTagHelper { DefaultFileName = "doc" };
             var toolbar = new PDFViewerToolbarSettingsTagHelper();

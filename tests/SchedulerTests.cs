@@ -1,5 +1,6 @@
 using System;
 using System.Threading.Tasks;
+using Kendo.Mvc;
 using Kendo.Mvc.Infrastructure;
 using Kendo.Mvc.Rendering;
 using Kendo.Mvc.TagHelpers;
@@ -18,7 +19,7 @@ namespace Tests
 
         private static SchedulerBuilder<Meeting> NewBuilder()
         {
-            return new SchedulerBuilder<Meeting>(new Scheduler<Meeting>(TaskBoardTests.NewViewContext(), new JavaScriptInitializer(), null)).Name("scheduler");
+            return new SchedulerBuilder<Meeting>(new Scheduler<Meeting>(TaskBoardTests.NewViewContext(), TaskBoardTests.Service<IJavaScriptInitializer>(), TaskBoardTests.Service<IUrlGenerator>())).Name("scheduler");
         }
 
         [Fact]
@@ -54,7 +55,7 @@ namespace Tests
         [Fact]
         public async Task Scheduler_tag_renders_its_views_resources_toolbar_and_messages()
         {
-            var tagHelper = new SchedulerTagHelper(new KendoHtmlGenerator()) { ViewContext = TaskBoardTests.NewViewContext(), Name = "scheduler", Timezone = "Etc/UTC" };
+            var tagHelper = new SchedulerTagHelper(TaskBoardTests.Service<IKendoHtmlGenerator>()) { ViewContext = TaskBoardTests.NewViewContext(), Name = "scheduler", Timezone = "Etc/UTC" };
 
             var html = await TaskBoardTests.Render(tagHelper, "kendo-scheduler",
                 TaskBoardTests.T(new SchedulerViewsTagHelper(),

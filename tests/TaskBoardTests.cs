@@ -28,22 +28,29 @@ namespace Tests
             public string Status { get; set; }
         }
 
+        private static readonly ProgramFactory Program = new ProgramFactory();
+
+        /// <summary>
+        /// A view context of a request to the program, its services the program's own.
+        /// </summary>
         internal static ViewContext NewViewContext()
         {
-            IServiceCollection services = new ServiceCollection();
-            foreach (var service in KendoServices.GetServices())
-            {
-                services.Add(service);
-            }
-
-            var httpContext = new DefaultHttpContext { RequestServices = services.BuildServiceProvider() };
-            new HttpContextAccessor().HttpContext = httpContext;
+            var httpContext = new DefaultHttpContext { RequestServices = Program.Services.CreateScope().ServiceProvider };
+            httpContext.RequestServices.GetRequiredService<IHttpContextAccessor>().HttpContext = httpContext;
 
             return new ViewContext
             {
                 HttpContext = httpContext,
                 ViewData = new ViewDataDictionary(new EmptyModelMetadataProvider(), new ModelStateDictionary())
             };
+        }
+
+        /// <summary>
+        /// A service of the program, as a view of it gets it.
+        /// </summary>
+        internal static T Service<T>()
+        {
+            return Program.Services.GetRequiredService<T>();
         }
 
         /// <summary>
@@ -110,7 +117,7 @@ namespace Tests
 
         private static TaskBoardBuilder<Card, object> NewBuilder()
         {
-            var factory = new TaskBoard<Card, object>(NewViewContext(), new JavaScriptInitializer(), null);
+            var factory = new TaskBoard<Card, object>(NewViewContext(), Service<IJavaScriptInitializer>(), Service<IUrlGenerator>());
             return new TaskBoardBuilder<Card, object>(factory).Name("board");
         }
 
@@ -157,7 +164,7 @@ namespace Tests
         [Fact]
         public async Task Task_board_tag_renders_its_div_and_script_with_its_children()
         {
-            var tagHelper = new TaskBoardTagHelper(new KendoHtmlGenerator())
+            var tagHelper = new TaskBoardTagHelper(Service<IKendoHtmlGenerator>())
             {
                 ViewContext = NewViewContext(),
                 Name = "board",
@@ -190,7 +197,7 @@ namespace Tests
         [Fact]
         public async Task Card_menu_and_column_buttons_take_their_icon_children_unless_an_icon_is_named()
         {
-            var tagHelper = new TaskBoardTagHelper(new KendoHtmlGenerator()) { ViewContext = NewViewContext(), Name = "board" };
+            var tagHelper = new TaskBoardTagHelper(Service<IKendoHtmlGenerator>()) { ViewContext = NewViewContext(), Name = "board" };
 
             var html = await Render(tagHelper, "kendo-taskboard",
                 T(new TaskBoardCardMenuItemsTagHelper(),
