@@ -11,7 +11,6 @@ using Kendo.Mvc.Rendering;
 namespace Kendo.Mvc.TagHelpers
 {
     using Kendo.Mvc.Extensions;
-    using System.Web;
     using System.Text.Encodings.Web;
 
     using Microsoft.AspNetCore.Mvc.Rendering;

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using System.Web.Mvc;
+using Microsoft.AspNetCore.Mvc.Rendering;
 using Kendo.Mvc.Extensions;
 using Newtonsoft.Json;
 

@@ -3,12 +3,10 @@ namespace Kendo.Mvc.UI
     using Extensions;
     using System.Collections.Generic;
     using System.Linq;
-    using System.Web.Mvc;
+    using Microsoft.AspNetCore.Mvc.Rendering;
     using Kendo.Mvc.Infrastructure;
 
     using System.IO;
-    using System.Web;
-    using System.Web.UI;
     using System.Xml.Serialization;
     using Kendo.Mvc.Rendering;
     
@@ -105,7 +103,7 @@ namespace Kendo.Mvc.UI
         /// Renders the markup to the specified TextWriter
         /// </summary>
         /// <param name="writer">The TextWriter.</param>
-        protected override void WriteHtml(HtmlTextWriter writer)
+        protected override void WriteHtml(TextWriter writer)
         {
             // Markup is written before the base class output, so the element exists ahead of any
             // script that follows.

@@ -4,7 +4,7 @@ using Kendo.Mvc.Extensions;
 
 namespace Kendo.Mvc.UI
 {
-    using System.Web.Mvc;
+    using Microsoft.AspNetCore.Mvc.Rendering;
 
     /// <summary>
     /// Renders the div the Checkpoint client script attaches to, marked by data-role "checkpoint".

@@ -2,8 +2,7 @@ namespace Kendo.Mvc.UI
 {
     using Extensions;
     using System.Collections.Generic;
-    using System.Web;
-    using System.Web.UI;
+    using System.IO;
     using System.Xml.Serialization;
     using Kendo.Mvc.Rendering;
     

@@ -2,10 +2,8 @@ using Kendo.Mvc.Infrastructure;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Web.Mvc;
-using System.Web.UI;
+using Microsoft.AspNetCore.Mvc.Rendering;
 using Kendo.Mvc.Extensions;
-using IUrlResolutionService = Kendo.Mvc.Infrastructure.IUrlResolutionService;
 
 namespace Kendo.Mvc.UI
 {
@@ -201,7 +199,7 @@ namespace Kendo.Mvc.UI
         /// <summary>
         /// The element markup is written before the base output.
         /// </summary>
-        protected override void WriteHtml(HtmlTextWriter writer)
+        protected override void WriteHtml(TextWriter writer)
         {
             IHtmlNode element = new CitationHtmlBuilder(this).Build();
 

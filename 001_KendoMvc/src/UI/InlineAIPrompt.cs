@@ -1,3 +1,4 @@
+using Microsoft.AspNetCore.Mvc.Rendering;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -26,7 +27,7 @@ namespace Kendo.Mvc.UI
         /// <summary>
         /// Initializes a new instance of the <see cref="InlineAIPrompt"/> class.
         /// </summary>
-        public InlineAIPrompt(System.Web.Mvc.ViewContext viewContext, IJavaScriptInitializer initializer, IUrlGenerator urlGenerator) : base(viewContext, initializer, null)
+        public InlineAIPrompt(ViewContext viewContext, IJavaScriptInitializer initializer, IUrlGenerator urlGenerator) : base(viewContext, initializer, null)
         {
             UrlGenerator = urlGenerator;
 
@@ -243,7 +244,7 @@ namespace Kendo.Mvc.UI
         /// <summary>
         /// Markup is written before the base call, which writes the initialization code after it.
         /// </summary>
-        protected override void WriteHtml(System.Web.UI.HtmlTextWriter writer)
+        protected override void WriteHtml(TextWriter writer)
         {
             //writes the content of the widget
             new InlineAIPromptHtmlBuilder(this)

@@ -5,8 +5,7 @@ namespace Kendo.Mvc.UI
     using System.Collections.Generic;
     using System.IO;
     using System.Linq;
-    using System.Web.Mvc;
-    using System.Web.UI;
+    using Microsoft.AspNetCore.Mvc.Rendering;
 
     /// <summary>
     /// Server-side model of the prompt input widget; its options become the client settings written
@@ -192,7 +191,7 @@ namespace Kendo.Mvc.UI
             return settings;
         }
 
-        protected override void WriteHtml(HtmlTextWriter writer)
+        protected override void WriteHtml(TextWriter writer)
         {
             // The HTML element is written before base output so that any base-written markup
             // follows the element.

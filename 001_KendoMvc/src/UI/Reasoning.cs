@@ -1,7 +1,7 @@
 using System.IO;
 using System.Linq;
 using System.Collections.Generic;
-using System.Web.Mvc;
+using Microsoft.AspNetCore.Mvc.Rendering;
 using Kendo.Mvc.Extensions;
 using Kendo.Mvc.Infrastructure;
 
@@ -207,7 +207,7 @@ namespace Kendo.Mvc.UI
             return json;
         }
 
-        protected override void WriteHtml(System.Web.UI.HtmlTextWriter writer)
+        protected override void WriteHtml(TextWriter writer)
         {
             // Markup from ReasoningHtmlBuilder is written before any output from the base class.
             new ReasoningHtmlBuilder(this).Build().WriteTo(writer);

@@ -1,6 +1,7 @@
+using System.IO;
 using System.Collections.Generic;
 using System.Linq;
-using System.Web.Mvc;
+using Microsoft.AspNetCore.Mvc.Rendering;
 using Kendo.Mvc;
 using Kendo.Mvc.Extensions;
 using Kendo.Mvc.Infrastructure;
@@ -206,7 +207,7 @@ namespace Kendo.Mvc.UI
 
         /// <summary>Writes the HTML.</summary>
         /// <param name="writer">The writer.</param>
-        protected override void WriteHtml(System.Web.UI.HtmlTextWriter writer)
+        protected override void WriteHtml(TextWriter writer)
         {
             // The root element is written before base.WriteHtml, so anything the base appends
             // follows it.

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Web.Mvc;
+using Microsoft.AspNetCore.Mvc.Rendering;
 using Kendo.Mvc.Extensions;
 using Kendo.Mvc.Infrastructure;
 using Kendo.Mvc.UI.Fluent;
@@ -143,7 +143,7 @@ namespace Kendo.Mvc.UI
             return settings;
         }
 
-        protected override void WriteHtml(System.Web.UI.HtmlTextWriter writer)
+        protected override void WriteHtml(TextWriter writer)
         {
             new SpeechToTextButtonHtmlBuilder(this).Build().WriteTo(writer);
             base.WriteHtml(writer);

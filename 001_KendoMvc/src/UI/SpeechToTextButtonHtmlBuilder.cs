@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
-using System.Web.Mvc;
-using System.Web.Routing;
+using Microsoft.AspNetCore.Mvc.Rendering;
+using Microsoft.AspNetCore.Routing;
 using Kendo.Mvc.Infrastructure;
 using Kendo.Mvc.Extensions;
 

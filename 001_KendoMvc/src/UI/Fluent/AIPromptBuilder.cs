@@ -1,8 +1,12 @@
+using Microsoft.AspNetCore.Html;
+using Kendo.Mvc.Extensions;
 using Kendo.Mvc.Infrastructure;
 using System;
 using System.Collections.Generic;
-using System.Web.Mvc;
-using System.Web.Routing;
+using Microsoft.AspNetCore.Mvc.Rendering;
+using Microsoft.AspNetCore.Routing;
+using Microsoft.AspNetCore.Mvc;
+using Microsoft.AspNetCore.Mvc.Routing;
 using Kendo.Mvc;
 
 namespace Kendo.Mvc.UI.Fluent
@@ -130,9 +134,9 @@ namespace Kendo.Mvc.UI.Fluent
         /// Defines the template for the AI Prompt response content.
         /// </summary>
         /// <param name="value">The content of the template.</param>
-        public AIPromptBuilder OutputTemplateView(MvcHtmlString value)
+        public AIPromptBuilder OutputTemplateView(IHtmlContent value)
         {
-            // The MvcHtmlString is rendered to its markup string here, at configuration time.
+            // The IHtmlContent is rendered to its markup string here, at configuration time.
             container.OutputTemplate = value.ToHtmlString();
 
             return this;
@@ -198,7 +202,7 @@ namespace Kendo.Mvc.UI.Fluent
         /// Specifies the Kendo UI template for a prompt suggestion item.
         /// </summary>
         /// <param name="value">The content of the template.</param>
-        public AIPromptBuilder PromptSuggestionItemTemplateView(MvcHtmlString value)
+        public AIPromptBuilder PromptSuggestionItemTemplateView(IHtmlContent value)
         {
             // Shares PromptSuggestionItemTemplate with the string overload; the last call wins.
             container.PromptSuggestionItemTemplate = value.ToHtmlString();
@@ -422,7 +426,7 @@ namespace Kendo.Mvc.UI.Fluent
         {
             // Needs Component.ViewContext to be set; the URL is resolved once at configuration
             // time from the current request, not per call of the service.
-            var url = new UrlHelper(Component.ViewContext.RequestContext);
+            var url = new UrlHelper(Component.ViewContext);
 
             // UrlHelper.Action returns null when no route matches, and that null is then stored as
             // the service URL.

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.Web;
-using System.Web.UI;
+using System.IO;
 using Kendo.Mvc.Extensions;
 
 namespace Kendo.Mvc.UI.Fluent

@@ -1,7 +1,9 @@
 using Kendo.Mvc.Infrastructure;
 using System;
-using System.Web.Mvc;
-using System.Web.Routing;
+using Microsoft.AspNetCore.Mvc.Rendering;
+using Microsoft.AspNetCore.Routing;
+using Microsoft.AspNetCore.Mvc;
+using Microsoft.AspNetCore.Mvc.Routing;
 using Kendo.Mvc.Extensions;
 
 namespace Kendo.Mvc.UI.Fluent
@@ -93,7 +95,7 @@ namespace Kendo.Mvc.UI.Fluent
         {
             // The URL is resolved once, at configuration time, from the current request's route
             // data.
-            var url = new UrlHelper(ViewContext.RequestContext);
+            var url = new UrlHelper(ViewContext);
 
             // Routed through Url(string), so it lands in the same Url property; a null from
             // UrlHelper.Action when no route matches is stored as is.

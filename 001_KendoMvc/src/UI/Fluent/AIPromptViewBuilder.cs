@@ -1,3 +1,5 @@
+using Microsoft.AspNetCore.Html;
+using Kendo.Mvc.Extensions;
 using Kendo.Mvc.Infrastructure;
 
 namespace Kendo.Mvc.UI.Fluent
@@ -98,9 +100,9 @@ namespace Kendo.Mvc.UI.Fluent
         /// Defines the view to the template component for the prompt view.
         /// </summary>
         /// <param name="value">The content of the template.</param>
-        public AIPromptViewBuilder ViewTemplateView(System.Web.Mvc.MvcHtmlString value)
+        public AIPromptViewBuilder ViewTemplateView(IHtmlContent value)
         {
-            // The MvcHtmlString is turned into its markup string at configuration time.
+            // The IHtmlContent is turned into its markup string at configuration time.
             container.ViewTemplate = value.ToHtmlString();
 
             return this;
@@ -156,7 +158,7 @@ namespace Kendo.Mvc.UI.Fluent
         /// Sets the Component embedded into the prompt View.
         /// </summary>
         /// <param name="value">The template.</param>
-        public AIPromptViewBuilder FooterTemplateView(System.Web.Mvc.MvcHtmlString value)
+        public AIPromptViewBuilder FooterTemplateView(IHtmlContent value)
         {
             container.FooterTemplate = value.ToHtmlString();
 

@@ -1,8 +1,7 @@
 namespace Kendo.Mvc.UI.Fluent
 {
 	using System;
-	using System.Web;
-	using System.Web.UI;
+	using System.IO;
 
 	/// <summary>
 	/// Fluent wrapper that writes each setting straight onto the command passed in; every method

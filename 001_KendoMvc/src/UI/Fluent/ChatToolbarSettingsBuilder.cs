@@ -1,8 +1,6 @@
 using Kendo.Mvc.Extensions;
 using System;
-using System.Web;
-using System.Web.Mvc;
-using System.Web.Mvc.Filters;
+using Microsoft.AspNetCore.Mvc.Rendering;
 
 namespace Kendo.Mvc.UI.Fluent
 {

@@ -1,7 +1,5 @@
 using Kendo.Mvc.Extensions;
-using System.Web;
-using System.Web.Mvc;
-using System.Web.Mvc.Filters;
+using Microsoft.AspNetCore.Mvc.Rendering;
 
 namespace Kendo.Mvc.UI.Fluent
 {

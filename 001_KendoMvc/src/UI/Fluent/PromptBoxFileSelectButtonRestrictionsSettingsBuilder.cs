@@ -1,7 +1,7 @@
 namespace Kendo.Mvc.UI.Fluent
 {
-    using System.Web.Mvc;
-    using System.Web.UI;
+    using Microsoft.AspNetCore.Mvc.Rendering;
+    using System.IO;
 
     /// <summary>
     /// Holds file restrictions for the file select button; values are stored as given with no

@@ -1,7 +1,7 @@
 namespace Kendo.Mvc.UI.Fluent
 {
-    using System.Web.Mvc;
-    using System.Web.UI;
+    using Microsoft.AspNetCore.Mvc.Rendering;
+    using System.IO;
 
     /// <summary>
     /// Text overrides for the prompt box; each setter replaces one message on the shared messages

@@ -1,7 +1,7 @@
 namespace Kendo.Mvc.UI.Fluent
 {
-    using System.Web.Mvc;
-    using System.Web.UI;
+    using Microsoft.AspNetCore.Mvc.Rendering;
+    using System.IO;
 
     /// <summary>
     /// Fluent wrapper over the speech-to-text icon settings; changes go straight into the given

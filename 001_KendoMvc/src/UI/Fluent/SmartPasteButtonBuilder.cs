@@ -1,8 +1,10 @@
 namespace Kendo.Mvc.UI.Fluent
 {
     using System;
-    using System.Web.Mvc;
-    using System.Web.Routing;
+    using Microsoft.AspNetCore.Mvc.Rendering;
+    using Microsoft.AspNetCore.Routing;
+    using Microsoft.AspNetCore.Mvc;
+    using Microsoft.AspNetCore.Mvc.Routing;
 
     /// <summary>
     /// Fluent builder for the smart paste button; every setter writes straight into the component
@@ -107,7 +109,7 @@ namespace Kendo.Mvc.UI.Fluent
         /// stores it in ServiceUrl; it throws if ViewContext is not set yet.
         /// </summary>
         public SmartPasteButtonBuilder Service(string actionName, string controllerName, RouteValueDictionary routeValues) {
-            var urlHelper = new UrlHelper(Component.ViewContext.RequestContext);
+            var urlHelper = new UrlHelper(Component.ViewContext);
             return Service(urlHelper.Action(actionName, controllerName, routeValues));
         }
 

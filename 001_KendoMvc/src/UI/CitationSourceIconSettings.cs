@@ -1,0 +1,33 @@
+namespace Kendo.Mvc.UI
+{
+    using System.Collections.Generic;
+    using System.Linq;
+    using Kendo.Mvc.Extensions;
+
+    /// <summary>
+    /// Represents the font icon of the Citation sources.
+    /// </summary>
+    public class CitationSourceIconSettings : JsonObject
+    {
+        public CitationSourceIconSettings()
+        {
+        }
+
+        public string Name { get; set; }
+
+        public IconVariant? Variant { get; set; }
+
+        protected override void Serialize(IDictionary<string, object> json)
+        {
+            if (Name.HasValue())
+            {
+                json["name"] = Name;
+            }
+
+            if (Variant.HasValue)
+            {
+                json["variant"] = Variant.Serialize();
+            }
+        }
+    }
+}
