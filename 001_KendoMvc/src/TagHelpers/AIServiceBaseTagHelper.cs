@@ -1,4 +1,5 @@
 using Kendo.Mvc.Extensions;
+using Kendo.Mvc.UI;
 
 namespace Kendo.Mvc.TagHelpers
 {
