@@ -209,5 +209,16 @@ namespace Tests
             Assert.Contains("\"cardMenu\":[{\"name\":\"edit\",\"icon\":{\"name\":\"pencil\"}},{\"name\":\"delete\",\"icon\":\"trash\"}]", html);
             Assert.Contains("\"columnSettings\":{\"buttons\":[{\"name\":\"addCard\"}]}", html);
         }
+
+        [Fact]
+        public void Editing_writes_its_buttons_and_form_or_false_when_switched_off()
+        {
+            var html = NewBuilder()
+                .Editable(e => e.Buttons(b => b.Add().Name("saveChanges")).Form(f => f.Layout("grid")))
+                .ToHtmlString();
+
+            Assert.Contains("\"editable\":{\"buttons\":[{\"name\":\"saveChanges\"}],\"form\":{", html);
+            Assert.Contains("\"editable\":false", NewBuilder().Editable(false).ToHtmlString());
+        }
     }
 }

@@ -23,6 +23,7 @@ namespace Kendo.Mvc.UI
             ColumnsDataSource = new DataSource();
             CardMenu = new List<TaskBoardCardMenu>();
             ColumnSettings = new TaskBoardColumnSettings();
+            Editable = new TaskBoardEditableGenericSettings<TCard>();
             PreviewPane = new TaskBoardPreviewPaneSettings();
             Toolbar = new TaskBoardToolbar();
             Resources = new List<TaskBoardResource>();
@@ -40,6 +41,8 @@ namespace Kendo.Mvc.UI
         public List<TaskBoardCardMenu> CardMenu { get; private set; }
 
         public TaskBoardColumnSettings ColumnSettings { get; private set; }
+
+        public TaskBoardEditableGenericSettings<TCard> Editable { get; private set; }
 
         public TaskBoardPreviewPaneSettings PreviewPane { get; private set; }
 
@@ -65,6 +68,20 @@ namespace Kendo.Mvc.UI
             if (columnSettings.Any())
             {
                 json["columnSettings"] = columnSettings;
+            }
+
+            // Editing switched off is written as false.
+            if (!Editable.Enabled)
+            {
+                json["editable"] = false;
+            }
+            else
+            {
+                var editable = Editable.ToJson();
+                if (editable.Any())
+                {
+                    json["editable"] = editable;
+                }
             }
 
             var previewPane = PreviewPane.ToJson();

@@ -5,7 +5,7 @@ using Kendo.Mvc.Extensions;
 namespace Kendo.Mvc.UI.Fluent
 {
     /// <summary>
-    /// Fluent builder of a task board: its cards, columns, column settings, card menu, preview pane, toolbar and resources.
+    /// Fluent builder of a task board: its cards, columns, column settings, card menu, editing, preview pane, toolbar and resources.
     /// </summary>
     public class TaskBoardBuilder<TCard, TColumn> : WidgetBuilderBase<TaskBoard<TCard, TColumn>, TaskBoardBuilder<TCard, TColumn>>, IHideObjectMembers
         where TCard : class
@@ -56,6 +56,26 @@ namespace Kendo.Mvc.UI.Fluent
         public TaskBoardBuilder<TCard, TColumn> ColumnSettings(Action<TaskBoardColumnSettingsBuilder<TCard, TColumn>> configurator)
         {
             configurator(new TaskBoardColumnSettingsBuilder<TCard, TColumn>(Component.ColumnSettings));
+
+            return this;
+        }
+
+        /// <summary>
+        /// Configures the edit pane: its form, buttons and header template.
+        /// </summary>
+        public TaskBoardBuilder<TCard, TColumn> Editable(Action<TaskBoardEditableSettingsBuilder<TCard, TColumn>> configurator)
+        {
+            configurator(new TaskBoardEditableSettingsBuilder<TCard, TColumn>(Component.Editable, Component.ViewContext, Component.Initializer, Component.UrlGenerator));
+
+            return this;
+        }
+
+        /// <summary>
+        /// Switches editing off (or on again).
+        /// </summary>
+        public TaskBoardBuilder<TCard, TColumn> Editable(bool enabled)
+        {
+            Component.Editable.Enabled = enabled;
 
             return this;
         }
