@@ -182,5 +182,69 @@ namespace Tests
                 "<div data-role=\"chartbreadcrumb\" id=\"crumbs\"></div>" + Script("crumbs", "ChartBreadcrumb", "{\"chart\":\"sales\",\"rootItem\":{\"text\":\"All\"}}"),
                 html);
         }
+
+        [Fact]
+        public void Chart_no_data_template_id_wins_over_the_inline_template()
+        {
+            var chart = new Chart<Sale>(NewViewContext(), new JavaScriptInitializer(), new UrlGenerator());
+
+            new ChartBuilder<Sale>(chart)
+                .NoData(noData => noData.Template("<b>none</b>").TemplateId("empty-template"))
+                .Messages(messages => messages.NoData("Nothing yet"));
+
+            var json = chart.Serialize();
+            var template = (ClientHandlerDescriptor)((System.Collections.Generic.IDictionary<string, object>)json["noData"])["template"];
+            Assert.Equal("jQuery('#empty-template').html()", template.HandlerName);
+            Assert.Equal("Nothing yet", ((System.Collections.Generic.IDictionary<string, object>)json["messages"])["noData"]);
+        }
+
+        [Fact]
+        public void Stock_chart_navigator_writes_its_range_hint_and_a_disabled_mousewheel()
+        {
+            var chart = new StockChart<Sale>(NewViewContext(), new JavaScriptInitializer(), new UrlGenerator());
+
+            new StockChartBuilder<Sale>(chart).Navigator(navigator => navigator
+                .Select(new DateTime(2024, 1, 1), new DateTime(2024, 3, 1, 12, 0, 0))
+                .SelectMousewheel(false)
+                .Hint(true, "{0:d}"));
+
+            var navigatorJson = (System.Collections.Generic.IDictionary<string, object>)chart.Serialize()["navigator"];
+            var select = (System.Collections.Generic.IDictionary<string, object>)navigatorJson["select"];
+            Assert.Equal("2024/01/01 00:00:00", select["from"]);
+            Assert.Equal("2024/03/01 12:00:00", select["to"]);
+            Assert.Equal(false, select["mousewheel"]);
+            var hint = (System.Collections.Generic.IDictionary<string, object>)navigatorJson["hint"];
+            Assert.Equal(true, hint["visible"]);
+            Assert.Equal("{0:d}", hint["format"]);
+        }
+
+        [Fact]
+        public void Category_axis_writes_only_the_base_unit_steps_that_are_set()
+        {
+            var chart = new Chart<Sale>(NewViewContext(), new JavaScriptInitializer(), new UrlGenerator());
+
+            new ChartBuilder<Sale>(chart).CategoryAxis(axis => axis
+                .Type("date")
+                .AutoBaseUnitSteps(steps => steps.Days(1, 3).Months(1)));
+
+            var axisJson = ((System.Collections.Generic.List<System.Collections.Generic.IDictionary<string, object>>)chart.Serialize()["categoryAxis"])[0];
+            var steps = (System.Collections.Generic.IDictionary<string, object>)axisJson["autoBaseUnitSteps"];
+            Assert.Equal(new[] { "days", "months" }, steps.Keys);
+            Assert.Equal(new[] { 1, 3 }, steps["days"]);
+        }
+
+        [Fact]
+        public void Value_axis_plot_bands_are_written_in_order_with_their_labels()
+        {
+            var chart = new Chart<Sale>(NewViewContext(), new JavaScriptInitializer(), new UrlGenerator());
+
+            new ChartBuilder<Sale>(chart).ValueAxis(axis => axis
+                .PlotBand(band => band.From(0).To(10).Color("red").Label(label => label.Text("low").Margin(margin => margin.Top(2))))
+                .PlotBand(band => band.From(10).To(20).Opacity(0.5)));
+
+            var html = new ChartBuilder<Sale>(chart).Name("bands").ToHtmlString();
+
+            Assert.Contains("\"valueAxis\":[{\"plotBands\":[{\"from\":0,\"to\":10,\"color\":\"red\",\"label\":{\"margin\":{\"top\":2},\"text\":\"low\"}},{\"from\":10,\"to\":20,\"opacity\":0.5}]}]", html);
+        }
     }
 }

@@ -74,5 +74,22 @@ namespace Kendo.Mvc.UI.Fluent
             configurator(new ChartTitleBuilder(axis.Title));
             return this;
         }
+
+        public ChartCategoryAxisBuilder<T> AutoBaseUnitSteps(Action<ChartAxisBaseUnitStepsBuilder> configurator)
+        {
+            configurator(new ChartAxisBaseUnitStepsBuilder(axis.AutoBaseUnitSteps));
+            return this;
+        }
+
+        /// <summary>
+        /// Adds a plot band; call it again for each further band.
+        /// </summary>
+        public ChartCategoryAxisBuilder<T> PlotBand(Action<ChartPlotBandsBuilder> configurator)
+        {
+            var band = new ChartPlotBand();
+            axis.PlotBands.Add(band);
+            configurator(new ChartPlotBandsBuilder(band));
+            return this;
+        }
     }
 }
