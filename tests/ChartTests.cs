@@ -246,5 +246,20 @@ namespace Tests
 
             Assert.Contains("\"valueAxis\":[{\"plotBands\":[{\"from\":0,\"to\":10,\"color\":\"red\",\"label\":{\"margin\":{\"top\":2},\"text\":\"low\"}},{\"from\":10,\"to\":20,\"opacity\":0.5}]}]", html);
         }
+
+        [Fact]
+        public void Pie_connectors_prefer_the_color_function_over_the_color()
+        {
+            var chart = new Chart<Sale>(NewViewContext(), new JavaScriptInitializer(), new UrlGenerator());
+
+            new ChartBuilder<Sale>(chart).Series(series => series
+                .Pie("Amount", "Month")
+                .Connectors(connectors => connectors.Width(2).Color("#000").Color(item => "pick")));
+
+            var pie = ((System.Collections.Generic.List<System.Collections.Generic.IDictionary<string, object>>)chart.Serialize()["series"])[0];
+            var connectorsJson = (System.Collections.Generic.IDictionary<string, object>)pie["connectors"];
+            Assert.Equal(2, connectorsJson["width"]);
+            Assert.IsType<ClientHandlerDescriptor>(connectorsJson["color"]);
+        }
     }
 }

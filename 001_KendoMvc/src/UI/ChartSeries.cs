@@ -38,6 +38,11 @@ namespace Kendo.Mvc.UI
 
         public bool? Visible { get; set; }
 
+        /// <summary>
+        /// The label connectors of a pie or donut series.
+        /// </summary>
+        public ChartPieConnectors Connectors { get; } = new ChartPieConnectors();
+
         public IDictionary<string, object> Serialize()
         {
             var result = new Dictionary<string, object>();
@@ -110,6 +115,12 @@ namespace Kendo.Mvc.UI
             if (Visible.HasValue)
             {
                 result["visible"] = Visible;
+            }
+
+            var connectors = Connectors.Serialize();
+            if (connectors.Count > 0)
+            {
+                result["connectors"] = connectors;
             }
 
             return result;

@@ -74,5 +74,11 @@ namespace Kendo.Mvc.UI.Fluent
             series.Visible = value;
             return this;
         }
+
+        public ChartSeriesBuilder<T> Connectors(Action<ChartPieConnectorsBuilder> configurator)
+        {
+            configurator(new ChartPieConnectorsBuilder(series.Connectors));
+            return this;
+        }
     }
 }
