@@ -261,5 +261,27 @@ namespace Tests
             Assert.Equal(2, connectorsJson["width"]);
             Assert.IsType<ClientHandlerDescriptor>(connectorsJson["color"]);
         }
+
+        [Fact]
+        public void Series_highlight_writes_its_border_and_line_only_when_set()
+        {
+            var chart = new Chart<Sale>(NewViewContext(), new JavaScriptInitializer(), new UrlGenerator());
+
+            new ChartBuilder<Sale>(chart).Series(series =>
+            {
+                series.Pie("Amount").Highlight(highlight => highlight.Opacity(0.5).Border(1, "#fff"));
+                series.Line("Target").HighlightLine(highlight => highlight.Line(line => line.Style(ChartAreaStyle.Step)));
+                series.Column("Amount");
+            });
+
+            var items = (System.Collections.Generic.List<System.Collections.Generic.IDictionary<string, object>>)chart.Serialize()["series"];
+            var pie = (System.Collections.Generic.IDictionary<string, object>)items[0]["highlight"];
+            Assert.Equal(0.5, pie["opacity"]);
+            Assert.Equal("#fff", ((System.Collections.Generic.IDictionary<string, object>)pie["border"])["color"]);
+            Assert.False(pie.ContainsKey("line"));
+            var line = (System.Collections.Generic.IDictionary<string, object>)((System.Collections.Generic.IDictionary<string, object>)items[1]["highlight"])["line"];
+            Assert.Equal("step", line["style"]);
+            Assert.False(items[2].ContainsKey("highlight"));
+        }
     }
 }

@@ -43,6 +43,8 @@ namespace Kendo.Mvc.UI
         /// </summary>
         public ChartPieConnectors Connectors { get; } = new ChartPieConnectors();
 
+        public ChartSeriesHighlight Highlight { get; } = new ChartSeriesHighlight();
+
         public IDictionary<string, object> Serialize()
         {
             var result = new Dictionary<string, object>();
@@ -115,6 +117,12 @@ namespace Kendo.Mvc.UI
             if (Visible.HasValue)
             {
                 result["visible"] = Visible;
+            }
+
+            var highlight = Highlight.Serialize();
+            if (highlight.Count > 0)
+            {
+                result["highlight"] = highlight;
             }
 
             var connectors = Connectors.Serialize();

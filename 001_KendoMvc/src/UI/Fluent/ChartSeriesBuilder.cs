@@ -80,5 +80,23 @@ namespace Kendo.Mvc.UI.Fluent
             configurator(new ChartPieConnectorsBuilder(series.Connectors));
             return this;
         }
+
+        /// <summary>
+        /// How the series looks while a point is highlighted: color, opacity and border.
+        /// </summary>
+        public ChartSeriesBuilder<T> Highlight(Action<ChartPieSeriesHighlightBuilder> configurator)
+        {
+            configurator(new ChartPieSeriesHighlightBuilder(series.Highlight));
+            return this;
+        }
+
+        /// <summary>
+        /// The highlight line of open-high-low-close series.
+        /// </summary>
+        public ChartSeriesBuilder<T> HighlightLine(Action<ChartOHLCSeriesHighlightBuilder> configurator)
+        {
+            configurator(new ChartOHLCSeriesHighlightBuilder(series.Highlight));
+            return this;
+        }
     }
 }
