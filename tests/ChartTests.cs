@@ -283,5 +283,21 @@ namespace Tests
             Assert.Equal("step", line["style"]);
             Assert.False(items[2].ContainsKey("highlight"));
         }
+
+        [Fact]
+        public void Series_error_bars_write_their_value_and_line()
+        {
+            var chart = new Chart<Sale>(NewViewContext(), new JavaScriptInitializer(), new UrlGenerator());
+
+            new ChartBuilder<Sale>(chart).Series(series => series
+                .Column("Amount")
+                .ErrorBars(bars => bars.Value("stddev").EndCaps(false).Line(line => line.Width(2))));
+
+            var column = ((System.Collections.Generic.List<System.Collections.Generic.IDictionary<string, object>>)chart.Serialize()["series"])[0];
+            var bars = (System.Collections.Generic.IDictionary<string, object>)column["errorBars"];
+            Assert.Equal("stddev", bars["value"]);
+            Assert.Equal(false, bars["endCaps"]);
+            Assert.Equal(2, ((System.Collections.Generic.IDictionary<string, object>)bars["line"])["width"]);
+        }
     }
 }

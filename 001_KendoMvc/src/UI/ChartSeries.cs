@@ -45,6 +45,8 @@ namespace Kendo.Mvc.UI
 
         public ChartSeriesHighlight Highlight { get; } = new ChartSeriesHighlight();
 
+        public CategoricalErrorBars ErrorBars { get; } = new CategoricalErrorBars();
+
         public IDictionary<string, object> Serialize()
         {
             var result = new Dictionary<string, object>();
@@ -123,6 +125,12 @@ namespace Kendo.Mvc.UI
             if (highlight.Count > 0)
             {
                 result["highlight"] = highlight;
+            }
+
+            var errorBars = ErrorBars.CreateSerializer().Serialize();
+            if (errorBars.Count > 0)
+            {
+                result["errorBars"] = errorBars;
             }
 
             var connectors = Connectors.Serialize();

@@ -98,5 +98,11 @@ namespace Kendo.Mvc.UI.Fluent
             configurator(new ChartOHLCSeriesHighlightBuilder(series.Highlight));
             return this;
         }
+
+        public ChartSeriesBuilder<T> ErrorBars(Action<CategoricalErrorBarsBuilder> configurator)
+        {
+            configurator(new CategoricalErrorBarsBuilder(series.ErrorBars));
+            return this;
+        }
     }
 }
