@@ -19,7 +19,7 @@ namespace Kendo.Mvc.UI
         {
             UrlGenerator = urlGenerator;
             Actions = new List<string>();
-            Modal = new WindowModalSettings();
+            ModalSettings = new WindowModalSettings();
         }
 
         public IUrlGenerator UrlGenerator { get; private set; }
@@ -48,9 +48,9 @@ namespace Kendo.Mvc.UI
 
         public List<string> Actions { get; private set; }
 
-        public bool? ModalEnabled { get; set; }
+        public bool? Modal { get; set; }
 
-        public WindowModalSettings Modal { get; private set; }
+        public WindowModalSettings ModalSettings { get; private set; }
 
         public override void WriteInitializationScript(TextWriter writer)
         {
@@ -107,10 +107,10 @@ namespace Kendo.Mvc.UI
                 settings["actions"] = Actions.Select(item => item.ToString());
             }
             // Modal(true) alone sends true; with modal settings it sends them; Modal(false) sends false.
-            if (ModalEnabled.HasValue)
+            if (Modal.HasValue)
             {
-                var modalJson = Modal.ToJson();
-                settings["modal"] = ModalEnabled.Value && modalJson.Count > 0 ? (object)modalJson : ModalEnabled.Value;
+                var modalJson = ModalSettings.ToJson();
+                settings["modal"] = Modal.Value && modalJson.Count > 0 ? (object)modalJson : Modal.Value;
             }
 
             return settings;

@@ -81,14 +81,14 @@ namespace Kendo.Mvc.UI.Fluent
 
         public WindowBuilder Modal(Action<WindowModalSettingsBuilder> configurator)
         {
-            Component.ModalEnabled = true;
-            configurator(new WindowModalSettingsBuilder(Component.Modal));
+            Component.Modal = true;
+            configurator(new WindowModalSettingsBuilder(Component.ModalSettings));
             return this;
         }
 
         public WindowBuilder Modal(bool value)
         {
-            Component.ModalEnabled = value;
+            Component.Modal = value;
             return this;
         }
 
