@@ -2,6 +2,9 @@ using System;
 using System.Linq.Expressions;
 using Microsoft.AspNetCore.Html;
 using Microsoft.AspNetCore.Mvc.Rendering;
+using Microsoft.AspNetCore.Mvc.ModelBinding;
+using Microsoft.AspNetCore.Mvc.ViewFeatures;
+using Microsoft.Extensions.DependencyInjection;
 
 using Kendo.Mvc.Extensions;
 using Kendo.Mvc.Infrastructure;
@@ -83,7 +86,8 @@ namespace Kendo.Mvc.UI.Fluent
             // holds null. Call Format(...) after Field(...) to keep a custom format.
             if ((typeof(T)).IsPlainType())
             {
-                var metadata = ModelMetadata.FromLambdaExpression(expression, new ViewDataDictionary<T>());
+                var provider = viewContext.HttpContext.RequestServices.GetRequiredService<IModelMetadataProvider>();
+                var metadata = new ModelExpressionProvider(provider).CreateModelExpression(new ViewDataDictionary<T>(provider, new ModelStateDictionary()), expression).Metadata;
                 container.Title = metadata.DisplayName;
                 container.Format = metadata.DisplayFormatString;
             }
