@@ -246,5 +246,58 @@ namespace Tests
 
             Assert.Contains("\"valueAxis\":[{\"plotBands\":[{\"from\":0,\"to\":10,\"color\":\"red\",\"label\":{\"margin\":{\"top\":2},\"text\":\"low\"}},{\"from\":10,\"to\":20,\"opacity\":0.5}]}]", html);
         }
+
+        [Fact]
+        public void Pie_connectors_prefer_the_color_function_over_the_color()
+        {
+            var chart = new Chart<Sale>(NewViewContext(), new JavaScriptInitializer(), new UrlGenerator());
+
+            new ChartBuilder<Sale>(chart).Series(series => series
+                .Pie("Amount", "Month")
+                .Connectors(connectors => connectors.Width(2).Color("#000").Color(item => "pick")));
+
+            var pie = ((System.Collections.Generic.List<System.Collections.Generic.IDictionary<string, object>>)chart.Serialize()["series"])[0];
+            var connectorsJson = (System.Collections.Generic.IDictionary<string, object>)pie["connectors"];
+            Assert.Equal(2, connectorsJson["width"]);
+            Assert.IsType<ClientHandlerDescriptor>(connectorsJson["color"]);
+        }
+
+        [Fact]
+        public void Series_highlight_writes_its_border_and_line_only_when_set()
+        {
+            var chart = new Chart<Sale>(NewViewContext(), new JavaScriptInitializer(), new UrlGenerator());
+
+            new ChartBuilder<Sale>(chart).Series(series =>
+            {
+                series.Pie("Amount").Highlight(highlight => highlight.Opacity(0.5).Border(1, "#fff"));
+                series.Line("Target").HighlightLine(highlight => highlight.Line(line => line.Style(ChartAreaStyle.Step)));
+                series.Column("Amount");
+            });
+
+            var items = (System.Collections.Generic.List<System.Collections.Generic.IDictionary<string, object>>)chart.Serialize()["series"];
+            var pie = (System.Collections.Generic.IDictionary<string, object>)items[0]["highlight"];
+            Assert.Equal(0.5, pie["opacity"]);
+            Assert.Equal("#fff", ((System.Collections.Generic.IDictionary<string, object>)pie["border"])["color"]);
+            Assert.False(pie.ContainsKey("line"));
+            var line = (System.Collections.Generic.IDictionary<string, object>)((System.Collections.Generic.IDictionary<string, object>)items[1]["highlight"])["line"];
+            Assert.Equal("step", line["style"]);
+            Assert.False(items[2].ContainsKey("highlight"));
+        }
+
+        [Fact]
+        public void Series_error_bars_write_their_value_and_line()
+        {
+            var chart = new Chart<Sale>(NewViewContext(), new JavaScriptInitializer(), new UrlGenerator());
+
+            new ChartBuilder<Sale>(chart).Series(series => series
+                .Column("Amount")
+                .ErrorBars(bars => bars.Value("stddev").EndCaps(false).Line(line => line.Width(2))));
+
+            var column = ((System.Collections.Generic.List<System.Collections.Generic.IDictionary<string, object>>)chart.Serialize()["series"])[0];
+            var bars = (System.Collections.Generic.IDictionary<string, object>)column["errorBars"];
+            Assert.Equal("stddev", bars["value"]);
+            Assert.Equal(false, bars["endCaps"]);
+            Assert.Equal(2, ((System.Collections.Generic.IDictionary<string, object>)bars["line"])["width"]);
+        }
     }
 }

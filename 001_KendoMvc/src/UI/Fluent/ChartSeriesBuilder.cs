@@ -74,5 +74,35 @@ namespace Kendo.Mvc.UI.Fluent
             series.Visible = value;
             return this;
         }
+
+        public ChartSeriesBuilder<T> Connectors(Action<ChartPieConnectorsBuilder> configurator)
+        {
+            configurator(new ChartPieConnectorsBuilder(series.Connectors));
+            return this;
+        }
+
+        /// <summary>
+        /// How the series looks while a point is highlighted: color, opacity and border.
+        /// </summary>
+        public ChartSeriesBuilder<T> Highlight(Action<ChartPieSeriesHighlightBuilder> configurator)
+        {
+            configurator(new ChartPieSeriesHighlightBuilder(series.Highlight));
+            return this;
+        }
+
+        /// <summary>
+        /// The highlight line of open-high-low-close series.
+        /// </summary>
+        public ChartSeriesBuilder<T> HighlightLine(Action<ChartOHLCSeriesHighlightBuilder> configurator)
+        {
+            configurator(new ChartOHLCSeriesHighlightBuilder(series.Highlight));
+            return this;
+        }
+
+        public ChartSeriesBuilder<T> ErrorBars(Action<CategoricalErrorBarsBuilder> configurator)
+        {
+            configurator(new CategoricalErrorBarsBuilder(series.ErrorBars));
+            return this;
+        }
     }
 }
