@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Kendo.Mvc.Extensions;
+using Kendo.Mvc.UI;
 using Kendo.Mvc.UI.Fluent;
 using Microsoft.AspNetCore.Razor.TagHelpers;
 
