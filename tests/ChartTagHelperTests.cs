@@ -182,5 +182,30 @@ namespace Tests
             Assert.EndsWith(Script("linear", "LinearGauge", "{\"pointer\":[{\"value\":5,\"shape\":\"arrow\"}],\"scale\":{\"vertical\":false}}"), linear);
             Assert.EndsWith(Script("circle", "CircularGauge", "{\"centerTemplate\":jQuery('#center').html(),\"value\":30}"), circular);
         }
+
+        [Fact]
+        public async Task Sparkline_tag_renders_a_span_with_its_type_and_values()
+        {
+            var html = await Render(new Tag("kendo-sparkline", new SparklineTagHelper(new KendoHtmlGenerator()) { ViewContext = NewViewContext(), Name = "spark", Type = "bar", Data = new object[] { 1, 2 } },
+                new Tag("tooltip", new ChartTooltipSettingsTagHelper { Visible = false })));
+
+            Assert.StartsWith("<span class=\"k-sparkline\" id=\"spark\" name=\"spark\"></span>", html);
+            Assert.EndsWith(Script("spark", "Sparkline", "{\"tooltip\":{\"visible\":false},\"type\":\"bar\",\"data\":[1,2]}"), html);
+        }
+
+        [Fact]
+        public async Task Chart_wizard_and_breadcrumb_tags_render_their_element_and_script()
+        {
+            var wizard = await Render(new Tag("kendo-chartwizard", new ChartWizardTagHelper(new KendoHtmlGenerator()) { ViewContext = NewViewContext(), Name = "wizard", DatasourceId = "sales", OnClose = "onClose" },
+                new Tag("messages", new ChartWizardMessagesSettingsTagHelper { Export = "Save" }),
+                new Tag("state", new ChartWizardStateSettingsTagHelper { SeriesType = "bar", CategoryField = "Month" })));
+
+            var crumbs = await Render(new Tag("kendo-chartbreadcrumb", new ChartBreadcrumbTagHelper(new KendoHtmlGenerator()) { ViewContext = NewViewContext(), Name = "crumbs", Chart = "sales" }));
+
+            Assert.EndsWith(Script("wizard", "ChartWizard",
+                "{\"close\":onClose,\"dataSource\":\"sales\",\"messages\":{\"export\":\"Save\"},\"state\":{\"categoryField\":\"Month\",\"seriesType\":\"bar\"}}"), wizard);
+            Assert.StartsWith("<div data-role=\"chartbreadcrumb\" id=\"crumbs\" name=\"crumbs\"></div>", crumbs);
+            Assert.EndsWith(Script("crumbs", "ChartBreadcrumb", "{\"chart\":\"sales\"}"), crumbs);
+        }
     }
 }

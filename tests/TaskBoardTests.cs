@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Text.Encodings.Web;
 using System.Threading.Tasks;
 using Kendo.Mvc;
@@ -27,16 +28,15 @@ namespace Tests
             public string Status { get; set; }
         }
 
+        private static readonly ProgramFactory Program = new ProgramFactory();
+
+        /// <summary>
+        /// A view context of a request to the program, its services the program's own.
+        /// </summary>
         internal static ViewContext NewViewContext()
         {
-            IServiceCollection services = new ServiceCollection();
-            foreach (var service in KendoServices.GetServices())
-            {
-                services.Add(service);
-            }
-
-            var httpContext = new DefaultHttpContext { RequestServices = services.BuildServiceProvider() };
-            new HttpContextAccessor().HttpContext = httpContext;
+            var httpContext = new DefaultHttpContext { RequestServices = Program.Services.CreateScope().ServiceProvider };
+            httpContext.RequestServices.GetRequiredService<IHttpContextAccessor>().HttpContext = httpContext;
 
             return new ViewContext
             {
@@ -46,24 +46,48 @@ namespace Tests
         }
 
         /// <summary>
-        /// Runs a tag helper the way Razor does, its children inside its child content.
+        /// A service of the program, as a view of it gets it.
         /// </summary>
-        internal static async Task<string> Render(TagHelper parent, string tagName, params TagHelper[] children)
+        internal static T Service<T>()
+        {
+            return Program.Services.GetRequiredService<T>();
+        }
+
+        /// <summary>
+        /// A child tag and its own children.
+        /// </summary>
+        internal class Tag
+        {
+            public TagHelper Helper;
+
+            public Tag[] Children;
+        }
+
+        internal static Tag T(TagHelper helper, params Tag[] children)
+        {
+            return new Tag { Helper = helper, Children = children };
+        }
+
+        /// <summary>
+        /// Runs a tag helper the way Razor does: Init, then ProcessAsync, each child running inside
+        /// its parent's child content with a copy of the parent's items.
+        /// </summary>
+        internal static Task<string> Render(TagHelper parent, string tagName, params TagHelper[] children)
+        {
+            return Render(parent, tagName, children.Select(c => T(c)).ToArray());
+        }
+
+        internal static async Task<string> Render(TagHelper parent, string tagName, params Tag[] children)
         {
             var items = new Dictionary<object, object>();
             var context = new TagHelperContext(tagName, new TagHelperAttributeList(), items, "parent");
             parent.Init(context);
 
+            // Razor runs the child content once and hands out the cached result afterwards.
+            Task run = null;
             var output = new TagHelperOutput(tagName, new TagHelperAttributeList(), async (useCached, encoder) =>
             {
-                foreach (var child in children)
-                {
-                    var childContext = new TagHelperContext("child", new TagHelperAttributeList(), new Dictionary<object, object>(items), "child");
-                    var childOutput = new TagHelperOutput("child", new TagHelperAttributeList(), (c, e) => Task.FromResult<TagHelperContent>(new DefaultTagHelperContent()));
-                    child.Init(childContext);
-                    await child.ProcessAsync(childContext, childOutput);
-                }
-
+                await (run ??= RunChildren(children, items));
                 return new DefaultTagHelperContent();
             });
 
@@ -74,9 +98,26 @@ namespace Tests
             return writer.ToString();
         }
 
+        private static async Task RunChildren(Tag[] children, IDictionary<object, object> parentItems)
+        {
+            foreach (var child in children)
+            {
+                var items = new Dictionary<object, object>(parentItems);
+                var childContext = new TagHelperContext("child", new TagHelperAttributeList(), items, "child");
+                Task run = null;
+                var childOutput = new TagHelperOutput("child", new TagHelperAttributeList(), async (c, e) =>
+                {
+                    await (run ??= RunChildren(child.Children, items));
+                    return new DefaultTagHelperContent();
+                });
+                child.Helper.Init(childContext);
+                await child.Helper.ProcessAsync(childContext, childOutput);
+            }
+        }
+
         private static TaskBoardBuilder<Card, object> NewBuilder()
         {
-            var factory = new TaskBoard<Card, object>(NewViewContext(), new JavaScriptInitializer(), null);
+            var factory = new TaskBoard<Card, object>(NewViewContext(), Service<IJavaScriptInitializer>(), Service<IUrlGenerator>());
             return new TaskBoardBuilder<Card, object>(factory).Name("board");
         }
 
@@ -123,7 +164,7 @@ namespace Tests
         [Fact]
         public async Task Task_board_tag_renders_its_div_and_script_with_its_children()
         {
-            var tagHelper = new TaskBoardTagHelper(new KendoHtmlGenerator())
+            var tagHelper = new TaskBoardTagHelper(Service<IKendoHtmlGenerator>())
             {
                 ViewContext = NewViewContext(),
                 Name = "board",
@@ -141,6 +182,43 @@ namespace Tests
                 "\"columns\":[{\"text\":\"To do\",\"status\":\"todo\"}],\"dataStatusField\":\"state\"," +
                 "\"editable\":{\"headerTemplate\":\"<b>Edit<\\/b>\"}});});</script>",
                 html);
+        }
+
+        [Fact]
+        public void Column_settings_write_their_header_buttons()
+        {
+            var html = NewBuilder()
+                .ColumnSettings(c => c.Width(300).Buttons(b => b.Add().Name("addCard")))
+                .ToHtmlString();
+
+            Assert.Contains("\"columnSettings\":{\"buttons\":[{\"name\":\"addCard\"}],\"width\":300}", html);
+        }
+
+        [Fact]
+        public async Task Card_menu_and_column_buttons_take_their_icon_children_unless_an_icon_is_named()
+        {
+            var tagHelper = new TaskBoardTagHelper(Service<IKendoHtmlGenerator>()) { ViewContext = NewViewContext(), Name = "board" };
+
+            var html = await Render(tagHelper, "kendo-taskboard",
+                T(new TaskBoardCardMenuItemsTagHelper(),
+                    T(new TaskBoardCardMenuTagHelper { Name = "edit" }, T(new TaskBoardCardMenuIconSettingsTagHelper { Name = "pencil" })),
+                    T(new TaskBoardCardMenuTagHelper { Name = "delete", Icon = "trash" }, T(new TaskBoardCardMenuIconSettingsTagHelper { Name = "x" }))),
+                T(new TaskBoardColumnSettingsTagHelper(),
+                    T(new TaskBoardColumnSettingsSettingsButtonsTagHelper(), T(new TaskBoardColumnSettingsSettingsButtonTagHelper { Name = "addCard" }))));
+
+            Assert.Contains("\"cardMenu\":[{\"name\":\"edit\",\"icon\":{\"name\":\"pencil\"}},{\"name\":\"delete\",\"icon\":\"trash\"}]", html);
+            Assert.Contains("\"columnSettings\":{\"buttons\":[{\"name\":\"addCard\"}]}", html);
+        }
+
+        [Fact]
+        public void Editing_writes_its_buttons_and_form_or_false_when_switched_off()
+        {
+            var html = NewBuilder()
+                .Editable(e => e.Buttons(b => b.Add().Name("saveChanges")).Form(f => f.Layout("grid")))
+                .ToHtmlString();
+
+            Assert.Contains("\"editable\":{\"buttons\":[{\"name\":\"saveChanges\"}],\"form\":{", html);
+            Assert.Contains("\"editable\":false", NewBuilder().Editable(false).ToHtmlString());
         }
     }
 }

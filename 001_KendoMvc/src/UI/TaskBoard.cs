@@ -22,6 +22,8 @@ namespace Kendo.Mvc.UI
             DataSource = new DataSource();
             ColumnsDataSource = new DataSource();
             CardMenu = new List<TaskBoardCardMenu>();
+            ColumnSettings = new TaskBoardColumnSettings();
+            Editable = new TaskBoardEditableGenericSettings<TCard>();
             PreviewPane = new TaskBoardPreviewPaneSettings();
             Toolbar = new TaskBoardToolbar();
             Resources = new List<TaskBoardResource>();
@@ -37,6 +39,10 @@ namespace Kendo.Mvc.UI
         public DataSource ColumnsDataSource { get; private set; }
 
         public List<TaskBoardCardMenu> CardMenu { get; private set; }
+
+        public TaskBoardColumnSettings ColumnSettings { get; private set; }
+
+        public TaskBoardEditableGenericSettings<TCard> Editable { get; private set; }
 
         public TaskBoardPreviewPaneSettings PreviewPane { get; private set; }
 
@@ -56,6 +62,26 @@ namespace Kendo.Mvc.UI
             if (cardMenu.Any())
             {
                 json["cardMenu"] = cardMenu;
+            }
+
+            var columnSettings = ColumnSettings.ToJson();
+            if (columnSettings.Any())
+            {
+                json["columnSettings"] = columnSettings;
+            }
+
+            // Editing switched off is written as false.
+            if (!Editable.Enabled)
+            {
+                json["editable"] = false;
+            }
+            else
+            {
+                var editable = Editable.ToJson();
+                if (editable.Any())
+                {
+                    json["editable"] = editable;
+                }
             }
 
             var previewPane = PreviewPane.ToJson();

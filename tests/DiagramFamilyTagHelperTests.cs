@@ -1,0 +1,166 @@
+using System.Threading.Tasks;
+using Kendo.Mvc.Rendering;
+using Kendo.Mvc.TagHelpers;
+using Kendo.Mvc.UI;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The tag helpers of the diagrams, maps and codes family with their child tags render the
+    /// element and initialization script the HTML helpers render.
+    /// </summary>
+    public class DiagramFamilyTagHelperTests
+    {
+        private static string Script(string id, string widget, string options)
+        {
+            return "<script>kendo.syncReady(function(){jQuery(\"#" + id + "\").kendo" + widget + "(" + options + ");});</script>";
+        }
+
+        [Fact]
+        public async Task Map_tag_with_a_layer_and_markers_renders_its_element_and_script()
+        {
+            var tree = new TagHelperRunner
+            {
+                Helper = new MapTagHelper(new KendoHtmlGenerator())
+                {
+                    ViewContext = TagHelperRunner.NewViewContext(),
+                    Name = "map",
+                    Center = new[] { 42.7, 23.3 },
+                    Zoom = 3,
+                    OnReset = "onReset"
+                },
+                Tag = "kendo-map",
+                Children = new[]
+                {
+                    new TagHelperRunner
+                    {
+                        Helper = new MapLayersTagHelper(), Tag = "layers",
+                        Children = new[]
+                        {
+                            new TagHelperRunner
+                            {
+                                Helper = new MapLayerTagHelper { Type = "tile", UrlTemplate = "https://t.example/#= zoom #.png" }, Tag = "layer",
+                                Children = new[] { new TagHelperRunner { Helper = new MapLayerAttributionSettingsTagHelper { Text = "(c) example" }, Tag = "attribution" } }
+                            }
+                        }
+                    },
+                    new TagHelperRunner
+                    {
+                        Helper = new MapMarkersTagHelper(), Tag = "markers",
+                        Children = new[]
+                        {
+                            new TagHelperRunner
+                            {
+                                Helper = new MapMarkerTagHelper { Location = new[] { 42.7, 23.3 }, Title = "Sofia", Shape = MapMarkersShape.Pin }, Tag = "map-marker",
+                                Children = new[] { new TagHelperRunner { Helper = new MapTooltipTagHelper { Content = "Capital" }, Tag = "tooltip" } }
+                            },
+                            new TagHelperRunner { Helper = new MapMarkerTagHelper { Location = new[] { 43.2, 27.9 } }, Tag = "map-marker" }
+                        }
+                    }
+                }
+            };
+
+            Assert.Equal(
+                "<div id=\"map\" name=\"map\"></div>" + Script("map", "Map",
+                "{\"reset\":onReset,\"center\":[42.7,23.3],\"zoom\":3," +
+                "\"layers\":[{\"type\":\"tile\",\"urlTemplate\":\"https://t.example/#= zoom #.png\",\"attribution\":{\"text\":\"(c) example\"}}]," +
+                "\"markers\":[{\"location\":[42.7,23.3],\"title\":\"Sofia\",\"tooltip\":{\"content\":\"Capital\"},\"shape\":\"pin\"},{\"location\":[43.2,27.9]}]}"),
+                await tree.Run());
+        }
+
+        [Fact]
+        public async Task OrgChart_tag_with_its_data_source_and_messages_renders_its_element_and_script()
+        {
+            var tree = new TagHelperRunner
+            {
+                Helper = new OrgChartTagHelper(new KendoHtmlGenerator()) { ViewContext = TagHelperRunner.NewViewContext(), Name = "org", OnSelect = "onSelect" },
+                Tag = "kendo-orgchart",
+                Children = new[]
+                {
+                    new TagHelperRunner
+                    {
+                        Helper = new OrgChartDataSourceTagHelper(new KendoHtmlGenerator()) { ViewContext = TagHelperRunner.NewViewContext() },
+                        Tag = "orgchart-datasource",
+                        Children = new[]
+                        {
+                            new TagHelperRunner
+                            {
+                                Helper = new OrgChartDataSourceSchemaSettingsTagHelper(), Tag = "schema",
+                                Children = new[] { new TagHelperRunner { Helper = new OrgChartDataSourceSchemaModelSettingsTagHelper { Id = "Id", ParentId = "ParentId" }, Tag = "orgchart-model" } }
+                            }
+                        }
+                    },
+                    new TagHelperRunner { Helper = new OrgChartMessagesSettingsTagHelper { Label = "Team" }, Tag = "messages" }
+                }
+            };
+
+            Assert.Equal(
+                "<div data-role=\"orgchart\" id=\"org\" name=\"org\"></div>" + Script("org", "OrgChart",
+                "{\"select\":onSelect,\"dataSource\":{\"schema\":{\"model\":{\"id\":\"Id\",\"parentId\":\"ParentId\"}}},\"messages\":{\"label\":\"Team\"}}"),
+                await tree.Run());
+        }
+
+        [Fact]
+        public async Task QRCode_and_barcode_tags_render_their_elements_and_scripts()
+        {
+            var qr = new TagHelperRunner
+            {
+                Helper = new QRCodeTagHelper(new KendoHtmlGenerator()) { ViewContext = TagHelperRunner.NewViewContext(), Name = "qr", Value = "abc", ErrorCorrection = QRErrorCorrectionLevel.M },
+                Tag = "kendo-qrcode"
+            };
+            var barcode = new TagHelperRunner
+            {
+                Helper = new BarcodeTagHelper(new KendoHtmlGenerator()) { ViewContext = TagHelperRunner.NewViewContext(), Name = "bc", Value = "123", Type = BarcodeSymbology.EAN8 },
+                Tag = "kendo-barcode"
+            };
+
+            Assert.Equal("<div class=\"k-qrcode\" id=\"qr\" name=\"qr\"></div>" + Script("qr", "QRCode", "{\"value\":\"abc\",\"errorCorrection\":\"M\"}"), await qr.Run());
+            Assert.Equal("<div class=\"k-barcode\" id=\"bc\" name=\"bc\"></div>" + Script("bc", "Barcode", "{\"value\":\"123\",\"type\":\"EAN8\"}"), await barcode.Run());
+        }
+
+        [Fact]
+        public async Task Sankey_tag_with_nodes_and_links_renders_its_element_and_script()
+        {
+            var tree = new TagHelperRunner
+            {
+                Helper = new SankeyTagHelper(new KendoHtmlGenerator()) { ViewContext = TagHelperRunner.NewViewContext(), Name = "flows", OnNodeClick = "onNode" },
+                Tag = "kendo-sankey",
+                Children = new[]
+                {
+                    new TagHelperRunner
+                    {
+                        Helper = new SankeyDataSettingsTagHelper(), Tag = "data",
+                        Children = new[]
+                        {
+                            new TagHelperRunner
+                            {
+                                Helper = new SankeyDataSettingsNodeTagHelper { Id = "1" }, Tag = "nodes",
+                                Children = new[]
+                                {
+                                    new TagHelperRunner
+                                    {
+                                        Helper = new SankeyDataNodeLabelSettingsTagHelper { Text = "In" }, Tag = "label",
+                                        Children = new[] { new TagHelperRunner { Helper = new SankeyDataNodeLabelMarginSettingsTagHelper { Left = 4 }, Tag = "margin" } }
+                                    }
+                                }
+                            },
+                            new TagHelperRunner { Helper = new SankeyDataSettingsNodeTagHelper { Id = "2" }, Tag = "nodes" },
+                            new TagHelperRunner
+                            {
+                                Helper = new SankeyDataSettingsLinkTagHelper { SourceId = "1", TargetId = "2", Value = 3 }, Tag = "links",
+                                Children = new[] { new TagHelperRunner { Helper = new SankeyDataLinkHighlightSettingsTagHelper { Opacity = 0.8 }, Tag = "highlight" } }
+                            }
+                        }
+                    }
+                }
+            };
+
+            Assert.Equal(
+                "<div data-role=\"sankey\" id=\"flows\" name=\"flows\"></div>" + Script("flows", "Sankey",
+                "{\"nodeClick\":onNode,\"data\":{\"links\":[{\"sourceId\":\"1\",\"targetId\":\"2\",\"value\":3,\"highlight\":{\"opacity\":0.8}}]," +
+                "\"nodes\":[{\"id\":\"1\",\"label\":{\"text\":\"In\",\"margin\":{\"left\":4}}},{\"id\":\"2\"}]}}"),
+                await tree.Run());
+        }
+    }
+}
