@@ -30,6 +30,12 @@ namespace Kendo.Mvc.TagHelpers
 
         public Rounded? Rounded { get; set; }
 
+        public override void Init(TagHelperContext context)
+        {
+            AddSelfToContext(context);
+            base.Init(context);
+        }
+
         public override async Task ProcessAsync(TagHelperContext context, TagHelperOutput output)
         {
             await output.GetChildContentAsync();

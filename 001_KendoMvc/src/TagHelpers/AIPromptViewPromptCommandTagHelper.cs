@@ -24,6 +24,12 @@ namespace Kendo.Mvc.TagHelpers
         [HtmlAttributeNotBound]
         public AIPromptViewPromptCommandIconSettingsTagHelper IconSettings { get; set; }
 
+        public override void Init(TagHelperContext context)
+        {
+            AddSelfToContext(context);
+            base.Init(context);
+        }
+
         public override async Task ProcessAsync(TagHelperContext context, TagHelperOutput output)
         {
             await output.GetChildContentAsync();

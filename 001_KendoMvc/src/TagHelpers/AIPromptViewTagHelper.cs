@@ -37,6 +37,12 @@ namespace Kendo.Mvc.TagHelpers
 
         public string[] PromptSuggestions { get; set; }
 
+        public override void Init(TagHelperContext context)
+        {
+            AddSelfToContext(context);
+            base.Init(context);
+        }
+
         public override async Task ProcessAsync(TagHelperContext context, TagHelperOutput output)
         {
             await output.GetChildContentAsync();
