@@ -212,6 +212,24 @@ namespace Kendo.Mvc.UI
             }
         }
 
+        public TagBuilder ToTagBuilder()
+        {
+            var tag = new TagBuilder(TagName) { TagRenderMode = RenderMode };
+
+            foreach (var pair in attributes)
+            {
+                tag.Attributes[pair.Key] = pair.Value;
+            }
+
+            using (var writer = new StringWriter())
+            {
+                WriteContent(writer);
+                tag.InnerHtml.AppendHtml(writer.ToString());
+            }
+
+            return tag;
+        }
+
         public override string ToString()
         {
             using (var writer = new StringWriter())

@@ -39,5 +39,10 @@ namespace Kendo.Mvc.UI
         IHtmlNode AppendTo(IHtmlNode parent);
 
         void WriteTo(TextWriter writer);
+
+        /// <summary>
+        /// A TagBuilder with the node's tag, attributes and content.
+        /// </summary>
+        TagBuilder ToTagBuilder();
     }
 }
