@@ -1,4 +1,6 @@
 using System.Collections.Generic;
+using System.Threading.Tasks;
+using Kendo.Mvc.TagHelpers;
 using Kendo.Mvc;
 using Kendo.Mvc.Infrastructure;
 using Kendo.Mvc.UI;
@@ -78,6 +80,24 @@ namespace Tests
 
             Assert.Equal("<span class=\"k-icon k-font-icon k-i-arrows-swap\"></span>", builder.CreateIcon("arrows-swap").ToString());
             Assert.Throws<System.ArgumentException>(() => builder.CreateIcon(42));
+        }
+
+        [Fact]
+        public async Task A_tab_strip_action_tag_gets_its_icon_from_the_request_with_the_tab_strip_overrides()
+        {
+            var builder = Services(new KendoOptions
+            {
+                ComponentIconOverrides = new Dictionary<object, object>
+                {
+                    { TelerikComponents.TabStrip, new Dictionary<string, object> { { "pencil", "save" } } }
+                }
+            });
+            var tree = new TagHelperRunner { Helper = new TabStripItemActionTagHelper(builder) { Icon = "pencil", IconClass = "mine" }, Tag = "tabstrip-item-action" };
+
+            var html = await tree.Run();
+
+            Assert.StartsWith("<button class=\"k-button k-button-flat k-icon-button\" unselectable=\"on\" type=\"button\"><span class=\"k-icon k-svg-icon k-svg-i-save mine\">", html);
+            Assert.Contains("k-svg-i-pencil", Services(new KendoOptions()).CreateIcon("pencil", null, "TabStrip").ToString());
         }
     }
 }
