@@ -38,6 +38,15 @@ namespace Kendo.Mvc.UI
 
         public bool? Visible { get; set; }
 
+        /// <summary>
+        /// The label connectors of a pie or donut series.
+        /// </summary>
+        public ChartPieConnectors Connectors { get; } = new ChartPieConnectors();
+
+        public ChartSeriesHighlight Highlight { get; } = new ChartSeriesHighlight();
+
+        public CategoricalErrorBars ErrorBars { get; } = new CategoricalErrorBars();
+
         public IDictionary<string, object> Serialize()
         {
             var result = new Dictionary<string, object>();
@@ -110,6 +119,24 @@ namespace Kendo.Mvc.UI
             if (Visible.HasValue)
             {
                 result["visible"] = Visible;
+            }
+
+            var highlight = Highlight.Serialize();
+            if (highlight.Count > 0)
+            {
+                result["highlight"] = highlight;
+            }
+
+            var errorBars = ErrorBars.CreateSerializer().Serialize();
+            if (errorBars.Count > 0)
+            {
+                result["errorBars"] = errorBars;
+            }
+
+            var connectors = Connectors.Serialize();
+            if (connectors.Count > 0)
+            {
+                result["connectors"] = connectors;
             }
 
             return result;
