@@ -299,5 +299,24 @@ namespace Tests
             Assert.Equal(false, bars["endCaps"]);
             Assert.Equal(2, ((System.Collections.Generic.IDictionary<string, object>)bars["line"])["width"]);
         }
+
+        [Fact]
+        public void Chart_wizard_renders_its_data_columns_local_data_and_modal_window()
+        {
+            var html = new ChartWizardBuilder<Sale>(new ChartWizard<Sale>(NewViewContext(), new JavaScriptInitializer(), new UrlGenerator()))
+                .Name("wizard")
+                .BindTo(Sales)
+                .DataColumns(columns =>
+                {
+                    columns.Add().Field("Month").Title("Month");
+                    columns.Add().Field("Amount");
+                })
+                .ToHtmlString();
+
+            Assert.Contains("\"dataColumns\":[{\"field\":\"Month\",\"title\":\"Month\"},{\"field\":\"Amount\"}]", html);
+            Assert.Contains("\"Month\":\"Feb\"", html);
+            Assert.Contains("\"window\":{", html);
+            Assert.Contains("\"modal\":true", html);
+        }
     }
 }
