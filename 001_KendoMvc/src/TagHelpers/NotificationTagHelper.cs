@@ -15,7 +15,7 @@ namespace Kendo.Mvc.TagHelpers
     /// The tag helper of the Notification.
     /// </summary>
     [HtmlTargetElement("kendo-notification")]
-    public class NotificationTagHelper : TagHelperBase
+    public partial class NotificationTagHelper : TagHelperBase
     {
         public NotificationTagHelper(IKendoHtmlGenerator generator)
             : base(generator)
@@ -111,7 +111,15 @@ namespace Kendo.Mvc.TagHelpers
                 settings["appendTo"] = AppendTo;
             }
 
+            SerializeChildren(settings);
+
             return settings;
         }
+
+        /// <summary>
+        /// Writes the settings of the child tags (animation, position, templates), whose tag helpers
+        /// come in with the file that holds them.
+        /// </summary>
+        partial void SerializeChildren(Dictionary<string, object> settings);
     }
 }
