@@ -1,32 +1,38 @@
-using System;
+using System.Text.RegularExpressions;
 using System.Threading.Tasks;
-using Kendo.Mvc.Infrastructure;
-using Microsoft.Extensions.DependencyInjection;
+using Kendo.Mvc.Extensions;
+using Kendo.Mvc.UI;
 using Xunit;
 
 namespace Tests
 {
     public class KendoDeferredScriptsMiddlewareTests : IClassFixture<ProgramFactory>
     {
-        private readonly ProgramFactory factory;
+        private readonly ProgramFactory program;
 
-        public KendoDeferredScriptsMiddlewareTests(ProgramFactory factory)
+        public KendoDeferredScriptsMiddlewareTests(ProgramFactory program)
         {
-            this.factory = factory;
+            this.program = program;
         }
 
         [Fact]
-        public async Task A_cached_deferred_script_is_served_once()
+        public async Task A_deferred_widget_script_is_written_on_demand_and_its_file_served_once()
         {
-            var client = factory.CreateClient();
-            var guid = Guid.NewGuid();
-            factory.Services.GetRequiredService<ICacheProvider>().Insert($"kendo-deferred-scripts-{guid}", "var a = 1;");
+            var kendo = ProgramFactory.HtmlHelper(program).Kendo();
+            const string script = "kendo.syncReady(function(){jQuery(\"#later\").kendoSwitch({});});";
 
-            var first = await client.GetAsync($"/kendo-deferred-scripts-{guid}.js");
-            var second = await client.GetAsync($"/kendo-deferred-scripts-{guid}.js");
+            Assert.Equal("<input id=\"later\" name=\"later\" type=\"checkbox\" value=\"true\" />", kendo.Switch().Name("later").Deferred().ToHtmlString());
+            Assert.Equal("<script>" + script + "</script>", kendo.DeferredScriptsFor("later").ToHtmlString());
+            Assert.Equal("", kendo.DeferredScriptsFor("other").ToHtmlString());
+            Assert.Equal(script, kendo.DeferredScripts(false).ToHtmlString());
+
+            var file = Regex.Match(kendo.DeferredScriptFile().ToHtmlString(), "src=\"(/kendo-deferred-scripts-[0-9a-f-]+\\.js)\"").Groups[1].Value;
+            var client = program.CreateClient();
+            var first = await client.GetAsync(file);
+            var second = await client.GetAsync(file);
 
             Assert.Equal("application/javascript", first.Content.Headers.ContentType.MediaType);
-            Assert.Equal("var a = 1;", await first.Content.ReadAsStringAsync());
+            Assert.Equal(script, await first.Content.ReadAsStringAsync());
             Assert.Equal("", await second.Content.ReadAsStringAsync());
         }
     }
