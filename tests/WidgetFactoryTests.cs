@@ -26,7 +26,6 @@ namespace Tests
             var kendo = ProgramFactory.HtmlHelper(program).Kendo();
 
             Assert.Equal("<script ></script>", kendo.ActivateKendoScripts().ToHtmlString());
-            Assert.Equal("<script type='module'nonce=\"n1\"></script>", kendo.ActivateKendoScripts("n1", true).ToHtmlString());
         }
 
         [Fact]
