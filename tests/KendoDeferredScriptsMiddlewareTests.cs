@@ -2,6 +2,7 @@ using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using Kendo.Mvc.Extensions;
 using Kendo.Mvc.UI;
+using Microsoft.AspNetCore.Html;
 using Xunit;
 
 namespace Tests
@@ -21,7 +22,10 @@ namespace Tests
             var kendo = ProgramFactory.HtmlHelper(program).Kendo();
             const string script = "kendo.syncReady(function(){jQuery(\"#later\").kendoSwitch({});});";
 
-            Assert.Equal("<input id=\"later\" name=\"later\" type=\"checkbox\" value=\"true\" />", kendo.Switch().Name("later").Deferred().ToHtmlString());
+            // A Razor view moves the builder into its page at once, before DeferredScripts is called.
+            var page = new HtmlContentBuilder();
+            kendo.Switch().Name("later").Deferred().MoveTo(page);
+            Assert.Equal("<input id=\"later\" name=\"later\" type=\"checkbox\" value=\"true\" />", page.ToHtmlString());
             Assert.Equal("<script>" + script + "</script>", kendo.DeferredScriptsFor("later").ToHtmlString());
             Assert.Equal("", kendo.DeferredScriptsFor("other").ToHtmlString());
             Assert.Equal(script, kendo.DeferredScripts(false).ToHtmlString());

@@ -8,9 +8,10 @@ namespace Kendo.Mvc.UI.Fluent
 
     /// <summary>
     /// Base of the widget builders. Each setter changes the widget and returns the builder for
-    /// chaining. The builder is HTML content, so a view renders it where it is written.
+    /// chaining. The builder is HTML content that a view renders at once where it is written (as a
+    /// content container), so a deferred widget has handed on its script before DeferredScripts().
     /// </summary>
-    public abstract class WidgetBuilderBase<TWidget, TBuilder> : IHtmlContent
+    public abstract class WidgetBuilderBase<TWidget, TBuilder> : IHtmlContentContainer
         where TWidget : WidgetBase
         where TBuilder : WidgetBuilderBase<TWidget, TBuilder>
     {
@@ -83,6 +84,16 @@ namespace Kendo.Mvc.UI.Fluent
         public void WriteTo(TextWriter writer, HtmlEncoder encoder)
         {
             Component.WriteTo(writer, encoder);
+        }
+
+        public void CopyTo(IHtmlContentBuilder builder)
+        {
+            builder.AppendHtml(ToHtmlString());
+        }
+
+        public void MoveTo(IHtmlContentBuilder builder)
+        {
+            CopyTo(builder);
         }
     }
 }
