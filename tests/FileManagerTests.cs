@@ -13,7 +13,7 @@ namespace Tests
     {
         private static FileManagerBuilder NewBuilder()
         {
-            return new FileManagerBuilder(new FileManager(TaskBoardTests.NewViewContext(), TaskBoardTests.Service<IJavaScriptInitializer>(), TaskBoardTests.Service<IUrlGenerator>())).Name("files");
+            return ProgramFactory.HtmlHelper(TaskBoardTests.Program).Kendo().FileManager().Name("files");
         }
 
         [Fact]

@@ -26,7 +26,7 @@ namespace Tests
 
         private static GanttBuilder<Job, Link> NewBuilder()
         {
-            return new GanttBuilder<Job, Link>(new Gantt<Job, Link>(TaskBoardTests.NewViewContext(), TaskBoardTests.Service<IJavaScriptInitializer>(), TaskBoardTests.Service<IUrlGenerator>())).Name("gantt");
+            return ProgramFactory.HtmlHelper(TaskBoardTests.Program).Kendo().Gantt<Job, Link>().Name("gantt");
         }
 
         [Fact]

@@ -13,7 +13,7 @@ namespace Tests
     {
         private static ImageEditorBuilder NewBuilder()
         {
-            return new ImageEditorBuilder(new ImageEditor(TaskBoardTests.NewViewContext(), TaskBoardTests.Service<IJavaScriptInitializer>(), TaskBoardTests.Service<IUrlGenerator>())).Name("editor");
+            return ProgramFactory.HtmlHelper(TaskBoardTests.Program).Kendo().ImageEditor().Name("editor");
         }
 
         [Fact]

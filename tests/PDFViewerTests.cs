@@ -13,7 +13,7 @@ namespace Tests
     {
         private static PDFViewerBuilder NewBuilder()
         {
-            return new PDFViewerBuilder(new PDFViewer(TaskBoardTests.NewViewContext(), TaskBoardTests.Service<IJavaScriptInitializer>(), TaskBoardTests.Service<IUrlGenerator>())).Name("pdf");
+            return ProgramFactory.HtmlHelper(TaskBoardTests.Program).Kendo().PDFViewer().Name("pdf");
         }
 
         [Fact]

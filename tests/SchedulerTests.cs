@@ -19,7 +19,7 @@ namespace Tests
 
         private static SchedulerBuilder<Meeting> NewBuilder()
         {
-            return new SchedulerBuilder<Meeting>(new Scheduler<Meeting>(TaskBoardTests.NewViewContext(), TaskBoardTests.Service<IJavaScriptInitializer>(), TaskBoardTests.Service<IUrlGenerator>())).Name("scheduler");
+            return ProgramFactory.HtmlHelper(TaskBoardTests.Program).Kendo().Scheduler<Meeting>().Name("scheduler");
         }
 
         [Fact]

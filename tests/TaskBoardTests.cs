@@ -28,7 +28,7 @@ namespace Tests
             public string Status { get; set; }
         }
 
-        private static readonly ProgramFactory Program = new ProgramFactory();
+        internal static readonly ProgramFactory Program = new ProgramFactory();
 
         /// <summary>
         /// A view context of a request to the program, its services the program's own.
@@ -117,8 +117,7 @@ namespace Tests
 
         private static TaskBoardBuilder<Card, object> NewBuilder()
         {
-            var factory = new TaskBoard<Card, object>(NewViewContext(), Service<IJavaScriptInitializer>(), Service<IUrlGenerator>());
-            return new TaskBoardBuilder<Card, object>(factory).Name("board");
+            return ProgramFactory.HtmlHelper(Program).Kendo().TaskBoard<Card>().Name("board");
         }
 
         [Fact]
