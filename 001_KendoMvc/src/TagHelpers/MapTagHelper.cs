@@ -14,7 +14,7 @@ namespace Kendo.Mvc.TagHelpers
     /// marker defaults and messages children.
     /// </summary>
     [HtmlTargetElement("kendo-map")]
-    [RestrictChildren("layers", "markers", "marker-defaults", "messages")]
+    [RestrictChildren("layers", "layer-defaults", "markers", "marker-defaults", "messages")]
     public class MapTagHelper : TagHelperBase
     {
         public MapTagHelper(IKendoHtmlGenerator generator)
@@ -24,6 +24,9 @@ namespace Kendo.Mvc.TagHelpers
 
         [HtmlAttributeNotBound]
         public MapLayersTagHelper Layers { get; set; }
+
+        [HtmlAttributeNotBound]
+        public MapLayerDefaultsSettingsTagHelper LayerDefaults { get; set; }
 
         [HtmlAttributeNotBound]
         public MapMarkersTagHelper Markers { get; set; }
@@ -148,6 +151,14 @@ namespace Kendo.Mvc.TagHelpers
             if (Layers != null && Layers.Layers.Any())
             {
                 settings["layers"] = Layers.Layers.Select(layer => layer.Serialize()).ToList();
+            }
+            if (LayerDefaults != null)
+            {
+                var layerDefaults = LayerDefaults.Serialize();
+                if (layerDefaults.Any())
+                {
+                    settings["layerDefaults"] = layerDefaults;
+                }
             }
             if (Markers != null && Markers.Markers.Any())
             {
