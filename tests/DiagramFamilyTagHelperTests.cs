@@ -2,6 +2,8 @@ using System.Threading.Tasks;
 using Kendo.Mvc.Rendering;
 using Kendo.Mvc.TagHelpers;
 using Kendo.Mvc.UI;
+using Microsoft.AspNetCore.Mvc.Rendering;
+using Microsoft.Extensions.DependencyInjection;
 using Xunit;
 
 namespace Tests
@@ -12,6 +14,16 @@ namespace Tests
     /// </summary>
     public class DiagramFamilyTagHelperTests
     {
+        private static ViewContext NewViewContext()
+        {
+            return ProgramFactory.HtmlHelper(DiagramFamilyTests.Program).ViewContext;
+        }
+
+        private static IKendoHtmlGenerator Generator()
+        {
+            return DiagramFamilyTests.Program.Services.GetRequiredService<IKendoHtmlGenerator>();
+        }
+
         private static string Script(string id, string widget, string options)
         {
             return "<script>kendo.syncReady(function(){jQuery(\"#" + id + "\").kendo" + widget + "(" + options + ");});</script>";
@@ -22,9 +34,9 @@ namespace Tests
         {
             var tree = new TagHelperRunner
             {
-                Helper = new MapTagHelper(new KendoHtmlGenerator())
+                Helper = new MapTagHelper(Generator())
                 {
-                    ViewContext = TagHelperRunner.NewViewContext(),
+                    ViewContext = NewViewContext(),
                     Name = "map",
                     Center = new[] { 42.7, 23.3 },
                     Zoom = 3,
@@ -74,13 +86,13 @@ namespace Tests
         {
             var tree = new TagHelperRunner
             {
-                Helper = new OrgChartTagHelper(new KendoHtmlGenerator()) { ViewContext = TagHelperRunner.NewViewContext(), Name = "org", OnSelect = "onSelect" },
+                Helper = new OrgChartTagHelper(Generator()) { ViewContext = NewViewContext(), Name = "org", OnSelect = "onSelect" },
                 Tag = "kendo-orgchart",
                 Children = new[]
                 {
                     new TagHelperRunner
                     {
-                        Helper = new OrgChartDataSourceTagHelper(new KendoHtmlGenerator()) { ViewContext = TagHelperRunner.NewViewContext() },
+                        Helper = new OrgChartDataSourceTagHelper(Generator()) { ViewContext = NewViewContext() },
                         Tag = "orgchart-datasource",
                         Children = new[]
                         {
@@ -106,12 +118,12 @@ namespace Tests
         {
             var qr = new TagHelperRunner
             {
-                Helper = new QRCodeTagHelper(new KendoHtmlGenerator()) { ViewContext = TagHelperRunner.NewViewContext(), Name = "qr", Value = "abc", ErrorCorrection = QRErrorCorrectionLevel.M },
+                Helper = new QRCodeTagHelper(Generator()) { ViewContext = NewViewContext(), Name = "qr", Value = "abc", ErrorCorrection = QRErrorCorrectionLevel.M },
                 Tag = "kendo-qrcode"
             };
             var barcode = new TagHelperRunner
             {
-                Helper = new BarcodeTagHelper(new KendoHtmlGenerator()) { ViewContext = TagHelperRunner.NewViewContext(), Name = "bc", Value = "123", Type = BarcodeSymbology.EAN8 },
+                Helper = new BarcodeTagHelper(Generator()) { ViewContext = NewViewContext(), Name = "bc", Value = "123", Type = BarcodeSymbology.EAN8 },
                 Tag = "kendo-barcode"
             };
 
@@ -124,7 +136,7 @@ namespace Tests
         {
             var tree = new TagHelperRunner
             {
-                Helper = new SankeyTagHelper(new KendoHtmlGenerator()) { ViewContext = TagHelperRunner.NewViewContext(), Name = "flows", OnNodeClick = "onNode" },
+                Helper = new SankeyTagHelper(Generator()) { ViewContext = NewViewContext(), Name = "flows", OnNodeClick = "onNode" },
                 Tag = "kendo-sankey",
                 Children = new[]
                 {
@@ -168,7 +180,7 @@ namespace Tests
         {
             var tree = new TagHelperRunner
             {
-                Helper = new DiagramTagHelper(new KendoHtmlGenerator()) { ViewContext = TagHelperRunner.NewViewContext(), Name = "flow", LayoutType = "tree" },
+                Helper = new DiagramTagHelper(Generator()) { ViewContext = NewViewContext(), Name = "flow", LayoutType = "tree" },
                 Tag = "kendo-diagram",
                 Children = new[]
                 {
@@ -196,6 +208,80 @@ namespace Tests
                 "{\"shapes\":[{\"id\":\"a\",\"x\":10},{\"id\":\"b\",\"fill\":\"#0f0\"}],\"connections\":[{\"from\":\"a\",\"to\":\"b\"}]," +
                 "\"shapeDefaults\":{\"type\":\"rectangle\",\"width\":120},\"connectionDefaults\":{\"endCap\":\"ArrowEnd\"},\"layout\":{\"type\":\"tree\"}}"),
                 await tree.Run());
+        }
+            [Fact]
+        public async Task Map_layer_defaults_tag_writes_each_layer_type_that_sets_something()
+        {
+            var tree = new TagHelperRunner
+            {
+                Helper = new MapTagHelper(Generator()) { ViewContext = NewViewContext(), Name = "map" },
+                Tag = "kendo-map",
+                Children = new[]
+                {
+                    new TagHelperRunner
+                    {
+                        Helper = new MapLayerDefaultsSettingsTagHelper { TileSize = 512 }, Tag = "layer-defaults",
+                        Children = new[]
+                        {
+                            new TagHelperRunner
+                            {
+                                Helper = new MapLayerDefaultsTileSettingsTagHelper { UrlTemplate = "t/#= zoom #.png" }, Tag = "tile",
+                                Children = new[] { new TagHelperRunner { Helper = new MapLayerDefaultsTileAttributionSettingsTagHelper { Text = "(c) t" }, Tag = "attribution" } }
+                            },
+                            new TagHelperRunner
+                            {
+                                Helper = new MapLayerDefaultsBubbleSettingsTagHelper { MaxSize = 40 }, Tag = "bubble",
+                                Children = new[]
+                                {
+                                    new TagHelperRunner
+                                    {
+                                        Helper = new MapStyleSettingsTagHelper(), Tag = "map-style",
+                                        Children = new[] { new TagHelperRunner { Helper = new MapStyleFillSettingsTagHelper { Color = "red" }, Tag = "fill" } }
+                                    }
+                                }
+                            },
+                            new TagHelperRunner { Helper = new MapLayerDefaultsBingSettingsTagHelper(), Tag = "bing" },
+                            new TagHelperRunner { Helper = new MapLayerDefaultsShapeSettingsTagHelper { Opacity = 0.5 }, Tag = "shape" }
+                        }
+                    }
+                }
+            };
+
+            Assert.Contains(
+                "\"layerDefaults\":{\"tileSize\":512,\"bubble\":{\"maxSize\":40,\"style\":{\"fill\":{\"color\":\"red\"}}}," +
+                "\"shape\":{\"opacity\":0.5},\"tile\":{\"attribution\":{\"text\":\"(c) t\"},\"urlTemplate\":\"t/#= zoom #.png\"}}",
+                await tree.Run());
+        }
+
+        [Fact]
+        public async Task TreeMap_tag_with_its_hierarchical_data_source_renders_its_element_and_script()
+        {
+            var tree = new TagHelperRunner
+            {
+                Helper = new TreeMapTagHelper(Generator()) { ViewContext = NewViewContext(), Name = "tiles", TextField = "name", ValueField = "value", Colors = new[] { "#fff", "#000" } },
+                Tag = "kendo-treemap",
+                Children = new[]
+                {
+                    new TagHelperRunner
+                    {
+                        Helper = new HierarchicalDataSourceTagHelper(Generator()) { ViewContext = NewViewContext() }, Tag = "hierarchical-datasource",
+                        Children = new[]
+                        {
+                            new TagHelperRunner
+                            {
+                                Helper = new HierarchicalDataSourceSchemaSettingsTagHelper(), Tag = "schema",
+                                Children = new[] { new TagHelperRunner { Helper = new HierarchicalDataSourceSchemaModelSettingsTagHelper { Children = "items" }, Tag = "hierarchical-model" } }
+                            }
+                        }
+                    }
+                }
+            };
+
+            var html = await tree.Run();
+
+            Assert.StartsWith("<div id=\"tiles\" name=\"tiles\"></div>", html);
+            Assert.Contains("kendoTreeMap({\"dataSource\":{", html);
+            Assert.Contains("\"textField\":\"name\",\"valueField\":\"value\",\"colors\":[\"#fff\",\"#000\"]", html);
         }
     }
 }

@@ -1,12 +1,6 @@
 using System.Collections.Generic;
-using Kendo.Mvc;
-using Kendo.Mvc.Infrastructure;
 using Kendo.Mvc.UI;
 using Kendo.Mvc.UI.Fluent;
-using Microsoft.AspNetCore.Http;
-using Microsoft.AspNetCore.Mvc.ModelBinding;
-using Microsoft.AspNetCore.Mvc.Rendering;
-using Microsoft.AspNetCore.Mvc.ViewFeatures;
 using Xunit;
 
 namespace Tests
@@ -26,13 +20,11 @@ namespace Tests
             public string Name { get; set; }
         }
 
-        private static ViewContext NewViewContext()
+        internal static readonly ProgramFactory Program = new ProgramFactory();
+
+        private static WidgetFactory Kendo()
         {
-            return new ViewContext
-            {
-                HttpContext = new DefaultHttpContext(),
-                ViewData = new ViewDataDictionary(new EmptyModelMetadataProvider(), new ModelStateDictionary())
-            };
+            return ProgramFactory.HtmlHelper(Program).Kendo();
         }
 
         private static string Script(string id, string widget, string options)
@@ -43,7 +35,7 @@ namespace Tests
         [Fact]
         public void Diagram_with_shapes_connections_and_defaults_renders_its_element_and_script()
         {
-            var html = new DiagramBuilder<object, object>(new Diagram<object, object>(NewViewContext(), new JavaScriptInitializer(), new UrlGenerator()))
+            var html = Kendo().Diagram()
                 .Name("flow")
                 .ShapeDefaults(d => d.Type("rectangle").Width(120).Fill("#eee"))
                 .ConnectionDefaults(d => d.EndCap("ArrowEnd").Stroke("#333", 2))
@@ -72,7 +64,7 @@ namespace Tests
         [Fact]
         public void Map_with_a_tile_layer_and_markers_renders_its_element_and_script()
         {
-            var html = new MapBuilder(new Map(NewViewContext(), new JavaScriptInitializer(), new UrlGenerator()))
+            var html = Kendo().Map()
                 .Name("map")
                 .Center(42.7, 23.3)
                 .Zoom(3)
@@ -91,7 +83,7 @@ namespace Tests
         [Fact]
         public void Sankey_with_nodes_and_links_renders_its_element_and_script()
         {
-            var html = new SankeyBuilder(new Sankey(NewViewContext(), new JavaScriptInitializer(), new UrlGenerator()))
+            var html = Kendo().Sankey()
                 .Name("flows")
                 .Data(data =>
                 {
@@ -117,7 +109,7 @@ namespace Tests
         [Fact]
         public void OrgChart_bound_to_data_renders_its_element_and_script()
         {
-            var html = new OrgChartBuilder<Employee>(new OrgChart<Employee>(NewViewContext(), new JavaScriptInitializer(), new UrlGenerator()))
+            var html = Kendo().OrgChart<Employee>()
                 .Name("org")
                 .BindTo(new[] { new Employee { Id = 1, Name = "Ann" } })
                 .Editable(false)
@@ -132,7 +124,7 @@ namespace Tests
         [Fact]
         public void TreeMap_bound_to_data_renders_its_element_and_script()
         {
-            var html = new TreeMapBuilder(new TreeMap(NewViewContext(), new JavaScriptInitializer(), new UrlGenerator()))
+            var html = Kendo().TreeMap()
                 .Name("tiles")
                 .BindTo(new[] { new { name = "A", value = 1 } })
                 .TextField("name")
@@ -149,7 +141,7 @@ namespace Tests
         [Fact]
         public void Barcode_renders_its_element_and_script()
         {
-            var html = new BarcodeBuilder(new Barcode(NewViewContext(), new JavaScriptInitializer()))
+            var html = Kendo().Barcode()
                 .Name("code")
                 .Value("123456")
                 .Encoding(BarcodeSymbology.Code128)
@@ -166,7 +158,7 @@ namespace Tests
         [Fact]
         public void QRCode_renders_its_element_and_script()
         {
-            var html = new QRCodeBuilder(new QRCode(NewViewContext(), new JavaScriptInitializer()))
+            var html = Kendo().QRCode()
                 .Name("qr")
                 .Value("https://example.org")
                 .ErrorCorrection(QRErrorCorrectionLevel.H)
