@@ -283,5 +283,45 @@ namespace Tests
             Assert.Contains("kendoTreeMap({\"dataSource\":{", html);
             Assert.Contains("\"textField\":\"name\",\"valueField\":\"value\",\"colors\":[\"#fff\",\"#000\"]", html);
         }
+    
+
+        [Fact]
+        public async Task Diagram_editable_tags_write_tools_buttons_handles_points_and_a_disabled_drag()
+        {
+            TagHelperRunner T(Microsoft.AspNetCore.Razor.TagHelpers.TagHelper helper, string tag, params TagHelperRunner[] children)
+            {
+                return new TagHelperRunner { Helper = helper, Tag = tag, Children = children };
+            }
+
+            var tree = T(new DiagramTagHelper(Generator()) { ViewContext = NewViewContext(), Name = "flow" }, "kendo-diagram",
+                T(new DiagramEditableSettingsTagHelper(), "editable",
+                    T(new DiagramEditableDragSettingsTagHelper { Enabled = false, SnapSize = 5 }, "drag"),
+                    T(new DiagramEditableResizeSettingsTagHelper(), "resize",
+                        T(new DiagramEditableResizeHandlesSettingsTagHelper { Width = 8 }, "handles",
+                            T(new DiagramEditableResizeHandlesStrokeSettingsTagHelper { Color = "red" }, "stroke"))),
+                    T(new DiagramEditableSettingsToolsTagHelper(), "tools",
+                        T(new DiagramEditableSettingsToolTagHelper { Name = "rotateClockwise", Step = 45 }, "tool"),
+                        T(new DiagramEditableSettingsToolTagHelper { Type = "buttonGroup" }, "tool",
+                            T(new DiagramEditableSettingsToolButtonsTagHelper(), "buttons",
+                                T(new DiagramEditableSettingsToolButtonTagHelper { Text = "A" }, "button"))))),
+                T(new DiagramConnectionDefaultsSettingsTagHelper(), "connection-defaults",
+                    T(new DiagramConnectionDefaultsEditableSettingsTagHelper { Remove = false }, "editable",
+                        T(new DiagramConnectionDefaultsEditablePointsSettingsTagHelper(), "points",
+                            T(new DiagramConnectionDefaultsEditablePointsVertexSettingsTagHelper { Radius = 4 }, "vertex")))),
+                T(new DiagramConnectionsTagHelper(), "connections",
+                    T(new DiagramConnectionTagHelper { FromId = "a", ToId = "b" }, "connection",
+                        T(new DiagramConnectionEditableSettingsTagHelper(), "editable",
+                            T(new DiagramConnectionEditableSettingsToolsTagHelper(), "tools",
+                                T(new DiagramConnectionEditableSettingsToolTagHelper { Name = "delete" }, "tool",
+                                    T(new DiagramConnectionEditableSettingsToolMenuButtonsTagHelper(), "menu-buttons",
+                                        T(new DiagramConnectionEditableSettingsToolMenuButtonTagHelper { Text = "M" }, "menu-button"))))))));
+
+            var html = await tree.Run();
+
+            Assert.Contains("\"connections\":[{\"from\":\"a\",\"to\":\"b\",\"editable\":{\"tools\":[{\"name\":\"delete\",\"menuButtons\":[{\"text\":\"M\"}]}]}}]", html);
+            Assert.Contains("\"connectionDefaults\":{\"editable\":{\"remove\":false,\"points\":{\"vertex\":{\"radius\":4}}}}", html);
+            Assert.Contains("\"editable\":{\"drag\":false,\"resize\":{\"handles\":{\"stroke\":{\"color\":\"red\"},\"width\":8}}," +
+                "\"tools\":[{\"name\":\"rotateClockwise\",\"step\":45},{\"buttons\":[{\"text\":\"A\"}],\"type\":\"buttonGroup\"}]}", html);
+        }
     }
 }

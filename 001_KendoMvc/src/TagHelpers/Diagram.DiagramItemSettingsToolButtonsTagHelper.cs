@@ -5,7 +5,7 @@ using Kendo.Mvc.UI;
 
 namespace Kendo.Mvc.TagHelpers
 {
-    [HtmlTargetElement("buttons", ParentTag = "tools")]
+    [HtmlTargetElement("buttons", ParentTag = "tool")]
 [RestrictChildren("button")]
     [SuppressTagRendering]
     public class DiagramEditableSettingsToolButtonsTagHelper : TagHelperCollectionBase<DiagramEditableSettingsToolButtonTagHelper>
@@ -26,8 +26,8 @@ namespace Kendo.Mvc.TagHelpers
         protected override void AddSelfToParent(TagHelperContext context)
         {
             var parentKey = typeof(DiagramEditableSettingsToolTagHelper);
-            // Attaches to the enclosing tools element. A second buttons element under the same
-            // tools replaces the first.
+            // Attaches to the enclosing tool element. A second buttons element under the same
+            // tool replaces the first.
             if (context.Items.ContainsKey(parentKey))
             {
                 var parent = (DiagramEditableSettingsToolTagHelper)context.Items[parentKey];

@@ -5,7 +5,7 @@ using Kendo.Mvc.UI;
 
 namespace Kendo.Mvc.TagHelpers
 {
-    [HtmlTargetElement("menu-buttons", ParentTag = "tools")]
+    [HtmlTargetElement("menu-buttons", ParentTag = "tool")]
 [RestrictChildren("menu-button")]
     [SuppressTagRendering]
     public class DiagramEditableSettingsToolMenuButtonsTagHelper : TagHelperCollectionBase<DiagramEditableSettingsToolMenuButtonTagHelper>
@@ -26,7 +26,7 @@ namespace Kendo.Mvc.TagHelpers
         protected override void AddSelfToParent(TagHelperContext context)
         {
             var parentKey = typeof(DiagramEditableSettingsToolTagHelper);
-            // Attaches to the enclosing tools element. A later menu-buttons element replaces an
+            // Attaches to the enclosing tool element. A later menu-buttons element replaces an
             // earlier one.
             if (context.Items.ContainsKey(parentKey))
             {

@@ -10,6 +10,7 @@ namespace Kendo.Mvc.TagHelpers
     /// The defaults of the diagram's connections (&lt;connection-defaults&gt; in &lt;kendo-diagram&gt;).
     /// </summary>
     [HtmlTargetElement("connection-defaults", ParentTag = "kendo-diagram", TagStructure = TagStructure.NormalOrSelfClosing)]
+    [RestrictChildren("editable", "content", "accessibility")]
     [SuppressTagRendering]
     public class DiagramConnectionDefaultsSettingsTagHelper : TagHelperChildBase
     {
@@ -19,7 +20,14 @@ namespace Kendo.Mvc.TagHelpers
 
         public string EndCap { get; set; }
 
-        public bool? Editable { get; set; }
+        [HtmlAttributeNotBound]
+        public DiagramConnectionDefaultsEditableSettingsTagHelper Editable { get; set; }
+
+        [HtmlAttributeNotBound]
+        public DiagramConnectionDefaultsContentSettingsTagHelper Content { get; set; }
+
+        [HtmlAttributeNotBound]
+        public DiagramConnectionDefaultsAccessibilitySettingsTagHelper Accessibility { get; set; }
 
         public bool? Selectable { get; set; }
 
@@ -48,10 +56,9 @@ namespace Kendo.Mvc.TagHelpers
             {
                 settings["endCap"] = EndCap;
             }
-            if (Editable.HasValue)
-            {
-                settings["editable"] = Editable;
-            }
+            DiagramTagHelper.AddEditable(settings, Editable?.Serialize(), Editable?.Enabled);
+            AddChild(settings, "content", Content?.Serialize());
+            AddChild(settings, "accessibility", Accessibility?.Serialize());
             if (Selectable.HasValue)
             {
                 settings["selectable"] = Selectable;

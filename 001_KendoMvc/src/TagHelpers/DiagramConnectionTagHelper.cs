@@ -11,7 +11,7 @@ namespace Kendo.Mvc.TagHelpers
     /// A connection of the diagram (&lt;connection&gt; in &lt;connections&gt;): from-id/to-id name the shapes it joins.
     /// </summary>
     [HtmlTargetElement("connection", ParentTag = "connections", TagStructure = TagStructure.NormalOrSelfClosing)]
-    [RestrictChildren("content", "end-cap", "hover", "accessibility", "from", "points")]
+    [RestrictChildren("content", "end-cap", "hover", "accessibility", "from", "points", "editable")]
     [SuppressTagRendering]
     public class DiagramConnectionTagHelper : TagHelperCollectionItemBase
     {
@@ -44,6 +44,9 @@ namespace Kendo.Mvc.TagHelpers
 
         [HtmlAttributeNotBound]
         public DiagramConnectionPointsTagHelper Points { get; set; }
+
+        [HtmlAttributeNotBound]
+        public DiagramConnectionEditableSettingsTagHelper Editable { get; set; }
 
         protected override void AddSelfToParent(TagHelperContext context)
         {
@@ -94,6 +97,7 @@ namespace Kendo.Mvc.TagHelpers
             AddChild(settings, "endCap", EndCap?.Serialize());
             AddChild(settings, "hover", Hover?.Serialize());
             AddChild(settings, "accessibility", Accessibility?.Serialize());
+            DiagramTagHelper.AddEditable(settings, Editable?.Serialize(), Editable?.Enabled);
             return settings;
         }
 

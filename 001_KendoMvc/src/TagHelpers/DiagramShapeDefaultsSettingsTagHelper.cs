@@ -10,7 +10,7 @@ namespace Kendo.Mvc.TagHelpers
     /// The defaults of the diagram's shapes (&lt;shape-defaults&gt; in &lt;kendo-diagram&gt;).
     /// </summary>
     [HtmlTargetElement("shape-defaults", ParentTag = "kendo-diagram", TagStructure = TagStructure.NormalOrSelfClosing)]
-    [RestrictChildren("content", "center", "accessibility")]
+    [RestrictChildren("content", "center", "accessibility", "connector-defaults")]
     [SuppressTagRendering]
     public class DiagramShapeDefaultsSettingsTagHelper : TagHelperChildBase
     {
@@ -22,6 +22,9 @@ namespace Kendo.Mvc.TagHelpers
 
         [HtmlAttributeNotBound]
         public DiagramShapeDefaultsAccessibilitySettingsTagHelper Accessibility { get; set; }
+
+        [HtmlAttributeNotBound]
+        public DiagramShapeDefaultsConnectorDefaultsSettingsTagHelper ConnectorDefaults { get; set; }
 
         public string Type { get; set; }
 
@@ -75,6 +78,7 @@ namespace Kendo.Mvc.TagHelpers
             AddChild(settings, "content", Content?.Serialize());
             AddChild(settings, "center", Center?.Serialize());
             AddChild(settings, "accessibility", Accessibility?.Serialize());
+            AddChild(settings, "connectorDefaults", ConnectorDefaults?.Serialize());
             return settings;
         }
 

@@ -14,7 +14,7 @@ namespace Kendo.Mvc.TagHelpers
     /// connections, their defaults, data source and the other settings children.
     /// </summary>
     [HtmlTargetElement("kendo-diagram")]
-    [RestrictChildren("datasource", "shapes", "connections", "shape-defaults", "connection-defaults", "selectable", "tooltip", "accessibility", "navigatable")]
+    [RestrictChildren("datasource", "shapes", "connections", "shape-defaults", "connection-defaults", "selectable", "tooltip", "accessibility", "navigatable", "editable")]
     public class DiagramTagHelper : TagHelperBase, IDataBoundWidget<DataSourceTagHelper>
     {
         public DiagramTagHelper(IKendoHtmlGenerator generator)
@@ -39,6 +39,9 @@ namespace Kendo.Mvc.TagHelpers
 
         [HtmlAttributeNotBound]
         public DiagramSelectableSettingsTagHelper Selectable { get; set; }
+
+        [HtmlAttributeNotBound]
+        public DiagramEditableSettingsTagHelper Editable { get; set; }
 
         [HtmlAttributeNotBound]
         public DiagramTooltipSettingsTagHelper Tooltip { get; set; }
@@ -134,6 +137,7 @@ namespace Kendo.Mvc.TagHelpers
             }
             AddChild(settings, "shapeDefaults", ShapeDefaults?.Serialize());
             AddChild(settings, "connectionDefaults", ConnectionDefaults?.Serialize());
+            AddEditable(settings, Editable?.Serialize(), Editable?.Enabled);
             AddChild(settings, "selectable", Selectable?.Serialize());
             AddChild(settings, "tooltip", Tooltip?.Serialize());
             AddChild(settings, "accessibility", Accessibility?.Serialize());
@@ -167,6 +171,26 @@ namespace Kendo.Mvc.TagHelpers
                 settings["zoomMax"] = ZoomMax;
             }
             return settings;
+        }
+
+        /// <summary>
+        /// An editable child: enabled="false" is written as a bare false, otherwise its settings,
+        /// or a bare true when it sets only enabled="true".
+        /// </summary>
+        internal static void AddEditable(Dictionary<string, object> settings, IDictionary<string, object> editable, bool? enabled)
+        {
+            if (enabled == false)
+            {
+                settings["editable"] = false;
+            }
+            else if (editable != null && editable.Any())
+            {
+                settings["editable"] = editable;
+            }
+            else if (enabled == true)
+            {
+                settings["editable"] = true;
+            }
         }
 
         private static void AddChild(Dictionary<string, object> settings, string key, IDictionary<string, object> child)
