@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
-using System.Web;
-using System.Web.Routing;
+using Microsoft.AspNetCore.Routing;
 using Kendo.Mvc.Extensions;
 using Kendo.Mvc.Infrastructure;
 

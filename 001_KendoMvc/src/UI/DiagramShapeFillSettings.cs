@@ -2,8 +2,7 @@ using Kendo.Mvc.Infrastructure;
 using Kendo.Mvc.Extensions;
 using System.Collections.Generic;
 using System.Linq;
-using System.Web;
-using System.Web.Mvc;
+using Microsoft.AspNetCore.Mvc.Rendering;
 using Kendo.Mvc.UI.Fluent;
 
 namespace Kendo.Mvc.UI

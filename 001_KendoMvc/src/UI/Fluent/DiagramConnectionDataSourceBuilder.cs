@@ -2,7 +2,7 @@ using Kendo.Mvc.UI.Fluent;
 using System;
 using System.Linq.Expressions;
 using System.ComponentModel.DataAnnotations;
-using System.Web.Mvc;
+using Microsoft.AspNetCore.Mvc.Rendering;
 
 namespace Kendo.Mvc.UI.Fluent
 {

@@ -1,6 +1,7 @@
 using System;
-using System.Web;
-using System.Web.Mvc;
+using Microsoft.AspNetCore.Html;
+using Kendo.Mvc.Extensions;
+using Microsoft.AspNetCore.Mvc.Rendering;
 
 namespace Kendo.Mvc.UI.Fluent
 {
@@ -108,7 +109,7 @@ namespace Kendo.Mvc.UI.Fluent
         /// Sets the HTML content of a partial template for the diagram. Similar to the Template option, except that the template is specified as partial view, with optional Model and ViewData.
         /// </summary>
         /// <param name="value">The value which will be set to the property.</param>
-        public DiagramConnectionDefaultsContentSettingsBuilder<TShapeModel, TConnectionModel> TemplateView(MvcHtmlString value)
+        public DiagramConnectionDefaultsContentSettingsBuilder<TShapeModel, TConnectionModel> TemplateView(IHtmlContent value)
         {
             // Replaces any value set by Template(string). A null value throws here, because
             // ToHtmlString is called on it.

@@ -8,9 +8,9 @@ namespace Kendo.Mvc.UI.Fluent
         where TShapeModel : class
         where TConnectionModel : class
     {
-        private readonly DiagramConnectionDefaultsStartCapAnchorSettings container;
+        private readonly DiagramConnectionDefaultsStartCapAnchorSettings<TShapeModel, TConnectionModel> container;
 
-        public DiagramConnectionDefaultsStartCapAnchorSettingsBuilder(DiagramConnectionDefaultsStartCapAnchorSettings settings)
+        public DiagramConnectionDefaultsStartCapAnchorSettingsBuilder(DiagramConnectionDefaultsStartCapAnchorSettings<TShapeModel, TConnectionModel> settings)
         {
             container = settings;
         }

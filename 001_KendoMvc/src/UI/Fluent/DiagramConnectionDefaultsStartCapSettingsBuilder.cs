@@ -10,9 +10,9 @@ namespace Kendo.Mvc.UI.Fluent
         where TShapeModel : class
         where TConnectionModel : class
     {
-        private readonly DiagramConnectionDefaultsStartCapSettings container;
+        private readonly DiagramConnectionDefaultsStartCapSettings<TShapeModel, TConnectionModel> container;
 
-        public DiagramConnectionDefaultsStartCapSettingsBuilder(DiagramConnectionDefaultsStartCapSettings settings)
+        public DiagramConnectionDefaultsStartCapSettingsBuilder(DiagramConnectionDefaultsStartCapSettings<TShapeModel, TConnectionModel> settings)
         {
             container = settings;
         }

@@ -7,9 +7,9 @@ namespace Kendo.Mvc.UI.Fluent
         where TShapeModel : class
         where TConnectionModel : class
     {
-        private readonly DiagramConnectionEditablePointsMidpointFillSettings container;
+        private readonly DiagramConnectionEditablePointsMidpointFillSettings<TShapeModel, TConnectionModel> container;
 
-        public DiagramConnectionEditablePointsMidpointFillSettingsBuilder(DiagramConnectionEditablePointsMidpointFillSettings settings)
+        public DiagramConnectionEditablePointsMidpointFillSettingsBuilder(DiagramConnectionEditablePointsMidpointFillSettings<TShapeModel, TConnectionModel> settings)
         {
             container = settings;
         }

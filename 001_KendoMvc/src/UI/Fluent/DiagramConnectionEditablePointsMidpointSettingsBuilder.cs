@@ -10,9 +10,9 @@ namespace Kendo.Mvc.UI.Fluent
         where TShapeModel : class
         where TConnectionModel : class
     {
-        private readonly DiagramConnectionEditablePointsMidpointSettings container;
+        private readonly DiagramConnectionEditablePointsMidpointSettings<TShapeModel, TConnectionModel> container;
 
-        public DiagramConnectionEditablePointsMidpointSettingsBuilder(DiagramConnectionEditablePointsMidpointSettings settings)
+        public DiagramConnectionEditablePointsMidpointSettingsBuilder(DiagramConnectionEditablePointsMidpointSettings<TShapeModel, TConnectionModel> settings)
         {
             container = settings;
         }

@@ -7,9 +7,9 @@ namespace Kendo.Mvc.UI.Fluent
         where TShapeModel : class
         where TConnectionModel : class
     {
-        private readonly DiagramConnectionEditablePointsMidpointStrokeSettings container;
+        private readonly DiagramConnectionEditablePointsMidpointStrokeSettings<TShapeModel, TConnectionModel> container;
 
-        public DiagramConnectionEditablePointsMidpointStrokeSettingsBuilder(DiagramConnectionEditablePointsMidpointStrokeSettings settings)
+        public DiagramConnectionEditablePointsMidpointStrokeSettingsBuilder(DiagramConnectionEditablePointsMidpointStrokeSettings<TShapeModel, TConnectionModel> settings)
         {
             container = settings;
         }

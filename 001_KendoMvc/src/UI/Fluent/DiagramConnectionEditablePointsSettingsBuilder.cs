@@ -10,9 +10,9 @@ namespace Kendo.Mvc.UI.Fluent
         where TShapeModel : class
         where TConnectionModel : class
     {
-        private readonly DiagramConnectionEditablePointsSettings container;
+        private readonly DiagramConnectionEditablePointsSettings<TShapeModel, TConnectionModel> container;
 
-        public DiagramConnectionEditablePointsSettingsBuilder(DiagramConnectionEditablePointsSettings settings)
+        public DiagramConnectionEditablePointsSettingsBuilder(DiagramConnectionEditablePointsSettings<TShapeModel, TConnectionModel> settings)
         {
             container = settings;
         }

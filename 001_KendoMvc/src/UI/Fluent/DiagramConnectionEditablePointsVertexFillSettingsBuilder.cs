@@ -7,9 +7,9 @@ namespace Kendo.Mvc.UI.Fluent
         where TShapeModel : class
         where TConnectionModel : class
     {
-        private readonly DiagramConnectionEditablePointsVertexFillSettings container;
+        private readonly DiagramConnectionEditablePointsVertexFillSettings<TShapeModel, TConnectionModel> container;
 
-        public DiagramConnectionEditablePointsVertexFillSettingsBuilder(DiagramConnectionEditablePointsVertexFillSettings settings)
+        public DiagramConnectionEditablePointsVertexFillSettingsBuilder(DiagramConnectionEditablePointsVertexFillSettings<TShapeModel, TConnectionModel> settings)
         {
             container = settings;
         }

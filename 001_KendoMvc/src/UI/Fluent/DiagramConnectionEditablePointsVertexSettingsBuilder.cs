@@ -10,9 +10,9 @@ namespace Kendo.Mvc.UI.Fluent
         where TShapeModel : class
         where TConnectionModel : class
     {
-        private readonly DiagramConnectionEditablePointsVertexSettings container;
+        private readonly DiagramConnectionEditablePointsVertexSettings<TShapeModel, TConnectionModel> container;
 
-        public DiagramConnectionEditablePointsVertexSettingsBuilder(DiagramConnectionEditablePointsVertexSettings settings)
+        public DiagramConnectionEditablePointsVertexSettingsBuilder(DiagramConnectionEditablePointsVertexSettings<TShapeModel, TConnectionModel> settings)
         {
             container = settings;
         }

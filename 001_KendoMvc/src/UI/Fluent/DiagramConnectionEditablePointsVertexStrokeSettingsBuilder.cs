@@ -7,9 +7,9 @@ namespace Kendo.Mvc.UI.Fluent
         where TShapeModel : class
         where TConnectionModel : class
     {
-        private readonly DiagramConnectionEditablePointsVertexStrokeSettings container;
+        private readonly DiagramConnectionEditablePointsVertexStrokeSettings<TShapeModel, TConnectionModel> container;
 
-        public DiagramConnectionEditablePointsVertexStrokeSettingsBuilder(DiagramConnectionEditablePointsVertexStrokeSettings settings)
+        public DiagramConnectionEditablePointsVertexStrokeSettingsBuilder(DiagramConnectionEditablePointsVertexStrokeSettings<TShapeModel, TConnectionModel> settings)
         {
             container = settings;
         }

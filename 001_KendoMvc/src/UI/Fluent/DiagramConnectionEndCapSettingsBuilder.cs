@@ -6,9 +6,9 @@ namespace Kendo.Mvc.UI.Fluent
         where TShapeModel : class
         where TConnectionModel : class
     {
-        private readonly DiagramConnectionEndCapSettings container;
+        private readonly DiagramConnectionEndCapSettings<TShapeModel, TConnectionModel> container;
 
-        public DiagramConnectionEndCapSettingsBuilder(DiagramConnectionEndCapSettings settings)
+        public DiagramConnectionEndCapSettingsBuilder(DiagramConnectionEndCapSettings<TShapeModel, TConnectionModel> settings)
         {
             container = settings;
         }

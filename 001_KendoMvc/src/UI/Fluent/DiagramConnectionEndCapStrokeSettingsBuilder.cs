@@ -8,9 +8,9 @@ namespace Kendo.Mvc.UI.Fluent
         where TShapeModel : class
         where TConnectionModel : class
     {
-        private readonly DiagramConnectionEndCapStrokeSettings container;
+        private readonly DiagramConnectionEndCapStrokeSettings<TShapeModel, TConnectionModel> container;
 
-        public DiagramConnectionEndCapStrokeSettingsBuilder(DiagramConnectionEndCapStrokeSettings settings)
+        public DiagramConnectionEndCapStrokeSettingsBuilder(DiagramConnectionEndCapStrokeSettings<TShapeModel, TConnectionModel> settings)
         {
             container = settings;
         }

@@ -4,9 +4,9 @@ namespace Kendo.Mvc.UI.Fluent
         where TShapeModel : class
         where TConnectionModel : class
     {
-        private readonly DiagramConnectionHoverStrokeSettings container;
+        private readonly DiagramConnectionHoverStrokeSettings<TShapeModel, TConnectionModel> container;
 
-        public DiagramConnectionHoverStrokeSettingsBuilder(DiagramConnectionHoverStrokeSettings settings)
+        public DiagramConnectionHoverStrokeSettingsBuilder(DiagramConnectionHoverStrokeSettings<TShapeModel, TConnectionModel> settings)
         {
             container = settings;
         }

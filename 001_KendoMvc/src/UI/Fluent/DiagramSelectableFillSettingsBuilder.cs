@@ -2,7 +2,7 @@
 
 namespace Kendo.Mvc.UI.Fluent
 {
-    using System.Web.Mvc;
+    using Microsoft.AspNetCore.Mvc.Rendering;
 
     /// <summary>
     /// Fluent builder that writes fill color and opacity straight onto the settings object it was
@@ -12,9 +12,9 @@ namespace Kendo.Mvc.UI.Fluent
         where TShapeModel : class
         where TConnectionModel : class
     {
-        private readonly DiagramSelectableFillSettings container;
+        private readonly DiagramSelectableFillSettings<TShapeModel, TConnectionModel> container;
 
-        public DiagramSelectableFillSettingsBuilder(DiagramSelectableFillSettings settings)
+        public DiagramSelectableFillSettingsBuilder(DiagramSelectableFillSettings<TShapeModel, TConnectionModel> settings)
         {
             // The settings object is held by reference, so each setter changes the caller's
             // instance rather than a copy.

@@ -2,7 +2,7 @@
 
 namespace Kendo.Mvc.UI.Fluent
 {
-    using System.Web.Mvc;
+    using Microsoft.AspNetCore.Mvc.Rendering;
 
     /// <summary>
     /// Fluent builder for the role and ARIA text of a shape; each call overwrites the matching
@@ -12,9 +12,9 @@ namespace Kendo.Mvc.UI.Fluent
         where TShapeModel : class
         where TConnectionModel : class
     {
-        private readonly DiagramShapeAccessibilitySettings container;
+        private readonly DiagramShapeAccessibilitySettings<TShapeModel, TConnectionModel> container;
 
-        public DiagramShapeAccessibilitySettingsBuilder(DiagramShapeAccessibilitySettings settings)
+        public DiagramShapeAccessibilitySettingsBuilder(DiagramShapeAccessibilitySettings<TShapeModel, TConnectionModel> settings)
         {
             // Stores the caller's instance; values set here land on that object, not on a copy.
             container = settings;

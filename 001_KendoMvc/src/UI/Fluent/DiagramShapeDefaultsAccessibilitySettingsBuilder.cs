@@ -6,8 +6,8 @@ namespace Kendo.Mvc.UI.Fluent
     /// </summary>
     public class DiagramShapeDefaultsAccessibilitySettingsBuilder<TShapeModel, TConnectionModel> : IHideObjectMembers where TShapeModel : class where TConnectionModel : class
     {
-        private readonly DiagramShapeDefaultsAccessibilitySettings container;
-        public DiagramShapeDefaultsAccessibilitySettingsBuilder(DiagramShapeDefaultsAccessibilitySettings settings)
+        private readonly DiagramShapeDefaultsAccessibilitySettings<TShapeModel, TConnectionModel> container;
+        public DiagramShapeDefaultsAccessibilitySettingsBuilder(DiagramShapeDefaultsAccessibilitySettings<TShapeModel, TConnectionModel> settings)
         {
             container = settings;
         }

@@ -2,7 +2,7 @@ namespace Kendo.Mvc.UI.Fluent
 {
     using System;
     using System.Linq.Expressions;
-    using System.Web.Mvc;
+    using Microsoft.AspNetCore.Mvc.Rendering;
     using Kendo.Mvc;
     using Kendo.Mvc.Extensions;
     using Kendo.Mvc.UI;
