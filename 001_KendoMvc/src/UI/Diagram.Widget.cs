@@ -32,6 +32,11 @@ namespace Kendo.Mvc.UI
 
         public IUrlGenerator UrlGenerator { get; private set; }
 
+        /// <summary>
+        /// The prefix of the template element ids its settings read with jQuery.
+        /// </summary>
+        public string IdPrefix { get; } = "#";
+
         public DataSource DataSource { get; private set; }
 
         public DataSource ConnectionsDataSource { get; private set; }

@@ -11,13 +11,13 @@ namespace Kendo.Mvc.UI.Fluent
         /// The builder holds no state of its own: every call writes straight into this settings
         /// object, so the caller that owns it sees each change at once.
         /// </summary>
-        private readonly DiagramConnectionAccessibilitySettings container;
+        private readonly DiagramConnectionAccessibilitySettings<TShapeModel, TConnectionModel> container;
 
         /// <summary>
         /// Instantiates new instance of the <see cref="DiagramConnectionAccessibilitySettingsBuilder" /> class using the specified settings.
         /// </summary>
-        /// <param name="settings">The <see cref="DiagramConnectionAccessibilitySettings" /> settings object.</param>
-        public DiagramConnectionAccessibilitySettingsBuilder(DiagramConnectionAccessibilitySettings settings)
+        /// <param name="settings">The <see cref="DiagramConnectionAccessibilitySettings<TShapeModel, TConnectionModel>" /> settings object.</param>
+        public DiagramConnectionAccessibilitySettingsBuilder(DiagramConnectionAccessibilitySettings<TShapeModel, TConnectionModel> settings)
         {
             // The settings object is kept by reference, not copied; builders made over the same
             // object share and overwrite each other's values.

@@ -11,13 +11,13 @@ namespace Kendo.Mvc.UI.Fluent
         /// Writes go straight to this border settings object, which the caller owns and may share
         /// with other builders.
         /// </summary>
-        private readonly DiagramConnectionContentBorderSettings container;
+        private readonly DiagramConnectionContentBorderSettings<TShapeModel, TConnectionModel> container;
 
         /// <summary>
         /// Instantiates new instance of the <see cref="DiagramConnectionContentBorderSettingsBuilder" /> class using the specified settings.
         /// </summary>
-        /// <param name="settings">The <see cref="DiagramConnectionContentBorderSettings" /> settings object.</param>
-        public DiagramConnectionContentBorderSettingsBuilder(DiagramConnectionContentBorderSettings settings)
+        /// <param name="settings">The <see cref="DiagramConnectionContentBorderSettings<TShapeModel, TConnectionModel>" /> settings object.</param>
+        public DiagramConnectionContentBorderSettingsBuilder(DiagramConnectionContentBorderSettings<TShapeModel, TConnectionModel> settings)
         {
             // Kept by reference, so later changes through this builder show up in the caller's
             // settings.

@@ -11,13 +11,13 @@ namespace Kendo.Mvc.UI.Fluent
         /// Each side is a separate property, so setting one side leaves the other three as they
         /// were.
         /// </summary>
-        private readonly DiagramConnectionContentPaddingSettings container;
+        private readonly DiagramConnectionContentPaddingSettings<TShapeModel, TConnectionModel> container;
 
         /// <summary>
         /// Instantiates new instance of the <see cref="DiagramConnectionContentPaddingSettingsBuilder" /> class using the specified settings.
         /// </summary>
-        /// <param name="settings">The <see cref="DiagramConnectionContentPaddingSettings" /> settings object.</param>
-        public DiagramConnectionContentPaddingSettingsBuilder(DiagramConnectionContentPaddingSettings settings)
+        /// <param name="settings">The <see cref="DiagramConnectionContentPaddingSettings<TShapeModel, TConnectionModel>" /> settings object.</param>
+        public DiagramConnectionContentPaddingSettingsBuilder(DiagramConnectionContentPaddingSettings<TShapeModel, TConnectionModel> settings)
         {
             // Kept by reference; every setter below changes the caller's padding object directly.
             container = settings;

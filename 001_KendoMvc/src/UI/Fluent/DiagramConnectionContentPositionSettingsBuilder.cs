@@ -10,13 +10,13 @@ namespace Kendo.Mvc.UI.Fluent
         /// <summary>
         /// Position settings are written in place on this object, which the parent settings own.
         /// </summary>
-        private readonly DiagramConnectionContentPositionSettings container;
+        private readonly DiagramConnectionContentPositionSettings<TShapeModel, TConnectionModel> container;
 
         /// <summary>
         /// Instantiates new instance of the <see cref="DiagramConnectionContentPositionSettingsBuilder" /> class using the specified settings.
         /// </summary>
-        /// <param name="settings">The <see cref="DiagramConnectionContentPositionSettings" /> settings object.</param>
-        public DiagramConnectionContentPositionSettingsBuilder(DiagramConnectionContentPositionSettings settings)
+        /// <param name="settings">The <see cref="DiagramConnectionContentPositionSettings<TShapeModel, TConnectionModel>" /> settings object.</param>
+        public DiagramConnectionContentPositionSettingsBuilder(DiagramConnectionContentPositionSettings<TShapeModel, TConnectionModel> settings)
         {
             // Kept by reference, not copied, so changes reach the parent settings directly.
             container = settings;

@@ -11,13 +11,13 @@ namespace Kendo.Mvc.UI.Fluent
         /// The defaults builder writes straight into this object; nothing is copied or committed
         /// later.
         /// </summary>
-        private readonly DiagramConnectionDefaultsAccessibilitySettings container;
+        private readonly DiagramConnectionDefaultsAccessibilitySettings<TShapeModel, TConnectionModel> container;
 
         /// <summary>
         /// Instantiates new instance of the <see cref="DiagramConnectionDefaultsAccessibilitySettingsBuilder" /> class using the specified settings.
         /// </summary>
-        /// <param name="settings">The <see cref="DiagramConnectionDefaultsAccessibilitySettings" /> settings object.</param>
-        public DiagramConnectionDefaultsAccessibilitySettingsBuilder(DiagramConnectionDefaultsAccessibilitySettings settings)
+        /// <param name="settings">The <see cref="DiagramConnectionDefaultsAccessibilitySettings<TShapeModel, TConnectionModel>" /> settings object.</param>
+        public DiagramConnectionDefaultsAccessibilitySettingsBuilder(DiagramConnectionDefaultsAccessibilitySettings<TShapeModel, TConnectionModel> settings)
         {
             // Kept by reference, so builders over the same defaults object overwrite each other.
             container = settings;

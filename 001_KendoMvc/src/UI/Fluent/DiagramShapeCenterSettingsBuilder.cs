@@ -12,9 +12,9 @@ namespace Kendo.Mvc.UI.Fluent
         where TShapeModel : class
         where TConnectionModel : class
     {
-        private readonly DiagramShapeCenterSettings container;
+        private readonly DiagramShapeCenterSettings<TShapeModel, TConnectionModel> container;
 
-        public DiagramShapeCenterSettingsBuilder(DiagramShapeCenterSettings settings)
+        public DiagramShapeCenterSettingsBuilder(DiagramShapeCenterSettings<TShapeModel, TConnectionModel> settings)
         {
             // Holds the caller's settings by reference so chained calls all write to one object.
             container = settings;

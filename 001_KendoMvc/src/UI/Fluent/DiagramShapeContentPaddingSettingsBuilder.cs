@@ -6,8 +6,8 @@ namespace Kendo.Mvc.UI.Fluent
     /// </summary>
     public class DiagramShapeContentPaddingSettingsBuilder<TShapeModel, TConnectionModel> : IHideObjectMembers where TShapeModel : class where TConnectionModel : class
     {
-        private readonly DiagramShapeContentPaddingSettings container;
-        public DiagramShapeContentPaddingSettingsBuilder(DiagramShapeContentPaddingSettings settings)
+        private readonly DiagramShapeContentPaddingSettings<TShapeModel, TConnectionModel> container;
+        public DiagramShapeContentPaddingSettingsBuilder(DiagramShapeContentPaddingSettings<TShapeModel, TConnectionModel> settings)
         {
             container = settings;
         }

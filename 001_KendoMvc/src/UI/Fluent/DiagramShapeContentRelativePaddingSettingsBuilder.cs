@@ -6,8 +6,8 @@ namespace Kendo.Mvc.UI.Fluent
     /// </summary>
     public class DiagramShapeContentRelativePaddingSettingsBuilder<TShapeModel, TConnectionModel> : IHideObjectMembers where TShapeModel : class where TConnectionModel : class
     {
-        private readonly DiagramShapeContentRelativePaddingSettings container;
-        public DiagramShapeContentRelativePaddingSettingsBuilder(DiagramShapeContentRelativePaddingSettings settings)
+        private readonly DiagramShapeContentRelativePaddingSettings<TShapeModel, TConnectionModel> container;
+        public DiagramShapeContentRelativePaddingSettingsBuilder(DiagramShapeContentRelativePaddingSettings<TShapeModel, TConnectionModel> settings)
         {
             container = settings;
         }

@@ -6,8 +6,8 @@ namespace Kendo.Mvc.UI.Fluent
     /// </summary>
     public class DiagramShapeDefaultsCenterSettingsBuilder<TShapeModel, TConnectionModel> : IHideObjectMembers where TShapeModel : class where TConnectionModel : class
     {
-        private readonly DiagramShapeDefaultsCenterSettings container;
-        public DiagramShapeDefaultsCenterSettingsBuilder(DiagramShapeDefaultsCenterSettings settings)
+        private readonly DiagramShapeDefaultsCenterSettings<TShapeModel, TConnectionModel> container;
+        public DiagramShapeDefaultsCenterSettingsBuilder(DiagramShapeDefaultsCenterSettings<TShapeModel, TConnectionModel> settings)
         {
             container = settings;
         }

@@ -5,8 +5,8 @@ namespace Kendo.Mvc.UI.Fluent
     /// </summary>
     public class DiagramShapeDefaultsConnectorDefaultsFillSettingsBuilder<TShapeModel, TConnectionModel> : IHideObjectMembers where TShapeModel : class where TConnectionModel : class
     {
-        private readonly DiagramShapeDefaultsConnectorDefaultsFillSettings container;
-        public DiagramShapeDefaultsConnectorDefaultsFillSettingsBuilder(DiagramShapeDefaultsConnectorDefaultsFillSettings settings)
+        private readonly DiagramShapeDefaultsConnectorDefaultsFillSettings<TShapeModel, TConnectionModel> container;
+        public DiagramShapeDefaultsConnectorDefaultsFillSettingsBuilder(DiagramShapeDefaultsConnectorDefaultsFillSettings<TShapeModel, TConnectionModel> settings)
         {
             container = settings;
         }

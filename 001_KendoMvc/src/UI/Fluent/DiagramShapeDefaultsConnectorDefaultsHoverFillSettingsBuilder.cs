@@ -6,8 +6,8 @@ namespace Kendo.Mvc.UI.Fluent
     /// </summary>
     public class DiagramShapeDefaultsConnectorDefaultsHoverFillSettingsBuilder<TShapeModel, TConnectionModel> : IHideObjectMembers where TShapeModel : class where TConnectionModel : class
     {
-        private readonly DiagramShapeDefaultsConnectorDefaultsHoverFillSettings container;
-        public DiagramShapeDefaultsConnectorDefaultsHoverFillSettingsBuilder(DiagramShapeDefaultsConnectorDefaultsHoverFillSettings settings)
+        private readonly DiagramShapeDefaultsConnectorDefaultsHoverFillSettings<TShapeModel, TConnectionModel> container;
+        public DiagramShapeDefaultsConnectorDefaultsHoverFillSettingsBuilder(DiagramShapeDefaultsConnectorDefaultsHoverFillSettings<TShapeModel, TConnectionModel> settings)
         {
             container = settings;
         }

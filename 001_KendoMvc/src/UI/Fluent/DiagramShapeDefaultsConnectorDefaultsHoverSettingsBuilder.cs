@@ -8,8 +8,8 @@ namespace Kendo.Mvc.UI.Fluent
     /// </summary>
     public class DiagramShapeDefaultsConnectorDefaultsHoverSettingsBuilder<TShapeModel, TConnectionModel> : IHideObjectMembers where TShapeModel : class where TConnectionModel : class
     {
-        private readonly DiagramShapeDefaultsConnectorDefaultsHoverSettings container;
-        public DiagramShapeDefaultsConnectorDefaultsHoverSettingsBuilder(DiagramShapeDefaultsConnectorDefaultsHoverSettings settings)
+        private readonly DiagramShapeDefaultsConnectorDefaultsHoverSettings<TShapeModel, TConnectionModel> container;
+        public DiagramShapeDefaultsConnectorDefaultsHoverSettingsBuilder(DiagramShapeDefaultsConnectorDefaultsHoverSettings<TShapeModel, TConnectionModel> settings)
         {
             container = settings;
         }

@@ -6,8 +6,8 @@ namespace Kendo.Mvc.UI.Fluent
     /// </summary>
     public class DiagramShapeDefaultsConnectorDefaultsHoverStrokeSettingsBuilder<TShapeModel, TConnectionModel> : IHideObjectMembers where TShapeModel : class where TConnectionModel : class
     {
-        private readonly DiagramShapeDefaultsConnectorDefaultsHoverStrokeSettings container;
-        public DiagramShapeDefaultsConnectorDefaultsHoverStrokeSettingsBuilder(DiagramShapeDefaultsConnectorDefaultsHoverStrokeSettings settings)
+        private readonly DiagramShapeDefaultsConnectorDefaultsHoverStrokeSettings<TShapeModel, TConnectionModel> container;
+        public DiagramShapeDefaultsConnectorDefaultsHoverStrokeSettingsBuilder(DiagramShapeDefaultsConnectorDefaultsHoverStrokeSettings<TShapeModel, TConnectionModel> settings)
         {
             container = settings;
         }

@@ -8,8 +8,8 @@ namespace Kendo.Mvc.UI.Fluent
     /// </summary>
     public class DiagramShapeDefaultsConnectorDefaultsSettingsBuilder<TShapeModel, TConnectionModel> : IHideObjectMembers where TShapeModel : class where TConnectionModel : class
     {
-        private readonly DiagramShapeDefaultsConnectorDefaultsSettings container;
-        public DiagramShapeDefaultsConnectorDefaultsSettingsBuilder(DiagramShapeDefaultsConnectorDefaultsSettings settings)
+        private readonly DiagramShapeDefaultsConnectorDefaultsSettings<TShapeModel, TConnectionModel> container;
+        public DiagramShapeDefaultsConnectorDefaultsSettingsBuilder(DiagramShapeDefaultsConnectorDefaultsSettings<TShapeModel, TConnectionModel> settings)
         {
             container = settings;
         }

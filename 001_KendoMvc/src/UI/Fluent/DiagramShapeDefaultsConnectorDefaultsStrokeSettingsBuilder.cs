@@ -5,8 +5,8 @@ namespace Kendo.Mvc.UI.Fluent
     /// </summary>
     public class DiagramShapeDefaultsConnectorDefaultsStrokeSettingsBuilder<TShapeModel, TConnectionModel> : IHideObjectMembers where TShapeModel : class where TConnectionModel : class
     {
-        private readonly DiagramShapeDefaultsConnectorDefaultsStrokeSettings container;
-        public DiagramShapeDefaultsConnectorDefaultsStrokeSettingsBuilder(DiagramShapeDefaultsConnectorDefaultsStrokeSettings settings)
+        private readonly DiagramShapeDefaultsConnectorDefaultsStrokeSettings<TShapeModel, TConnectionModel> container;
+        public DiagramShapeDefaultsConnectorDefaultsStrokeSettingsBuilder(DiagramShapeDefaultsConnectorDefaultsStrokeSettings<TShapeModel, TConnectionModel> settings)
         {
             container = settings;
         }

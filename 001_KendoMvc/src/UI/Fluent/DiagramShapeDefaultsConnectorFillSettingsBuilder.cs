@@ -5,8 +5,8 @@ namespace Kendo.Mvc.UI.Fluent
     /// </summary>
     public class DiagramShapeDefaultsConnectorFillSettingsBuilder<TShapeModel, TConnectionModel> : IHideObjectMembers where TShapeModel : class where TConnectionModel : class
     {
-        private readonly DiagramShapeDefaultsConnectorFillSettings container;
-        public DiagramShapeDefaultsConnectorFillSettingsBuilder(DiagramShapeDefaultsConnectorFillSettings settings)
+        private readonly DiagramShapeDefaultsConnectorFillSettings<TShapeModel, TConnectionModel> container;
+        public DiagramShapeDefaultsConnectorFillSettingsBuilder(DiagramShapeDefaultsConnectorFillSettings<TShapeModel, TConnectionModel> settings)
         {
             container = settings;
         }

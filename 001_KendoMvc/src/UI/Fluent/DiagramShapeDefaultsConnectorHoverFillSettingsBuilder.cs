@@ -6,8 +6,8 @@ namespace Kendo.Mvc.UI.Fluent
     /// </summary>
     public class DiagramShapeDefaultsConnectorHoverFillSettingsBuilder<TShapeModel, TConnectionModel> : IHideObjectMembers where TShapeModel : class where TConnectionModel : class
     {
-        private readonly DiagramShapeDefaultsConnectorHoverFillSettings container;
-        public DiagramShapeDefaultsConnectorHoverFillSettingsBuilder(DiagramShapeDefaultsConnectorHoverFillSettings settings)
+        private readonly DiagramShapeDefaultsConnectorHoverFillSettings<TShapeModel, TConnectionModel> container;
+        public DiagramShapeDefaultsConnectorHoverFillSettingsBuilder(DiagramShapeDefaultsConnectorHoverFillSettings<TShapeModel, TConnectionModel> settings)
         {
             container = settings;
         }

@@ -8,8 +8,8 @@ namespace Kendo.Mvc.UI.Fluent
     /// </summary>
     public class DiagramShapeDefaultsConnectorHoverSettingsBuilder<TShapeModel, TConnectionModel> : IHideObjectMembers where TShapeModel : class where TConnectionModel : class
     {
-        private readonly DiagramShapeDefaultsConnectorHoverSettings container;
-        public DiagramShapeDefaultsConnectorHoverSettingsBuilder(DiagramShapeDefaultsConnectorHoverSettings settings)
+        private readonly DiagramShapeDefaultsConnectorHoverSettings<TShapeModel, TConnectionModel> container;
+        public DiagramShapeDefaultsConnectorHoverSettingsBuilder(DiagramShapeDefaultsConnectorHoverSettings<TShapeModel, TConnectionModel> settings)
         {
             container = settings;
         }

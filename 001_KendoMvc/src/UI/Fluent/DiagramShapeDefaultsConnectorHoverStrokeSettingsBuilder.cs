@@ -5,8 +5,8 @@ namespace Kendo.Mvc.UI.Fluent
     /// </summary>
     public class DiagramShapeDefaultsConnectorHoverStrokeSettingsBuilder<TShapeModel, TConnectionModel> : IHideObjectMembers where TShapeModel : class where TConnectionModel : class
     {
-        private readonly DiagramShapeDefaultsConnectorHoverStrokeSettings container;
-        public DiagramShapeDefaultsConnectorHoverStrokeSettingsBuilder(DiagramShapeDefaultsConnectorHoverStrokeSettings settings)
+        private readonly DiagramShapeDefaultsConnectorHoverStrokeSettings<TShapeModel, TConnectionModel> container;
+        public DiagramShapeDefaultsConnectorHoverStrokeSettingsBuilder(DiagramShapeDefaultsConnectorHoverStrokeSettings<TShapeModel, TConnectionModel> settings)
         {
             container = settings;
         }

@@ -5,8 +5,8 @@ namespace Kendo.Mvc.UI.Fluent
     /// </summary>
     public class DiagramShapeDefaultsConnectorStrokeSettingsBuilder<TShapeModel, TConnectionModel> : IHideObjectMembers where TShapeModel : class where TConnectionModel : class
     {
-        private readonly DiagramShapeDefaultsConnectorStrokeSettings container;
-        public DiagramShapeDefaultsConnectorStrokeSettingsBuilder(DiagramShapeDefaultsConnectorStrokeSettings settings)
+        private readonly DiagramShapeDefaultsConnectorStrokeSettings<TShapeModel, TConnectionModel> container;
+        public DiagramShapeDefaultsConnectorStrokeSettingsBuilder(DiagramShapeDefaultsConnectorStrokeSettings<TShapeModel, TConnectionModel> settings)
         {
             container = settings;
         }

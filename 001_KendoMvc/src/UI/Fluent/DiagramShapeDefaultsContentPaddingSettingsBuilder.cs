@@ -6,8 +6,8 @@ namespace Kendo.Mvc.UI.Fluent
     /// </summary>
     public class DiagramShapeDefaultsContentPaddingSettingsBuilder<TShapeModel, TConnectionModel> : IHideObjectMembers where TShapeModel : class where TConnectionModel : class
     {
-        private readonly DiagramShapeDefaultsContentPaddingSettings container;
-        public DiagramShapeDefaultsContentPaddingSettingsBuilder(DiagramShapeDefaultsContentPaddingSettings settings)
+        private readonly DiagramShapeDefaultsContentPaddingSettings<TShapeModel, TConnectionModel> container;
+        public DiagramShapeDefaultsContentPaddingSettingsBuilder(DiagramShapeDefaultsContentPaddingSettings<TShapeModel, TConnectionModel> settings)
         {
             container = settings;
         }

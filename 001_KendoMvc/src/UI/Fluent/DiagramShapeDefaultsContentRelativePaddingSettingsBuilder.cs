@@ -6,8 +6,8 @@ namespace Kendo.Mvc.UI.Fluent
     /// </summary>
     public class DiagramShapeDefaultsContentRelativePaddingSettingsBuilder<TShapeModel, TConnectionModel> : IHideObjectMembers where TShapeModel : class where TConnectionModel : class
     {
-        private readonly DiagramShapeDefaultsContentRelativePaddingSettings container;
-        public DiagramShapeDefaultsContentRelativePaddingSettingsBuilder(DiagramShapeDefaultsContentRelativePaddingSettings settings)
+        private readonly DiagramShapeDefaultsContentRelativePaddingSettings<TShapeModel, TConnectionModel> container;
+        public DiagramShapeDefaultsContentRelativePaddingSettingsBuilder(DiagramShapeDefaultsContentRelativePaddingSettings<TShapeModel, TConnectionModel> settings)
         {
             container = settings;
         }
