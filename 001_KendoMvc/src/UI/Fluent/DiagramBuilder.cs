@@ -14,15 +14,29 @@ namespace Kendo.Mvc.UI.Fluent
         {
         }
 
-        public DiagramBuilder<TShapeModel, TConnectionModel> DataSource(Action<DataSourceBuilder<TShapeModel>> configurator)
+        /// <summary>
+        /// Configures the Ajax data source of the shapes; its model is made from the shape type.
+        /// </summary>
+        public DiagramBuilder<TShapeModel, TConnectionModel> DataSource(Action<DiagramShapeDataSourceBuilder<TShapeModel>> configurator)
         {
-            configurator(new DataSourceBuilder<TShapeModel>(Component.DataSource, Component.ViewContext, Component.UrlGenerator));
+            if (!(Component.DataSource.Schema.Model is DiagramShapeModelDescriptor))
+            {
+                Component.DataSource.Schema.Model = new DiagramShapeModelDescriptor(typeof(TShapeModel));
+            }
+            configurator(new DiagramShapeDataSourceBuilder<TShapeModel>(Component.DataSource, Component.ViewContext, Component.UrlGenerator));
             return this;
         }
 
-        public DiagramBuilder<TShapeModel, TConnectionModel> ConnectionsDataSource(Action<DataSourceBuilder<TConnectionModel>> configurator)
+        /// <summary>
+        /// Configures the Ajax data source of the connections; its model is made from the connection type.
+        /// </summary>
+        public DiagramBuilder<TShapeModel, TConnectionModel> ConnectionsDataSource(Action<DiagramConnectionDataSourceBuilder<TConnectionModel>> configurator)
         {
-            configurator(new DataSourceBuilder<TConnectionModel>(Component.ConnectionsDataSource, Component.ViewContext, Component.UrlGenerator));
+            if (!(Component.ConnectionsDataSource.Schema.Model is DiagramConnectionModelDescriptor))
+            {
+                Component.ConnectionsDataSource.Schema.Model = new DiagramConnectionModelDescriptor(typeof(TConnectionModel));
+            }
+            configurator(new DiagramConnectionDataSourceBuilder<TConnectionModel>(Component.ConnectionsDataSource, Component.ViewContext, Component.UrlGenerator));
             return this;
         }
 
