@@ -62,6 +62,37 @@ namespace Tests
         }
 
         [Fact]
+        public void Diagram_connection_editable_writes_its_tools_buttons_and_points()
+        {
+            var html = Kendo().Diagram().Name("flow")
+                .Connections(connections => connections.Add().From("a").To("b").Editable(editable => editable
+                    .Drag(false)
+                    .Tools(tools =>
+                    {
+                        tools.Delete();
+                        tools.Custom().Type("buttonGroup").Buttons(buttons => buttons.Add().Text("A").Click("onA"));
+                    })
+                    .Points(points => points.Snap(5))))
+                .ToHtmlString();
+
+            Assert.Contains("\"connections\":[{\"from\":\"a\",\"to\":\"b\",\"editable\":{\"drag\":false," +
+                "\"tools\":[{\"name\":\"delete\"},{\"type\":\"buttonGroup\",\"buttons\":[{\"click\":onA,\"text\":\"A\"}]}],\"points\":{\"snap\":5}}}]", html);
+        }
+
+        [Fact]
+        public void Diagram_data_sources_are_ajax_with_the_shape_and_connection_models()
+        {
+            var html = Kendo().Diagram<Employee, Employee>().Name("flow")
+                .DataSource(d => d.Model(m => m.Id(e => e.Id)))
+                .ConnectionsDataSource(d => d.Model(m => m.Id("Id")))
+                .ToHtmlString();
+
+            Assert.Contains("\"dataSource\":{\"type\":\"aspnetmvc-ajax\"", html);
+            Assert.Contains("\"connectionsDataSource\":{\"type\":\"aspnetmvc-ajax\"", html);
+            Assert.Contains("\"model\":{\"id\":\"Id\"", html);
+        }
+
+        [Fact]
         public void Map_with_a_tile_layer_and_markers_renders_its_element_and_script()
         {
             var html = Kendo().Map()

@@ -138,11 +138,12 @@ namespace Kendo.Mvc.UI
         }
 
         /// <summary>
-        /// A remote or custom data source goes out whole; otherwise the bound data, if any, as its data.
+        /// A data source its builder set up (Ajax or custom) or one with a read URL goes out whole;
+        /// otherwise the bound data, if any, as its data.
         /// </summary>
         private static void SerializeDataSource(IDictionary<string, object> settings, string key, DataSource dataSource)
         {
-            if (!string.IsNullOrEmpty(dataSource.Transport.Read.Url) || dataSource.Type.GetValueOrDefault() == DataSourceType.Custom)
+            if (!string.IsNullOrEmpty(dataSource.Transport.Read.Url) || dataSource.Type.HasValue)
             {
                 settings[key] = dataSource.ToJson();
             }

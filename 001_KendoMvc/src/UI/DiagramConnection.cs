@@ -32,6 +32,11 @@ namespace Kendo.Mvc.UI
 
         public List<DiagramConnectionPoint> Points { get; private set; }
 
+        /// <summary>
+        /// The editing options as the connection's Editable builder wrote them.
+        /// </summary>
+        public IDictionary<string, object> Editable { get; set; }
+
         protected override void Serialize(IDictionary<string, object> json)
         {
             if (From.HasValue())
@@ -69,6 +74,10 @@ namespace Kendo.Mvc.UI
             if (Points.Any())
             {
                 json["points"] = Points.ToJson();
+            }
+            if (Editable != null && Editable.Any())
+            {
+                json["editable"] = Editable;
             }
         }
     }

@@ -84,5 +84,16 @@ namespace Kendo.Mvc.UI.Fluent
             configurator(new DiagramConnectionPointFactory<TShapeModel, TConnectionModel>(container.Points));
             return this;
         }
+    
+        /// <summary>
+        /// The connection's editing options: drag, remove, edit tools and editable points.
+        /// </summary>
+        public DiagramConnectionBuilder<TShapeModel, TConnectionModel> Editable(Action<DiagramConnectionEditableSettingsBuilder<TShapeModel, TConnectionModel>> configurator)
+        {
+            var settings = new DiagramConnectionEditableSettings<TShapeModel, TConnectionModel>();
+            configurator(new DiagramConnectionEditableSettingsBuilder<TShapeModel, TConnectionModel>(settings));
+            container.Editable = settings.Serialize();
+            return this;
+        }
     }
 }

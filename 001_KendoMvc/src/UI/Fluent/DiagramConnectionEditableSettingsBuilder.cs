@@ -10,9 +10,9 @@ namespace Kendo.Mvc.UI.Fluent
         where TShapeModel : class
         where TConnectionModel : class
     {
-        private readonly DiagramConnectionEditableSettings container;
+        private readonly DiagramConnectionEditableSettings<TShapeModel, TConnectionModel> container;
 
-        public DiagramConnectionEditableSettingsBuilder(DiagramConnectionEditableSettings settings)
+        public DiagramConnectionEditableSettingsBuilder(DiagramConnectionEditableSettings<TShapeModel, TConnectionModel> settings)
         {
             container = settings;
         }
