@@ -93,6 +93,24 @@ namespace Tests
         }
 
         [Fact]
+        public void Diagram_shape_editable_writes_its_tools_with_template_ids_read_from_the_page()
+        {
+            var html = Kendo().Diagram().Name("flow")
+                .Shapes(shapes => shapes.Add().Id("a").Editable(editable => editable
+                    .Connect(false)
+                    .Tools(tools =>
+                    {
+                        tools.Delete();
+                        tools.RotateClockwise().Step(45);
+                        tools.Custom().Text("X").TemplateId("tpl");
+                    })))
+                .ToHtmlString();
+
+            Assert.Contains("\"editable\":{\"connect\":false,\"tools\":[{\"name\":\"delete\"},{\"name\":\"rotateClockwise\",\"step\":45},", html);
+            Assert.Contains("\"template\":jQuery('#tpl').html()", html);
+        }
+
+        [Fact]
         public void Map_with_a_tile_layer_and_markers_renders_its_element_and_script()
         {
             var html = Kendo().Map()

@@ -82,6 +82,10 @@ namespace Kendo.Mvc.UI
 
             if (Shapes.Any())
             {
+                foreach (var tool in Shapes.SelectMany(shape => shape.Editable.Tools))
+                {
+                    tool.Diagram = this;
+                }
                 settings["shapes"] = Shapes.Select(shape => shape.Serialize()).ToList();
             }
             if (Connections.Any())

@@ -38,6 +38,8 @@ namespace Kendo.Mvc.UI
 
         public List<DiagramShapeConnector> Connectors { get; private set; }
 
+        public DiagramShapeEditableSettings<TShapeModel, TConnectionModel> Editable { get; } = new DiagramShapeEditableSettings<TShapeModel, TConnectionModel>();
+
         public Dictionary<string, object> Serialize()
         {
             var settings = new Dictionary<string, object>();
@@ -87,6 +89,15 @@ namespace Kendo.Mvc.UI
             if (Connectors.Any())
             {
                 settings["connectors"] = Connectors.ToJson();
+            }
+            var editable = Editable.Serialize();
+            if (Editable.Enabled == false)
+            {
+                settings["editable"] = false;
+            }
+            else if (editable.Any())
+            {
+                settings["editable"] = editable;
             }
             return settings;
         }

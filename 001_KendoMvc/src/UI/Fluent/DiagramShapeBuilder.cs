@@ -93,5 +93,14 @@ namespace Kendo.Mvc.UI.Fluent
             configurator(new DiagramShapeConnectorFactory<TShapeModel, TConnectionModel>(container.Connectors));
             return this;
         }
+    
+        /// <summary>
+        /// The shape's editing options: connect, enabled and its edit tools.
+        /// </summary>
+        public DiagramShapeBuilder<TShapeModel, TConnectionModel> Editable(Action<DiagramShapeEditableSettingsBuilder<TShapeModel, TConnectionModel>> configurator)
+        {
+            configurator(new DiagramShapeEditableSettingsBuilder<TShapeModel, TConnectionModel>(container.Editable));
+            return this;
+        }
     }
 }
