@@ -17,6 +17,7 @@ namespace Kendo.Mvc.UI
         {
             UrlGenerator = urlGenerator;
             DataSource = new PivotDataSource();
+            Excel = new PivotGridExcelSettings<T>();
         }
 
         public IUrlGenerator UrlGenerator { get; private set; }
@@ -38,6 +39,8 @@ namespace Kendo.Mvc.UI
         public bool? Sortable { get; set; }
 
         public bool? Reorderable { get; set; }
+
+        public PivotGridExcelSettings<T> Excel { get; private set; }
 
         public override void WriteInitializationScript(TextWriter writer)
         {
@@ -100,6 +103,12 @@ namespace Kendo.Mvc.UI
             if (Reorderable.HasValue)
             {
                 json["reorderable"] = Reorderable;
+            }
+
+            var excel = Excel.Serialize();
+            if (excel.Any())
+            {
+                json["excel"] = excel;
             }
 
             return json;

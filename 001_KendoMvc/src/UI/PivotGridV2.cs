@@ -17,6 +17,8 @@ namespace Kendo.Mvc.UI
         {
             UrlGenerator = urlGenerator;
             DataSource = new PivotDataSource();
+            Excel = new PivotGridV2ExcelSettings();
+            Pdf = new PivotGridV2PdfSettings<T> { PivotGridV2 = this };
         }
 
         public IUrlGenerator UrlGenerator { get; private set; }
@@ -32,6 +34,10 @@ namespace Kendo.Mvc.UI
         public string Height { get; set; }
 
         public bool? Navigatable { get; set; }
+
+        public PivotGridV2ExcelSettings Excel { get; private set; }
+
+        public PivotGridV2PdfSettings<T> Pdf { get; private set; }
 
         public override void WriteInitializationScript(TextWriter writer)
         {
@@ -79,6 +85,18 @@ namespace Kendo.Mvc.UI
             if (Navigatable.HasValue)
             {
                 json["navigatable"] = Navigatable;
+            }
+
+            var excel = Excel.Serialize();
+            if (excel.Any())
+            {
+                json["excel"] = excel;
+            }
+
+            var pdf = Pdf.Serialize();
+            if (pdf.Any())
+            {
+                json["pdf"] = pdf;
             }
 
             return json;

@@ -85,6 +85,12 @@ namespace Kendo.Mvc.UI.Fluent
             return Reorderable(true);
         }
 
+        public PivotGridBuilder<T> Excel(Action<PivotGridExcelSettingsBuilder<T>> configurator)
+        {
+            configurator(new PivotGridExcelSettingsBuilder<T>(Component.Excel));
+            return this;
+        }
+
         public PivotGridBuilder<T> Events(Action<PivotGridEventBuilder> configurator)
         {
             configurator(new PivotGridEventBuilder(Component.Events));

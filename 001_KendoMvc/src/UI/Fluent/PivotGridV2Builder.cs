@@ -57,6 +57,18 @@ namespace Kendo.Mvc.UI.Fluent
             return Navigatable(true);
         }
 
+        public PivotGridV2Builder<T> Excel(Action<PivotGridV2ExcelSettingsBuilder<T>> configurator)
+        {
+            configurator(new PivotGridV2ExcelSettingsBuilder<T>(Component.Excel));
+            return this;
+        }
+
+        public PivotGridV2Builder<T> Pdf(Action<PivotGridV2PdfSettingsBuilder<T>> configurator)
+        {
+            configurator(new PivotGridV2PdfSettingsBuilder<T>(Component.Pdf));
+            return this;
+        }
+
         public PivotGridV2Builder<T> Events(Action<PivotGridV2EventBuilder> configurator)
         {
             configurator(new PivotGridV2EventBuilder(Component.Events));
