@@ -1,0 +1,108 @@
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Kendo.Mvc.Extensions;
+using Kendo.Mvc.Rendering;
+using Kendo.Mvc.UI;
+using Microsoft.AspNetCore.Razor.TagHelpers;
+
+namespace Kendo.Mvc.TagHelpers
+{
+    /// <summary>
+    /// The tag helper of the second pivot configurator: its div and initialization script, bound to
+    /// a nested pivot-datasource or to a pivot data source on the page (datasource-id).
+    /// </summary>
+    [HtmlTargetElement("kendo-pivotconfiguratorv2")]
+    [RestrictChildren("pivot-datasource")]
+    public class PivotConfiguratorV2TagHelper : TagHelperBase, IDataBoundWidget<PivotDataSourceV2TagHelper>
+    {
+        public PivotConfiguratorV2TagHelper(IKendoHtmlGenerator generator)
+            : base(generator)
+        {
+        }
+
+        [HtmlAttributeNotBound]
+        public PivotDataSourceV2TagHelper Datasource { get; set; }
+
+        /// <summary>
+        /// The name of a pivot data source on the page; it wins over a nested one.
+        /// </summary>
+        public string DatasourceId { get; set; }
+
+        public bool? Filterable { get; set; }
+
+        public bool? Sortable { get; set; }
+
+        public bool? Navigatable { get; set; }
+
+        /// <summary>
+        /// "vertical" or "horizontal".
+        /// </summary>
+        public string Orientation { get; set; }
+
+        public string Height { get; set; }
+
+        public override async Task ProcessAsync(TagHelperContext context, TagHelperOutput output)
+        {
+            // The data source hands itself over before the settings are serialized.
+            await output.GetChildContentAsync();
+            await base.ProcessAsync(context, output);
+        }
+
+        protected override void WriteHtml(TagHelperOutput output)
+        {
+            GenerateId(output);
+
+            output.TagName = "div";
+            output.TagMode = TagMode.StartTagAndEndTag;
+            output.Content.Clear();
+            output.Attributes.SetAttribute("data-role", "pivotconfiguratorv2");
+            output.Attributes.SetAttribute("id", Id);
+        }
+
+        protected override string GetInitializationScript()
+        {
+            return Initializer.Initialize(Selector, "PivotConfiguratorV2", Serialize());
+        }
+
+        protected override Dictionary<string, object> SerializeSettings()
+        {
+            var settings = base.SerializeSettings();
+
+            if (DatasourceId.HasValue())
+            {
+                settings["dataSource"] = new ClientHandlerDescriptor { HandlerName = DatasourceId };
+            }
+            else if (Datasource != null)
+            {
+                settings["dataSource"] = Datasource.Serialize();
+            }
+
+            if (Filterable.HasValue)
+            {
+                settings["filterable"] = Filterable;
+            }
+
+            if (Sortable.HasValue)
+            {
+                settings["sortable"] = Sortable;
+            }
+
+            if (Navigatable.HasValue)
+            {
+                settings["navigatable"] = Navigatable;
+            }
+
+            if (Orientation.HasValue())
+            {
+                settings["orientation"] = Orientation;
+            }
+
+            if (Height.HasValue())
+            {
+                settings["height"] = Height;
+            }
+
+            return settings;
+        }
+    }
+}
