@@ -122,10 +122,10 @@ namespace Kendo.Mvc.UI
                 json["messages"] = messages;
             }
 
-            var toolbar = Toolbar.ToJson();
-            if (toolbar.Any())
+            // The toolbar always holds a tools list; it is written once a position or a tool is set.
+            if (Toolbar.Position.HasValue || Toolbar.Tools.Any())
             {
-                json["toolbar"] = toolbar;
+                json["toolbar"] = Toolbar.ToJson();
             }
 
             new ListBoxSettingsSerializer(this).Serialize(json);
