@@ -189,13 +189,13 @@ namespace Tests
         public void Pivot_grid_renders_its_div_and_script_with_data_source_configurator_and_excel()
         {
             var html = Kendo().PivotGrid<Product>().Name("pivot").Configurator("#conf").Height("500px").Filterable()
-                .Excel(e => e.FileName("pivot.xlsx").Filterable())
+                .Excel(e => e.FileName("pivot.xlsx").Filterable()).Pdf(p => p.Margin(m => m.Left(20)))
                 .DataSource(d => d.Columns(c => c.Add("Name").Expand(true)).Measures(m => m.Values("Sum")))
                 .ToHtmlString();
 
             Assert.Equal("<div id=\"pivot\"></div>" + Script("pivot", "PivotGrid",
                 "{\"dataSource\":{\"columns\":[{\"name\":\"Name\",\"expand\":true}],\"measures\":{\"values\":[\"Sum\"]}}," +
-                "\"configurator\":\"#conf\",\"height\":\"500px\",\"filterable\":true,\"excel\":{\"fileName\":\"pivot.xlsx\",\"filterable\":true}}"), html);
+                "\"configurator\":\"#conf\",\"height\":\"500px\",\"filterable\":true,\"excel\":{\"fileName\":\"pivot.xlsx\",\"filterable\":true},\"pdf\":{\"margin\":{\"left\":20}}}"), html);
         }
 
         [Fact]

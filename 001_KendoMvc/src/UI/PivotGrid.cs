@@ -18,6 +18,7 @@ namespace Kendo.Mvc.UI
             UrlGenerator = urlGenerator;
             DataSource = new PivotDataSource();
             Excel = new PivotGridExcelSettings<T>();
+            Pdf = new PivotGridPdfSettings<T> { PivotGrid = this };
         }
 
         public IUrlGenerator UrlGenerator { get; private set; }
@@ -41,6 +42,8 @@ namespace Kendo.Mvc.UI
         public bool? Reorderable { get; set; }
 
         public PivotGridExcelSettings<T> Excel { get; private set; }
+
+        public PivotGridPdfSettings<T> Pdf { get; private set; }
 
         public override void WriteInitializationScript(TextWriter writer)
         {
@@ -109,6 +112,12 @@ namespace Kendo.Mvc.UI
             if (excel.Any())
             {
                 json["excel"] = excel;
+            }
+
+            var pdf = Pdf.Serialize();
+            if (pdf.Any())
+            {
+                json["pdf"] = pdf;
             }
 
             return json;

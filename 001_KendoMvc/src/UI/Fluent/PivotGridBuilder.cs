@@ -91,6 +91,12 @@ namespace Kendo.Mvc.UI.Fluent
             return this;
         }
 
+        public PivotGridBuilder<T> Pdf(Action<PivotGridPdfSettingsBuilder<T>> configurator)
+        {
+            configurator(new PivotGridPdfSettingsBuilder<T>(Component.Pdf));
+            return this;
+        }
+
         public PivotGridBuilder<T> Events(Action<PivotGridEventBuilder> configurator)
         {
             configurator(new PivotGridEventBuilder(Component.Events));
