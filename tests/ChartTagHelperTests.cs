@@ -6,12 +6,7 @@ using Kendo.Mvc;
 using Kendo.Mvc.Rendering;
 using Kendo.Mvc.TagHelpers;
 using Kendo.Mvc.UI;
-using Microsoft.AspNetCore.Http;
-using Microsoft.AspNetCore.Mvc.ModelBinding;
-using Microsoft.AspNetCore.Mvc.Rendering;
-using Microsoft.AspNetCore.Mvc.ViewFeatures;
 using Microsoft.AspNetCore.Razor.TagHelpers;
-using Microsoft.Extensions.DependencyInjection;
 using Xunit;
 
 namespace Tests
@@ -36,24 +31,6 @@ namespace Tests
             public TagHelper Helper { get; }
 
             public Tag[] Children { get; }
-        }
-
-        private static ViewContext NewViewContext()
-        {
-            IServiceCollection services = new ServiceCollection();
-            foreach (var service in KendoServices.GetServices())
-            {
-                services.Add(service);
-            }
-
-            var httpContext = new DefaultHttpContext { RequestServices = services.BuildServiceProvider() };
-            new HttpContextAccessor().HttpContext = httpContext;
-
-            return new ViewContext
-            {
-                HttpContext = httpContext,
-                ViewData = new ViewDataDictionary(new EmptyModelMetadataProvider(), new ModelStateDictionary())
-            };
         }
 
         private static async Task<TagHelperOutput> Run(Tag tag, IDictionary<object, object> items)
@@ -106,7 +83,7 @@ namespace Tests
         [Fact]
         public async Task Chart_tag_with_two_series_axes_legend_and_tooltip_renders_its_element_and_script()
         {
-            var chart = new Tag("kendo-chart", new ChartTagHelper(new KendoHtmlGenerator()) { ViewContext = NewViewContext(), Name = "sales", OnSeriesClick = "onSeriesClick" },
+            var chart = new Tag("kendo-chart", new ChartTagHelper(TaskBoardTests.Service<IKendoHtmlGenerator>()) { ViewContext = TaskBoardTests.NewViewContext(), Name = "sales", OnSeriesClick = "onSeriesClick" },
                 new Tag("series", new ChartSeriesTagHelperCollection(),
                     new Tag("series-item", new ChartSeriesTagHelper { Type = "column", Name = "Amount", Data = new object[] { 10, 20 } }),
                     new Tag("series-item", new ChartSeriesTagHelper { Type = "line", Name = "Target", Data = new object[] { 12, 15 }, Style = ChartSeriesStyle.Smooth })),
@@ -133,7 +110,7 @@ namespace Tests
         [Fact]
         public async Task Chart_tag_with_no_children_writes_no_options()
         {
-            var html = await Render(new Tag("kendo-chart", new ChartTagHelper(new KendoHtmlGenerator()) { ViewContext = NewViewContext(), Name = "empty" }));
+            var html = await Render(new Tag("kendo-chart", new ChartTagHelper(TaskBoardTests.Service<IKendoHtmlGenerator>()) { ViewContext = TaskBoardTests.NewViewContext(), Name = "empty" }));
 
             Assert.EndsWith(Script("empty", "Chart", "{}"), html);
         }
@@ -141,7 +118,7 @@ namespace Tests
         [Fact]
         public async Task Stock_chart_tag_renders_its_navigator_and_date_field()
         {
-            var stock = new Tag("kendo-stockchart", new StockChartTagHelper(new KendoHtmlGenerator()) { ViewContext = NewViewContext(), Name = "stock", DateField = "Date" },
+            var stock = new Tag("kendo-stockchart", new StockChartTagHelper(TaskBoardTests.Service<IKendoHtmlGenerator>()) { ViewContext = TaskBoardTests.NewViewContext(), Name = "stock", DateField = "Date" },
                 new Tag("navigator", new StockChartNavigatorSettingsTagHelper { Position = ChartNavigatorPosition.Bottom },
                     new Tag("navigator-series", new ChartSeriesTagHelperCollection(),
                         new Tag("series-item", new ChartSeriesTagHelper { Type = "area", Field = "Close" }))),
@@ -159,22 +136,22 @@ namespace Tests
         [Fact]
         public async Task Gauge_tags_render_their_scales_and_pointers()
         {
-            var arc = await Render(new Tag("kendo-arcgauge", new ArcGaugeTagHelper(new KendoHtmlGenerator()) { ViewContext = NewViewContext(), Name = "arc", Value = 40 },
+            var arc = await Render(new Tag("kendo-arcgauge", new ArcGaugeTagHelper(TaskBoardTests.Service<IKendoHtmlGenerator>()) { ViewContext = TaskBoardTests.NewViewContext(), Name = "arc", Value = 40 },
                 new Tag("scale", new ArcGaugeScaleSettingsTagHelper { Max = 80 },
                     new Tag("labels", new ArcGaugeScaleLabelsSettingsTagHelper { Visible = false }))));
 
-            var radial = await Render(new Tag("kendo-radialgauge", new RadialGaugeTagHelper(new KendoHtmlGenerator()) { ViewContext = NewViewContext(), Name = "radial" },
+            var radial = await Render(new Tag("kendo-radialgauge", new RadialGaugeTagHelper(TaskBoardTests.Service<IKendoHtmlGenerator>()) { ViewContext = TaskBoardTests.NewViewContext(), Name = "radial" },
                 new Tag("pointers", new RadialGaugePointersTagHelper(),
                     new Tag("pointer", new RadialGaugePointerTagHelper { Value = 10 }),
                     new Tag("pointer", new RadialGaugePointerTagHelper { Value = 20, Color = "red" })),
                 new Tag("scale", new RadialGaugeScaleSettingsTagHelper { StartAngle = 0, EndAngle = 180 })));
 
-            var linear = await Render(new Tag("kendo-lineargauge", new LinearGaugeTagHelper(new KendoHtmlGenerator()) { ViewContext = NewViewContext(), Name = "linear" },
+            var linear = await Render(new Tag("kendo-lineargauge", new LinearGaugeTagHelper(TaskBoardTests.Service<IKendoHtmlGenerator>()) { ViewContext = TaskBoardTests.NewViewContext(), Name = "linear" },
                 new Tag("pointers", new LinearGaugePointersTagHelper(),
                     new Tag("pointer", new LinearGaugePointerTagHelper { Value = 5, Shape = "arrow" })),
                 new Tag("scale", new LinearGaugeScaleSettingsTagHelper { Vertical = false })));
 
-            var circular = await Render(new Tag("kendo-circulargauge", new CircularGaugeTagHelper(new KendoHtmlGenerator()) { ViewContext = NewViewContext(), Name = "circle", Value = 30, CenterTemplateId = "center" }));
+            var circular = await Render(new Tag("kendo-circulargauge", new CircularGaugeTagHelper(TaskBoardTests.Service<IKendoHtmlGenerator>()) { ViewContext = TaskBoardTests.NewViewContext(), Name = "circle", Value = 30, CenterTemplateId = "center" }));
 
             Assert.StartsWith("<div data-role=\"arcgauge\" id=\"arc\" name=\"arc\"></div>", arc);
             Assert.EndsWith(Script("arc", "ArcGauge", "{\"value\":40,\"scale\":{\"labels\":{\"visible\":false},\"max\":80}}"), arc);
@@ -186,7 +163,7 @@ namespace Tests
         [Fact]
         public async Task Sparkline_tag_renders_a_span_with_its_type_and_values()
         {
-            var html = await Render(new Tag("kendo-sparkline", new SparklineTagHelper(new KendoHtmlGenerator()) { ViewContext = NewViewContext(), Name = "spark", Type = "bar", Data = new object[] { 1, 2 } },
+            var html = await Render(new Tag("kendo-sparkline", new SparklineTagHelper(TaskBoardTests.Service<IKendoHtmlGenerator>()) { ViewContext = TaskBoardTests.NewViewContext(), Name = "spark", Type = "bar", Data = new object[] { 1, 2 } },
                 new Tag("tooltip", new ChartTooltipSettingsTagHelper { Visible = false })));
 
             Assert.StartsWith("<span class=\"k-sparkline\" id=\"spark\" name=\"spark\"></span>", html);
@@ -196,11 +173,11 @@ namespace Tests
         [Fact]
         public async Task Chart_wizard_and_breadcrumb_tags_render_their_element_and_script()
         {
-            var wizard = await Render(new Tag("kendo-chartwizard", new ChartWizardTagHelper(new KendoHtmlGenerator()) { ViewContext = NewViewContext(), Name = "wizard", DatasourceId = "sales", OnClose = "onClose" },
+            var wizard = await Render(new Tag("kendo-chartwizard", new ChartWizardTagHelper(TaskBoardTests.Service<IKendoHtmlGenerator>()) { ViewContext = TaskBoardTests.NewViewContext(), Name = "wizard", DatasourceId = "sales", OnClose = "onClose" },
                 new Tag("messages", new ChartWizardMessagesSettingsTagHelper { Export = "Save" }),
                 new Tag("state", new ChartWizardStateSettingsTagHelper { SeriesType = "bar", CategoryField = "Month" })));
 
-            var crumbs = await Render(new Tag("kendo-chartbreadcrumb", new ChartBreadcrumbTagHelper(new KendoHtmlGenerator()) { ViewContext = NewViewContext(), Name = "crumbs", Chart = "sales" }));
+            var crumbs = await Render(new Tag("kendo-chartbreadcrumb", new ChartBreadcrumbTagHelper(TaskBoardTests.Service<IKendoHtmlGenerator>()) { ViewContext = TaskBoardTests.NewViewContext(), Name = "crumbs", Chart = "sales" }));
 
             Assert.EndsWith(Script("wizard", "ChartWizard",
                 "{\"close\":onClose,\"dataSource\":\"sales\",\"messages\":{\"export\":\"Save\"},\"state\":{\"categoryField\":\"Month\",\"seriesType\":\"bar\"}}"), wizard);

@@ -32,13 +32,9 @@ namespace Tests
             new Sale { Month = "Feb", Amount = 20, Target = 15 }
         };
 
-        private static ViewContext NewViewContext()
+        private static WidgetFactory Kendo()
         {
-            return new ViewContext
-            {
-                HttpContext = new DefaultHttpContext(),
-                ViewData = new ViewDataDictionary(new EmptyModelMetadataProvider(), new ModelStateDictionary())
-            };
+            return ProgramFactory.HtmlHelper(TaskBoardTests.Program).Kendo();
         }
 
         private static string Script(string id, string widget, string options)
@@ -49,7 +45,7 @@ namespace Tests
         [Fact]
         public void Chart_with_two_series_axes_legend_and_tooltip_renders_its_element_and_script()
         {
-            var html = new ChartBuilder<Sale>(new Chart<Sale>(NewViewContext(), new JavaScriptInitializer(), new UrlGenerator()))
+            var html = Kendo().Chart<Sale>()
                 .Name("sales")
                 .Data(Sales)
                 .Series(series =>
@@ -77,7 +73,7 @@ namespace Tests
         [Fact]
         public void Chart_with_nothing_set_writes_no_options()
         {
-            var html = new ChartBuilder<Sale>(new Chart<Sale>(NewViewContext(), new JavaScriptInitializer(), new UrlGenerator()))
+            var html = Kendo().Chart<Sale>()
                 .Name("empty")
                 .ToHtmlString();
 
@@ -87,16 +83,16 @@ namespace Tests
         [Fact]
         public void Chart_series_take_member_paths_field_names_or_their_own_data()
         {
-            var chart = new Chart<Sale>(NewViewContext(), new JavaScriptInitializer(), new UrlGenerator());
+            var chart = Kendo().Chart<Sale>();
 
-            new ChartBuilder<Sale>(chart).Series(series =>
+            chart.Series(series =>
             {
                 series.Pie(s => s.Amount, s => s.Month);
                 series.Bar("Target");
                 series.Area(new[] { 1, 2 });
             });
 
-            var json = chart.Serialize();
+            var json = chart.Component.Serialize();
             var items = (System.Collections.Generic.List<System.Collections.Generic.IDictionary<string, object>>)json["series"];
             Assert.Equal("pie", items[0]["type"]);
             Assert.Equal("Amount", items[0]["field"]);
@@ -109,7 +105,7 @@ namespace Tests
         [Fact]
         public void Chart_events_panes_and_title_are_written_under_their_keys()
         {
-            var html = new ChartBuilder<Sale>(new Chart<Sale>(NewViewContext(), new JavaScriptInitializer(), new UrlGenerator()))
+            var html = Kendo().Chart<Sale>()
                 .Name("events")
                 .Title(title => title.Text("Sales").Position(ChartTitlePosition.Bottom))
                 .Panes(panes => panes.Add("top").Height(100))
@@ -126,7 +122,7 @@ namespace Tests
         [Fact]
         public void Stock_chart_renders_its_navigator_and_date_field()
         {
-            var html = new StockChartBuilder<Sale>(new StockChart<Sale>(NewViewContext(), new JavaScriptInitializer(), new UrlGenerator()))
+            var html = Kendo().StockChart<Sale>()
                 .Name("stock")
                 .DateField("Date")
                 .Series(series => series.Line("Amount"))
@@ -146,9 +142,9 @@ namespace Tests
         [Fact]
         public void Stock_chart_writes_its_date_field_even_when_unset()
         {
-            var chart = new StockChart<Sale>(NewViewContext(), new JavaScriptInitializer(), new UrlGenerator());
+            var chart = Kendo().StockChart<Sale>();
 
-            var json = chart.Serialize();
+            var json = chart.Component.Serialize();
 
             Assert.True(json.ContainsKey("dateField"));
             Assert.Null(json["dateField"]);
@@ -158,7 +154,7 @@ namespace Tests
         [Fact]
         public void Sparkline_renders_a_span_with_its_type_and_values()
         {
-            var html = new SparklineBuilder<object>(new Sparkline<object>(NewViewContext(), new JavaScriptInitializer(), new UrlGenerator()))
+            var html = Kendo().Sparkline<object>()
                 .Name("spark")
                 .Type("column")
                 .Data(new[] { 1, 3, 2 })
@@ -172,7 +168,7 @@ namespace Tests
         [Fact]
         public void Chart_breadcrumb_names_its_chart_and_root_item()
         {
-            var html = new ChartBreadcrumbBuilder(new ChartBreadcrumb(NewViewContext(), new JavaScriptInitializer(), new UrlGenerator()))
+            var html = Kendo().ChartBreadcrumb()
                 .Name("crumbs")
                 .Chart("sales")
                 .RootItem(item => item.Text("All"))
@@ -186,13 +182,12 @@ namespace Tests
         [Fact]
         public void Chart_no_data_template_id_wins_over_the_inline_template()
         {
-            var chart = new Chart<Sale>(NewViewContext(), new JavaScriptInitializer(), new UrlGenerator());
+            var chart = Kendo().Chart<Sale>();
 
-            new ChartBuilder<Sale>(chart)
-                .NoData(noData => noData.Template("<b>none</b>").TemplateId("empty-template"))
+            chart.NoData(noData => noData.Template("<b>none</b>").TemplateId("empty-template"))
                 .Messages(messages => messages.NoData("Nothing yet"));
 
-            var json = chart.Serialize();
+            var json = chart.Component.Serialize();
             var template = (ClientHandlerDescriptor)((System.Collections.Generic.IDictionary<string, object>)json["noData"])["template"];
             Assert.Equal("jQuery('#empty-template').html()", template.HandlerName);
             Assert.Equal("Nothing yet", ((System.Collections.Generic.IDictionary<string, object>)json["messages"])["noData"]);
@@ -201,14 +196,14 @@ namespace Tests
         [Fact]
         public void Stock_chart_navigator_writes_its_range_hint_and_a_disabled_mousewheel()
         {
-            var chart = new StockChart<Sale>(NewViewContext(), new JavaScriptInitializer(), new UrlGenerator());
+            var chart = Kendo().StockChart<Sale>();
 
-            new StockChartBuilder<Sale>(chart).Navigator(navigator => navigator
+            chart.Navigator(navigator => navigator
                 .Select(new DateTime(2024, 1, 1), new DateTime(2024, 3, 1, 12, 0, 0))
                 .SelectMousewheel(false)
                 .Hint(true, "{0:d}"));
 
-            var navigatorJson = (System.Collections.Generic.IDictionary<string, object>)chart.Serialize()["navigator"];
+            var navigatorJson = (System.Collections.Generic.IDictionary<string, object>)chart.Component.Serialize()["navigator"];
             var select = (System.Collections.Generic.IDictionary<string, object>)navigatorJson["select"];
             Assert.Equal("2024/01/01 00:00:00", select["from"]);
             Assert.Equal("2024/03/01 12:00:00", select["to"]);
@@ -221,13 +216,13 @@ namespace Tests
         [Fact]
         public void Category_axis_writes_only_the_base_unit_steps_that_are_set()
         {
-            var chart = new Chart<Sale>(NewViewContext(), new JavaScriptInitializer(), new UrlGenerator());
+            var chart = Kendo().Chart<Sale>();
 
-            new ChartBuilder<Sale>(chart).CategoryAxis(axis => axis
+            chart.CategoryAxis(axis => axis
                 .Type("date")
                 .AutoBaseUnitSteps(steps => steps.Days(1, 3).Months(1)));
 
-            var axisJson = ((System.Collections.Generic.List<System.Collections.Generic.IDictionary<string, object>>)chart.Serialize()["categoryAxis"])[0];
+            var axisJson = ((System.Collections.Generic.List<System.Collections.Generic.IDictionary<string, object>>)chart.Component.Serialize()["categoryAxis"])[0];
             var steps = (System.Collections.Generic.IDictionary<string, object>)axisJson["autoBaseUnitSteps"];
             Assert.Equal(new[] { "days", "months" }, steps.Keys);
             Assert.Equal(new[] { 1, 3 }, steps["days"]);
@@ -236,13 +231,13 @@ namespace Tests
         [Fact]
         public void Value_axis_plot_bands_are_written_in_order_with_their_labels()
         {
-            var chart = new Chart<Sale>(NewViewContext(), new JavaScriptInitializer(), new UrlGenerator());
+            var chart = Kendo().Chart<Sale>();
 
-            new ChartBuilder<Sale>(chart).ValueAxis(axis => axis
+            chart.ValueAxis(axis => axis
                 .PlotBand(band => band.From(0).To(10).Color("red").Label(label => label.Text("low").Margin(margin => margin.Top(2))))
                 .PlotBand(band => band.From(10).To(20).Opacity(0.5)));
 
-            var html = new ChartBuilder<Sale>(chart).Name("bands").ToHtmlString();
+            var html = chart.Name("bands").ToHtmlString();
 
             Assert.Contains("\"valueAxis\":[{\"plotBands\":[{\"from\":0,\"to\":10,\"color\":\"red\",\"label\":{\"margin\":{\"top\":2},\"text\":\"low\"}},{\"from\":10,\"to\":20,\"opacity\":0.5}]}]", html);
         }
@@ -250,13 +245,13 @@ namespace Tests
         [Fact]
         public void Pie_connectors_prefer_the_color_function_over_the_color()
         {
-            var chart = new Chart<Sale>(NewViewContext(), new JavaScriptInitializer(), new UrlGenerator());
+            var chart = Kendo().Chart<Sale>();
 
-            new ChartBuilder<Sale>(chart).Series(series => series
+            chart.Series(series => series
                 .Pie("Amount", "Month")
                 .Connectors(connectors => connectors.Width(2).Color("#000").Color(item => "pick")));
 
-            var pie = ((System.Collections.Generic.List<System.Collections.Generic.IDictionary<string, object>>)chart.Serialize()["series"])[0];
+            var pie = ((System.Collections.Generic.List<System.Collections.Generic.IDictionary<string, object>>)chart.Component.Serialize()["series"])[0];
             var connectorsJson = (System.Collections.Generic.IDictionary<string, object>)pie["connectors"];
             Assert.Equal(2, connectorsJson["width"]);
             Assert.IsType<ClientHandlerDescriptor>(connectorsJson["color"]);
@@ -265,16 +260,16 @@ namespace Tests
         [Fact]
         public void Series_highlight_writes_its_border_and_line_only_when_set()
         {
-            var chart = new Chart<Sale>(NewViewContext(), new JavaScriptInitializer(), new UrlGenerator());
+            var chart = Kendo().Chart<Sale>();
 
-            new ChartBuilder<Sale>(chart).Series(series =>
+            chart.Series(series =>
             {
                 series.Pie("Amount").Highlight(highlight => highlight.Opacity(0.5).Border(1, "#fff"));
                 series.Line("Target").HighlightLine(highlight => highlight.Line(line => line.Style(ChartAreaStyle.Step)));
                 series.Column("Amount");
             });
 
-            var items = (System.Collections.Generic.List<System.Collections.Generic.IDictionary<string, object>>)chart.Serialize()["series"];
+            var items = (System.Collections.Generic.List<System.Collections.Generic.IDictionary<string, object>>)chart.Component.Serialize()["series"];
             var pie = (System.Collections.Generic.IDictionary<string, object>)items[0]["highlight"];
             Assert.Equal(0.5, pie["opacity"]);
             Assert.Equal("#fff", ((System.Collections.Generic.IDictionary<string, object>)pie["border"])["color"]);
@@ -287,13 +282,13 @@ namespace Tests
         [Fact]
         public void Series_error_bars_write_their_value_and_line()
         {
-            var chart = new Chart<Sale>(NewViewContext(), new JavaScriptInitializer(), new UrlGenerator());
+            var chart = Kendo().Chart<Sale>();
 
-            new ChartBuilder<Sale>(chart).Series(series => series
+            chart.Series(series => series
                 .Column("Amount")
                 .ErrorBars(bars => bars.Value("stddev").EndCaps(false).Line(line => line.Width(2))));
 
-            var column = ((System.Collections.Generic.List<System.Collections.Generic.IDictionary<string, object>>)chart.Serialize()["series"])[0];
+            var column = ((System.Collections.Generic.List<System.Collections.Generic.IDictionary<string, object>>)chart.Component.Serialize()["series"])[0];
             var bars = (System.Collections.Generic.IDictionary<string, object>)column["errorBars"];
             Assert.Equal("stddev", bars["value"]);
             Assert.Equal(false, bars["endCaps"]);
@@ -301,9 +296,9 @@ namespace Tests
         }
 
         [Fact]
-        public void Chart_wizard_renders_its_data_columns_local_data_and_modal_window()
+        public void Chart_wizard_renders_its_data_columns_state_messages_local_data_and_modal_window()
         {
-            var html = new ChartWizardBuilder<Sale>(new ChartWizard<Sale>(NewViewContext(), new JavaScriptInitializer(), new UrlGenerator()))
+            var html = Kendo().ChartWizard<Sale>()
                 .Name("wizard")
                 .BindTo(Sales)
                 .DataColumns(columns =>
@@ -311,9 +306,21 @@ namespace Tests
                     columns.Add().Field("Month").Title("Month");
                     columns.Add().Field("Amount");
                 })
+                .State(state => state
+                    .Title("Sales")
+                    .Series(series => series.Add().Field(s => s.Amount).Stack("total"))
+                    .Area(area => area.Margin(4))
+                    .Legend(legend => legend.Position(ChartLegendPosition.Top))
+                    .Stack(true)
+                    .CategoryField("Month"))
+                .Messages(messages => messages
+                    .Window(window => window.Title("Build a chart"))
+                    .Format(format => format.ValueAxis(axis => axis.Labels(labels => labels.Rotation(rotation => rotation.Auto("Free"))))))
                 .ToHtmlString();
 
             Assert.Contains("\"dataColumns\":[{\"field\":\"Month\",\"title\":\"Month\"},{\"field\":\"Amount\"}]", html);
+            Assert.Contains("\"state\":{\"series\":[{\"field\":\"Amount\",\"stack\":\"total\"}],\"title\":\"Sales\",\"area\":{\"margin\":4},\"legend\":{\"position\":\"top\"},\"stack\":true,\"categoryField\":\"Month\"}", html);
+            Assert.Contains("\"messages\":{\"window\":{\"title\":\"Build a chart\"},\"format\":{\"valueAxis\":{\"labels\":{\"rotation\":{\"auto\":\"Free\"}}}}}", html);
             Assert.Contains("\"Month\":\"Feb\"", html);
             Assert.Contains("\"window\":{", html);
             Assert.Contains("\"modal\":true", html);

@@ -15,13 +15,9 @@ namespace Tests
     /// </summary>
     public class GaugeTests
     {
-        private static ViewContext NewViewContext()
+        private static WidgetFactory Kendo()
         {
-            return new ViewContext
-            {
-                HttpContext = new DefaultHttpContext(),
-                ViewData = new ViewDataDictionary(new EmptyModelMetadataProvider(), new ModelStateDictionary())
-            };
+            return ProgramFactory.HtmlHelper(TaskBoardTests.Program).Kendo();
         }
 
         private static string Script(string id, string widget, string options)
@@ -32,7 +28,7 @@ namespace Tests
         [Fact]
         public void Arc_gauge_renders_its_value_colors_and_scale()
         {
-            var html = new ArcGaugeBuilder(new ArcGauge(NewViewContext(), new JavaScriptInitializer(), new UrlGenerator()))
+            var html = Kendo().ArcGauge()
                 .Name("arc")
                 .Value(65)
                 .Colors(colors => colors.Add().From(0).To(50).Color("green"))
@@ -49,13 +45,9 @@ namespace Tests
         [Fact]
         public void Gauge_center_template_id_reads_the_script_element()
         {
-            var gauge = new CircularGauge(NewViewContext(), new JavaScriptInitializer(), new UrlGenerator())
-            {
-                CenterTemplate = "#: value #",
-                CenterTemplateId = "center"
-            };
+            var gauge = Kendo().CircularGauge().CenterTemplate("#: value #").CenterTemplateId("center");
 
-            var handler = (ClientHandlerDescriptor)gauge.Serialize()["centerTemplate"];
+            var handler = (ClientHandlerDescriptor)gauge.Component.Serialize()["centerTemplate"];
 
             Assert.Equal("jQuery('#center').html()", handler.HandlerName);
         }
@@ -63,7 +55,7 @@ namespace Tests
         [Fact]
         public void Circular_gauge_renders_its_value_and_scale()
         {
-            var html = new CircularGaugeBuilder(new CircularGauge(NewViewContext(), new JavaScriptInitializer(), new UrlGenerator()))
+            var html = Kendo().CircularGauge()
                 .Name("circle")
                 .Value(30)
                 .CenterTemplate("#: value #%")
@@ -79,7 +71,7 @@ namespace Tests
         [Fact]
         public void Linear_gauge_renders_its_pointer_and_scale()
         {
-            var html = new LinearGaugeBuilder(new LinearGauge(NewViewContext(), new JavaScriptInitializer(), new UrlGenerator()))
+            var html = Kendo().LinearGauge()
                 .Name("linear")
                 .Pointer(pointer => pointer.Value(20).Shape("arrow"))
                 .Scale(scale => scale.Min(0).Max(40).Vertical(false).MinorTicks(ticks => ticks.DashType(ChartDashType.Dot)))
@@ -95,7 +87,7 @@ namespace Tests
         [Fact]
         public void Radial_gauge_renders_its_pointers_and_scale()
         {
-            var html = new RadialGaugeBuilder(new RadialGauge(NewViewContext(), new JavaScriptInitializer(), new UrlGenerator()))
+            var html = Kendo().RadialGauge()
                 .Name("radial")
                 .Pointer(pointer => pointer.Value(10))
                 .Pointer(pointer => pointer.Value(70).Color("red"))

@@ -42,5 +42,17 @@ namespace Kendo.Mvc.UI.Fluent
             configurator(new ChartWizardEventBuilder(Component.Events));
             return this;
         }
+
+        public ChartWizardBuilder<T> State(Action<ChartWizardStateSettingsBuilder<T>> configurator)
+        {
+            configurator(new ChartWizardStateSettingsBuilder<T>(Component.State));
+            return this;
+        }
+
+        public ChartWizardBuilder<T> Messages(Action<ChartWizardMessagesSettingsBuilder<T>> configurator)
+        {
+            configurator(new ChartWizardMessagesSettingsBuilder<T>(Component.Messages));
+            return this;
+        }
     }
 }

@@ -2,7 +2,9 @@ using Kendo.Mvc.Extensions;
 using Kendo.Mvc.Resources;
 using System;
 using System.Linq.Expressions;
-using Microsoft.AspNetCore.Mvc.Rendering;
+using Microsoft.AspNetCore.Mvc.ModelBinding;
+using Microsoft.AspNetCore.Mvc.ViewFeatures;
+using Kendo.Mvc.Infrastructure;
 
 namespace Kendo.Mvc.UI.Fluent
 {
@@ -60,7 +62,8 @@ namespace Kendo.Mvc.UI.Fluent
             // set earlier.
             if (typeof(T).IsPlainType())
             {
-                ModelMetadata metadata = ModelMetadata.FromLambdaExpression(expression, new ViewDataDictionary<T>());
+                var provider = DI.Current.Resolve<IModelMetadataProvider>();
+                ModelMetadata metadata = new ModelExpressionProvider(provider).CreateModelExpression(new ViewDataDictionary<T>(provider, new ModelStateDictionary()), expression).Metadata;
 
                 container.Title = metadata.DisplayName;
                 container.Format = metadata.DisplayFormatString;

@@ -1,7 +1,9 @@
 using Kendo.Mvc.Extensions;
 using System;
 using System.Linq.Expressions;
-using Microsoft.AspNetCore.Mvc.Rendering;
+using Microsoft.AspNetCore.Mvc.ModelBinding;
+using Microsoft.AspNetCore.Mvc.ViewFeatures;
+using Kendo.Mvc.Infrastructure;
 using Kendo.Mvc.Resources;
 
 namespace Kendo.Mvc.UI.Fluent
@@ -58,7 +60,8 @@ namespace Kendo.Mvc.UI.Fluent
             // types.
             if (typeof(T).IsPlainType())
             {
-                ModelMetadata metadata = ModelMetadata.FromLambdaExpression(expression, new ViewDataDictionary<T>());
+                var provider = DI.Current.Resolve<IModelMetadataProvider>();
+                ModelMetadata metadata = new ModelExpressionProvider(provider).CreateModelExpression(new ViewDataDictionary<T>(provider, new ModelStateDictionary()), expression).Metadata;
 
                 container.Title = metadata.DisplayName;
                 container.Format = metadata.DisplayFormatString;
