@@ -296,6 +296,36 @@ namespace Tests
         }
 
         [Fact]
+        public void Series_write_their_legend_item_line_box_plot_and_focus_settings_only_when_set()
+        {
+            var chart = Kendo().Chart<Sale>();
+
+            chart.Series(series =>
+            {
+                series.Line("Amount")
+                    .Line(line => line.Style(ChartSeriesLineStyle.Step))
+                    .LegendItem(item => item.Type("line").Markers(markers => markers.Type(ChartMarkerShape.Circle).TypeHandler("pickShape").Border(border => border.Color("#000"))));
+                series.Column("Target")
+                    .Mean(mean => mean.Width(2))
+                    .Whiskers(whiskers => whiskers.DashType(ChartDashType.Dot))
+                    .FocusHighlight(focus => focus.Border(border => border.Opacity(0.5)));
+            });
+
+            var items = (System.Collections.Generic.List<System.Collections.Generic.IDictionary<string, object>>)chart.Component.Serialize()["series"];
+            Assert.Equal("step", ((System.Collections.Generic.Dictionary<string, object>)items[0]["line"])["style"]);
+            var legendItem = (System.Collections.Generic.Dictionary<string, object>)items[0]["legendItem"];
+            Assert.Equal(new[] { "markers", "type" }, legendItem.Keys);
+            var markers = (System.Collections.Generic.Dictionary<string, object>)legendItem["markers"];
+            Assert.Equal("pickShape", ((ClientHandlerDescriptor)markers["type"]).HandlerName);
+            Assert.Equal("#000", ((System.Collections.Generic.Dictionary<string, object>)markers["border"])["color"]);
+            Assert.False(items[0].ContainsKey("mean"));
+            Assert.Equal(2.0, ((System.Collections.Generic.Dictionary<string, object>)items[1]["mean"])["width"]);
+            Assert.Equal("dot", ((System.Collections.Generic.Dictionary<string, object>)items[1]["whiskers"])["dashType"]);
+            Assert.Equal(0.5, ((System.Collections.Generic.Dictionary<string, object>)((System.Collections.Generic.Dictionary<string, object>)items[1]["focusHighlight"])["border"])["opacity"]);
+            Assert.False(items[1].ContainsKey("legendItem"));
+        }
+
+        [Fact]
         public void Chart_wizard_renders_its_data_columns_state_messages_local_data_and_modal_window()
         {
             var html = Kendo().ChartWizard<Sale>()

@@ -47,6 +47,22 @@ namespace Kendo.Mvc.UI
 
         public CategoricalErrorBars ErrorBars { get; } = new CategoricalErrorBars();
 
+        public ChartSeriesFocusHighlightSettings FocusHighlight { get; } = new ChartSeriesFocusHighlightSettings();
+
+        public ChartSeriesLegendItemSettings LegendItem { get; } = new ChartSeriesLegendItemSettings();
+
+        public ChartSeriesLineSettings<T> Line { get; } = new ChartSeriesLineSettings<T>();
+
+        public ChartSeriesMarginSettings<T> Margin { get; } = new ChartSeriesMarginSettings<T>();
+
+        public ChartSeriesMeanSettings<T> Mean { get; } = new ChartSeriesMeanSettings<T>();
+
+        public ChartSeriesMedianSettings<T> Median { get; } = new ChartSeriesMedianSettings<T>();
+
+        public ChartSeriesNegativeValuesSettings<T> NegativeValues { get; } = new ChartSeriesNegativeValuesSettings<T>();
+
+        public ChartSeriesWhiskersSettings Whiskers { get; } = new ChartSeriesWhiskersSettings();
+
         public IDictionary<string, object> Serialize()
         {
             var result = new Dictionary<string, object>();
@@ -137,6 +153,54 @@ namespace Kendo.Mvc.UI
             if (connectors.Count > 0)
             {
                 result["connectors"] = connectors;
+            }
+
+            var focusHighlight = FocusHighlight.Serialize();
+            if (focusHighlight.Count > 0)
+            {
+                result["focusHighlight"] = focusHighlight;
+            }
+
+            var legendItem = LegendItem.Serialize();
+            if (legendItem.Count > 0)
+            {
+                result["legendItem"] = legendItem;
+            }
+
+            var line = Line.Serialize();
+            if (line.Count > 0)
+            {
+                result["line"] = line;
+            }
+
+            var margin = Margin.Serialize();
+            if (margin.Count > 0)
+            {
+                result["margin"] = margin;
+            }
+
+            var mean = Mean.Serialize();
+            if (mean.Count > 0)
+            {
+                result["mean"] = mean;
+            }
+
+            var median = Median.Serialize();
+            if (median.Count > 0)
+            {
+                result["median"] = median;
+            }
+
+            var negativeValues = NegativeValues.Serialize();
+            if (negativeValues.Count > 0)
+            {
+                result["negativeValues"] = negativeValues;
+            }
+
+            var whiskers = Whiskers.Serialize();
+            if (whiskers.Count > 0)
+            {
+                result["whiskers"] = whiskers;
             }
 
             return result;

@@ -104,5 +104,71 @@ namespace Kendo.Mvc.UI.Fluent
             configurator(new CategoricalErrorBarsBuilder(series.ErrorBars));
             return this;
         }
+
+        /// <summary>
+        /// How the point with the keyboard focus is outlined.
+        /// </summary>
+        public ChartSeriesBuilder<T> FocusHighlight(Action<ChartSeriesFocusHighlightSettingsBuilder> configurator)
+        {
+            configurator(new ChartSeriesFocusHighlightSettingsBuilder(series.FocusHighlight));
+            return this;
+        }
+
+        /// <summary>
+        /// How the series is drawn in the legend.
+        /// </summary>
+        public ChartSeriesBuilder<T> LegendItem(Action<ChartSeriesLegendItemSettingsBuilder> configurator)
+        {
+            configurator(new ChartSeriesLegendItemSettingsBuilder(series.LegendItem));
+            return this;
+        }
+
+        public ChartSeriesBuilder<T> Line(Action<ChartSeriesLineSettingsBuilder<T>> configurator)
+        {
+            configurator(new ChartSeriesLineSettingsBuilder<T>(series.Line));
+            return this;
+        }
+
+        public ChartSeriesBuilder<T> Margin(Action<ChartSeriesMarginSettingsBuilder<T>> configurator)
+        {
+            configurator(new ChartSeriesMarginSettingsBuilder<T>(series.Margin));
+            return this;
+        }
+
+        /// <summary>
+        /// The mean line of a box plot series.
+        /// </summary>
+        public ChartSeriesBuilder<T> Mean(Action<ChartSeriesMeanSettingsBuilder<T>> configurator)
+        {
+            configurator(new ChartSeriesMeanSettingsBuilder<T>(series.Mean));
+            return this;
+        }
+
+        /// <summary>
+        /// The median line of a box plot series.
+        /// </summary>
+        public ChartSeriesBuilder<T> Median(Action<ChartSeriesMedianSettingsBuilder<T>> configurator)
+        {
+            configurator(new ChartSeriesMedianSettingsBuilder<T>(series.Median));
+            return this;
+        }
+
+        /// <summary>
+        /// How the negative values of a bubble series are shown.
+        /// </summary>
+        public ChartSeriesBuilder<T> NegativeValues(Action<ChartSeriesNegativeValuesSettingsBuilder<T>> configurator)
+        {
+            configurator(new ChartSeriesNegativeValuesSettingsBuilder<T>(series.NegativeValues));
+            return this;
+        }
+
+        /// <summary>
+        /// The whiskers of a box plot series.
+        /// </summary>
+        public ChartSeriesBuilder<T> Whiskers(Action<ChartSeriesWhiskersSettingsBuilder> configurator)
+        {
+            configurator(new ChartSeriesWhiskersSettingsBuilder(series.Whiskers));
+            return this;
+        }
     }
 }

@@ -1,0 +1,50 @@
+namespace Kendo.Mvc.UI
+{
+    using System.Collections.Generic;
+    using Kendo.Mvc.Extensions;
+
+    /// <summary>
+    /// The border of a series point that has the keyboard focus.
+    /// </summary>
+    public class ChartSeriesFocusHighlightBorderSettings
+    {
+        public string Color { get; set; }
+
+        public ChartDashType? DashType { get; set; }
+
+        public double? Opacity { get; set; }
+
+        public double? Width { get; set; }
+
+
+        /// <summary>
+        /// Only the options that are set are written.
+        /// </summary>
+        public Dictionary<string, object> Serialize()
+        {
+            var result = new Dictionary<string, object>();
+
+            if (Color.HasValue())
+            {
+                result["color"] = Color;
+            }
+
+            if (DashType.HasValue)
+            {
+                result["dashType"] = DashType.Serialize();
+            }
+
+            if (Opacity.HasValue)
+            {
+                result["opacity"] = Opacity;
+            }
+
+            if (Width.HasValue)
+            {
+                result["width"] = Width;
+            }
+
+            return result;
+        }
+    }
+}

@@ -1,0 +1,42 @@
+namespace Kendo.Mvc.UI
+{
+    using System.Collections.Generic;
+    using Kendo.Mvc.Extensions;
+
+    /// <summary>
+    /// The marker border of a highlighted series legend item.
+    /// </summary>
+    public class ChartSeriesLegendItemHighlightMarkersBorderSettings
+    {
+        public string Color { get; set; }
+
+        public ClientHandlerDescriptor ColorHandler { get; set; }
+
+        public ChartDashType? DashType { get; set; }
+
+
+        /// <summary>
+        /// Only the options that are set are written, a handler winning over the plain value.
+        /// </summary>
+        public Dictionary<string, object> Serialize()
+        {
+            var result = new Dictionary<string, object>();
+
+            if (ColorHandler?.HasValue() == true)
+            {
+                result["color"] = ColorHandler;
+            }
+            else if (Color.HasValue())
+            {
+                result["color"] = Color;
+            }
+
+            if (DashType.HasValue)
+            {
+                result["dashType"] = DashType.Serialize();
+            }
+
+            return result;
+        }
+    }
+}
