@@ -103,18 +103,19 @@ namespace Tests
         }
 
         [Fact]
-        public void Chart_events_panes_and_title_are_written_under_their_keys()
+        public void Chart_events_panes_pane_defaults_and_title_are_written_under_their_keys()
         {
             var html = Kendo().Chart<Sale>()
                 .Name("events")
                 .Title(title => title.Text("Sales").Position(ChartTitlePosition.Bottom))
                 .Panes(panes => panes.Add("top").Height(100))
+                .PaneDefaults(defaults => defaults.Background("#fff").Clip(false))
                 .ChartArea(area => area.Background("#eee").Margin(5))
                 .Events(events => events.SeriesClick("onSeriesClick"))
                 .ToHtmlString();
 
             Assert.Contains("{\"seriesClick\":onSeriesClick,", html);
-            Assert.Contains("\"panes\":[{\"name\":\"top\",\"height\":100}]", html);
+            Assert.Contains("\"panes\":[{\"name\":\"top\",\"height\":100}],\"paneDefaults\":{\"background\":\"#fff\",\"clip\":false}", html);
             Assert.Contains("\"chartArea\":{\"background\":\"#eee\",\"margin\":{\"top\":5,\"right\":5,\"bottom\":5,\"left\":5}}", html);
             Assert.Contains("\"title\":{\"text\":\"Sales\",\"position\":\"bottom\"}", html);
         }

@@ -58,6 +58,8 @@ namespace Kendo.Mvc.UI
 
         public ChartLegend Legend { get; private set; }
 
+        public ChartPaneDefaults PaneDefaults { get; } = new ChartPaneDefaults();
+
         public ChartArea ChartArea { get; private set; }
 
         public ChartTitle Title { get; private set; }
@@ -124,6 +126,7 @@ namespace Kendo.Mvc.UI
             SerializeItems("valueAxis", ValueAxis.Select(axis => axis.Serialize()), result);
             SerializeItems("panes", Panes.Select(pane => pane.Serialize()), result);
 
+            SerializeData("paneDefaults", PaneDefaults.SerializeSettings(), result);
             SerializeData("legend", Legend.Serialize(), result);
             SerializeData("chartArea", ChartArea.Serialize(), result);
             SerializeData("title", Title.CreateSerializer().Serialize(), result);

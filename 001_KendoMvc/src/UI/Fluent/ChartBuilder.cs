@@ -62,6 +62,15 @@ namespace Kendo.Mvc.UI.Fluent
             return this;
         }
 
+        /// <summary>
+        /// The defaults every pane of the chart starts from.
+        /// </summary>
+        public ChartBuilder<T> PaneDefaults(Action<ChartPaneDefaultsBuilder> configurator)
+        {
+            configurator(new ChartPaneDefaultsBuilder(Component.PaneDefaults));
+            return this;
+        }
+
         public ChartBuilder<T> Legend(Action<ChartLegendBuilder> configurator)
         {
             configurator(new ChartLegendBuilder(Component.Legend));
