@@ -4,7 +4,6 @@ using Kendo.Mvc.UI.Fluent;
 namespace Kendo.Mvc.UI
 {
     using Kendo.Mvc.Extensions;
-    using Kendo.Mvc.UI.Infrastructure;
     using System;
     using System.Collections.Generic;
     using System.Linq.Expressions;

@@ -21,6 +21,7 @@ namespace Kendo.Mvc.UI
             Toolbar = new TreeListToolbarSettings<T> { TreeList = this };
             Sortable = new TreeListSortableSettings<T> { TreeList = this };
             Pageable = new PageableSettings();
+            Pdf = new TreeListPdfSettings<T>();
         }
 
         public IUrlGenerator UrlGenerator { get; private set; }
@@ -42,6 +43,8 @@ namespace Kendo.Mvc.UI
         public TreeListSortableSettings<T> Sortable { get; private set; }
 
         public PageableSettings Pageable { get; private set; }
+
+        public TreeListPdfSettings<T> Pdf { get; private set; }
 
         public bool? AutoBind { get; set; }
 
@@ -96,6 +99,12 @@ namespace Kendo.Mvc.UI
             {
                 var pageable = Pageable.ToJson();
                 json["pageable"] = pageable.Any() ? (object)pageable : true;
+            }
+
+            var pdf = Pdf.Serialize();
+            if (pdf.Any())
+            {
+                json["pdf"] = pdf;
             }
 
             if (!string.IsNullOrEmpty(DataSource.Transport.Read.Url) || DataSource.Type.GetValueOrDefault() == DataSourceType.Custom)

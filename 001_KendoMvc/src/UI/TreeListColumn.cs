@@ -11,7 +11,7 @@ namespace Kendo.Mvc.UI
     {
         public TreeListColumn()
         {
-            Command = new List<string>();
+            Command = new List<TreeListColumnCommand<T>>();
         }
 
         public string Field { get; set; }
@@ -39,7 +39,7 @@ namespace Kendo.Mvc.UI
         /// <summary>
         /// The names of the row commands the column shows, such as "edit" or "destroy".
         /// </summary>
-        public List<string> Command { get; private set; }
+        public List<TreeListColumnCommand<T>> Command { get; private set; }
 
         public IDictionary<string, object> HeaderAttributes { get; set; }
 
@@ -111,7 +111,7 @@ namespace Kendo.Mvc.UI
 
             if (Command.Any())
             {
-                settings["command"] = Command.Select(name => new Dictionary<string, object> { { "name", name } }).ToList();
+                settings["command"] = Command.Select(command => command.Serialize()).ToList();
             }
 
             return settings;

@@ -55,6 +55,12 @@ namespace Kendo.Mvc.UI.Fluent
             return this;
         }
 
+        public TreeListBuilder<T> Pdf(Action<TreeListPdfSettingsBuilder<T>> configurator)
+        {
+            configurator(new TreeListPdfSettingsBuilder<T>(Component.Pdf));
+            return this;
+        }
+
         public TreeListBuilder<T> AutoBind(bool value)
         {
             Component.AutoBind = value;

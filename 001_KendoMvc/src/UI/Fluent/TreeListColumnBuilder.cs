@@ -92,7 +92,21 @@ namespace Kendo.Mvc.UI.Fluent
         /// </summary>
         public TreeListColumnBuilder<T> Command(params string[] names)
         {
-            column.Command.AddRange(names);
+            foreach (var name in names)
+            {
+                column.Command.Add(new TreeListColumnCommand<T> { Name = name });
+            }
+            return this;
+        }
+
+        /// <summary>
+        /// A row command with its text or icon set by the configurator.
+        /// </summary>
+        public TreeListColumnBuilder<T> Command(string name, System.Action<TreeListColumnCommandBuilder<T>> configurator)
+        {
+            var command = new TreeListColumnCommand<T> { Name = name };
+            column.Command.Add(command);
+            configurator(new TreeListColumnCommandBuilder<T>(command));
             return this;
         }
     }

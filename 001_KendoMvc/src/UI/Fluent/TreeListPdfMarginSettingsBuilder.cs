@@ -6,9 +6,9 @@ namespace Kendo.Mvc.UI.Fluent
     /// </summary>
     public class TreeListPdfMarginSettingsBuilder<T> : IHideObjectMembers where T : class
     {
-        private readonly TreeListPdfMarginSettings container;
+        private readonly TreeListPdfMarginSettings<T> container;
 
-        public TreeListPdfMarginSettingsBuilder(TreeListPdfMarginSettings settings)
+        public TreeListPdfMarginSettingsBuilder(TreeListPdfMarginSettings<T> settings)
         {
             container = settings;
         }

@@ -1,7 +1,8 @@
 namespace Kendo.Mvc.UI.Fluent
 {
     using System;
-    using System.Web.Mvc;
+    using Kendo.Mvc.Extensions;
+    using Microsoft.AspNetCore.Html;
 
     /// <summary>
     /// Each setter mutates the wrapped toolbar settings in place and returns this; a later call to
@@ -9,9 +10,9 @@ namespace Kendo.Mvc.UI.Fluent
     /// </summary>
     public class TreeListToolbarBuilder<T> : IHideObjectMembers where T : class
     {
-        private readonly TreeListToolbar container;
+        private readonly TreeListToolbar<T> container;
 
-        public TreeListToolbarBuilder(TreeListToolbar settings)
+        public TreeListToolbarBuilder(TreeListToolbar<T> settings)
         {
             container = settings;
         }
@@ -45,13 +46,13 @@ namespace Kendo.Mvc.UI.Fluent
 			return this;
         }
 
-        public TreeListToolbarBuilder<T> Icon(Action<TreeListToolbarIconSettingsBuilder> configurator)
+        public TreeListToolbarBuilder<T> Icon(Action<TreeListToolbarIconSettingsBuilder<T>> configurator)
         {
             // The configurator overload clears the plain icon first, then edits the existing icon
             // settings in place rather than replacing them.
             container.Icon = null;
 
-            configurator(new TreeListToolbarIconSettingsBuilder(container.IconSettings));            
+            configurator(new TreeListToolbarIconSettingsBuilder<T>(container.IconSettings));            
 
             return this;
 		}
@@ -87,7 +88,7 @@ namespace Kendo.Mvc.UI.Fluent
         /// <summary>
         /// Stores the rendered HTML in Template, so it overwrites a value set by Template(string).
         /// </summary>
-        public TreeListToolbarBuilder<T> TemplateView(MvcHtmlString value)
+        public TreeListToolbarBuilder<T> TemplateView(IHtmlContent value)
         {
             container.Template = value.ToHtmlString();
 
@@ -115,34 +116,6 @@ namespace Kendo.Mvc.UI.Fluent
         public TreeListToolbarBuilder<T> Text(string value)
         {
             container.Text = value;
-
-            return this;
-        }
-    }
-
-    public class TreeListToolbarIconSettingsBuilder
-    {
-        public TreeListToolbarIconSettingsBuilder(TreeListToolbarIconSettings container)
-        {
-            Container = container;
-        }
-
-        protected TreeListToolbarIconSettings Container
-        {
-            get;
-            private set;
-        }
-
-        public TreeListToolbarIconSettingsBuilder Name(string value)
-        {
-            Container.Name = value;
-
-            return this;
-        }
-
-        public TreeListToolbarIconSettingsBuilder Variant(string value)
-        {
-            Container.Variant = value;
 
             return this;
         }

@@ -1,7 +1,9 @@
 namespace Kendo.Mvc.UI.Fluent
 {
+    using System;
+
     /// <summary>
-    /// Adds the tree list's toolbar items, in call order.
+    /// Adds the tree list's toolbar items, in call order, and sets the toolbar's overflow.
     /// </summary>
     public class TreeListToolbarFactory<T> : IHideObjectMembers where T : class
     {
@@ -12,58 +14,69 @@ namespace Kendo.Mvc.UI.Fluent
             this.settings = settings;
         }
 
-        public void Create()
+        public TreeListToolbarBuilder<T> Create()
         {
-            Add("create");
+            return Add("create");
         }
 
-        public void Save()
+        public TreeListToolbarBuilder<T> Save()
         {
-            Add("save");
+            return Add("save");
         }
 
-        public void Cancel()
+        public TreeListToolbarBuilder<T> Cancel()
         {
-            Add("cancel");
+            return Add("cancel");
         }
 
-        public void Excel()
+        public TreeListToolbarBuilder<T> Excel()
         {
-            Add("excel");
+            return Add("excel");
         }
 
-        public void Pdf()
+        public TreeListToolbarBuilder<T> Pdf()
         {
-            Add("pdf");
+            return Add("pdf");
         }
 
-        public void Search()
+        public TreeListToolbarBuilder<T> Search()
         {
-            Add("search");
+            return Add("search");
+        }
+
+        /// <summary>
+        /// An item configured wholly through the returned builder (name, text, click, template).
+        /// </summary>
+        public TreeListToolbarBuilder<T> Custom()
+        {
+            return Add(null);
         }
 
         /// <summary>
         /// A named item with its own text; its click handler names a client function.
         /// </summary>
-        public void Custom(string name, string text, string click = null)
+        public TreeListToolbarBuilder<T> Custom(string name, string text, string click = null)
         {
-            var item = Add(name);
+            var builder = Add(name).Text(text);
 
-            item.Text = text;
-
-            if (click != null)
-            {
-                item.Click = new ClientHandlerDescriptor { HandlerName = click };
-            }
+            return click != null ? builder.Click(click) : builder;
         }
 
-        private TreeListToolbar<T> Add(string name)
+        public TreeListToolbarFactory<T> Overflow(Action<TreeListToolbarOverflowSettingsBuilder<T>> configurator)
         {
-            var item = new TreeListToolbar<T> { Name = name, TreeList = settings.TreeList };
+            configurator(new TreeListToolbarOverflowSettingsBuilder<T>(settings.Overflow));
+
+            return this;
+        }
+
+        private TreeListToolbarBuilder<T> Add(string name)
+        {
+            // The builder's Click overloads fill this one descriptor.
+            var item = new TreeListToolbar<T> { Name = name, TreeList = settings.TreeList, Click = new ClientHandlerDescriptor() };
 
             settings.Items.Add(item);
 
-            return item;
+            return new TreeListToolbarBuilder<T>(item);
         }
     }
 }

@@ -8,9 +8,9 @@ namespace Kendo.Mvc.UI.Fluent
     /// </summary>
     public class TreeListToolbarOverflowSettingsBuilder<T> : IHideObjectMembers where T : class
     {
-        private readonly TreeListToolbarOverflowSettings container;
+        private readonly TreeListToolbarOverflowSettings<T> container;
 
-        public TreeListToolbarOverflowSettingsBuilder(TreeListToolbarOverflowSettings settings)
+        public TreeListToolbarOverflowSettingsBuilder(TreeListToolbarOverflowSettings<T> settings)
         {
             container = settings;
         }
