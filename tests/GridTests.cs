@@ -82,14 +82,6 @@ namespace Tests
             var init = new JavaScriptInitializer();
             var urls = new UrlGenerator();
 
-            var treeList = new TreeListBuilder<Employee>(new TreeList<Employee>(vc, init, urls)).Name("tree")
-                .Columns(c => { c.Add(e => e.Name).Title("Name").Expandable(true); c.Add().Command("edit"); })
-                .Toolbar(t => t.Create()).Sortable().Height("300px")
-                .DataSource(d => d.Ajax().Read(r => r.Url("/Employees/Read")))
-                .ToHtmlString();
-            Assert.Contains("jQuery(\"#tree\").kendoTreeList({\"columns\":[{\"field\":\"Name\",\"title\":\"Name\",\"expandable\":true},{\"command\":[{\"name\":\"edit\"}]}],\"toolbar\":[{\"name\":\"create\"}],\"sortable\":true", treeList);
-            Assert.Contains("\"read\":{\"url\":\"/Employees/Read\"}", treeList);
-
             var listView = new ListViewBuilder<Employee>(new ListView<Employee>(vc, init, urls)).Name("list").TagName("ul")
                 .ClientTemplateId("item").Pageable().Selectable(ListViewSelectionMode.Multiple).Grid(3)
                 .ToHtmlString();

@@ -34,6 +34,9 @@ namespace Kendo.Mvc.TagHelpers
         public TreeListNestedColumnsTagHelper Columns { get; set; }
 
         [HtmlAttributeNotBound]
+        public TreeListColumnCommandsTagHelper Commands { get; set; }
+
+        [HtmlAttributeNotBound]
         public TreeListColumnFilterableSettingsTagHelper FilterableSettings { get; set; }
 
         /// <summary>
@@ -103,6 +106,11 @@ namespace Kendo.Mvc.TagHelpers
             if (FilterableSettings != null)
             {
                 settings["filterable"] = FilterableSettings.Serialize();
+            }
+
+            if (Commands != null && Commands.Any())
+            {
+                settings["command"] = Commands.Select(command => command.Serialize()).ToList();
             }
 
             if (Columns != null && Columns.Any())

@@ -29,6 +29,12 @@ namespace Kendo.Mvc.TagHelpers
         [HtmlAttributeNotBound]
         public TreeListFilterableSettingsTagHelper Filterable { get; set; }
 
+        [HtmlAttributeNotBound]
+        public TreeListToolbarsTagHelper Toolbar { get; set; }
+
+        [HtmlAttributeNotBound]
+        public TreeListEditableSettingsTagHelper EditableSettings { get; set; }
+
         public bool? Sortable { get; set; }
 
         public bool? Pageable { get; set; }
@@ -136,6 +142,18 @@ namespace Kendo.Mvc.TagHelpers
             foreach (var flag in flags.Where(flag => flag.Value.HasValue))
             {
                 settings[flag.Key] = flag.Value.Value;
+            }
+
+            if (Toolbar != null && Toolbar.Any())
+            {
+                settings["toolbar"] = Toolbar.Select(button => button.Serialize()).ToList();
+            }
+
+            // An editable tag switched off writes false, one with settings writes them.
+            if (EditableSettings != null)
+            {
+                var editable = EditableSettings.Serialize();
+                settings["editable"] = EditableSettings.Enabled == false ? false : (editable.Any() ? (object)editable : true);
             }
 
             if (Height.HasValue())
