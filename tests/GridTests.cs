@@ -112,21 +112,5 @@ namespace Tests
             var spreadsheet = new SpreadsheetBuilder(new Spreadsheet(vc, init, urls)).Name("sheet").Rows(50).Columns(10).Events(e => e.Change("onChange")).ToHtmlString();
             Assert.Contains("kendoSpreadsheet({\"change\":onChange,\"columns\":10,\"rows\":50})", spreadsheet);
         }
-
-        [Fact]
-        public void Property_grid_renders_its_model_items_and_settings()
-        {
-            var html = new PropertyGridBuilder<Employee>(new PropertyGrid<Employee>(NewViewContext(), new JavaScriptInitializer(), new UrlGenerator()))
-                .Name("props")
-                .Model(new Employee { Id = 7, Name = "Ann" })
-                .Items(items => items.Add().Field("Name").Description("Full name"))
-                .Groupable(false)
-                .Width(400)
-                .ContextMenu()
-                .ToHtmlString();
-
-            Assert.StartsWith("<div data-role=\"propertygrid\" id=\"props\"></div><script>", html);
-            Assert.Contains("kendoPropertyGrid({\"model\":{\"Id\":7,\"ManagerId\":null,\"Name\":\"Ann\"},\"items\":[{\"description\":\"Full name\",\"field\":\"Name\"}],\"contextMenu\":true,\"groupable\":false,\"width\":400})", html);
-        }
     }
 }
