@@ -47,6 +47,9 @@ namespace Kendo.Mvc.TagHelpers
         [HtmlAttributeNotBound]
         public GridSmartBoxSettingsTagHelper SmartBox { get; set; }
 
+        [HtmlAttributeNotBound]
+        public GridAiSettingsTagHelper Ai { get; set; }
+
         public bool? Pageable { get; set; }
 
         public bool? Sortable { get; set; }
@@ -190,6 +193,11 @@ namespace Kendo.Mvc.TagHelpers
             if (SmartBox != null)
             {
                 settings["smartBox"] = SmartBox.Serialize();
+            }
+
+            if (Ai != null)
+            {
+                settings["ai"] = Ai.Serialize();
             }
 
             if (Editable.HasValue())
