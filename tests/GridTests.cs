@@ -13,7 +13,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The grid family's widgets rendered through their builders.
+    /// The grid through the program's Html.Kendo(); the list widgets through their builders.
     /// </summary>
     public class GridTests
     {
@@ -28,7 +28,7 @@ namespace Tests
 
         private static GridBuilder<T> NewGrid<T>() where T : class
         {
-            return new GridBuilder<T>(new Grid<T>(NewViewContext(), new JavaScriptInitializer(), new UrlGenerator(), new GridHtmlBuilderFactory()));
+            return ProgramFactory.HtmlHelper(TaskBoardTests.Program).Kendo().Grid<T>();
         }
 
         [Fact]
