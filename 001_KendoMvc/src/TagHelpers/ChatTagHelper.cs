@@ -15,7 +15,7 @@ namespace Kendo.Mvc.TagHelpers
     /// </summary>
     [HtmlTargetElement("kendo-chat")]
     [RestrictChildren("action-button", "file-attachment", "message-box", "author-message-settings", "receiver-message-settings",
-        "message-status-settings", "speech-to-text", "pinned-messages", "file-actions", "datasource")]
+        "message-status-settings", "speech-to-text", "pinned-messages", "file-actions", "message-actions", "message-toolbar-actions", "datasource")]
     public class ChatTagHelper : TagHelperBase, IDataBoundWidget<DataSourceTagHelper>
     {
         public ChatTagHelper(IKendoHtmlGenerator generator) : base(generator)
@@ -163,6 +163,12 @@ namespace Kendo.Mvc.TagHelpers
 
         [HtmlAttributeNotBound]
         public ChatFileActionsTagHelper FileActions { get; set; }
+
+        [HtmlAttributeNotBound]
+        public ChatMessageActionsTagHelper MessageActions { get; set; }
+
+        [HtmlAttributeNotBound]
+        public ChatMessageToolbarActionsTagHelper MessageToolbarActions { get; set; }
 
         public string OnSendMessage { get; set; }
 
@@ -564,13 +570,12 @@ namespace Kendo.Mvc.TagHelpers
                 }
             }
 
-            if (FileAttachment != null)
+            // The tag switches the option on (as the builder's FileAttachment() does) unless enabled="false";
+            // with no options set it is sent as `true`.
+            if (FileAttachment != null && FileAttachment.Enabled != false)
             {
                 var fileAttachment = FileAttachment.Serialize();
-                if (fileAttachment.Any())
-                {
-                    settings["fileAttachment"] = fileAttachment;
-                }
+                settings["fileAttachment"] = fileAttachment.Any() ? (object)fileAttachment : true;
             }
 
             if (MessageBox != null)
@@ -609,13 +614,12 @@ namespace Kendo.Mvc.TagHelpers
                 }
             }
 
-            if (SpeechToText != null)
+            // The tag switches the option on (as the builder's SpeechToText() does) unless enabled="false";
+            // with no options set it is sent as `true`.
+            if (SpeechToText != null && SpeechToText.Enabled != false)
             {
                 var speechToText = SpeechToText.Serialize();
-                if (speechToText.Any())
-                {
-                    settings["speechToText"] = speechToText;
-                }
+                settings["speechToText"] = speechToText.Any() ? (object)speechToText : true;
             }
 
             if (PinnedMessages != null && PinnedMessages.PinnedMessages.Any())
@@ -626,6 +630,16 @@ namespace Kendo.Mvc.TagHelpers
             if (FileActions != null && FileActions.FileActions.Any())
             {
                 settings["fileActions"] = FileActions.FileActions.Select(item => item.Serialize());
+            }
+
+            if (MessageActions != null && MessageActions.MessageActions.Any())
+            {
+                settings["messageActions"] = MessageActions.MessageActions.Select(item => item.Serialize());
+            }
+
+            if (MessageToolbarActions != null && MessageToolbarActions.MessageToolbarActions.Any())
+            {
+                settings["messageToolbarActions"] = MessageToolbarActions.MessageToolbarActions.Select(item => item.Serialize());
             }
 
             if (DatasourceId.HasValue())

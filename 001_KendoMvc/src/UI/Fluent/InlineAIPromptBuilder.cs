@@ -104,5 +104,17 @@ namespace Kendo.Mvc.UI.Fluent
             configurator(new InlineAIPromptOutputActionFactory(container.OutputActions));
             return this;
         }
+
+        public InlineAIPromptBuilder Messages(Action<InlineAIPromptMessagesSettingsBuilder> configurator)
+        {
+            configurator(new InlineAIPromptMessagesSettingsBuilder(container.Messages));
+            return this;
+        }
+
+        public InlineAIPromptBuilder Events(Action<InlineAIPromptEventBuilder> configurator)
+        {
+            configurator(new InlineAIPromptEventBuilder(container.Events));
+            return this;
+        }
     }
 }
