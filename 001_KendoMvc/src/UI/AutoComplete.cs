@@ -17,9 +17,12 @@ namespace Kendo.Mvc.UI
         public AutoComplete(ViewContext viewContext, IJavaScriptInitializer initializer, ViewDataDictionary viewData, IUrlGenerator urlGenerator)
             : base(viewContext, initializer, viewData, urlGenerator)
         {
-            Messages = new MessagesSettings();
-            PrefixOptions = new PrefixOptionsSettings();
-            SuffixOptions = new SuffixOptionsSettings();
+            Messages = new AutoCompleteMessagesSettings();
+            PrefixOptions = new AutoCompletePrefixOptionsSettings { AutoComplete = this };
+            SuffixOptions = new AutoCompleteSuffixOptionsSettings { AutoComplete = this };
+            LabelSettings = new AutoCompleteLabelSettings();
+            Popup = new AutoCompletePopupSettings();
+            Virtual = new AutoCompleteVirtualSettings();
         }
 
         public bool? ClearButton { get; set; }
@@ -48,11 +51,26 @@ namespace Kendo.Mvc.UI
 
         public FillMode? FillMode { get; set; }
 
-        public MessagesSettings Messages { get; private set; }
+        public AutoCompleteMessagesSettings Messages { get; private set; }
 
-        public PrefixOptionsSettings PrefixOptions { get; private set; }
+        public AutoCompletePrefixOptionsSettings PrefixOptions { get; private set; }
 
-        public SuffixOptionsSettings SuffixOptions { get; private set; }
+        public AutoCompleteSuffixOptionsSettings SuffixOptions { get; private set; }
+
+        /// <summary>
+        /// The label set through AutoCompleteBuilder.Label; it wins over the list's shared label.
+        /// </summary>
+        public AutoCompleteLabelSettings LabelSettings { get; private set; }
+
+        /// <summary>
+        /// The pop-up set through AutoCompleteBuilder.Popup; it wins over the list's shared pop-up settings.
+        /// </summary>
+        public AutoCompletePopupSettings Popup { get; private set; }
+
+        /// <summary>
+        /// The virtual scrolling set through AutoCompleteBuilder.Virtual; it turns virtual scrolling on.
+        /// </summary>
+        public AutoCompleteVirtualSettings Virtual { get; private set; }
 
         public override IDictionary<string, object> Serialize()
         {
@@ -123,19 +141,37 @@ namespace Kendo.Mvc.UI
                 json["fillMode"] = FillMode.Value.Serialize();
             }
 
-            var messages = Messages.ToJson();
+            var messages = Messages.Serialize();
             if (messages.Any())
             {
                 json["messages"] = messages;
             }
 
-            var prefixOptions = PrefixOptions.ToJson();
+            var label = LabelSettings.Serialize();
+            if (label.Any())
+            {
+                json["label"] = label;
+            }
+
+            var popup = Popup.Serialize();
+            if (popup.Any())
+            {
+                json["popup"] = popup;
+            }
+
+            var virtualSettings = Virtual.Serialize();
+            if (virtualSettings.Any())
+            {
+                json["virtual"] = virtualSettings;
+            }
+
+            var prefixOptions = PrefixOptions.Serialize();
             if (prefixOptions.Any())
             {
                 json["prefixOptions"] = prefixOptions;
             }
 
-            var suffixOptions = SuffixOptions.ToJson();
+            var suffixOptions = SuffixOptions.Serialize();
             if (suffixOptions.Any())
             {
                 json["suffixOptions"] = suffixOptions;

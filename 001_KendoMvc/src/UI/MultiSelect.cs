@@ -24,8 +24,11 @@ namespace Kendo.Mvc.UI
             }
 
             Messages = new MessagesSettings();
-            PrefixOptions = new PrefixOptionsSettings();
-            SuffixOptions = new SuffixOptionsSettings();
+            PrefixOptions = new MultiSelectPrefixOptionsSettings { MultiSelect = this };
+            SuffixOptions = new MultiSelectSuffixOptionsSettings { MultiSelect = this };
+            LabelSettings = new MultiSelectLabelSettings { MultiSelect = this };
+            Popup = new MultiSelectPopupSettings { MultiSelect = this };
+            Virtual = new MultiSelectVirtualSettings();
         }
 
         public bool? AutoBind { get; set; }
@@ -68,9 +71,24 @@ namespace Kendo.Mvc.UI
 
         public MessagesSettings Messages { get; private set; }
 
-        public PrefixOptionsSettings PrefixOptions { get; private set; }
+        public MultiSelectPrefixOptionsSettings PrefixOptions { get; private set; }
 
-        public SuffixOptionsSettings SuffixOptions { get; private set; }
+        public MultiSelectSuffixOptionsSettings SuffixOptions { get; private set; }
+
+        /// <summary>
+        /// The label set through MultiSelectBuilder.Label; it wins over the list's shared label.
+        /// </summary>
+        public MultiSelectLabelSettings LabelSettings { get; private set; }
+
+        /// <summary>
+        /// The pop-up set through MultiSelectBuilder.Popup; it wins over the list's shared pop-up settings.
+        /// </summary>
+        public MultiSelectPopupSettings Popup { get; private set; }
+
+        /// <summary>
+        /// The virtual scrolling set through MultiSelectBuilder.Virtual; it turns virtual scrolling on.
+        /// </summary>
+        public MultiSelectVirtualSettings Virtual { get; private set; }
 
         public override IDictionary<string, object> Serialize()
         {
@@ -182,13 +200,31 @@ namespace Kendo.Mvc.UI
                 json["messages"] = messages;
             }
 
-            var prefixOptions = PrefixOptions.ToJson();
+            var label = LabelSettings.Serialize();
+            if (label.Any())
+            {
+                json["label"] = label;
+            }
+
+            var popup = Popup.Serialize();
+            if (popup.Any())
+            {
+                json["popup"] = popup;
+            }
+
+            var virtualSettings = Virtual.Serialize();
+            if (virtualSettings.Any())
+            {
+                json["virtual"] = virtualSettings;
+            }
+
+            var prefixOptions = PrefixOptions.Serialize();
             if (prefixOptions.Any())
             {
                 json["prefixOptions"] = prefixOptions;
             }
 
-            var suffixOptions = SuffixOptions.ToJson();
+            var suffixOptions = SuffixOptions.Serialize();
             if (suffixOptions.Any())
             {
                 json["suffixOptions"] = suffixOptions;

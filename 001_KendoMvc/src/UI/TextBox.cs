@@ -24,6 +24,8 @@ namespace Kendo.Mvc.UI
 
         internal IUrlGenerator UrlGenerator { get; private set; }
 
+        public string IdPrefix { get; } = "#";
+
         public bool? ClearButton { get; set; }
 
         public bool? Enable { get; set; }

@@ -90,21 +90,39 @@ namespace Kendo.Mvc.UI.Fluent
             return this;
         }
 
-        public AutoCompleteBuilder Messages(Action<MessagesSettingsBuilder> configurator)
+        public AutoCompleteBuilder Messages(Action<AutoCompleteMessagesSettingsBuilder> configurator)
         {
-            configurator(new MessagesSettingsBuilder(Component.Messages));
+            configurator(new AutoCompleteMessagesSettingsBuilder(Component.Messages));
             return this;
         }
 
-        public AutoCompleteBuilder PrefixOptions(Action<PrefixOptionsSettingsBuilder> configurator)
+        public AutoCompleteBuilder Label(Action<AutoCompleteLabelSettingsBuilder> configurator)
         {
-            configurator(new PrefixOptionsSettingsBuilder(Component.PrefixOptions));
+            configurator(new AutoCompleteLabelSettingsBuilder(Component.LabelSettings));
             return this;
         }
 
-        public AutoCompleteBuilder SuffixOptions(Action<SuffixOptionsSettingsBuilder> configurator)
+        public AutoCompleteBuilder Popup(Action<AutoCompletePopupSettingsBuilder> configurator)
         {
-            configurator(new SuffixOptionsSettingsBuilder(Component.SuffixOptions));
+            configurator(new AutoCompletePopupSettingsBuilder(Component.Popup));
+            return this;
+        }
+
+        public AutoCompleteBuilder Virtual(Action<AutoCompleteVirtualSettingsBuilder> configurator)
+        {
+            configurator(new AutoCompleteVirtualSettingsBuilder(Component.Virtual));
+            return this;
+        }
+
+        public AutoCompleteBuilder PrefixOptions(Action<AutoCompletePrefixOptionsSettingsBuilder> configurator)
+        {
+            configurator(new AutoCompletePrefixOptionsSettingsBuilder(Component.PrefixOptions));
+            return this;
+        }
+
+        public AutoCompleteBuilder SuffixOptions(Action<AutoCompleteSuffixOptionsSettingsBuilder> configurator)
+        {
+            configurator(new AutoCompleteSuffixOptionsSettingsBuilder(Component.SuffixOptions));
             return this;
         }
 

@@ -3,7 +3,6 @@ using System.Text.Encodings.Web;
 using System.Text.Json;
 using Kendo.Mvc.Extensions;
 using Kendo.Mvc.Resources;
-using Kendo.Mvc.ResourceResolver;
 using Kendo.Mvc.UI;
 using Kendo.Mvc.UI.Fluent;
 using Microsoft.AspNetCore.Html;

@@ -1,4 +1,4 @@
-using System.Web.UI;
+using System.IO;
 
 namespace Kendo.Mvc.UI.Fluent
 {

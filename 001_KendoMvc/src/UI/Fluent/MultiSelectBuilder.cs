@@ -126,15 +126,33 @@ namespace Kendo.Mvc.UI.Fluent
             return this;
         }
 
-        public MultiSelectBuilder PrefixOptions(Action<PrefixOptionsSettingsBuilder> configurator)
+        public MultiSelectBuilder Label(Action<MultiSelectLabelSettingsBuilder> configurator)
         {
-            configurator(new PrefixOptionsSettingsBuilder(Component.PrefixOptions));
+            configurator(new MultiSelectLabelSettingsBuilder(Component.LabelSettings));
             return this;
         }
 
-        public MultiSelectBuilder SuffixOptions(Action<SuffixOptionsSettingsBuilder> configurator)
+        public MultiSelectBuilder Popup(Action<MultiSelectPopupSettingsBuilder> configurator)
         {
-            configurator(new SuffixOptionsSettingsBuilder(Component.SuffixOptions));
+            configurator(new MultiSelectPopupSettingsBuilder(Component.Popup));
+            return this;
+        }
+
+        public MultiSelectBuilder Virtual(Action<MultiSelectVirtualSettingsBuilder> configurator)
+        {
+            configurator(new MultiSelectVirtualSettingsBuilder(Component.Virtual));
+            return this;
+        }
+
+        public MultiSelectBuilder PrefixOptions(Action<MultiSelectPrefixOptionsSettingsBuilder> configurator)
+        {
+            configurator(new MultiSelectPrefixOptionsSettingsBuilder(Component.PrefixOptions));
+            return this;
+        }
+
+        public MultiSelectBuilder SuffixOptions(Action<MultiSelectSuffixOptionsSettingsBuilder> configurator)
+        {
+            configurator(new MultiSelectSuffixOptionsSettingsBuilder(Component.SuffixOptions));
             return this;
         }
 
