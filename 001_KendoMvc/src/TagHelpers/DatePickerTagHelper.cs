@@ -6,6 +6,7 @@ namespace Kendo.Mvc.TagHelpers
     using System.Threading.Tasks;
     using Kendo.Mvc.Extensions;
     using Kendo.Mvc.Rendering;
+    using Kendo.Mvc.SharedSettings.Interfaces;
     using Kendo.Mvc.UI;
     using Microsoft.AspNetCore.Mvc.TagHelpers;
     using Microsoft.AspNetCore.Razor.TagHelpers;
@@ -14,7 +15,8 @@ namespace Kendo.Mvc.TagHelpers
     /// The &lt;kendo-datepicker&gt; tag: a text input and its DatePicker script; a month-template child tag.
     /// </summary>
     [HtmlTargetElement("kendo-datepicker")]
-    public class DatePickerTagHelper : TagHelperBase
+    [HtmlTargetElement("datepicker-editor", ParentTag = "form-item")]
+    public class DatePickerTagHelper : TagHelperBase, IKendoFormEditor
     {
         public DatePickerTagHelper(IKendoHtmlGenerator generator)
             : base(generator)
@@ -62,7 +64,36 @@ namespace Kendo.Mvc.TagHelpers
         {
             // The child tags hand themselves over before the settings are serialized.
             await output.GetChildContentAsync();
+
+            if (TryAddAsEditor(context))
+            {
+                IsSettingsContainer = true;
+                output.SuppressOutput();
+            }
+
             await base.ProcessAsync(context, output);
+        }
+
+        [HtmlAttributeNotBound]
+        public bool IsNested { get; set; }
+
+        /// <summary>
+        /// In a form item, hands the options to it as its editor instead of rendering.
+        /// </summary>
+        public bool TryAddAsEditor(TagHelperContext context)
+        {
+            foreach (var item in context.Items.Reverse())
+            {
+                if (item.Value is IEditorContainer editorContainer)
+                {
+                    IsNested = true;
+                    editorContainer.EditorOptions = Serialize() as Dictionary<string, object>;
+                    editorContainer.Editor = "DatePicker";
+                    return true;
+                }
+            }
+
+            return false;
         }
 
         protected override void WriteHtml(TagHelperOutput output)

@@ -6,6 +6,7 @@ namespace Kendo.Mvc.TagHelpers
     using System.Threading.Tasks;
     using Kendo.Mvc.Extensions;
     using Kendo.Mvc.Rendering;
+    using Kendo.Mvc.SharedSettings.Interfaces;
     using Kendo.Mvc.UI;
     using Microsoft.AspNetCore.Mvc.TagHelpers;
     using Microsoft.AspNetCore.Razor.TagHelpers;
@@ -14,7 +15,8 @@ namespace Kendo.Mvc.TagHelpers
     /// The &lt;kendo-datetimepicker&gt; tag: a text input and its DateTimePicker script.
     /// </summary>
     [HtmlTargetElement("kendo-datetimepicker")]
-    public class DateTimePickerTagHelper : TagHelperBase
+    [HtmlTargetElement("datetimepicker-editor", ParentTag = "form-item")]
+    public class DateTimePickerTagHelper : TagHelperBase, IKendoFormEditor
     {
         public DateTimePickerTagHelper(IKendoHtmlGenerator generator)
             : base(generator)
@@ -78,7 +80,36 @@ namespace Kendo.Mvc.TagHelpers
         {
             // The child tags hand themselves over before the settings are serialized.
             await output.GetChildContentAsync();
+
+            if (TryAddAsEditor(context))
+            {
+                IsSettingsContainer = true;
+                output.SuppressOutput();
+            }
+
             await base.ProcessAsync(context, output);
+        }
+
+        [HtmlAttributeNotBound]
+        public bool IsNested { get; set; }
+
+        /// <summary>
+        /// In a form item, hands the options to it as its editor instead of rendering.
+        /// </summary>
+        public bool TryAddAsEditor(TagHelperContext context)
+        {
+            foreach (var item in context.Items.Reverse())
+            {
+                if (item.Value is IEditorContainer editorContainer)
+                {
+                    IsNested = true;
+                    editorContainer.EditorOptions = Serialize() as Dictionary<string, object>;
+                    editorContainer.Editor = "DateTimePicker";
+                    return true;
+                }
+            }
+
+            return false;
         }
 
         protected override void WriteHtml(TagHelperOutput output)

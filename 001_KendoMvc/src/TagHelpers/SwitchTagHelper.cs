@@ -1,7 +1,9 @@
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using Kendo.Mvc.Extensions;
+using System.Linq;
 using Kendo.Mvc.Rendering;
+using Kendo.Mvc.SharedSettings.Interfaces;
 using Kendo.Mvc.UI;
 using Microsoft.AspNetCore.Mvc.TagHelpers;
 using Microsoft.AspNetCore.Razor.TagHelpers;
@@ -13,8 +15,9 @@ namespace Kendo.Mvc.TagHelpers
     /// initialization script, with the same settings as Html.Kendo().Switch().
     /// </summary>
     [HtmlTargetElement("kendo-switch")]
+    [HtmlTargetElement("switch-editor", ParentTag = "form-item")]
     [RestrictChildren("messages")]
-    public class SwitchTagHelper : TagHelperBase
+    public class SwitchTagHelper : TagHelperBase, IKendoFormEditor
     {
         public SwitchTagHelper(IKendoHtmlGenerator generator)
             : base(generator)
@@ -52,7 +55,36 @@ namespace Kendo.Mvc.TagHelpers
         {
             // The messages child hands itself over before the settings are serialized.
             await output.GetChildContentAsync();
+
+            if (TryAddAsEditor(context))
+            {
+                IsSettingsContainer = true;
+                output.SuppressOutput();
+            }
+
             await base.ProcessAsync(context, output);
+        }
+
+        [HtmlAttributeNotBound]
+        public bool IsNested { get; set; }
+
+        /// <summary>
+        /// In a form item, hands the options to it as its editor instead of rendering.
+        /// </summary>
+        public bool TryAddAsEditor(TagHelperContext context)
+        {
+            foreach (var item in context.Items.Reverse())
+            {
+                if (item.Value is IEditorContainer editorContainer)
+                {
+                    IsNested = true;
+                    editorContainer.EditorOptions = Serialize() as Dictionary<string, object>;
+                    editorContainer.Editor = "Switch";
+                    return true;
+                }
+            }
+
+            return false;
         }
 
         protected override void WriteHtml(TagHelperOutput output)
