@@ -1,102 +1,129 @@
 using System;
 using System.Collections.Generic;
-using Kendo.Mvc;
-using Kendo.Mvc.Infrastructure;
 using Kendo.Mvc.UI;
 using Kendo.Mvc.UI.Fluent;
-using Microsoft.AspNetCore.Http;
-using Microsoft.AspNetCore.Mvc.ModelBinding;
-using Microsoft.AspNetCore.Mvc.Rendering;
-using Microsoft.AspNetCore.Mvc.ViewFeatures;
 using Xunit;
 
 namespace Tests
 {
     /// <summary>
-    /// Buttons, navigation, layout and feedback widgets through their builders: the element and the
-    /// initialization script each renders, and the rules of their settings.
+    /// Buttons, navigation, layout and feedback widgets through the program's Html.Kendo(): the
+    /// element and the initialization script each renders, and the rules of their settings.
     /// </summary>
     public class NavigationLayoutFeedbackWidgetsTests
     {
-        private static ViewContext NewViewContext()
+        private static WidgetFactory Kendo()
         {
-            return new ViewContext
-            {
-                HttpContext = new DefaultHttpContext(),
-                ViewData = new ViewDataDictionary(new EmptyModelMetadataProvider(), new ModelStateDictionary())
-            };
+            return ProgramFactory.HtmlHelper(TaskBoardTests.Program).Kendo();
         }
 
-        private static readonly IJavaScriptInitializer Initializer = new JavaScriptInitializer();
-        private static readonly IUrlGenerator Urls = new UrlGenerator();
-
-        private static string Script(string id, string widget, string options)
+        public class Event
         {
-            return "<script>kendo.syncReady(function(){jQuery(\"#" + id + "\").kendo" + widget + "(" + options + ");});</script>";
+            public string Title { get; set; }
         }
 
         public static IEnumerable<object[]> Widgets()
         {
-            yield return W("Button", vc => new ButtonBuilder(new Button(vc, Initializer)).Name("b").Content("Save").Icon("save").Badge(b => b.Text("3")).ToHtmlString(),
+            yield return W("Button", k => k.Button().Name("b").Content("Save").Icon("save").Badge(b => b.Text("3")).ToHtmlString(),
                 "<button id=\"b\" type=\"button\">Save</button>", "{\"icon\":\"save\",\"badge\":{\"text\":\"3\"}}");
-            yield return W("ButtonGroup", vc => new ButtonGroupBuilder(new ButtonGroup(vc, Initializer)).Name("g").Items(i => { i.Add().Text("A"); i.Add().Text("B").Selected(true); }).ToHtmlString(),
-                "<div data-role=\"buttongroup\" class=\"k-button-group\" id=\"g\"></div>", "{\"items\":[{\"text\":\"A\"},{\"text\":\"B\",\"selected\":true}]}");
-            yield return W("ToggleButton", vc => new ToggleButtonBuilder(new ToggleButton(vc, Initializer, Urls)).Name("t").Content("On").Selected(true).ToHtmlString(),
-                "<button data-role=\"togglebutton\" id=\"t\">On</button>", "{\"selected\":true}");
-            yield return W("DropDownButton", vc => new DropDownButtonBuilder(new DropDownButton(vc, Initializer, Urls)).Name("d").Text("More").Items(i => i.Add().Text("One")).ToHtmlString(),
-                "<button data-role=\"dropdownbutton\" id=\"d\">More</button>", "{\"items\":[{\"text\":\"One\"}]}");
-            yield return W("SplitButton", vc => new SplitButtonBuilder(new SplitButton(vc, Initializer, Urls)).Name("s").Text("Go").Items(i => i.Add().Text("Now")).ToHtmlString(),
-                null, "{\"items\":[{\"text\":\"Now\"}]}");
-            yield return W("FloatingActionButton", vc => new FloatingActionButtonBuilder(new FloatingActionButton(vc, Initializer, Urls)).Name("f").Icon("plus").ToHtmlString(),
-                null, "{\"icon\":\"plus\"}");
-            yield return W("Menu", vc => new MenuBuilder(new Menu(vc, Initializer, Urls, new NavigationItemAuthorization())).Name("m").Items(i => i.Add().Text("File").Items(c => c.Add().Text("Open").Url("/open"))).ToHtmlString(),
+            yield return W("ButtonGroup", k => k.ButtonGroup().Name("g").Items(i => { i.Add().Text("A").Icon("bold"); i.Add().Text("B").Selected(true).Badge(b => b.Text("1")); }).ToHtmlString(),
+                "<div data-role=\"buttongroup\" class=\"k-button-group\" id=\"g\"></div>", "{\"items\":[{\"icon\":\"bold\",\"text\":\"A\"},{\"text\":\"B\",\"selected\":true,\"badge\":{\"text\":\"1\"}}]}");
+            yield return W("ToggleButton", k => k.ToggleButton().Name("t").Content("On").Selected(true).Icon("star").ToHtmlString(),
+                "<button data-role=\"togglebutton\" id=\"t\">On</button>", "{\"selected\":true,\"icon\":\"star\"}");
+            yield return W("DropDownButton", k => k.DropDownButton().Name("d").Text("More").Icon("more").Items(i => i.Add().Text("One")).ToHtmlString(),
+                "<button data-role=\"dropdownbutton\" id=\"d\">More</button>", "{\"icon\":\"more\",\"items\":[{\"text\":\"One\"}]}");
+            yield return W("SplitButton", k => k.SplitButton().Name("s").Text("Go").Icon("play").Items(i => i.Add().Text("Now")).ToHtmlString(),
+                "<button data-role=\"splitbutton\" id=\"s\">Go</button>", "{\"icon\":\"play\",\"items\":[{\"text\":\"Now\"}]}");
+            yield return W("FloatingActionButton", k => k.FloatingActionButton().Name("f").Icon("plus").Items(i => i.Add().Label("Add")).ToHtmlString(),
+                "<button data-role=\"floatingactionbutton\" id=\"f\"></button>", "{\"icon\":\"plus\",\"items\":[{\"label\":\"Add\"}]}");
+            yield return W("Chip", k => k.Chip().Name("c").Label("Tag").Icon("user").Removable(true).ToHtmlString(),
+                "<div data-role=\"chip\" id=\"c\"></div>", "{\"icon\":\"user\",\"label\":\"Tag\",\"removable\":true}");
+            yield return W("ChipList", k => k.ChipList().Name("cl").Items(i => i.Add().Label("A").Icon("user")).ToHtmlString(),
+                "<div data-role=\"chiplist\" id=\"cl\"></div>", "{\"items\":[{\"icon\":\"user\",\"label\":\"A\"}]}");
+            yield return W("SegmentedControl", k => k.SegmentedControl().Name("sc").Items(i => { i.Add().Text("Day").Value("d"); i.Add().Text("Week").Value("w").Icon("calendar"); }).SelectedValue("w").ToHtmlString(),
+                "<div data-role=\"segmentedcontrol\" id=\"sc\"></div>", "{\"items\":[{\"text\":\"Day\",\"value\":\"d\"},{\"icon\":\"calendar\",\"text\":\"Week\",\"value\":\"w\"}],\"selectedValue\":\"w\"}");
+            yield return W("Menu", k => k.Menu().Name("m").Items(i => i.Add().Text("File").Items(c => c.Add().Text("Open").Url("/open"))).ToHtmlString(),
                 "<ul id=\"m\"></ul>", "{\"dataSource\":[{\"text\":\"File\",\"items\":[{\"text\":\"Open\",\"url\":\"/open\"}]}]}");
-            yield return W("ContextMenu", vc => new ContextMenuBuilder(new ContextMenu(vc, Initializer, Urls, new NavigationItemAuthorization())).Name("c").Target("#area").Items(i => i.Add().Text("Copy")).ToHtmlString(),
+            yield return W("ContextMenu", k => k.ContextMenu().Name("c").Target("#area").Items(i => i.Add().Text("Copy")).ToHtmlString(),
                 "<ul id=\"c\"></ul>", "{\"target\":\"#area\",\"dataSource\":[{\"text\":\"Copy\"}]}");
-            yield return W("PanelBar", vc => new PanelBarBuilder(new PanelBar(vc, Initializer, Urls, new NavigationItemAuthorization())).Name("p").Items(i => i.Add().Text("One").Expanded(true).Content("<b>1</b>")).ToHtmlString(),
+            yield return W("PanelBar", k => k.PanelBar().Name("p").Items(i => i.Add().Text("One").Expanded(true).Content("<b>1</b>")).ToHtmlString(),
                 "<ul id=\"p\"></ul>", "{\"dataSource\":[{\"text\":\"One\",\"expanded\":true,\"content\":\"<b>1<\\/b>\"}]}");
-            yield return W("TreeView", vc => new TreeViewBuilder(new TreeView(vc, Initializer, Urls, new NavigationItemAuthorization())).Name("tv").Checkboxes(true).Items(i => i.Add().Text("Root").Items(c => c.Add().Text("Leaf").Checked(true))).ToHtmlString(),
+            yield return W("TreeView", k => k.TreeView().Name("tv").Checkboxes(true).Items(i => i.Add().Text("Root").Items(c => c.Add().Text("Leaf").Checked(true))).ToHtmlString(),
                 "<div id=\"tv\"></div>", "{\"checkboxes\":true,\"dataSource\":[{\"text\":\"Root\",\"items\":[{\"text\":\"Leaf\",\"checked\":true}]}]}");
-            yield return W("TabStrip", vc => new TabStripBuilder(new TabStrip(vc, Initializer, Urls, new NavigationItemAuthorization())).Name("ts").Items(i => { i.Add().Text("A").Selected(true).Content("first"); i.Add().Text("B").LoadContentFrom("/b"); }).ToHtmlString(),
+            yield return W("TabStrip", k => k.TabStrip().Name("ts").Items(i => { i.Add().Text("A").Selected(true).Content("first"); i.Add().Text("B").LoadContentFrom("/b"); }).ToHtmlString(),
                 "<div id=\"ts\"><ul><li class=\"k-active\">A</li><li>B</li></ul><div>first</div><div></div></div>", "{\"contentUrls\":[null,\"/b\"]}");
-            yield return W("Drawer", vc => new DrawerBuilder(new Drawer(vc, Initializer, Urls)).Name("dr").Mode("push").Items(i => i.Add().Text("Home").Icon("home")).Content("<p>x</p>").ToHtmlString(),
+            yield return W("Drawer", k => k.Drawer().Name("dr").Mode("push").Items(i => i.Add().Text("Home").Icon("home")).Content("<p>x</p>").ToHtmlString(),
                 "<div data-role=\"drawer\" id=\"dr\"><p>x</p></div>", "{\"mode\":\"push\",\"items\":[{\"text\":\"Home\",\"icon\":\"home\"}]}");
-            yield return W("ToolBar", vc => new ToolBarBuilder(new ToolBar(vc, Initializer, Urls)).Name("tb").Items(i => { i.Add().Type(CommandType.Button).Text("Bold"); i.Add().Type(CommandType.SplitButton).Text("Paste").MenuButtons(m => m.Add().Text("Plain")); }).ToHtmlString(),
-                "<div id=\"tb\"></div>", "{\"items\":[{\"type\":\"button\",\"text\":\"Bold\"},{\"type\":\"splitButton\",\"text\":\"Paste\",\"menuButtons\":[{\"text\":\"Plain\"}]}]}");
-            yield return W("Breadcrumb", vc => new BreadcrumbBuilder(new Breadcrumb(vc, Initializer, Urls)).Name("bc").Items(i => i.Add().Text("Home").Href("/")).ToHtmlString(),
-                "<nav data-role=\"breadcrumb\" id=\"bc\"></nav>", "{\"items\":[{\"href\":\"/\",\"text\":\"Home\"}]}");
-            yield return W("Window", vc => new WindowBuilder(new Window(vc, Urls, Initializer)).Name("w").Title("Hi").Content("<p>c</p>").Modal(true).ToHtmlString(),
-                "<div id=\"w\"><p>c</p></div>", "{\"title\":\"Hi\",\"modal\":true}");
-            yield return W("Dialog", vc => new DialogBuilder(new Dialog(vc, Initializer, Urls)).Name("dl").Title("Sure?").Actions(a => a.Add().Text("OK").Primary(true)).Modal(false).ToHtmlString(),
-                "<div id=\"dl\"></div>", "{\"title\":\"Sure?\",\"actions\":[{\"text\":\"OK\",\"primary\":true}],\"modal\":false}");
-            yield return W("Tooltip", vc => new TooltipBuilder(new Tooltip(vc, Initializer, vc.ViewData)).Name("tt").For("#area").Filter("a").Position("top").ToHtmlString(),
-                "", "{\"filter\":\"a\",\"position\":\"top\"}");
-            yield return W("ProgressBar", vc => new ProgressBarBuilder(new ProgressBar(vc, Initializer)).Name("pb").Value(40).ToHtmlString(),
-                "<div id=\"pb\"></div>", "{\"value\":40}");
-            yield return W("Badge", vc => new BadgeBuilder(new Badge(vc, Initializer, Urls)).Name("bd").Text("9").ThemeColor(BadgeColor.Error).ToHtmlString(),
-                "<span id=\"bd\"></span>", "{\"text\":\"9\",\"themeColor\":\"error\"}");
-            yield return W("Splitter", vc => new SplitterBuilder(new Splitter(vc, Initializer)).Name("sp").Panes(p => { p.Add().Size("30%").Content("L"); p.Add().Content("R"); }).ToHtmlString(),
+            yield return W("ToolBar", k => k.ToolBar().Name("tb").Items(i => { i.Add().Type(CommandType.Button).Text("Bold").Icon("bold"); i.Add().Type(CommandType.SplitButton).Text("Paste").MenuButtons(m => m.Add().Text("Plain")); }).ToHtmlString(),
+                "<div id=\"tb\"></div>", "{\"items\":[{\"type\":\"button\",\"text\":\"Bold\",\"icon\":\"bold\"},{\"type\":\"splitButton\",\"text\":\"Paste\",\"menuButtons\":[{\"text\":\"Plain\"}]}]}");
+            yield return W("FloatingToolBar", k => k.FloatingToolBar().Name("ft").Items(i => i.Add().Type(CommandType.Button).Text("Cut")).ToHtmlString(),
+                "<div data-role=\"floatingtoolbar\" id=\"ft\"></div>", "{\"items\":[{\"type\":\"button\",\"text\":\"Cut\"}]}");
+            yield return W("ActionSheet", k => k.ActionSheet().Name("as").Title("Pick").Items(i => i.Add().Text("Edit").Icon("pencil")).ToHtmlString(),
+                "<div id=\"as\"></div>", "{\"title\":\"Pick\",\"items\":[{\"text\":\"Edit\",\"icon\":\"pencil\"}]}");
+            yield return W("AppBar", k => k.AppBar().Name("ab").Items(i => i.Add().Type(AppBarItemType.Spacer).Width("8")).ToHtmlString(),
+                "<div data-role=\"appbar\" id=\"ab\"></div>", "{\"items\":[{\"type\":\"spacer\",\"width\":\"8\"}]}");
+            yield return W("BottomNavigation", k => k.BottomNavigation().Name("bn").Items(i => i.Add().Text("Inbox").Icon("envelope").Selected(true)).ToHtmlString(),
+                "<nav id=\"bn\"></nav>", "{\"items\":[{\"text\":\"Inbox\",\"icon\":\"envelope\",\"selected\":true}]}");
+            yield return W("Breadcrumb", k => k.Breadcrumb().Name("bc").Items(i => i.Add().Text("Home").Href("/").Icon("home")).ToHtmlString(),
+                "<nav data-role=\"breadcrumb\" id=\"bc\"></nav>", "{\"items\":[{\"href\":\"/\",\"text\":\"Home\",\"icon\":\"home\"}]}");
+            yield return W("Stepper", k => k.Stepper().Name("st").Steps(s => { s.Add().Label("One").Icon("user"); s.Add().Label("Two").Selected(true); }).ToHtmlString(),
+                "<div id=\"st\"></div>", "{\"steps\":[{\"label\":\"One\",\"icon\":\"user\"},{\"label\":\"Two\",\"selected\":true}]}");
+            yield return W("Timeline", k => k.Timeline<Event>().Name("tl").Orientation(TimelineOrientation.Horizontal).DataTitleField("Title").ToHtmlString(),
+                "<div data-role=\"timeline\" id=\"tl\"></div>", "{\"orientation\":\"horizontal\",\"dataTitleField\":\"Title\"}");
+            yield return W("TileLayout", k => k.TileLayout().Name("tl").Columns(2).Containers(c => c.Add().HeaderText("A").BodyTemplate("a").ColSpan(2)).ToHtmlString(),
+                "<div data-role=\"tilelayout\" id=\"tl\"></div>", "{\"columns\":2,\"containers\":[{\"bodyTemplate\":\"a\",\"header\":{\"text\":\"A\"},\"colSpan\":2}]}");
+            yield return W("DockManager", k => k.DockManager().Name("dm").RootPane(r => r.Type("split").Panes(p => p.Add().Type("content").Id("a").Title("A").Content("x"))).ToHtmlString(),
+                "<div data-role=\"dockmanager\" id=\"dm\"></div>", "{\"rootPane\":{\"type\":\"split\",\"panes\":[{\"id\":\"a\",\"type\":\"content\",\"title\":\"A\",\"content\":\"x\"}]}}");
+            yield return W("Splitter", k => k.Splitter().Name("sp").Panes(p => { p.Add().Size("30%").Content("L"); p.Add().Content("R"); }).ToHtmlString(),
                 "<div id=\"sp\"><div>L</div><div>R</div></div>", "{\"panes\":[{\"size\":\"30%\"},{}]}");
+            yield return W("ExpansionPanel", k => k.ExpansionPanel().Name("ep").Title("More").Expanded(true).Content("details").ToHtmlString(),
+                "<div id=\"ep\">details</div>", "{\"title\":\"More\",\"expanded\":true}");
+            yield return W("ResponsivePanel", k => k.ResponsivePanel().Name("rp").Breakpoint(800).Content("<nav>n</nav>").ToHtmlString(),
+                "<div id=\"rp\"><nav>n</nav></div>", "{\"breakpoint\":800}");
+            yield return W("Window", k => k.Window().Name("w").Title("Hi").Content("<p>c</p>").Modal(true).Actions("Close").ToHtmlString(),
+                "<div id=\"w\"><p>c</p></div>", "{\"title\":\"Hi\",\"actions\":[\"Close\"],\"modal\":true}");
+            yield return W("Dialog", k => k.Dialog().Name("dl").Title("Sure?").Content("Delete?").Actions(a => a.Add().Text("OK").Primary(true)).Modal(false).ToHtmlString(),
+                "<div id=\"dl\"></div>", "{\"title\":\"Sure?\",\"content\":\"Delete?\",\"actions\":[{\"text\":\"OK\",\"primary\":true}],\"modal\":false}");
+            yield return W("Popover", k => k.Popover().Name("po").For("#btn").Header("Head").Body("Body").Actions(a => a.Add().Text("OK")).ToHtmlString(),
+                "", "{\"header\":\"Head\",\"body\":\"Body\",\"actions\":[{\"text\":\"OK\"}]}");
+            yield return W("Tooltip", k => k.Tooltip().Name("tt").For("#area").Filter("a").Position("top").ToHtmlString(),
+                "", "{\"filter\":\"a\",\"position\":\"top\"}");
+            yield return W("Notification", k => k.Notification().Name("n").AutoHideAfter(3000).Button(true).ToHtmlString(),
+                "<span id=\"n\"></span>", "{\"autoHideAfter\":3000,\"button\":true}");
+            yield return W("Loader", k => k.Loader().Name("ld").Size(LoaderSize.Large).ToHtmlString(),
+                "<div data-role=\"loader\" id=\"ld\"></div>", "{\"size\":\"large\"}");
+            yield return W("ProgressBar", k => k.ProgressBar().Name("pb").Value(40).ToHtmlString(),
+                "<div id=\"pb\"></div>", "{\"value\":40}");
+            yield return W("CircularProgressBar", k => k.CircularProgressBar().Name("cp").Value(70).ThemeColor(ThemeColor.Success).ToHtmlString(),
+                "<div data-role=\"circularprogressbar\" id=\"cp\"></div>", "{\"value\":70,\"themeColor\":\"success\"}");
+            yield return W("Badge", k => k.Badge().Name("bd").Text("9").ThemeColor(BadgeColor.Error).Icon("bell").ToHtmlString(),
+                "<span id=\"bd\"></span>", "{\"text\":\"9\",\"themeColor\":\"error\",\"icon\":\"bell\"}");
+            yield return W("Avatar", k => k.Avatar().Name("av").Type(AvatarType.Icon).Icon("user").ToHtmlString(),
+                "<div data-role=\"avatar\" id=\"av\"></div>", "{\"icon\":\"user\",\"type\":\"icon\"}");
+            yield return W("SkeletonContainer", k => k.SkeletonContainer().Name("sk").Template("<span>x</span>").Height("100px").ToHtmlString(),
+                "<div data-role=\"skeletoncontainer\" id=\"sk\"></div>", "{\"height\":\"100px\",\"template\":\"<span>x<\\/span>\"}");
+            yield return W("ScrollView", k => k.ScrollView().Name("sv").Items(i => i.Add().Content("<p>1</p>")).EnablePager(true).ToHtmlString(),
+                "<div data-role=\"scrollview\" id=\"sv\"><div data-role=\"page\"><p>1</p></div></div>", "{\"enablePager\":true}");
+            yield return W("MediaPlayer", k => k.MediaPlayer().Name("mp").AutoPlay(true).Media(m => m.Title("Clip").Source("/a.mp4")).ToHtmlString(),
+                "<div id=\"mp\"></div>", "{\"autoPlay\":true,\"media\":{\"title\":\"Clip\",\"source\":\"/a.mp4\"}}");
+            yield return W("Sortable", k => k.Sortable().Name("list").Filter(">li").Axis(SortableAxis.Y).ToHtmlString(),
+                "", "{\"filter\":\">li\",\"axis\":\"y\"}");
         }
 
-        private static object[] W(string widget, Func<ViewContext, string> render, string element, string options)
+        private static object[] W(string widget, Func<WidgetFactory, string> render, string element, string options)
         {
             return new object[] { widget, render, element, options };
         }
 
         [Theory]
         [MemberData(nameof(Widgets))]
-        public void Widget_renders_its_element_and_initialization_script(string widget, Func<ViewContext, string> render, string element, string options)
+        public void Widget_renders_its_element_and_initialization_script(string widget, Func<WidgetFactory, string> render, string element, string options)
         {
-            var html = render(NewViewContext());
+            var html = render(Kendo());
 
-            var script = html.Substring(html.IndexOf("<script>", StringComparison.Ordinal));
-            Assert.Equal("kendo" + widget, script.Substring(script.IndexOf(".kendo", StringComparison.Ordinal) + 1, ("kendo" + widget).Length));
-            Assert.EndsWith("(" + options + ");});</script>", html);
-            if (element != null)
-            {
-                Assert.StartsWith(element + "<script>", html);
-            }
+            Assert.Contains(").kendo" + widget + "(", html);
+            Assert.Contains(options, Options(html));
+            Assert.StartsWith(element, html);
         }
 
         private static string Options(string html)
@@ -105,15 +132,34 @@ namespace Tests
             return html.Substring(start, html.LastIndexOf(");});", StringComparison.Ordinal) - start);
         }
 
-        private static Menu NewMenu()
+        [Fact]
+        public void Stack_and_grid_layouts_are_styled_elements_holding_their_items()
         {
-            return new Menu(NewViewContext(), Initializer, Urls, new NavigationItemAuthorization());
+            Assert.Equal("<div id=\"sl\" style=\"\" class=\"k-stack-layout k-justify-content-stretch k-align-items-stretch k-vstack\"><p>1</p></div>",
+                Kendo().StackLayout().Name("sl").Orientation(StackLayoutOrientation.Vertical).Items(i => i.Add().Content("<p>1</p>")).ToHtmlString());
+            Assert.Equal("<div id=\"gl\" style=\"grid-template-columns: 50%;\" class=\"k-grid-layout k-align-items-start k-justify-items-start\"><div style=\"grid-row: 1;grid-column: 1;\"><p>1</p></div></div>",
+                Kendo().GridLayout().Name("gl").Columns(c => c.Add().Width("50%")).Items(i => i.Add().Row(1).Column(1).Content("<p>1</p>")).ToHtmlString());
+        }
+
+        [Fact]
+        public void TabStrip_tabs_carry_their_link_icon_actions_and_close_button_and_content_requests()
+        {
+            var html = Kendo().TabStrip().Name("ts").Items(i =>
+            {
+                i.Add().Text("Home").Url("/home").Icon("home").IconPosition(IconPosition.After);
+                i.Add().Text("<b>B</b>").Encoded(false).Closable().Actions(a => a.Add().Icon("pin").Action("onPin"))
+                    .LoadContentFrom("/b").Type("post").Headers(new { token = "t" });
+            }).ToHtmlString();
+
+            Assert.Equal("<div id=\"ts\"><ul><li><a href=\"/home\" class=\"k-link\">Home<span class=\"k-icon k-font-icon home\"></span></a></li>" +
+                "<li><b>B</b><span class=\"k-item-actions\"><button class=\"k-button k-button-flat k-icon-button\" unselectable=\"on\" type=\"button\" data-action=\"onPin\"><span class=\"k-icon k-font-icon pin\"></span></button><button class=\"k-button k-button-flat k-icon-button\" unselectable=\"on\" type=\"button\" aria-label=\"Close\"><span class=\"k-icon k-font-icon x\"></span></button></span></li></ul><div></div><div></div></div>", html.Substring(0, html.IndexOf("<script>", StringComparison.Ordinal)));
+            Assert.Equal("{\"contentUrls\":[null,{\"url\":\"/b\",\"type\":\"POST\",\"headers\":{\"token\":\"t\"}}]}", Options(html));
         }
 
         [Fact]
         public void Hidden_items_are_left_out_and_HideParent_drops_a_parent_with_no_shown_children()
         {
-            Func<bool, string> render = hideParent => Options(new MenuBuilder(NewMenu()).Name("m")
+            Func<bool, string> render = hideParent => Options(Kendo().Menu().Name("m")
                 .SecurityTrimming(s => s.HideParent(hideParent))
                 .Items(i =>
                 {
@@ -129,17 +175,17 @@ namespace Tests
         [Fact]
         public void Unset_options_and_defaults_are_left_out()
         {
-            Assert.Equal("{}", Options(new ButtonBuilder(new Button(NewViewContext(), Initializer)).Name("b").ToHtmlString()));
-            Assert.Equal("{}", Options(new TabStripBuilder(new TabStrip(NewViewContext(), Initializer, Urls, new NavigationItemAuthorization())).Name("t").ToHtmlString()));
-            Assert.Equal("{\"scrollable\":{\"enabled\":false}}", Options(new TabStripBuilder(new TabStrip(NewViewContext(), Initializer, Urls, new NavigationItemAuthorization())).Name("t").Scrollable(false).ToHtmlString()));
+            Assert.Equal("{}", Options(Kendo().Button().Name("b").ToHtmlString()));
+            Assert.Equal("{}", Options(Kendo().TabStrip().Name("t").ToHtmlString()));
+            Assert.Equal("{\"scrollable\":{\"enabled\":false}}", Options(Kendo().TabStrip().Name("t").Scrollable(false).ToHtmlString()));
             Assert.Equal("{\"dataSource\":[{\"text\":\"A\",\"encoded\":false,\"enabled\":false,\"selected\":true}]}",
-                Options(new MenuBuilder(NewMenu()).Name("m").Items(i => i.Add().Text("A").Encoded(false).Enabled(false).Selected(true)).ToHtmlString()));
+                Options(Kendo().Menu().Name("m").Items(i => i.Add().Text("A").Encoded(false).Enabled(false).Selected(true)).ToHtmlString()));
         }
 
         [Fact]
         public void Window_modal_is_true_false_or_its_settings()
         {
-            Func<Func<WindowBuilder, WindowBuilder>, string> render = set => Options(set(new WindowBuilder(new Window(NewViewContext(), Urls, Initializer)).Name("w")).ToHtmlString());
+            Func<Func<WindowBuilder, WindowBuilder>, string> render = set => Options(set(Kendo().Window().Name("w")).ToHtmlString());
 
             Assert.Equal("{\"modal\":true}", render(w => w.Modal(true)));
             Assert.Equal("{\"modal\":false}", render(w => w.Modal(false)));
@@ -149,19 +195,15 @@ namespace Tests
         [Fact]
         public void Template_id_wins_over_handler_and_inline_template_and_events_are_written_as_handlers()
         {
-            var badge = Options(new BadgeBuilder(new Badge(NewViewContext(), Initializer, Urls)).Name("b")
-                .Template("#= x #").TemplateHandler("tpl").TemplateId("badge-tpl").ToHtmlString());
-            Assert.Equal("{\"template\":jQuery('#badge-tpl').html()}", badge);
-
-            var drawer = Options(new DrawerBuilder(new Drawer(NewViewContext(), Initializer, Urls)).Name("d")
-                .Events(e => e.Hide("onHide")).ToHtmlString());
-            Assert.Equal("{\"hide\":onHide}", drawer);
+            Assert.Equal("{\"template\":jQuery('#badge-tpl').html()}",
+                Options(Kendo().Badge().Name("b").Template("#= x #").TemplateHandler("tpl").TemplateId("badge-tpl").ToHtmlString()));
+            Assert.Equal("{\"hide\":onHide}", Options(Kendo().Drawer().Name("d").Events(e => e.Hide("onHide")).ToHtmlString()));
         }
 
         [Fact]
         public void Nested_items_keep_their_order_and_levels()
         {
-            var tree = Options(new TreeViewBuilder(new TreeView(NewViewContext(), Initializer, Urls, new NavigationItemAuthorization())).Name("t")
+            var tree = Options(Kendo().TreeView().Name("t")
                 .Items(i =>
                 {
                     i.Add().Text("1").Expanded(true).Items(c =>

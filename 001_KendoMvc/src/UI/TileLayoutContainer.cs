@@ -26,14 +26,15 @@ namespace Kendo.Mvc.UI
                 json["bodyTemplate"] = BodyTemplate;
             }
 
+            // The client reads the template of a container from a script element by its id.
             if (BodyTemplateId.HasValue())
             {
-                json["bodyTemplateId"] = BodyTemplateId;
+                json["bodyTemplate"] = new ClientHandlerDescriptor { HandlerName = string.Format("jQuery('#{0}').html()", BodyTemplateId) };
             }
 
             if (HeaderText.HasValue())
             {
-                json["header"] = HeaderText;
+                json["header"] = new Dictionary<string, object> { ["text"] = HeaderText };
             }
 
             if (ColSpan.HasValue)
