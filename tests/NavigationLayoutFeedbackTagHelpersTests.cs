@@ -233,5 +233,49 @@ namespace Tests
             Assert.Equal("<div id=\"split\" name=\"split\"><div>Left</div><div>Right</div></div>" + Script("split", "Splitter",
                 "{\"panes\":[{\"size\":\"30%\"},{\"collapsible\":true}]}"), html);
         }
+
+        [Fact]
+        public async Task TabStrip_tag_renders_its_tabs_with_icons_actions_and_contents()
+        {
+            var viewContext = NewViewContext();
+            var icons = viewContext.HttpContext.RequestServices.GetRequiredService<IIconBuilder>();
+            var tabstrip = new TabStripTagHelper(new KendoHtmlGenerator()) { ViewContext = viewContext, Name = "ts", TabPosition = "left", OnSelect = "onSelect" };
+
+            var html = await Render(new Tag("kendo-tabstrip", tabstrip, null,
+                new Tag("popup-animation", new TabStripAnimationSettingsTagHelper(), null,
+                    new Tag("open", new TabStripAnimationOpenSettingsTagHelper { Effects = "fade:in" })),
+                new Tag("items", new TabStripItemsTagHelper(icons) { ViewContext = viewContext }, null,
+                    new Tag("tabstrip-item", new TabStripItemTagHelper(icons) { Text = "A", Selected = true }, null,
+                        new Tag("icon", new TabStripItemIconSettingsTagHelper { Name = "home" }),
+                        new Tag("content", new TabStripItemContentTagHelper(), "first")),
+                    new Tag("tabstrip-item", new TabStripItemTagHelper(icons) { Text = "B", ContentUrl = "/b", Closable = true }, null,
+                        new Tag("tabstrip-item-actions", new TabStripItemActionsTagHelper(), null,
+                            new Tag("tabstrip-item-action", new TabStripItemActionTagHelper(icons) { Icon = "pin", ActionHandler = "onPin" }))))));
+
+            Assert.Equal("<div id=\"ts\" name=\"ts\"><ul>" +
+                "<li class=\"k-active\"><span class=\"k-icon k-font-icon home\"></span>A</li>" +
+                "<li>B<span class=\"k-item-actions\"><button class=\"k-button k-button-flat k-icon-button\" unselectable=\"on\" type=\"button\" data-action=\"onPin\"><span class=\"k-icon k-font-icon pin\"></span></button>" +
+                "<button class=\"k-button k-button-flat k-icon-button\" unselectable=\"on\" type=\"button\" aria-label=\"Close\"><span class=\"k-icon k-font-icon x\"></span></button></span></li>" +
+                "</ul><div>first</div><div></div></div>" + Script("ts", "TabStrip",
+                "{\"select\":onSelect,\"tabPosition\":\"left\",\"animation\":{\"open\":{\"effects\":\"fade:in\"}},\"contentUrls\":[null,\"/b\"]}"), html);
+        }
+
+        [Fact]
+        public async Task TabStrip_tag_bound_to_items_makes_one_tab_each()
+        {
+            var viewContext = NewViewContext();
+            var icons = viewContext.HttpContext.RequestServices.GetRequiredService<IIconBuilder>();
+            var tabstrip = new TabStripTagHelper(new KendoHtmlGenerator())
+            {
+                ViewContext = viewContext,
+                Name = "bound",
+                BindTo = new[] { new TabStripItemBase { Text = "A", Content = "<p>a</p>" }, new TabStripItemBase { Text = "B", Enabled = false, ContentUrl = "/b" } }
+            };
+
+            var html = await Render(new Tag("kendo-tabstrip", tabstrip, null, new Tag("items", new TabStripItemsTagHelper(icons) { ViewContext = viewContext })));
+
+            Assert.Equal("<div id=\"bound\" name=\"bound\"><ul><li>A</li><li class=\"k-disabled\">B</li></ul><div><p>a</p></div><div></div></div>" +
+                Script("bound", "TabStrip", "{\"contentUrls\":[null,\"/b\"]}"), html);
+        }
     }
 }
