@@ -34,8 +34,10 @@ namespace Kendo.Mvc.TagHelpers
         /// </summary>
         public string DatasourceId { get; set; }
 
+        [HtmlAttributeName("datatextfield")]
         public string DataTextField { get; set; }
 
+        [HtmlAttributeName("datavaluefield")]
         public string DataValueField { get; set; }
 
         public string ConnectWith { get; set; }
