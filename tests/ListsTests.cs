@@ -323,5 +323,28 @@ namespace Tests
 
             Assert.Contains("kendoSpreadsheet({\"toolbar\":true})", html);
         }
+            [Fact]
+        public async Task A_template_id_wins_over_a_template_string_and_events_are_written_as_handlers()
+        {
+            var html = Kendo().ListBox().Name("t").Template("#: Name #").TemplateId("item")
+                .Events(e => e.Reorder("onReorder")).ToHtmlString();
+            var tag = await Tag("kendo-listbox", new ListBoxTagHelper(Generator) { Name = "t", Template = "#: Name #", TemplateId = "item", OnReorder = "onReorder" }).Run();
+
+            Assert.Equal("<select id=\"t\"></select>" + Script("t", "ListBox",
+                "{\"reorder\":onReorder,\"template\":kendo.template(jQuery('#item').html())}"), html);
+            Assert.Equal(html, tag);
+        }
+
+        [Fact]
+        public async Task A_pivot_data_source_on_the_page_wins_over_the_configured_one_and_unset_exports_are_left_out()
+        {
+            var html = Kendo().PivotGrid<Product>().Name("p").DataSourceId("pds")
+                .DataSource(d => d.Columns(c => c.Add("Name"))).Excel(e => { }).Pdf(p => p.Margin(m => { })).ToHtmlString();
+            var sheet = await Tag("kendo-spreadsheet", new SpreadsheetTagHelper(Generator) { Name = "s" },
+                Tag("excel", new SpreadsheetExcelSettingsTagHelper())).Run();
+
+            Assert.Contains("kendoPivotGrid({\"dataSource\":pds})", html);
+            Assert.Contains("kendoSpreadsheet({})", sheet);
+        }
     }
 }
