@@ -93,10 +93,10 @@ namespace Tests
         }
 
         [Fact]
-        public void Diagram_shape_editable_writes_its_tools_with_template_ids_read_from_the_page()
+        public void Diagram_shape_hover_and_editable_write_the_fill_and_tools_with_template_ids_read_from_the_page()
         {
             var html = Kendo().Diagram().Name("flow")
-                .Shapes(shapes => shapes.Add().Id("a").Editable(editable => editable
+                .Shapes(shapes => shapes.Add().Id("a").Hover(hover => hover.Fill(fill => fill.Color("#f00"))).Editable(editable => editable
                     .Connect(false)
                     .Tools(tools =>
                     {
@@ -108,6 +108,7 @@ namespace Tests
 
             Assert.Contains("\"editable\":{\"connect\":false,\"tools\":[{\"name\":\"delete\"},{\"name\":\"rotateClockwise\",\"step\":45},", html);
             Assert.Contains("\"template\":jQuery('#tpl').html()", html);
+            Assert.Contains("\"hover\":{\"fill\":{\"color\":\"#f00\"}}", html);
         }
 
         [Fact]

@@ -40,6 +40,8 @@ namespace Kendo.Mvc.UI
 
         public DiagramShapeEditableSettings<TShapeModel, TConnectionModel> Editable { get; } = new DiagramShapeEditableSettings<TShapeModel, TConnectionModel>();
 
+        public DiagramShapeHoverSettings<TShapeModel, TConnectionModel> Hover { get; } = new DiagramShapeHoverSettings<TShapeModel, TConnectionModel>();
+
         public Dictionary<string, object> Serialize()
         {
             var settings = new Dictionary<string, object>();
@@ -89,6 +91,11 @@ namespace Kendo.Mvc.UI
             if (Connectors.Any())
             {
                 settings["connectors"] = Connectors.ToJson();
+            }
+            var hover = Hover.Serialize();
+            if (hover.Any())
+            {
+                settings["hover"] = hover;
             }
             var editable = Editable.Serialize();
             if (Editable.Enabled == false)

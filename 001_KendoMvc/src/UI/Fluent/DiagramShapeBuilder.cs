@@ -102,5 +102,14 @@ namespace Kendo.Mvc.UI.Fluent
             configurator(new DiagramShapeEditableSettingsBuilder<TShapeModel, TConnectionModel>(container.Editable));
             return this;
         }
+    
+        /// <summary>
+        /// The look of the shape when hovered.
+        /// </summary>
+        public DiagramShapeBuilder<TShapeModel, TConnectionModel> Hover(Action<DiagramShapeHoverSettingsBuilder<TShapeModel, TConnectionModel>> configurator)
+        {
+            configurator(new DiagramShapeHoverSettingsBuilder<TShapeModel, TConnectionModel>(container.Hover));
+            return this;
+        }
     }
 }
