@@ -112,6 +112,21 @@ namespace Tests
         }
 
         [Fact]
+        public void Diagram_connection_defaults_editable_writes_its_tools_and_points_or_a_bare_false()
+        {
+            var html = Kendo().Diagram().Name("flow")
+                .ConnectionDefaults(defaults => defaults.Editable(editable => editable
+                    .Remove(false)
+                    .Tools(tools => tools.Delete().MenuButtons(buttons => buttons.Add().Text("M")))
+                    .Points(points => points.Snap(4))))
+                .ToHtmlString();
+            var disabled = Kendo().Diagram().Name("flow").ConnectionDefaults(defaults => defaults.Editable(false)).ToHtmlString();
+
+            Assert.Contains("\"connectionDefaults\":{\"editable\":{\"remove\":false,\"tools\":[{\"name\":\"delete\",\"menuButtons\":[{\"text\":\"M\"}]}],\"points\":{\"snap\":4}}}", html);
+            Assert.Contains("\"connectionDefaults\":{\"editable\":false}", disabled);
+        }
+
+        [Fact]
         public void Map_with_a_tile_layer_and_markers_renders_its_element_and_script()
         {
             var html = Kendo().Map()

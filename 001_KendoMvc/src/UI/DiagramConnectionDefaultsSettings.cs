@@ -20,7 +20,10 @@ namespace Kendo.Mvc.UI
 
         public string EndCap { get; set; }
 
-        public bool? Editable { get; set; }
+        /// <summary>
+        /// The editing options; Enabled false writes "editable": false.
+        /// </summary>
+        public DiagramConnectionDefaultsEditableSettings Editable { get; } = new DiagramConnectionDefaultsEditableSettings();
 
         public DiagramConnectionDefaultsStrokeSettings<TShapeModel, TConnectionModel> Stroke { get; private set; }
 
@@ -40,9 +43,14 @@ namespace Kendo.Mvc.UI
             {
                 settings["endCap"] = EndCap;
             }
-            if (Editable.HasValue)
+            var editable = Editable.ToJson();
+            if (!Editable.Enabled)
             {
-                settings["editable"] = Editable;
+                settings["editable"] = false;
+            }
+            else if (editable.Any())
+            {
+                settings["editable"] = editable;
             }
             var stroke = Stroke.Serialize();
             if (stroke.Any())

@@ -1,3 +1,5 @@
+using System;
+
 namespace Kendo.Mvc.UI.Fluent
 {
     /// <summary>
@@ -34,7 +36,7 @@ namespace Kendo.Mvc.UI.Fluent
 
         public DiagramConnectionDefaultsSettingsBuilder<TShapeModel, TConnectionModel> Editable(bool value)
         {
-            container.Editable = value;
+            container.Editable.Enabled = value;
             return this;
         }
 
@@ -42,6 +44,12 @@ namespace Kendo.Mvc.UI.Fluent
         {
             container.Stroke.Color = color;
             container.Stroke.Width = width;
+            return this;
+        }
+    
+        public DiagramConnectionDefaultsSettingsBuilder<TShapeModel, TConnectionModel> Editable(Action<DiagramConnectionDefaultsEditableSettingsBuilder<TShapeModel, TConnectionModel>> configurator)
+        {
+            configurator(new DiagramConnectionDefaultsEditableSettingsBuilder<TShapeModel, TConnectionModel>(container.Editable));
             return this;
         }
     }
