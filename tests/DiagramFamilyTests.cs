@@ -127,6 +127,28 @@ namespace Tests
         }
 
         [Fact]
+        public void Diagram_nested_shape_and_connection_settings_and_their_defaults_are_written()
+        {
+            var html = Kendo().Diagram().Name("flow")
+                .ShapeDefaults(defaults => defaults
+                    .Center(center => center.X(1).Y(2))
+                    .ConnectorDefaults(connector => connector.Width(8).Fill(fill => fill.Color("red")).Hover(hover => hover.Stroke("blue"))))
+                .ConnectionDefaults(defaults => defaults
+                    .StartCap(cap => cap.Type("ArrowStart").Fill("red"))
+                    .Content(content => content.Text("x").Padding(padding => padding.Top(3)))
+                    .Accessibility(accessibility => accessibility.AriaLabel("link")))
+                .Shapes(shapes => shapes.Add().Id("a").Rotation(rotation => rotation.Angle(90)).Accessibility(accessibility => accessibility.Role("img")))
+                .Connections(connections => connections.Add().From("a").To("a").EndCap(cap => cap.Type("ArrowEnd").Fill(fill => fill.Color("#000"))))
+                .ToHtmlString();
+
+            Assert.Contains("\"accessibility\":{\"role\":\"img\"},\"rotation\":{\"angle\":90}", html);
+            Assert.Contains("\"endCap\":{\"fill\":{\"color\":\"#000\"},\"type\":\"ArrowEnd\"}", html);
+            Assert.Contains("\"center\":{\"x\":1,\"y\":2},\"connectorDefaults\":{\"width\":8,\"hover\":{\"stroke\":\"blue\"},\"fill\":{\"color\":\"red\"}}", html);
+            Assert.Contains("\"accessibility\":{\"ariaLabel\":\"link\"},\"startCap\":{\"fill\":\"red\",\"type\":\"ArrowStart\"},\"content\":{", html);
+            Assert.Contains("\"text\":\"x\"", html);
+        }
+
+        [Fact]
         public void Map_with_a_tile_layer_and_markers_renders_its_element_and_script()
         {
             var html = Kendo().Map()

@@ -37,6 +37,13 @@ namespace Kendo.Mvc.UI
         /// </summary>
         public IDictionary<string, object> Editable { get; set; }
 
+        /// <summary>
+        /// The end cap as its builder wrote it; written when no end cap name is set.
+        /// </summary>
+        public IDictionary<string, object> EndCapSettings { get; set; }
+
+        public IDictionary<string, object> Accessibility { get; set; }
+
         protected override void Serialize(IDictionary<string, object> json)
         {
             if (From.HasValue())
@@ -74,6 +81,14 @@ namespace Kendo.Mvc.UI
             if (Points.Any())
             {
                 json["points"] = Points.ToJson();
+            }
+            if (!EndCap.HasValue() && EndCapSettings != null && EndCapSettings.Any())
+            {
+                json["endCap"] = EndCapSettings;
+            }
+            if (Accessibility != null && Accessibility.Any())
+            {
+                json["accessibility"] = Accessibility;
             }
             if (Editable != null && Editable.Any())
             {

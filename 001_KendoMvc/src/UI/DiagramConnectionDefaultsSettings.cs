@@ -27,6 +27,12 @@ namespace Kendo.Mvc.UI
 
         public DiagramConnectionDefaultsStrokeSettings<TShapeModel, TConnectionModel> Stroke { get; private set; }
 
+        public DiagramConnectionDefaultsAccessibilitySettings<TShapeModel, TConnectionModel> Accessibility { get; } = new DiagramConnectionDefaultsAccessibilitySettings<TShapeModel, TConnectionModel>();
+
+        public DiagramConnectionDefaultsStartCapSettings<TShapeModel, TConnectionModel> StartCapSettings { get; } = new DiagramConnectionDefaultsStartCapSettings<TShapeModel, TConnectionModel>();
+
+        public DiagramConnectionDefaultsContentSettings Content { get; } = new DiagramConnectionDefaultsContentSettings();
+
         public Dictionary<string, object> Serialize()
         {
             var settings = new Dictionary<string, object>();
@@ -56,6 +62,24 @@ namespace Kendo.Mvc.UI
             if (stroke.Any())
             {
                 settings["stroke"] = stroke;
+            }
+            var accessibilitySettings = Accessibility.Serialize();
+            if (accessibilitySettings.Any())
+            {
+                settings["accessibility"] = accessibilitySettings;
+            }
+            if (!StartCap.HasValue())
+            {
+                var startCapSettings = StartCapSettings.Serialize();
+                if (startCapSettings.Any())
+                {
+                    settings["startCap"] = startCapSettings;
+                }
+            }
+            var contentSettings = Content.ToJson();
+            if (contentSettings.Any())
+            {
+                settings["content"] = contentSettings;
             }
             return settings;
         }

@@ -38,6 +38,12 @@ namespace Kendo.Mvc.UI
 
         public List<DiagramShapeConnector> Connectors { get; private set; }
 
+        public DiagramShapeAccessibilitySettings<TShapeModel, TConnectionModel> Accessibility { get; } = new DiagramShapeAccessibilitySettings<TShapeModel, TConnectionModel>();
+
+        public DiagramShapeCenterSettings<TShapeModel, TConnectionModel> Center { get; } = new DiagramShapeCenterSettings<TShapeModel, TConnectionModel>();
+
+        public DiagramShapeRotationSettings<TShapeModel, TConnectionModel> Rotation { get; } = new DiagramShapeRotationSettings<TShapeModel, TConnectionModel>();
+
         public DiagramShapeEditableSettings<TShapeModel, TConnectionModel> Editable { get; } = new DiagramShapeEditableSettings<TShapeModel, TConnectionModel>();
 
         public DiagramShapeHoverSettings<TShapeModel, TConnectionModel> Hover { get; } = new DiagramShapeHoverSettings<TShapeModel, TConnectionModel>();
@@ -105,6 +111,21 @@ namespace Kendo.Mvc.UI
             else if (editable.Any())
             {
                 settings["editable"] = editable;
+            }
+            var accessibilitySettings = Accessibility.Serialize();
+            if (accessibilitySettings.Any())
+            {
+                settings["accessibility"] = accessibilitySettings;
+            }
+            var centerSettings = Center.Serialize();
+            if (centerSettings.Any())
+            {
+                settings["center"] = centerSettings;
+            }
+            var rotationSettings = Rotation.Serialize();
+            if (rotationSettings.Any())
+            {
+                settings["rotation"] = rotationSettings;
             }
             return settings;
         }

@@ -27,6 +27,12 @@ namespace Kendo.Mvc.UI
 
         public DiagramShapeDefaultsStrokeSettings<TShapeModel, TConnectionModel> Stroke { get; private set; }
 
+        public DiagramShapeDefaultsAccessibilitySettings<TShapeModel, TConnectionModel> Accessibility { get; } = new DiagramShapeDefaultsAccessibilitySettings<TShapeModel, TConnectionModel>();
+
+        public DiagramShapeDefaultsCenterSettings<TShapeModel, TConnectionModel> Center { get; } = new DiagramShapeDefaultsCenterSettings<TShapeModel, TConnectionModel>();
+
+        public DiagramShapeDefaultsConnectorDefaultsSettings<TShapeModel, TConnectionModel> ConnectorDefaults { get; } = new DiagramShapeDefaultsConnectorDefaultsSettings<TShapeModel, TConnectionModel>();
+
         public Dictionary<string, object> Serialize()
         {
             var settings = new Dictionary<string, object>();
@@ -56,6 +62,21 @@ namespace Kendo.Mvc.UI
             if (stroke.Any())
             {
                 settings["stroke"] = stroke;
+            }
+            var accessibilitySettings = Accessibility.Serialize();
+            if (accessibilitySettings.Any())
+            {
+                settings["accessibility"] = accessibilitySettings;
+            }
+            var centerSettings = Center.Serialize();
+            if (centerSettings.Any())
+            {
+                settings["center"] = centerSettings;
+            }
+            var connectorDefaultsSettings = ConnectorDefaults.Serialize();
+            if (connectorDefaultsSettings.Any())
+            {
+                settings["connectorDefaults"] = connectorDefaultsSettings;
             }
             return settings;
         }

@@ -95,5 +95,25 @@ namespace Kendo.Mvc.UI.Fluent
             container.Editable = settings.Serialize();
             return this;
         }
+    
+
+        /// <summary>
+        /// The cap at the connection's end as an object (type, fill, stroke, anchor ...).
+        /// </summary>
+        public DiagramConnectionBuilder<TShapeModel, TConnectionModel> EndCap(Action<DiagramConnectionEndCapSettingsBuilder<TShapeModel, TConnectionModel>> configurator)
+        {
+            var settings = new DiagramConnectionEndCapSettings<TShapeModel, TConnectionModel>();
+            configurator(new DiagramConnectionEndCapSettingsBuilder<TShapeModel, TConnectionModel>(settings));
+            container.EndCapSettings = settings.Serialize();
+            return this;
+        }
+
+        public DiagramConnectionBuilder<TShapeModel, TConnectionModel> Accessibility(Action<DiagramConnectionAccessibilitySettingsBuilder<TShapeModel, TConnectionModel>> configurator)
+        {
+            var settings = new DiagramConnectionAccessibilitySettings<TShapeModel, TConnectionModel>();
+            configurator(new DiagramConnectionAccessibilitySettingsBuilder<TShapeModel, TConnectionModel>(settings));
+            container.Accessibility = settings.Serialize();
+            return this;
+        }
     }
 }

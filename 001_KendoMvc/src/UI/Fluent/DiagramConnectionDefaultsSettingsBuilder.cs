@@ -52,5 +52,24 @@ namespace Kendo.Mvc.UI.Fluent
             configurator(new DiagramConnectionDefaultsEditableSettingsBuilder<TShapeModel, TConnectionModel>(container.Editable));
             return this;
         }
+    
+
+        public DiagramConnectionDefaultsSettingsBuilder<TShapeModel, TConnectionModel> Accessibility(Action<DiagramConnectionDefaultsAccessibilitySettingsBuilder<TShapeModel, TConnectionModel>> configurator)
+        {
+            configurator(new DiagramConnectionDefaultsAccessibilitySettingsBuilder<TShapeModel, TConnectionModel>(container.Accessibility));
+            return this;
+        }
+
+        public DiagramConnectionDefaultsSettingsBuilder<TShapeModel, TConnectionModel> StartCap(Action<DiagramConnectionDefaultsStartCapSettingsBuilder<TShapeModel, TConnectionModel>> configurator)
+        {
+            configurator(new DiagramConnectionDefaultsStartCapSettingsBuilder<TShapeModel, TConnectionModel>(container.StartCapSettings));
+            return this;
+        }
+
+        public DiagramConnectionDefaultsSettingsBuilder<TShapeModel, TConnectionModel> Content(Action<DiagramConnectionDefaultsContentSettingsBuilder<TShapeModel, TConnectionModel>> configurator)
+        {
+            configurator(new DiagramConnectionDefaultsContentSettingsBuilder<TShapeModel, TConnectionModel>(container.Content));
+            return this;
+        }
     }
 }

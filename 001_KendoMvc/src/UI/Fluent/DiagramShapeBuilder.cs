@@ -111,5 +111,24 @@ namespace Kendo.Mvc.UI.Fluent
             configurator(new DiagramShapeHoverSettingsBuilder<TShapeModel, TConnectionModel>(container.Hover));
             return this;
         }
+    
+
+        public DiagramShapeBuilder<TShapeModel, TConnectionModel> Accessibility(Action<DiagramShapeAccessibilitySettingsBuilder<TShapeModel, TConnectionModel>> configurator)
+        {
+            configurator(new DiagramShapeAccessibilitySettingsBuilder<TShapeModel, TConnectionModel>(container.Accessibility));
+            return this;
+        }
+
+        public DiagramShapeBuilder<TShapeModel, TConnectionModel> Center(Action<DiagramShapeCenterSettingsBuilder<TShapeModel, TConnectionModel>> configurator)
+        {
+            configurator(new DiagramShapeCenterSettingsBuilder<TShapeModel, TConnectionModel>(container.Center));
+            return this;
+        }
+
+        public DiagramShapeBuilder<TShapeModel, TConnectionModel> Rotation(Action<DiagramShapeRotationSettingsBuilder<TShapeModel, TConnectionModel>> configurator)
+        {
+            configurator(new DiagramShapeRotationSettingsBuilder<TShapeModel, TConnectionModel>(container.Rotation));
+            return this;
+        }
     }
 }

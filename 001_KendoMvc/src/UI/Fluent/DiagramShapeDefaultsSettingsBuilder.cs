@@ -1,3 +1,4 @@
+using System;
 namespace Kendo.Mvc.UI.Fluent
 {
     /// <summary>
@@ -48,6 +49,25 @@ namespace Kendo.Mvc.UI.Fluent
         {
             container.Stroke.Color = color;
             container.Stroke.Width = width;
+            return this;
+        }
+    
+
+        public DiagramShapeDefaultsSettingsBuilder<TShapeModel, TConnectionModel> Accessibility(Action<DiagramShapeDefaultsAccessibilitySettingsBuilder<TShapeModel, TConnectionModel>> configurator)
+        {
+            configurator(new DiagramShapeDefaultsAccessibilitySettingsBuilder<TShapeModel, TConnectionModel>(container.Accessibility));
+            return this;
+        }
+
+        public DiagramShapeDefaultsSettingsBuilder<TShapeModel, TConnectionModel> Center(Action<DiagramShapeDefaultsCenterSettingsBuilder<TShapeModel, TConnectionModel>> configurator)
+        {
+            configurator(new DiagramShapeDefaultsCenterSettingsBuilder<TShapeModel, TConnectionModel>(container.Center));
+            return this;
+        }
+
+        public DiagramShapeDefaultsSettingsBuilder<TShapeModel, TConnectionModel> ConnectorDefaults(Action<DiagramShapeDefaultsConnectorDefaultsSettingsBuilder<TShapeModel, TConnectionModel>> configurator)
+        {
+            configurator(new DiagramShapeDefaultsConnectorDefaultsSettingsBuilder<TShapeModel, TConnectionModel>(container.ConnectorDefaults));
             return this;
         }
     }
