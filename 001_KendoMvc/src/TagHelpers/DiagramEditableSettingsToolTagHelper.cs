@@ -65,6 +65,18 @@ namespace Kendo.Mvc.TagHelpers
 
         public string Url { get; set; }
 
+        /// <summary>
+        /// Runs after the tag helpers of the first commit on the same element, and is in the
+        /// context items before any of them renders the children.
+        /// </summary>
+        public override int Order => 1;
+
+        public override void Init(TagHelperContext context)
+        {
+            AddSelfToContext(context);
+            base.Init(context);
+        }
+
         protected override void AddSelfToParent(TagHelperContext context)
         {
             var parentKey = typeof(DiagramEditableSettingsToolsTagHelper);
