@@ -297,7 +297,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Series_write_their_legend_item_line_box_plot_and_focus_settings_only_when_set()
+        public void Series_write_their_legend_item_line_box_plot_focus_and_trendline_settings_only_when_set()
         {
             var chart = Kendo().Chart<Sale>();
 
@@ -309,7 +309,8 @@ namespace Tests
                 series.Column("Target")
                     .Mean(mean => mean.Width(2))
                     .Whiskers(whiskers => whiskers.DashType(ChartDashType.Dot))
-                    .FocusHighlight(focus => focus.Border(border => border.Opacity(0.5)));
+                    .FocusHighlight(focus => focus.Border(border => border.Opacity(0.5)))
+                    .Trendline(trendline => trendline.Period(3).Forecast(forecast => forecast.After(2)));
             });
 
             var items = (System.Collections.Generic.List<System.Collections.Generic.IDictionary<string, object>>)chart.Component.Serialize()["series"];
@@ -323,6 +324,9 @@ namespace Tests
             Assert.Equal(2.0, ((System.Collections.Generic.Dictionary<string, object>)items[1]["mean"])["width"]);
             Assert.Equal("dot", ((System.Collections.Generic.Dictionary<string, object>)items[1]["whiskers"])["dashType"]);
             Assert.Equal(0.5, ((System.Collections.Generic.Dictionary<string, object>)((System.Collections.Generic.Dictionary<string, object>)items[1]["focusHighlight"])["border"])["opacity"]);
+            var trendline = (System.Collections.Generic.IDictionary<string, object>)items[1]["trendline"];
+            Assert.Equal(new[] { "forecast", "period" }, trendline.Keys);
+            Assert.Equal(2.0, ((System.Collections.Generic.IDictionary<string, object>)trendline["forecast"])["after"]);
             Assert.False(items[1].ContainsKey("legendItem"));
         }
 

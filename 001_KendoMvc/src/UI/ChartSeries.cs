@@ -63,6 +63,8 @@ namespace Kendo.Mvc.UI
 
         public ChartSeriesWhiskersSettings Whiskers { get; } = new ChartSeriesWhiskersSettings();
 
+        public ChartSeriesTrendlineSettings Trendline { get; } = new ChartSeriesTrendlineSettings();
+
         public IDictionary<string, object> Serialize()
         {
             var result = new Dictionary<string, object>();
@@ -201,6 +203,12 @@ namespace Kendo.Mvc.UI
             if (whiskers.Count > 0)
             {
                 result["whiskers"] = whiskers;
+            }
+
+            var trendline = Trendline.CreateSerializer().Serialize();
+            if (trendline.Count > 0)
+            {
+                result["trendline"] = trendline;
             }
 
             return result;

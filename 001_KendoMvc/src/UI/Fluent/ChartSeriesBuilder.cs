@@ -170,5 +170,14 @@ namespace Kendo.Mvc.UI.Fluent
             configurator(new ChartSeriesWhiskersSettingsBuilder(series.Whiskers));
             return this;
         }
+
+        /// <summary>
+        /// The order, period and forecast of a trendline series.
+        /// </summary>
+        public ChartSeriesBuilder<T> Trendline(Action<ChartSeriesTrendlineSettingsBuilder> configurator)
+        {
+            configurator(new ChartSeriesTrendlineSettingsBuilder(series.Trendline));
+            return this;
+        }
     }
 }
