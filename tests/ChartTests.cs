@@ -331,6 +331,32 @@ namespace Tests
         }
 
         [Fact]
+        public void Series_markers_labels_and_notes_write_only_the_nested_parts_that_are_set()
+        {
+            var chart = Kendo().Chart<Sale>();
+
+            chart.Series(series =>
+            {
+                series.Area("Amount")
+                    .Markers(markers => markers.Border(border => border.Width(2)).To(to => to.Border(border => border.Color("#f00").ColorHandler("pickColor"))))
+                    .Labels(labels => labels.To(to => to.Margin(margin => margin.Top(3))))
+                    .Notes(notes => notes.Icon(icon => icon.Border(border => border.Color("#00f"))));
+                series.Area("Target").Markers(markers => markers.From(from => { }));
+            });
+
+            var items = (System.Collections.Generic.List<System.Collections.Generic.IDictionary<string, object>>)chart.Component.Serialize()["series"];
+            var markers = (System.Collections.Generic.Dictionary<string, object>)items[0]["markers"];
+            Assert.Equal(new[] { "border", "to" }, markers.Keys);
+            var toBorder = (System.Collections.Generic.Dictionary<string, object>)((System.Collections.Generic.Dictionary<string, object>)markers["to"])["border"];
+            Assert.Equal("pickColor", ((ClientHandlerDescriptor)toBorder["color"]).HandlerName);
+            var labelsTo = (System.Collections.Generic.Dictionary<string, object>)((System.Collections.Generic.Dictionary<string, object>)items[0]["labels"])["to"];
+            Assert.Equal(3.0, ((System.Collections.Generic.Dictionary<string, object>)labelsTo["margin"])["top"]);
+            var notesIcon = (System.Collections.Generic.Dictionary<string, object>)((System.Collections.Generic.Dictionary<string, object>)items[0]["notes"])["icon"];
+            Assert.Equal("#00f", ((System.Collections.Generic.Dictionary<string, object>)notesIcon["border"])["color"]);
+            Assert.False(items[1].ContainsKey("markers"));
+        }
+
+        [Fact]
         public void Chart_wizard_renders_its_data_columns_state_messages_local_data_and_modal_window()
         {
             var html = Kendo().ChartWizard<Sale>()

@@ -65,6 +65,12 @@ namespace Kendo.Mvc.UI
 
         public ChartSeriesTrendlineSettings Trendline { get; } = new ChartSeriesTrendlineSettings();
 
+        public ChartSeriesLabelsSettings Labels { get; } = new ChartSeriesLabelsSettings();
+
+        public ChartSeriesMarkersSettings<T> Markers { get; } = new ChartSeriesMarkersSettings<T>();
+
+        public ChartSeriesNotesSettings<T> Notes { get; } = new ChartSeriesNotesSettings<T>();
+
         public IDictionary<string, object> Serialize()
         {
             var result = new Dictionary<string, object>();
@@ -209,6 +215,24 @@ namespace Kendo.Mvc.UI
             if (trendline.Count > 0)
             {
                 result["trendline"] = trendline;
+            }
+
+            var labels = Labels.Serialize();
+            if (labels.Count > 0)
+            {
+                result["labels"] = labels;
+            }
+
+            var markers = Markers.Serialize();
+            if (markers.Count > 0)
+            {
+                result["markers"] = markers;
+            }
+
+            var notes = Notes.Serialize();
+            if (notes.Count > 0)
+            {
+                result["notes"] = notes;
             }
 
             return result;

@@ -179,5 +179,32 @@ namespace Kendo.Mvc.UI.Fluent
             configurator(new ChartSeriesTrendlineSettingsBuilder(series.Trendline));
             return this;
         }
+
+        /// <summary>
+        /// The labels of the series points.
+        /// </summary>
+        public ChartSeriesBuilder<T> Labels(Action<ChartSeriesLabelsSettingsBuilder> configurator)
+        {
+            configurator(new ChartSeriesLabelsSettingsBuilder(series.Labels));
+            return this;
+        }
+
+        /// <summary>
+        /// The markers of the series points.
+        /// </summary>
+        public ChartSeriesBuilder<T> Markers(Action<ChartSeriesMarkersSettingsBuilder<T>> configurator)
+        {
+            configurator(new ChartSeriesMarkersSettingsBuilder<T>(series.Markers));
+            return this;
+        }
+
+        /// <summary>
+        /// The notes of the series points.
+        /// </summary>
+        public ChartSeriesBuilder<T> Notes(Action<ChartSeriesNotesSettingsBuilder<T>> configurator)
+        {
+            configurator(new ChartSeriesNotesSettingsBuilder<T>(series.Notes));
+            return this;
+        }
     }
 }
