@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Text.Encodings.Web;
 using System.Threading.Tasks;
 using Kendo.Mvc;
@@ -119,11 +120,11 @@ namespace Tests
         public async Task Stock_chart_tag_renders_its_navigator_and_date_field()
         {
             var stock = new Tag("kendo-stockchart", new StockChartTagHelper(TaskBoardTests.Service<IKendoHtmlGenerator>()) { ViewContext = TaskBoardTests.NewViewContext(), Name = "stock", DateField = "Date" },
+                new Tag("series", new ChartSeriesTagHelperCollection(),
+                    new Tag("series-item", new ChartSeriesTagHelper { Type = "candlestick", Field = "Close" })),
                 new Tag("navigator", new StockChartNavigatorSettingsTagHelper { Position = ChartNavigatorPosition.Bottom },
                     new Tag("navigator-series", new ChartSeriesTagHelperCollection(),
-                        new Tag("series-item", new ChartSeriesTagHelper { Type = "area", Field = "Close" }))),
-                new Tag("series", new ChartSeriesTagHelperCollection(),
-                    new Tag("series-item", new ChartSeriesTagHelper { Type = "candlestick", Field = "Close" })));
+                        new Tag("series-item", new ChartSeriesTagHelper { Type = "area", Field = "Close" }))));
 
             var html = await Render(stock);
 
@@ -183,6 +184,21 @@ namespace Tests
                 "{\"close\":onClose,\"dataSource\":\"sales\",\"messages\":{\"export\":\"Save\"},\"state\":{\"categoryField\":\"Month\",\"seriesType\":\"bar\"}}"), wizard);
             Assert.StartsWith("<div data-role=\"chartbreadcrumb\" id=\"crumbs\" name=\"crumbs\"></div>", crumbs);
             Assert.EndsWith(Script("crumbs", "ChartBreadcrumb", "{\"chart\":\"sales\"}"), crumbs);
+        }
+
+        [Fact]
+        public void Chart_and_gauge_tags_that_share_an_element_and_parent_expect_one_tag_structure()
+        {
+            // Razor refuses a view where two tag helpers bound to one element expect different structures.
+            var conflicts = typeof(ChartTagHelper).Assembly.GetTypes()
+                .Where(type => type.Name.StartsWith("Chart") || type.Name.StartsWith("StockChart") || type.Name.Contains("Gauge") || type.Name.StartsWith("Sparkline"))
+                .SelectMany(type => type.GetCustomAttributes(typeof(HtmlTargetElementAttribute), false).Cast<HtmlTargetElementAttribute>())
+                .Where(target => target.TagStructure != TagStructure.Unspecified)
+                .GroupBy(target => target.Tag + " in " + target.ParentTag)
+                .Where(group => group.Select(target => target.TagStructure).Distinct().Count() > 1)
+                .Select(group => group.Key);
+
+            Assert.Empty(conflicts);
         }
     }
 }

@@ -10,7 +10,7 @@ namespace Kendo.Mvc.TagHelpers
     /// <summary>
     /// The area of a series' legend item. Only the options that are set are written.
     /// </summary>
-    [HtmlTargetElement("area", ParentTag = "legend-item", TagStructure = TagStructure.NormalOrSelfClosing)]
+    [HtmlTargetElement("area", ParentTag = "legend-item", TagStructure = TagStructure.WithoutEndTag)]
     [SuppressTagRendering]
     public class ChartSeriesLegendItemAreaSettingsTagHelper : TagHelperChildBase
     {

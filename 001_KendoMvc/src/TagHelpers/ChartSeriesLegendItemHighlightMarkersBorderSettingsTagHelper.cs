@@ -10,7 +10,7 @@ namespace Kendo.Mvc.TagHelpers
     /// <summary>
     /// Border of the highlighted markers of a series' legend item. Only the options that are set are written.
     /// </summary>
-    [HtmlTargetElement("border", ParentTag = "markers", TagStructure = TagStructure.NormalOrSelfClosing)]
+    [HtmlTargetElement("border", ParentTag = "markers", TagStructure = TagStructure.WithoutEndTag)]
     [SuppressTagRendering]
     public class ChartSeriesLegendItemHighlightMarkersBorderSettingsTagHelper : TagHelperChildBase
     {

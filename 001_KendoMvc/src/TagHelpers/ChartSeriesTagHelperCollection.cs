@@ -29,8 +29,8 @@ namespace Kendo.Mvc.TagHelpers
         }
 
         /// <summary>
-        /// Each lookup runs on its own. If both parents are in context.Items, both receive this
-        /// collection, the navigator first. If neither is there, it attaches nowhere.
+        /// Inside a navigator the collection is the navigator's series only; otherwise it is the
+        /// chart's. If neither is there, it attaches nowhere.
         /// </summary>
         protected override void AddSelfToParent(TagHelperContext context)
         {
@@ -38,6 +38,7 @@ namespace Kendo.Mvc.TagHelpers
             if (context.Items.ContainsKey(stockChartNavigatorSettingsTagHelperType))
             {
                 (context.Items[stockChartNavigatorSettingsTagHelperType] as StockChartNavigatorSettingsTagHelper)!.Series = this;
+                return;
             }
 
             Type chartTagHelperType = typeof(ChartTagHelper);
