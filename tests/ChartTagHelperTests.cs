@@ -117,6 +117,15 @@ namespace Tests
         }
 
         [Fact]
+        public async Task Chart_no_data_tag_writes_enabled_and_prefers_the_template_id()
+        {
+            var html = await Render(new Tag("kendo-chart", new ChartTagHelper(TaskBoardTests.Service<IKendoHtmlGenerator>()) { ViewContext = TaskBoardTests.NewViewContext(), Name = "quiet" },
+                new Tag("no-data", new ChartNoDataSettingsTagHelper { Enabled = false, Template = "none", TemplateId = "empty" })));
+
+            Assert.EndsWith(Script("quiet", "Chart", "{\"noData\":{\"template\":jQuery('#empty').html(),\"enabled\":false}}"), html);
+        }
+
+        [Fact]
         public async Task Stock_chart_tag_renders_its_navigator_and_date_field()
         {
             var stock = new Tag("kendo-stockchart", new StockChartTagHelper(TaskBoardTests.Service<IKendoHtmlGenerator>()) { ViewContext = TaskBoardTests.NewViewContext(), Name = "stock", DateField = "Date" },

@@ -133,6 +133,11 @@ namespace Kendo.Mvc.TagHelpers
                 dictionary["template"] = new ClientHandlerDescriptor { HandlerName = this.TemplateHandler };
             }
 
+            if (this.Enabled.HasValue)
+            {
+                dictionary["enabled"] = this.Enabled;
+            }
+
             return dictionary;
         }
     }
