@@ -357,6 +357,19 @@ namespace Tests
         }
 
         [Fact]
+        public void Legend_writes_its_item_inactive_items_and_focus_highlight_only_when_set()
+        {
+            var html = Kendo().Chart<Sale>()
+                .Name("legend")
+                .Legend(legend => legend
+                    .Item(item => item.Cursor("pointer").Line(line => line.DashType(ChartDashType.Dash)))
+                    .InactiveItems(items => items.Labels(labels => labels.Color("#999"))))
+                .ToHtmlString();
+
+            Assert.Contains("\"legend\":{\"inactiveItems\":{\"labels\":{\"color\":\"#999\"}},\"item\":{\"cursor\":\"pointer\",\"line\":{\"dashType\":\"dash\"}}}", html);
+        }
+
+        [Fact]
         public void Chart_wizard_renders_its_data_columns_state_messages_local_data_and_modal_window()
         {
             var html = Kendo().ChartWizard<Sale>()

@@ -7,7 +7,7 @@ namespace Kendo.Mvc.UI
     /// <summary>
     /// The legend of a chart: where it sits and how it looks.
     /// </summary>
-    public class ChartLegend
+    public class ChartLegend<T> where T : class
     {
         public ChartLegend()
         {
@@ -41,6 +41,12 @@ namespace Kendo.Mvc.UI
         public ChartSpacing Margin { get; set; }
 
         public ChartSpacing Padding { get; set; }
+
+        public ChartLegendFocusHighlightSettings<T> FocusHighlight { get; } = new ChartLegendFocusHighlightSettings<T>();
+
+        public ChartLegendInactiveItemsSettings<T> InactiveItems { get; } = new ChartLegendInactiveItemsSettings<T>();
+
+        public ChartLegendItemSettings<T> Item { get; } = new ChartLegendItemSettings<T>();
 
         public IDictionary<string, object> Serialize()
         {
@@ -119,6 +125,24 @@ namespace Kendo.Mvc.UI
             if (padding.Any())
             {
                 result["padding"] = padding;
+            }
+
+            var focusHighlight = FocusHighlight.Serialize();
+            if (focusHighlight.Any())
+            {
+                result["focusHighlight"] = focusHighlight;
+            }
+
+            var inactiveItems = InactiveItems.Serialize();
+            if (inactiveItems.Any())
+            {
+                result["inactiveItems"] = inactiveItems;
+            }
+
+            var item = Item.Serialize();
+            if (item.Any())
+            {
+                result["item"] = item;
             }
 
             return result;

@@ -71,9 +71,9 @@ namespace Kendo.Mvc.UI.Fluent
             return this;
         }
 
-        public ChartBuilder<T> Legend(Action<ChartLegendBuilder> configurator)
+        public ChartBuilder<T> Legend(Action<ChartLegendBuilder<T>> configurator)
         {
-            configurator(new ChartLegendBuilder(Component.Legend));
+            configurator(new ChartLegendBuilder<T>(Component.Legend));
             return this;
         }
 

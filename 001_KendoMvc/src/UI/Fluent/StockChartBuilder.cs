@@ -53,7 +53,7 @@ namespace Kendo.Mvc.UI.Fluent
             return this;
         }
 
-        public StockChartBuilder<T> Legend(Action<ChartLegendBuilder> configurator)
+        public StockChartBuilder<T> Legend(Action<ChartLegendBuilder<T>> configurator)
         {
             chart.Legend(configurator);
             return this;
