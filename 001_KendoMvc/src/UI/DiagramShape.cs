@@ -38,6 +38,10 @@ namespace Kendo.Mvc.UI
 
         public List<DiagramShapeConnector> Connectors { get; private set; }
 
+        public DiagramShapeEditableSettings<TShapeModel, TConnectionModel> Editable { get; } = new DiagramShapeEditableSettings<TShapeModel, TConnectionModel>();
+
+        public DiagramShapeHoverSettings<TShapeModel, TConnectionModel> Hover { get; } = new DiagramShapeHoverSettings<TShapeModel, TConnectionModel>();
+
         public Dictionary<string, object> Serialize()
         {
             var settings = new Dictionary<string, object>();
@@ -87,6 +91,20 @@ namespace Kendo.Mvc.UI
             if (Connectors.Any())
             {
                 settings["connectors"] = Connectors.ToJson();
+            }
+            var hover = Hover.Serialize();
+            if (hover.Any())
+            {
+                settings["hover"] = hover;
+            }
+            var editable = Editable.Serialize();
+            if (Editable.Enabled == false)
+            {
+                settings["editable"] = false;
+            }
+            else if (editable.Any())
+            {
+                settings["editable"] = editable;
             }
             return settings;
         }
