@@ -68,6 +68,19 @@ namespace Tests
             Assert.Contains("\"destroy\":{\"url\":\"/Patient/Patient_Delete\"}", html);
             Assert.Contains("\"model\":{\"id\":\"patientID\"", html);
         }
+
+        [Fact]
+        public void Pin_column_writes_pinnable_and_select_cells_carry_the_grid_size()
+        {
+            var builder = NewGrid<PatientModel>().Name("pins").Size(ComponentSize.Small)
+                .Columns(columns => { columns.Pin().Width(48); columns.Bound(p => p.patientID); });
+            Assert.Contains("\"columns\":[{\"width\":\"48px\",\"pinnable\":true},{\"field\":\"patientID\"}]", builder.ToHtmlString());
+
+            var cell = new Kendo.Mvc.UI.Html.GridSelectCellBuilder(builder.Component).CreateCell(new PatientModel()).ToString();
+            Assert.Matches("^<td><span class=\"k-checkbox-wrap\"><input class=\"k-select-checkbox k-checkbox k-checkbox-sm\" type=\"checkbox\" data-role=\"checkbox\" " +
+                "aria-checked=\"false\" id=\"(?<id>[-0-9a-f]{36})\" aria-label=\"Select row\" /><label class=\"k-checkbox-label k-no-text\" for=\"\\k<id>\">\u200b</label></span></td>$", cell);
+        }
+
         private class Employee
         {
             public int Id { get; set; }

@@ -2,6 +2,7 @@ namespace Kendo.Mvc.UI
 {
     using System.Collections.Generic;
     using Kendo.Mvc.Extensions;
+    using Kendo.Mvc.UI.Html;
 
     /// <summary>
     /// Base of the grid's columns: title, width, templates and attributes, each written for the
@@ -82,6 +83,28 @@ namespace Kendo.Mvc.UI
             {
                 json["headerAttributes"] = HeaderHtmlAttributes;
             }
+        }
+
+        /// <summary>
+        /// The builders of the column's cells when rows are rendered on the server: display cells
+        /// hold the column's attributes; edit and insert cells are display cells unless a column
+        /// has editors of its own.
+        /// </summary>
+        protected virtual IGridDataCellBuilder CreateDisplayBuilderCore(IGridHtmlHelper htmlHelper)
+        {
+            var builder = new GridDataCellBuilderBase();
+            builder.HtmlAttributes.Merge(HtmlAttributes);
+            return builder;
+        }
+
+        protected virtual IGridDataCellBuilder CreateEditBuilderCore(IGridHtmlHelper htmlHelper)
+        {
+            return CreateDisplayBuilderCore(htmlHelper);
+        }
+
+        protected virtual IGridDataCellBuilder CreateInsertBuilderCore(IGridHtmlHelper htmlHelper)
+        {
+            return CreateDisplayBuilderCore(htmlHelper);
         }
     }
 }

@@ -67,5 +67,17 @@ namespace Kendo.Mvc.UI.Fluent
 
             return new GridActionColumnBuilder(column);
         }
+
+        /// <summary>
+        /// The column whose cells pin and unpin their rows.
+        /// </summary>
+        public virtual GridPinColumnBuilder Pin()
+        {
+            var column = new GridPinColumn<T>(Container);
+
+            Container.Columns.Add(column);
+
+            return new GridPinColumnBuilder(column);
+        }
     }
 }
