@@ -81,6 +81,17 @@ namespace Tests
                 "aria-checked=\"false\" id=\"(?<id>[-0-9a-f]{36})\" aria-label=\"Select row\" /><label class=\"k-checkbox-label k-no-text\" for=\"\\k<id>\">\u200b</label></span></td>$", cell);
         }
 
+        [Fact]
+        public void Decorated_table_puts_the_detail_col_before_one_group_col_per_group_and_skips_hidden_columns()
+        {
+            var factory = new Kendo.Mvc.UI.Html.GridTableBuilderFactory();
+            var cols = new[] { new Kendo.Mvc.UI.Html.GridColData { Width = "100px" }, new Kendo.Mvc.UI.Html.GridColData { Hidden = true }, new Kendo.Mvc.UI.Html.GridColData() };
+
+            Assert.Equal("<table><colgroup><col style=\"width:100px\" /><col /></colgroup></table>", factory.CreateDecoratedTableBuilder(cols, new Kendo.Mvc.UI.Html.GridRenderingData()).CreateTable().ToString());
+            Assert.Equal("<table><colgroup><col class=\"k-hierarchy-col\" /><col class=\"k-group-col\" /><col class=\"k-group-col\" /><col style=\"width:100px\" /><col /></colgroup></table>",
+                factory.CreateDecoratedTableBuilder(cols, new Kendo.Mvc.UI.Html.GridRenderingData { GroupMembers = new[] { "a", "b" }, HasDetailTemplate = true }).CreateTable().ToString());
+        }
+
         private class Employee
         {
             public int Id { get; set; }
