@@ -45,7 +45,7 @@ namespace Tests
         }
 
         [Fact]
-        public async Task Settings_tags_write_false_when_off_their_settings_when_set_and_ai_options_nested()
+        public async Task Settings_tags_write_false_when_off_their_settings_when_set_and_context_menu_and_ai_options_nested()
         {
             var viewContext = TagHelperRunner.NewViewContext();
             var html = await Tag(
@@ -55,12 +55,19 @@ namespace Tests
                         Tag(new GridColumnMenuColumnsGroupsTagHelper(), "column-menu-columns-groups",
                             Tag(new GridColumnMenuColumnsGroupTagHelper { Title = "Names", Columns = new[] { "first", "last" } }, "column-menu-columns-group")))),
                 Tag(new GridAllowCopySettingsTagHelper { Enabled = false }, "allow-copy"),
+                Tag(new GridContextMenuSettingsTagHelper(), "context-menu",
+                    Tag(new GridContextMenuHeadTagHelper(), "head",
+                        Tag(new GridContextMenuCommandTagHelper { Name = "sortAsc" }, "item")),
+                    Tag(new GridContextMenuBodyTagHelper(), "body",
+                        Tag(new GridContextMenuSettingsItemTagHelper { Name = "export", Command = "ExportCommand" }, "context-menu-item",
+                            Tag(new GridContextMenuIconSettingsTagHelper { Name = "file-excel" }, "icon")))),
                 Tag(new GridAiSettingsTagHelper { AutoClose = true }, "ai",
                     Tag(new GridAiServiceSettingsTagHelper { Url = "/ai/grid", OutputGetter = "getOutput" }, "service"),
                     Tag(new AIPromptAssistantTagHelper(new KendoHtmlGenerator()) { ViewContext = viewContext, SpeechToText = true }, "ai-assistant"))).Run();
 
             Assert.Contains("\"columnMenu\":{\"sortable\":false,\"columns\":{\"sort\":\"asc\",\"groups\":[{\"title\":\"Names\",\"columns\":[\"first\",\"last\"]}]}}", html);
             Assert.Contains("\"allowCopy\":false", html);
+            Assert.Contains("\"contextMenu\":{\"head\":[{\"name\":\"sortAsc\"}],\"body\":[{\"name\":\"export\",\"icon\":{\"name\":\"file-excel\"},\"command\":\"ExportCommand\"}]}", html);
             Assert.Contains("\"ai\":{\"service\":{\"url\":\"/ai/grid\",\"outputGetter\":getOutput},\"autoClose\":true,\"aiAssistant\":{\"speechToText\":true}}", html);
         }
     }

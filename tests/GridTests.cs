@@ -82,6 +82,20 @@ namespace Tests
         }
 
         [Fact]
+        public void Context_menu_writes_true_when_bare_and_its_head_and_body_items_when_given()
+        {
+            Assert.Contains("\"contextMenu\":true", NewGrid<PatientModel>().Name("menu").ContextMenu().ToHtmlString());
+
+            var html = NewGrid<PatientModel>().Name("menu")
+                .ContextMenu(menu => menu
+                    .Head(head => { head.Add("sortAsc"); head.Add("sortDesc"); })
+                    .Body(body => body.Add().Name("export").Text("Export").Icon(i => i.Name("file-excel")).Command("ExportCommand")))
+                .ToHtmlString();
+            Assert.Contains("\"contextMenu\":{\"head\":[{\"name\":\"sortAsc\"},{\"name\":\"sortDesc\"}]," +
+                "\"body\":[{\"name\":\"export\",\"text\":\"Export\",\"icon\":{\"name\":\"file-excel\"},\"command\":\"ExportCommand\"}]}", html);
+        }
+
+        [Fact]
         public void Decorated_table_puts_the_detail_col_before_one_group_col_per_group_and_skips_hidden_columns()
         {
             var factory = new Kendo.Mvc.UI.Html.GridTableBuilderFactory();

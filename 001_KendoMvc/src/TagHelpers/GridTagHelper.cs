@@ -50,6 +50,9 @@ namespace Kendo.Mvc.TagHelpers
         [HtmlAttributeNotBound]
         public GridAiSettingsTagHelper Ai { get; set; }
 
+        [HtmlAttributeNotBound]
+        public GridContextMenuSettingsTagHelper ContextMenu { get; set; }
+
         public bool? Pageable { get; set; }
 
         public bool? Sortable { get; set; }
@@ -193,6 +196,12 @@ namespace Kendo.Mvc.TagHelpers
             if (SmartBox != null)
             {
                 settings["smartBox"] = SmartBox.Serialize();
+            }
+
+            if (ContextMenu != null && ContextMenu.Enabled != false)
+            {
+                var contextMenu = ContextMenu.Serialize();
+                settings["contextMenu"] = contextMenu.Count > 0 ? (object)contextMenu : true;
             }
 
             if (Ai != null)

@@ -37,6 +37,7 @@ namespace Kendo.Mvc.UI
             Reorderable = new GridReorderableSettings();
             ColumnMenu = new GridColumnMenuSettings();
             AllowCopy = new AllowCopySettings();
+            ContextMenu = new GridContextMenuSettings();
             Search = new GridSearchSettings<T> { Grid = this };
             UrlBuilder = new GridUrlBuilder<T>(this);
             Size = ComponentSize.Medium;
@@ -58,6 +59,8 @@ namespace Kendo.Mvc.UI
         public GridMessagesCommandsSettings MessagesCommands { get; private set; }
 
         public GridPageableSettings Pageable { get; private set; }
+
+        public GridContextMenuSettings ContextMenu { get; private set; }
 
         public GridSortableSettings Sortable { get; private set; }
 
@@ -152,6 +155,8 @@ namespace Kendo.Mvc.UI
             {
                 json["navigatable"] = true;
             }
+
+            WriteFeature(json, "contextMenu", ContextMenu.Enabled, ContextMenu.Serialize());
 
             WriteFeature(json, "resizable", Resizable.Enabled || Resizable.Rows, Resizable.Serialize());
             WriteFeature(json, "reorderable", Reorderable.Enabled || Reorderable.Rows.Enabled, Reorderable.Serialize());

@@ -173,6 +173,19 @@ namespace Kendo.Mvc.UI.Fluent
             return this;
         }
 
+        public GridBuilder<T> ContextMenu()
+        {
+            Component.ContextMenu.Enabled = true;
+            return this;
+        }
+
+        public GridBuilder<T> ContextMenu(Action<GridContextMenuSettingsBuilder> configurator)
+        {
+            Component.ContextMenu.Enabled = true;
+            configurator(new GridContextMenuSettingsBuilder(Component.ContextMenu));
+            return this;
+        }
+
         public GridBuilder<T> Navigatable()
         {
             Component.Navigatable.Enabled = true;
