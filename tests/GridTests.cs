@@ -96,6 +96,20 @@ namespace Tests
         }
 
         [Fact]
+        public void Pinnable_groupable_sort_and_command_messages_write_only_what_was_set()
+        {
+            Assert.Contains("\"pinnable\":true", NewGrid<PatientModel>().Name("g").Pinnable().ToHtmlString());
+
+            var html = NewGrid<PatientModel>().Name("g")
+                .Pinnable(p => p.Top(1, 2).IsRowPinnable("canPin"))
+                .Groupable(g => g.Sort(s => s.Dir(Kendo.Mvc.ListSortDirection.Descending)))
+                .Messages(m => m.Commands(c => c.Create("New").Edit(Kendo.Mvc.Resources.Messages.Grid_Edit)))
+                .ToHtmlString();
+            Assert.Contains("\"groupable\":{\"sort\":{\"dir\":\"desc\"},\"enabled\":true}", html);
+            Assert.Contains("\"pinnable\":{\"top\":[1,2],\"isRowPinnable\":canPin},\"messages\":{\"commands\":{\"create\":\"New\"}}", html);
+        }
+
+        [Fact]
         public void Decorated_table_puts_the_detail_col_before_one_group_col_per_group_and_skips_hidden_columns()
         {
             var factory = new Kendo.Mvc.UI.Html.GridTableBuilderFactory();

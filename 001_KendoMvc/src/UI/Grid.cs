@@ -38,6 +38,7 @@ namespace Kendo.Mvc.UI
             ColumnMenu = new GridColumnMenuSettings();
             AllowCopy = new AllowCopySettings();
             ContextMenu = new GridContextMenuSettings();
+            Pinnable = new GridPinnableSettings();
             Search = new GridSearchSettings<T> { Grid = this };
             UrlBuilder = new GridUrlBuilder<T>(this);
             Size = ComponentSize.Medium;
@@ -61,6 +62,8 @@ namespace Kendo.Mvc.UI
         public GridPageableSettings Pageable { get; private set; }
 
         public GridContextMenuSettings ContextMenu { get; private set; }
+
+        public GridPinnableSettings Pinnable { get; private set; }
 
         public GridSortableSettings Sortable { get; private set; }
 
@@ -157,6 +160,14 @@ namespace Kendo.Mvc.UI
             }
 
             WriteFeature(json, "contextMenu", ContextMenu.Enabled, ContextMenu.Serialize());
+            WriteFeature(json, "pinnable", Pinnable.Enabled == true, Pinnable.Serialize());
+
+            // Only the command texts that differ from their defaults are sent.
+            var commands = MessagesCommands.Serialize();
+            if (commands.Any())
+            {
+                json["messages"] = new Dictionary<string, object> { ["commands"] = commands };
+            }
 
             WriteFeature(json, "resizable", Resizable.Enabled || Resizable.Rows, Resizable.Serialize());
             WriteFeature(json, "reorderable", Reorderable.Enabled || Reorderable.Rows.Enabled, Reorderable.Serialize());

@@ -186,6 +186,32 @@ namespace Kendo.Mvc.UI.Fluent
             return this;
         }
 
+        public GridBuilder<T> Pinnable()
+        {
+            Component.Pinnable.Enabled = true;
+            return this;
+        }
+
+        public GridBuilder<T> Pinnable(Action<GridPinnableSettingsBuilder<T>> configurator)
+        {
+            Component.Pinnable.Enabled = true;
+            configurator(new GridPinnableSettingsBuilder<T>(Component.Pinnable));
+            return this;
+        }
+
+        public GridBuilder<T> Groupable(Action<GridGroupableSettingsBuilder> configurator)
+        {
+            Component.Groupable.Enabled = true;
+            configurator(new GridGroupableSettingsBuilder(Component.Groupable));
+            return this;
+        }
+
+        public GridBuilder<T> Messages(Action<GridMessagesSettingsBuilder> configurator)
+        {
+            configurator(new GridMessagesSettingsBuilder(Component.MessagesCommands));
+            return this;
+        }
+
         public GridBuilder<T> Navigatable()
         {
             Component.Navigatable.Enabled = true;
