@@ -63,12 +63,13 @@ namespace Tests
                             Tag(new GridContextMenuIconSettingsTagHelper { Name = "file-excel" }, "icon")))),
                 Tag(new GridAiSettingsTagHelper { AutoClose = true }, "ai",
                     Tag(new GridAiServiceSettingsTagHelper { Url = "/ai/grid", OutputGetter = "getOutput" }, "service"),
-                    Tag(new AIPromptAssistantTagHelper(new KendoHtmlGenerator()) { ViewContext = viewContext, SpeechToText = true }, "ai-assistant"))).Run();
+                    Tag(new AIPromptAssistantTagHelper(new KendoHtmlGenerator()) { ViewContext = viewContext, SpeechToText = true }, "ai-assistant"),
+                    Tag(new GridAiAssistantWindowSettingsTagHelper(new KendoHtmlGenerator()) { ViewContext = viewContext, Title = "Assistant", Width = "400px" }, "ai-assistant-window"))).Run();
 
             Assert.Contains("\"columnMenu\":{\"sortable\":false,\"columns\":{\"sort\":\"asc\",\"groups\":[{\"title\":\"Names\",\"columns\":[\"first\",\"last\"]}]}}", html);
             Assert.Contains("\"allowCopy\":false", html);
             Assert.Contains("\"contextMenu\":{\"head\":[{\"name\":\"sortAsc\"}],\"body\":[{\"name\":\"export\",\"icon\":{\"name\":\"file-excel\"},\"command\":\"ExportCommand\"}]}", html);
-            Assert.Contains("\"ai\":{\"service\":{\"url\":\"/ai/grid\",\"outputGetter\":getOutput},\"autoClose\":true,\"aiAssistant\":{\"speechToText\":true}}", html);
+            Assert.Contains("\"ai\":{\"service\":{\"url\":\"/ai/grid\",\"outputGetter\":getOutput},\"autoClose\":true,\"aiAssistantWindow\":{\"title\":\"Assistant\",\"width\":\"400px\"},\"aiAssistant\":{\"speechToText\":true}}", html);
         }
     }
 }
