@@ -110,6 +110,20 @@ namespace Tests
         }
 
         [Fact]
+        public void Smart_box_settings_are_written_with_their_events_and_nested_history()
+        {
+            var html = NewGrid<PatientModel>().Name("g")
+                .ToolBar(t => t.SmartBox())
+                .SmartBox(box => box.Placeholder("Ask").ActiveMode(SmartBoxActiveMode.AIAssistant)
+                    .History(h => h.Size(5))
+                    .AiAssistantSettings(ai => ai.PromptSuggestions("Sort by name"))
+                    .Events(e => e.Search("onSearch")))
+                .ToHtmlString();
+
+            Assert.Contains("\"smartBox\":{\"placeholder\":\"Ask\",\"history\":{\"size\":5},\"aiAssistantSettings\":{\"promptSuggestions\":[\"Sort by name\"]},\"activeMode\":\"aiAssistant\",\"search\":onSearch}", html);
+        }
+
+        [Fact]
         public void Decorated_table_puts_the_detail_col_before_one_group_col_per_group_and_skips_hidden_columns()
         {
             var factory = new Kendo.Mvc.UI.Html.GridTableBuilderFactory();

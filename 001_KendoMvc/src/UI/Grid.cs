@@ -39,6 +39,7 @@ namespace Kendo.Mvc.UI
             AllowCopy = new AllowCopySettings();
             ContextMenu = new GridContextMenuSettings();
             Pinnable = new GridPinnableSettings();
+            SmartBox = new GridSmartBoxSettings<T> { Grid = this };
             Search = new GridSearchSettings<T> { Grid = this };
             UrlBuilder = new GridUrlBuilder<T>(this);
             Size = ComponentSize.Medium;
@@ -64,6 +65,8 @@ namespace Kendo.Mvc.UI
         public GridContextMenuSettings ContextMenu { get; private set; }
 
         public GridPinnableSettings Pinnable { get; private set; }
+
+        public GridSmartBoxSettings<T> SmartBox { get; private set; }
 
         public GridSortableSettings Sortable { get; private set; }
 
@@ -161,6 +164,12 @@ namespace Kendo.Mvc.UI
 
             WriteFeature(json, "contextMenu", ContextMenu.Enabled, ContextMenu.Serialize());
             WriteFeature(json, "pinnable", Pinnable.Enabled == true, Pinnable.Serialize());
+
+            var smartBox = SmartBox.Serialize();
+            if (smartBox.Any())
+            {
+                json["smartBox"] = smartBox;
+            }
 
             // Only the command texts that differ from their defaults are sent.
             var commands = MessagesCommands.Serialize();

@@ -212,6 +212,15 @@ namespace Kendo.Mvc.UI.Fluent
             return this;
         }
 
+        /// <summary>
+        /// The settings of the toolbar's smart box (ToolBar(t => t.SmartBox())).
+        /// </summary>
+        public GridBuilder<T> SmartBox(Action<GridSmartBoxSettingsBuilder<T>> configurator)
+        {
+            configurator(new GridSmartBoxSettingsBuilder<T>(Component.SmartBox));
+            return this;
+        }
+
         public GridBuilder<T> Navigatable()
         {
             Component.Navigatable.Enabled = true;
