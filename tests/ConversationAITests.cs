@@ -1,23 +1,45 @@
-using System;
+using System.Collections.Generic;
 using System.Threading.Tasks;
 using Kendo.Mvc;
-using Kendo.Mvc.Infrastructure;
 using Kendo.Mvc.Rendering;
 using Kendo.Mvc.TagHelpers;
 using Kendo.Mvc.UI;
 using Kendo.Mvc.UI.Fluent;
+using Microsoft.AspNetCore.Http;
+using Microsoft.AspNetCore.Razor.TagHelpers;
+using Microsoft.AspNetCore.Routing;
 using Xunit;
 
 namespace Tests
 {
     /// <summary>
-    /// The conversation and AI family: the builders and the tag helpers render the element and
-    /// the initialization script with the settings set, and leave out what was not set.
+    /// The conversation and AI family in a view of the program: each widget's Html.Kendo() builder and
+    /// its &lt;kendo-...&gt; tag with child tags render the element and the initialization script
+    /// with the settings set, and leave out what was not set.
     /// </summary>
     public class ConversationAITests
     {
-        private readonly JavaScriptInitializer initializer = new JavaScriptInitializer();
-        private readonly UrlGenerator urlGenerator = new UrlGenerator();
+        private static WidgetFactory Kendo()
+        {
+            return ProgramFactory.HtmlHelper(TaskBoardTests.Program).Kendo();
+        }
+
+        private static T Widget<T>(T tag, string name) where T : TagHelperBase
+        {
+            tag.ViewContext = TaskBoardTests.NewViewContext();
+            tag.Name = name;
+            return tag;
+        }
+
+        private static IKendoHtmlGenerator Generator
+        {
+            get { return TaskBoardTests.Service<IKendoHtmlGenerator>(); }
+        }
+
+        private static TagHelperRunner R(TagHelper helper, string tag, params TagHelperRunner[] children)
+        {
+            return new TagHelperRunner { Helper = helper, Tag = tag, Children = children };
+        }
 
         private static string Script(string id, string widget, string options)
         {
@@ -25,12 +47,15 @@ namespace Tests
         }
 
         [Fact]
-        public void Chat_builder_renders_suggestions_file_actions_and_toggles()
+        public void Chat_renders_suggestions_actions_file_actions_and_toggles()
         {
-            var html = new ChatBuilder(new Chat(TagHelperRunner.NewViewContext(), initializer, urlGenerator))
+            var html = Kendo().Chat()
                 .Name("chat").AuthorId("me").MessageWidthMode(ChatMessageWidth.Full)
                 .Suggestions(s => s.Add().Text("Hello"))
                 .FileActions(f => f.Add().Name("save").Text("Save"))
+                .MessageActions(a => a.Add().Name("reply").Icon(i => i.Name("undo")))
+                .MessageToolbarActions(a => a.Add().Name("copy").Icon("copy"))
+                .Messages(m => m.SendButton("Send"))
                 .FileAttachment(true)
                 .SpeechToText(s => s.Lang("en-US"))
                 .Events(e => e.SendMessage("onSend"))
@@ -42,6 +67,9 @@ namespace Tests
             Assert.Contains("\"messageWidthMode\":\"full\"", html);
             Assert.Contains("\"suggestions\":[{\"text\":\"Hello\"}]", html);
             Assert.Contains("\"fileActions\":[{\"name\":\"save\",\"text\":\"Save\"}]", html);
+            Assert.Contains("\"messageActions\":[{\"icon\":{\"name\":\"undo\"},\"name\":\"reply\"}]", html);
+            Assert.Contains("\"messageToolbarActions\":[{\"icon\":\"copy\",\"name\":\"copy\"}]", html);
+            Assert.Contains("\"messages\":{\"sendButton\":\"Send\"}", html);
             Assert.Contains("\"fileAttachment\":true", html);
             Assert.Contains("\"speechToText\":{\"lang\":\"en-US\"}", html);
             Assert.DoesNotContain("dataSource", html);
@@ -50,18 +78,58 @@ namespace Tests
         [Fact]
         public void Chat_bound_to_messages_sends_them_with_client_field_names()
         {
-            var html = new ChatBuilder(new Chat(TagHelperRunner.NewViewContext(), initializer, urlGenerator))
-                .Name("chat")
+            var html = Kendo().Chat().Name("chat")
                 .BindTo(new[] { new ChatMessage { Id = "1", Text = "Hi", AuthorId = "me" } })
                 .ToHtmlString();
 
-            Assert.Contains("{\"id\":\"1\",\"text\":\"Hi\",\"authorId\":\"me\"}", html);
+            Assert.Contains("\"dataSource\":{\"data\":[{\"id\":\"1\",\"text\":\"Hi\",\"authorId\":\"me\"}]}", html);
         }
 
         [Fact]
-        public void AIPrompt_builder_renders_views_outputs_and_output_actions()
+        public async Task Chat_tag_renders_its_child_tags_and_switches_toggles_on()
         {
-            var html = new AIPromptBuilder(new AIPrompt(TagHelperRunner.NewViewContext(), initializer, urlGenerator))
+            var tree = R(Widget(new ChatTagHelper(Generator) { AuthorId = "me", OnSendMessage = "onSend" }, "chat"), "kendo-chat",
+                R(new ChatFileActionsTagHelper(), "file-actions", R(new ChatFileActionTagHelper { Name = "save", Text = "Save" }, "file-action")),
+                R(new ChatMessageActionsTagHelper(), "message-actions",
+                    R(new ChatMessageActionTagHelper { Name = "reply" }, "message-action", R(new ChatMessageActionIconSettingsTagHelper { Name = "undo" }, "icon"))),
+                R(new ChatMessageToolbarActionsTagHelper(), "message-toolbar-actions",
+                    R(new ChatMessageToolbarActionTagHelper { Name = "copy", Icon = "copy" }, "message-toolbar-action")),
+                R(new ChatFileAttachmentSettingsTagHelper(), "file-attachment"),
+                R(new ChatSpeechToTextSettingsTagHelper { Lang = "en-US" }, "speech-to-text"));
+
+            var html = await tree.Run();
+
+            Assert.StartsWith("<div id=\"chat\" name=\"chat\"></div><script>", html);
+            Assert.Contains("\"sendMessage\":onSend", html);
+            Assert.Contains("\"authorId\":\"me\"", html);
+            Assert.Contains("\"fileActions\":[{\"name\":\"save\",\"text\":\"Save\"}]", html);
+            Assert.Contains("\"messageActions\":[{\"icon\":{\"name\":\"undo\"},\"name\":\"reply\"}]", html);
+            Assert.Contains("\"messageToolbarActions\":[{\"icon\":\"copy\",\"name\":\"copy\"}]", html);
+            Assert.Contains("\"fileAttachment\":true", html);
+            Assert.Contains("\"speechToText\":{\"lang\":\"en-US\"}", html);
+        }
+
+        [Fact]
+        public async Task Chat_action_under_message_settings_keeps_its_icon_to_itself()
+        {
+            var tree = R(Widget(new ChatTagHelper(Generator), "chat"), "kendo-chat",
+                R(new ChatMessageSettingsTagHelper(), "author-message-settings",
+                    R(new ChatMessageSettingsMessageActionsTagHelper(), "message-actions",
+                        R(new ChatMessageSettingsMessageActionTagHelper { Name = "edit" }, "message-action",
+                            R(new ChatMessageMessageActionIconSettingsTagHelper { Name = "pencil" }, "icon")))),
+                R(new ChatFileAttachmentSettingsTagHelper { Enabled = false }, "file-attachment"));
+
+            var html = await tree.Run();
+
+            Assert.Contains("\"authorMessageSettings\":{\"messageActions\":[{\"icon\":{\"name\":\"pencil\"},\"name\":\"edit\"}]}", html);
+            Assert.DoesNotContain("\"messageActions\":[{\"icon\":{\"name\":\"pencil\"},\"name\":\"edit\"}],", html);
+            Assert.DoesNotContain("fileAttachment", html);
+        }
+
+        [Fact]
+        public void AIPrompt_renders_views_outputs_and_output_actions()
+        {
+            var html = Kendo().AIPrompt()
                 .Name("ai")
                 .Views(v =>
                 {
@@ -85,84 +153,331 @@ namespace Tests
         }
 
         [Fact]
-        public void InlineAIPrompt_builder_sends_popup_speech_and_output_actions()
+        public async Task AIPrompt_tag_renders_views_and_prompt_commands_nested()
         {
-            var html = new InlineAIPromptBuilder(new InlineAIPrompt(TagHelperRunner.NewViewContext(), initializer, urlGenerator))
-                .Name("inline").Placeholder("Ask")
-                .Popup(p => p.Width(300))
-                .SpeechToText(true)
-                .OutputActions(a => { a.Copy(); a.Custom().Command("star").Icon(i => i.Name("star")); })
-                .ToHtmlString();
-
-            Assert.Equal("<div data-role=\"inlineaiprompt\" id=\"inline\"></div>" + Script("inline", "InlineAIPrompt",
-                "{\"placeholder\":\"Ask\",\"popup\":{\"width\":300},\"speechToText\":true," +
-                "\"outputActions\":[{\"command\":\"copy\"},{\"command\":\"star\",\"icon\":{\"name\":\"star\"}}]}"), html);
-        }
-
-        [Fact]
-        public async Task Chat_tag_with_child_tags_renders_the_same_settings()
-        {
-            var tree = new TagHelperRunner
-            {
-                Helper = new ChatTagHelper(new KendoHtmlGenerator())
-                {
-                    ViewContext = TagHelperRunner.NewViewContext(), Name = "chat", AuthorId = "me", OnSendMessage = "onSend"
-                },
-                Tag = "kendo-chat",
-                Children = new[]
-                {
-                    new TagHelperRunner
-                    {
-                        Helper = new ChatFileActionsTagHelper(), Tag = "file-actions",
-                        Children = new[] { new TagHelperRunner { Helper = new ChatFileActionTagHelper { Name = "save", Text = "Save" }, Tag = "file-action" } }
-                    },
-                    new TagHelperRunner { Helper = new ChatSpeechToTextSettingsTagHelper { Lang = "en-US" }, Tag = "speech-to-text" }
-                }
-            };
-
-            var html = await tree.Run();
-
-            Assert.StartsWith("<div id=\"chat\" name=\"chat\"></div><script>", html);
-            Assert.Contains("\"sendMessage\":onSend", html);
-            Assert.Contains("\"authorId\":\"me\"", html);
-            Assert.Contains("\"fileActions\":[{\"name\":\"save\",\"text\":\"Save\"}]", html);
-            Assert.Contains("\"speechToText\":{\"lang\":\"en-US\"}", html);
-        }
-
-        [Fact]
-        public async Task AIPrompt_tag_with_views_and_prompt_commands_renders_them_nested()
-        {
-            var tree = new TagHelperRunner
-            {
-                Helper = new AIPromptTagHelper(new KendoHtmlGenerator()) { ViewContext = TagHelperRunner.NewViewContext(), Name = "ai", Service = "/ai" },
-                Tag = "kendo-aiprompt",
-                Children = new[]
-                {
-                    new TagHelperRunner
-                    {
-                        Helper = new AIPromptViewsTagHelper(), Tag = "views",
-                        Children = new[]
-                        {
-                            new TagHelperRunner
-                            {
-                                Helper = new AIPromptViewTagHelper { Type = ViewType.Prompt, ButtonText = "Ask" }, Tag = "aiprompt-view",
-                                Children = new[]
-                                {
-                                    new TagHelperRunner
-                                    {
-                                        Helper = new AIPromptViewPromptCommandsTagHelper(), Tag = "prompt-commands",
-                                        Children = new[] { new TagHelperRunner { Helper = new AIPromptViewPromptCommandTagHelper { Id = "sum", Text = "Summarize" }, Tag = "prompt-command" } }
-                                    }
-                                }
-                            }
-                        }
-                    }
-                }
-            };
+            var tree = R(Widget(new AIPromptTagHelper(Generator) { Service = "/ai" }, "ai"), "kendo-aiprompt",
+                R(new AIPromptViewsTagHelper(), "views",
+                    R(new AIPromptViewTagHelper { Type = ViewType.Prompt, ButtonText = "Ask" }, "aiprompt-view",
+                        R(new AIPromptViewPromptCommandsTagHelper(), "prompt-commands",
+                            R(new AIPromptViewPromptCommandTagHelper { Id = "sum", Text = "Summarize" }, "prompt-command")))));
 
             Assert.Equal("<div id=\"ai\" name=\"ai\"></div>" + Script("ai", "AIPrompt",
                 "{\"service\":\"/ai\",\"views\":[{\"buttonText\":\"Ask\",\"type\":\"prompt\",\"promptCommands\":[{\"id\":\"sum\",\"text\":\"Summarize\"}]}]}"),
                 await tree.Run());
+        }
+
+        /// <summary>A widget's &lt;ai&gt; settings tag, as the grid's holds the &lt;ai-assistant&gt; options.</summary>
+        private class AiSettings : TagHelperChildBase, IAiPromptSettingsContainer
+        {
+            public Dictionary<string, object> AIPromptSettings { get; set; } = new Dictionary<string, object>();
+
+            protected override void AddSelfToParent(TagHelperContext context)
+            {
+            }
+        }
+
+        [Fact]
+        public async Task AI_assistant_tag_hands_its_prompt_options_to_the_ai_settings_and_renders_nothing()
+        {
+            var ai = new AiSettings();
+            var tree = R(ai, "ai",
+                R(new AIPromptAssistantTagHelper(Generator) { ViewContext = TaskBoardTests.NewViewContext(), ShowOutputRating = true, OnPromptRequest = "onAsk" }, "ai-assistant",
+                    R(new AIPromptMessagesSettingsTagHelper { CommandsView = "Commands" }, "messages"),
+                    R(new AIPromptOutputActionsTagHelper(), "output-actions", R(new AIPromptOutputActionTagHelper { Command = "copy" }, "output-action"))));
+
+            Assert.Equal("<ai></ai>", await tree.Run());
+            Assert.Equal(new[] { "promptRequest", "showOutputRating", "messages", "outputActions" }, ai.AIPromptSettings.Keys);
+        }
+
+        [Fact]
+        public void InlineAIPrompt_renders_popup_speech_messages_events_and_output_actions()
+        {
+            var html = Kendo().InlineAIPrompt()
+                .Name("inline").Placeholder("Ask")
+                .Popup(p => p.Width(300))
+                .SpeechToText(true)
+                .Messages(m => m.PromptSend("Go"))
+                .Events(e => e.PromptRequest("onAsk"))
+                .OutputActions(a => { a.Copy(); a.Custom().Command("star").Icon(i => i.Name("star")); })
+                .ToHtmlString();
+
+            Assert.Equal("<div data-role=\"inlineaiprompt\" id=\"inline\"></div>" + Script("inline", "InlineAIPrompt",
+                "{\"promptRequest\":onAsk,\"placeholder\":\"Ask\",\"popup\":{\"width\":300},\"speechToText\":true,\"messages\":{\"promptSend\":\"Go\"}," +
+                "\"outputActions\":[{\"command\":\"copy\"},{\"command\":\"star\",\"icon\":{\"name\":\"star\"}}]}"), html);
+        }
+
+        [Fact]
+        public async Task InlineAIPrompt_tag_renders_its_output_actions()
+        {
+            var tree = R(Widget(new InlineAIPromptTagHelper(Generator) { Placeholder = "Ask", OnPromptRequest = "onAsk" }, "inline"), "kendo-inlineaiprompt",
+                R(new InlineAIPromptOutputActionsTagHelper(), "output-actions", R(new OutputActionTagHelper { Command = "copy" }, "output-action")));
+
+            var html = await tree.Run();
+
+            Assert.StartsWith("<div id=\"inline\" name=\"inline\"></div>", html);
+            Assert.Contains("\"promptRequest\":onAsk", html);
+            Assert.Contains("\"placeholder\":\"Ask\"", html);
+            Assert.Contains("\"outputActions\":[{\"command\":\"copy\"}]", html);
+        }
+            [Fact]
+        public void PromptBox_renders_its_buttons_messages_and_events()
+        {
+            var html = Kendo().PromptBox().Name("box")
+                .Placeholder("Ask").Mode(PromptBoxMode.Multi).Rows(3)
+                .ActionButton(b => b.Icon("send").Rounded(Rounded.Full))
+                .SpeechToTextButton(false)
+                .Messages(m => m.ActionButton("Send"))
+                .Events(e => e.PromptAction("onAction"))
+                .ToHtmlString();
+
+            Assert.StartsWith("<", html);
+            Assert.Contains("kendoPromptBox({", html);
+            Assert.Contains("\"promptAction\":onAction", html);
+            Assert.Contains("\"placeholder\":\"Ask\"", html);
+            Assert.Contains("\"mode\":\"multi\"", html);
+            Assert.Contains("\"rows\":3", html);
+            Assert.Contains("\"actionButton\":{\"icon\":\"send\",\"rounded\":\"full\"}", html);
+            Assert.Contains("\"speechToTextButton\":false", html);
+            Assert.Contains("\"messages\":{\"actionButton\":\"Send\"}", html);
+        }
+
+        [Fact]
+        public async Task PromptBox_tag_renders_its_child_tags()
+        {
+            var tree = R(Widget(new PromptBoxTagHelper(Generator) { Placeholder = "Ask", Mode = PromptBoxMode.Multi, OnPromptAction = "onAction" }, "box"), "kendo-promptbox",
+                R(new PromptBoxActionButtonSettingsTagHelper { Icon = "send", Rounded = Rounded.Full }, "action-button"),
+                R(new PromptBoxSpeechToTextButtonSettingsTagHelper { Enabled = false }, "speech-to-text-button"),
+                R(new PromptBoxMessagesSettingsTagHelper { ActionButton = "Send" }, "messages"));
+
+            var html = await tree.Run();
+
+            Assert.Contains("kendoPromptBox({", html);
+            Assert.Contains("\"promptAction\":onAction", html);
+            Assert.Contains("\"placeholder\":\"Ask\"", html);
+            Assert.Contains("\"mode\":\"multi\"", html);
+            Assert.Contains("\"actionButton\":{\"icon\":\"send\",\"rounded\":\"full\"}", html);
+            Assert.Contains("\"speechToTextButton\":false", html);
+            Assert.Contains("\"messages\":{\"actionButton\":\"Send\"}", html);
+        }
+
+        [Fact]
+        public void ChainOfThought_renders_its_thoughts()
+        {
+            var html = Kendo().ChainOfThought().Name("cot")
+                .Label("Thinking").Expanded(true)
+                .Thoughts(t => t.Add().Label("Step 1").Content("Read").Completed(true))
+                .Events(e => e.ExpandedChange("onToggle"))
+                .ToHtmlString();
+
+            Assert.Contains("kendoChainOfThought({", html);
+            Assert.Contains("\"expandedChange\":onToggle", html);
+            Assert.Contains("\"label\":\"Thinking\"", html);
+            Assert.Contains("\"expanded\":true", html);
+            Assert.Contains("\"thoughts\":[{\"label\":\"Step 1\",\"content\":\"Read\",\"completed\":true}]", html);
+        }
+
+        [Fact]
+        public async Task ChainOfThought_tag_renders_its_thoughts()
+        {
+            var tree = R(Widget(new ChainOfThoughtTagHelper(Generator) { Label = "Thinking", Expanded = true, OnExpandedChange = "onToggle" }, "cot"), "kendo-chainofthought",
+                R(new ChainOfThoughtThoughtsTagHelper(), "thoughts", R(new ChainOfThoughtThoughtTagHelper { Label = "Step 1", Content = "Read", Completed = true }, "thought")));
+
+            var html = await tree.Run();
+
+            Assert.Contains("kendoChainOfThought({", html);
+            Assert.Contains("\"expandedChange\":onToggle", html);
+            Assert.Contains("\"label\":\"Thinking\"", html);
+            Assert.Contains("\"thoughts\":[{\"label\":\"Step 1\",\"content\":\"Read\",\"completed\":true}]", html);
+        }
+
+        [Fact]
+        public void Reasoning_renders_its_content_icon_and_time()
+        {
+            var html = Kendo().Reasoning().Name("why")
+                .Label("Reasoning").Content("Because").Time("2s")
+                .SvgIcon(i => i.Name("lightbulb"))
+                .Events(e => e.ExpandedChange("onToggle"))
+                .ToHtmlString();
+
+            Assert.Contains("kendoReasoning({", html);
+            Assert.Contains("\"expandedChange\":onToggle", html);
+            Assert.Contains("\"label\":\"Reasoning\"", html);
+            Assert.Contains("\"content\":\"Because\"", html);
+            Assert.Contains("\"time\":\"2s\"", html);
+            Assert.Contains("\"svgIcon\":{\"name\":\"lightbulb\"}", html);
+        }
+
+        [Fact]
+        public async Task Reasoning_tag_renders_its_svg_icon_child()
+        {
+            var tree = R(Widget(new ReasoningTagHelper(Generator) { Label = "Reasoning", Content = "Because", OnExpandedChange = "onToggle" }, "why"), "kendo-reasoning",
+                R(new ReasoningSvgIconSettingsTagHelper { Name = "lightbulb" }, "svg-icon"));
+
+            var html = await tree.Run();
+
+            Assert.Contains("kendoReasoning({", html);
+            Assert.Contains("\"expandedChange\":onToggle", html);
+            Assert.Contains("\"content\":\"Because\"", html);
+            Assert.Contains("\"svgIcon\":{\"name\":\"lightbulb\"}", html);
+        }
+
+        [Fact]
+        public void Citation_renders_its_sources_and_messages()
+        {
+            var html = Kendo().Citation().Name("cite")
+                .Label("Sources").ShowOn(CitationShowOn.Click)
+                .Sources(s => s.Add().Title("Docs").Url("/docs"))
+                .Messages(m => m.NextSourceAction("Next"))
+                .Events(e => e.Open("onOpen"))
+                .ToHtmlString();
+
+            Assert.Contains("kendoCitation({", html);
+            Assert.Contains("\"open\":onOpen", html);
+            Assert.Contains("\"label\":\"Sources\"", html);
+            Assert.Contains("\"showOn\":\"click\"", html);
+            Assert.Contains("\"sources\":[{\"url\":\"/docs\",\"title\":\"Docs\"}]", html);
+        }
+
+        [Fact]
+        public async Task Citation_tag_renders_its_sources()
+        {
+            var tree = R(Widget(new CitationTagHelper(Generator) { Label = "Sources", ShowOn = CitationShowOn.Click, OnOpen = "onOpen" }, "cite"), "kendo-citation",
+                R(new CitationSourcesTagHelper(), "sources", R(new CitationSourceTagHelper { Title = "Docs", Url = "/docs" }, "source")));
+
+            var html = await tree.Run();
+
+            Assert.Contains("kendoCitation({", html);
+            Assert.Contains("\"open\":onOpen", html);
+            Assert.Contains("\"showOn\":\"click\"", html);
+            Assert.Contains("\"sources\":[{\"url\":\"/docs\",\"title\":\"Docs\"}]", html);
+        }
+
+        [Fact]
+        public void ToolCall_renders_its_state_parameters_and_messages()
+        {
+            var html = Kendo().ToolCall().Name("tool")
+                .Label("search").State(ToolCallState.AwaitingApproval)
+                .Parameters(new { q = "x" })
+                .Messages(m => m.Approve("OK"))
+                .Events(e => e.Action("onAction"))
+                .ToHtmlString();
+
+            Assert.Contains("kendoToolCall({", html);
+            Assert.Contains("\"action\":onAction", html);
+            Assert.Contains("\"label\":\"search\"", html);
+            Assert.Contains("\"state\":\"awaitingApproval\"", html);
+            Assert.Contains("\"parameters\":{\"q\":\"x\"}", html);
+            Assert.Contains("\"messages\":{\"approve\":\"OK\"}", html);
+        }
+
+        [Fact]
+        public async Task ToolCall_tag_renders_its_messages_child()
+        {
+            var tree = R(Widget(new ToolCallTagHelper(Generator) { Label = "search", State = ToolCallState.AwaitingApproval, OnAction = "onAction" }, "tool"), "kendo-toolcall",
+                R(new ToolCallMessagesSettingsTagHelper { Approve = "OK" }, "messages"));
+
+            var html = await tree.Run();
+
+            Assert.Contains("kendoToolCall({", html);
+            Assert.Contains("\"action\":onAction", html);
+            Assert.Contains("\"state\":\"awaitingApproval\"", html);
+            Assert.Contains("\"messages\":{\"approve\":\"OK\"}", html);
+        }
+
+        [Fact]
+        public void Checkpoint_renders_its_state_mode_and_messages()
+        {
+            var html = Kendo().Checkpoint().Name("check")
+                .State(CheckpointState.Redo).DisplayMode(CheckpointDisplayMode.Hover)
+                .Messages(m => m.Restore("Undo"))
+                .Events(e => e.Action("onAction"))
+                .ToHtmlString();
+
+            Assert.Contains("kendoCheckpoint({", html);
+            Assert.Contains("\"action\":onAction", html);
+            Assert.Contains("\"state\":\"redo\"", html);
+            Assert.Contains("\"displayMode\":\"hover\"", html);
+            Assert.Contains("\"messages\":{\"restore\":\"Undo\"}", html);
+        }
+
+        [Fact]
+        public async Task Checkpoint_tag_renders_its_messages_child()
+        {
+            var tree = R(Widget(new CheckpointTagHelper(Generator) { State = CheckpointState.Redo, OnAction = "onAction" }, "check"), "kendo-checkpoint",
+                R(new CheckpointMessagesSettingsTagHelper { Restore = "Undo" }, "messages"));
+
+            var html = await tree.Run();
+
+            Assert.Contains("kendoCheckpoint({", html);
+            Assert.Contains("\"action\":onAction", html);
+            Assert.Contains("\"state\":\"redo\"", html);
+            Assert.Contains("\"messages\":{\"restore\":\"Undo\"}", html);
+        }
+
+        [Fact]
+        public void SpeechToTextButton_renders_its_icons_language_and_messages()
+        {
+            var html = Kendo().SpeechToTextButton().Name("talk")
+                .Icon("microphone").StopIcon(i => i.Name("stop"))
+                .Lang("en-US").Continuous(true)
+                .Messages(m => m.Start("Talk"))
+                .Events(e => e.Result("onResult"))
+                .ToHtmlString();
+
+            Assert.Contains("kendoSpeechToTextButton({", html);
+            Assert.Contains("\"result\":onResult", html);
+            Assert.Contains("\"icon\":\"microphone\"", html);
+            Assert.Contains("\"stopIcon\":{\"name\":\"stop\"}", html);
+            Assert.Contains("\"lang\":\"en-US\"", html);
+            Assert.Contains("\"continuous\":true", html);
+            Assert.Contains("\"messages\":{\"start\":\"Talk\"}", html);
+        }
+
+        [Fact]
+        public async Task SpeechToTextButton_tag_renders_its_icon_children()
+        {
+            var tree = R(Widget(new SpeechToTextButtonTagHelper(Generator) { Lang = "en-US", OnResult = "onResult" }, "talk"), "kendo-speechtotextbutton",
+                R(new SpeechToTextButtonIconSettingsTagHelper { Name = "microphone" }, "icon"),
+                R(new SpeechToTextButtonStopIconSettingsTagHelper { Name = "stop" }, "stop-icon"));
+
+            var html = await tree.Run();
+
+            Assert.Contains("kendoSpeechToTextButton({", html);
+            Assert.Contains("\"result\":onResult", html);
+            Assert.Contains("\"lang\":\"en-US\"", html);
+            Assert.Contains("\"icon\":{\"name\":\"microphone\"}", html);
+            Assert.Contains("\"stopIcon\":{\"name\":\"stop\"}", html);
+        }
+
+        [Fact]
+        public void SmartPasteButton_renders_its_service_and_form_fields()
+        {
+            var html = Kendo().SmartPasteButton().Name("paste")
+                .Text("Paste").Icon("paste")
+                .Service("/paste")
+                .FormFields(f => f.Add().Field("Name").Type("string").Description("Full name"))
+                .Events(e => e.RequestEnd("onEnd"))
+                .ToHtmlString();
+
+            Assert.Contains("kendoSmartPasteButton({", html);
+            Assert.Contains("\"requestEnd\":onEnd", html);
+            Assert.Contains("\"text\":\"Paste\"", html);
+            Assert.Contains("\"icon\":\"paste\"", html);
+            Assert.Contains("\"service\":\"/paste\"", html);
+            Assert.Contains("\"formFields\":[{\"field\":\"Name\",\"type\":\"string\",\"description\":\"Full name\"}]", html);
+        }
+            [Fact]
+        public void Service_given_an_action_takes_its_url_from_the_program_routes()
+        {
+            // A view of a routed request: endpoint routing resolves the action to its URL.
+            var html = ProgramFactory.HtmlHelper(TaskBoardTests.Program);
+            html.ViewContext.RouteData = new RouteData();
+            html.ViewContext.HttpContext.SetEndpoint(new Endpoint(null, null, "view"));
+
+            Assert.Contains("\"service\":\"/Home/GetData\"", html.Kendo().AIPrompt().Name("ai").Service("GetData", "Home").ToHtmlString());
+            Assert.Contains("\"service\":{\"url\":\"/Home/GetData\"}",
+                html.Kendo().InlineAIPrompt().Name("inline").Service(s => s.Url("GetData", "Home")).ToHtmlString());
+            Assert.Contains("\"service\":\"/Home/GetData\"", html.Kendo().SmartPasteButton().Name("paste").Service("GetData", "Home").ToHtmlString());
         }
     }
 }

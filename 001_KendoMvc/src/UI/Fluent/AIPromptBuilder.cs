@@ -7,6 +7,7 @@ using Microsoft.AspNetCore.Mvc.Rendering;
 using Microsoft.AspNetCore.Routing;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.AspNetCore.Mvc.Routing;
+using Microsoft.Extensions.DependencyInjection;
 using Kendo.Mvc;
 
 namespace Kendo.Mvc.UI.Fluent
@@ -426,7 +427,7 @@ namespace Kendo.Mvc.UI.Fluent
         {
             // Needs Component.ViewContext to be set; the URL is resolved once at configuration
             // time from the current request, not per call of the service.
-            var url = new UrlHelper(Component.ViewContext);
+            var url = Component.ViewContext.HttpContext.RequestServices.GetRequiredService<IUrlHelperFactory>().GetUrlHelper(Component.ViewContext);
 
             // UrlHelper.Action returns null when no route matches, and that null is then stored as
             // the service URL.

@@ -4,6 +4,7 @@ using Microsoft.AspNetCore.Mvc.Rendering;
 using Microsoft.AspNetCore.Routing;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.AspNetCore.Mvc.Routing;
+using Microsoft.Extensions.DependencyInjection;
 using Kendo.Mvc.Extensions;
 
 namespace Kendo.Mvc.UI.Fluent
@@ -95,7 +96,7 @@ namespace Kendo.Mvc.UI.Fluent
         {
             // The URL is resolved once, at configuration time, from the current request's route
             // data.
-            var url = new UrlHelper(ViewContext);
+            var url = ViewContext.HttpContext.RequestServices.GetRequiredService<IUrlHelperFactory>().GetUrlHelper(ViewContext);
 
             // Routed through Url(string), so it lands in the same Url property; a null from
             // UrlHelper.Action when no route matches is stored as is.

@@ -5,6 +5,7 @@ namespace Kendo.Mvc.UI.Fluent
     using Microsoft.AspNetCore.Routing;
     using Microsoft.AspNetCore.Mvc;
     using Microsoft.AspNetCore.Mvc.Routing;
+    using Microsoft.Extensions.DependencyInjection;
 
     /// <summary>
     /// Fluent builder for the smart paste button; every setter writes straight into the component
@@ -109,7 +110,7 @@ namespace Kendo.Mvc.UI.Fluent
         /// stores it in ServiceUrl; it throws if ViewContext is not set yet.
         /// </summary>
         public SmartPasteButtonBuilder Service(string actionName, string controllerName, RouteValueDictionary routeValues) {
-            var urlHelper = new UrlHelper(Component.ViewContext);
+            var urlHelper = Component.ViewContext.HttpContext.RequestServices.GetRequiredService<IUrlHelperFactory>().GetUrlHelper(Component.ViewContext);
             return Service(urlHelper.Action(actionName, controllerName, routeValues));
         }
 
