@@ -19,21 +19,15 @@ namespace Tests
     public class EditorsTests : IClassFixture<ProgramFactory>
     {
         private readonly ProgramFactory factory;
-        private readonly JavaScriptInitializer initializer = new JavaScriptInitializer();
-        private readonly UrlGenerator urlGenerator = new UrlGenerator();
 
         public EditorsTests(ProgramFactory factory)
         {
             this.factory = factory;
         }
 
-        private static ViewContext NewViewContext()
+        private WidgetFactory Kendo()
         {
-            return new ViewContext
-            {
-                HttpContext = new DefaultHttpContext(),
-                ViewData = new ViewDataDictionary(new EmptyModelMetadataProvider(), new ModelStateDictionary())
-            };
+            return ProgramFactory.HtmlHelper(factory).Kendo();
         }
 
         private static string Options(string html, string widget)
@@ -47,7 +41,7 @@ namespace Tests
         [Fact]
         public void TextBox_renders_its_input_and_script_with_value_label_and_prefix()
         {
-            var html = new TextBoxBuilder<string>(new TextBox<string>(NewViewContext(), initializer, urlGenerator))
+            var html = Kendo().TextBox()
                 .Name("title").Value("Hi").Placeholder("Title")
                 .Label(l => l.Content("Title").Floating(true))
                 .PrefixOptions(p => p.Icon("search").Separator(false))
@@ -65,19 +59,17 @@ namespace Tests
         [Fact]
         public void Inputs_leave_out_what_was_not_set()
         {
-            var viewContext = NewViewContext();
 
-            Assert.Equal("{}", Options(new TextBoxBuilder<string>(new TextBox<string>(viewContext, initializer, urlGenerator)).Name("a").ToHtmlString(), "TextBox"));
-            Assert.Equal("{}", Options(new DatePickerBuilder(new DatePicker(viewContext, initializer, viewContext.ViewData)).Name("b").ToHtmlString(), "DatePicker"));
-            Assert.Equal("{}", Options(new DropDownListBuilder(new DropDownList(viewContext, initializer, viewContext.ViewData, urlGenerator)).Name("c").ToHtmlString(), "DropDownList"));
-            Assert.Equal("{}", Options(new RatingBuilder(new Rating(viewContext, initializer, urlGenerator)).Name("d").ToHtmlString(), "Rating"));
+            Assert.Equal("{}", Options(Kendo().TextBox().Name("a").ToHtmlString(), "TextBox"));
+            Assert.Equal("{}", Options(Kendo().DatePicker().Name("b").ToHtmlString(), "DatePicker"));
+            Assert.Equal("{}", Options(Kendo().DropDownList().Name("c").ToHtmlString(), "DropDownList"));
+            Assert.Equal("{}", Options(Kendo().Rating().Name("d").ToHtmlString(), "Rating"));
         }
 
         [Fact]
         public void NumericTextBox_writes_its_value_range_and_format()
         {
-            var viewContext = NewViewContext();
-            var html = new NumericTextBoxBuilder<double>(new NumericTextBox<double>(viewContext, initializer, viewContext.ViewData))
+            var html = Kendo().NumericTextBox()
                 .Name("price").Value(12.5).Min(0).Max(100).Format("c").Decimals(2)
                 .ToHtmlString();
 
@@ -88,8 +80,7 @@ namespace Tests
         [Fact]
         public void DatePicker_writes_the_value_in_its_format_and_the_range_as_dates()
         {
-            var viewContext = NewViewContext();
-            var html = new DatePickerBuilder(new DatePicker(viewContext, initializer, viewContext.ViewData))
+            var html = Kendo().DatePicker()
                 .Name("born").Value(new DateTime(2020, 5, 17)).Min(new DateTime(2000, 1, 1)).Max(new DateTime(2030, 12, 31))
                 .Format("yyyy-MM-dd").Start(CalendarView.Year)
                 .ToHtmlString();
@@ -104,8 +95,7 @@ namespace Tests
         [Fact]
         public void TimePicker_takes_a_time_of_day_and_an_interval()
         {
-            var viewContext = NewViewContext();
-            var html = new TimePickerBuilder(new TimePicker(viewContext, initializer, viewContext.ViewData))
+            var html = Kendo().TimePicker()
                 .Name("at").Value(new TimeSpan(9, 30, 0)).Interval(15).Format("HH:mm")
                 .ToHtmlString();
 
@@ -116,9 +106,8 @@ namespace Tests
         [Fact]
         public void DropDownList_bound_to_local_items_sends_the_items_and_the_selected_value()
         {
-            var viewContext = NewViewContext();
             var items = new[] { new { Text = "One", Value = "1" }, new { Text = "Two", Value = "2" } };
-            var html = new DropDownListBuilder(new DropDownList(viewContext, initializer, viewContext.ViewData, urlGenerator))
+            var html = Kendo().DropDownList()
                 .Name("pick").BindTo(items).DataTextField("Text").DataValueField("Value").OptionLabel("Select...").Value("2")
                 .ToHtmlString();
 
@@ -132,8 +121,7 @@ namespace Tests
         [Fact]
         public void ComboBox_bound_to_a_remote_source_sends_the_whole_source_with_label_and_suffix()
         {
-            var viewContext = NewViewContext();
-            var html = new ComboBoxBuilder(new ComboBox(viewContext, initializer, viewContext.ViewData, urlGenerator))
+            var html = Kendo().ComboBox()
                 .Name("employee").DataTextField("Name").DataSource(ds => ds.Read(r => r.Url("/Home/GetData")).ServerFiltering())
                 .Label(l => l.Content("Employee")).SuffixOptions(s => s.TemplateId("suffix"))
                 .ToHtmlString();
@@ -147,8 +135,7 @@ namespace Tests
         [Fact]
         public void MultiSelect_writes_its_values_and_tag_mode_and_a_switched_off_animation_as_false()
         {
-            var viewContext = NewViewContext();
-            var html = new MultiSelectBuilder(new MultiSelect(viewContext, initializer, viewContext.ViewData, urlGenerator, ""))
+            var html = Kendo().MultiSelect()
                 .Name("tags").BindTo(new[] { "a", "b" }).Value(new[] { "a" }).TagMode(MultiSelectTagMode.Single).Animation(false)
                 .ToHtmlString();
 
@@ -158,11 +145,11 @@ namespace Tests
         [Fact]
         public void A_posted_value_wins_over_the_set_value_and_a_field_with_errors_is_marked()
         {
-            var viewContext = NewViewContext();
-            viewContext.ViewData.ModelState.SetModelValue("city", "Paris", "Paris");
-            viewContext.ViewData.ModelState.AddModelError("city", "Unknown city");
+            var helper = ProgramFactory.HtmlHelper(factory);
+            helper.ViewData.ModelState.SetModelValue("city", "Paris", "Paris");
+            helper.ViewData.ModelState.AddModelError("city", "Unknown city");
 
-            var html = new TextBoxBuilder<string>(new TextBox<string>(viewContext, initializer, urlGenerator))
+            var html = helper.Kendo().TextBox()
                 .Name("city").Value("Rome")
                 .ToHtmlString();
 
@@ -196,32 +183,21 @@ namespace Tests
         [Fact]
         public void Form_with_items_and_validation_summary_through_the_program_services()
         {
-            using var scope = factory.Services.CreateScope();
-            var viewContext = NewViewContext();
-            viewContext.HttpContext.RequestServices = scope.ServiceProvider;
-            new HttpContextAccessor().HttpContext = viewContext.HttpContext;
-            try
-            {
-                var html = new FormBuilder<object>(new Form<object>(viewContext, initializer, urlGenerator))
-                    .Name("profile")
-                    .Items(items =>
-                    {
-                        items.Add().Field("Name").Label("Your name");
-                        items.AddGroup().Label("Details").Layout("grid").Items(group => group.Add().Field("Age").Editor(e => e.NumericTextBox().Min(0)));
-                    })
-                    .ValidationSummary(true)
-                    .ToHtmlString();
+            var html = Kendo().Form<object>()
+                .Name("profile")
+                .Items(items =>
+                {
+                    items.Add().Field("Name").Label("Your name");
+                    items.AddGroup().Label("Details").Layout("grid").Items(group => group.Add().Field("Age").Editor(e => e.NumericTextBox().Min(0)));
+                })
+                .ValidationSummary(true)
+                .ToHtmlString();
 
-                Assert.StartsWith("<form data-role=\"form\" id=\"profile\"></form>", html);
-                Assert.Equal(
-                    "{\"items\":[{\"field\":\"Name\",\"label\":{\"text\":\"Your name\"}},{\"type\":\"group\",\"label\":{\"text\":\"Details\"},\"layout\":\"grid\"," +
-                    "\"items\":[{\"field\":\"Age\",\"editor\":\"NumericTextBox\",\"editorOptions\":{\"min\":0}}]}],\"validationSummary\":true}",
-                    Options(html, "Form"));
-            }
-            finally
-            {
-                new HttpContextAccessor().HttpContext = null;
-            }
+            Assert.StartsWith("<form data-role=\"form\" id=\"profile\"></form>", html);
+            Assert.Equal(
+                "{\"items\":[{\"field\":\"Name\",\"label\":{\"text\":\"Your name\"}},{\"type\":\"group\",\"label\":{\"text\":\"Details\"},\"layout\":\"grid\"," +
+                "\"items\":[{\"field\":\"Age\",\"editor\":\"NumericTextBox\",\"editorOptions\":{\"min\":0}}]}],\"validationSummary\":true}",
+                Options(html, "Form"));
         }
 
         [Fact]
@@ -234,7 +210,7 @@ namespace Tests
         [Fact]
         public void Wizard_writes_its_steps_with_their_buttons()
         {
-            var html = new WizardBuilder(new Wizard(NewViewContext(), initializer, urlGenerator))
+            var html = Kendo().Wizard()
                 .Name("signup")
                 .Steps(steps =>
                 {
@@ -247,6 +223,134 @@ namespace Tests
             Assert.Equal(
                 "{\"steps\":[{\"title\":\"Account\",\"content\":\"first\"},{\"title\":\"Done\",\"buttons\":[{\"name\":\"done\",\"text\":\"Finish\",\"primary\":true}]}]}",
                 Options(html, "Wizard"));
+        }
+
+        [Fact]
+        public void Upload_writes_its_async_validation_and_initial_files()
+        {
+            var html = Kendo().Upload().Name("files").Multiple(false).DropZone("#zone")
+                .Async(a => a.SaveUrl("/Home/Save").RemoveUrl("/Home/Remove").AutoUpload(false))
+                .Validation(v => v.AllowedExtensions(new[] { ".pdf" }).MaxFileSize(1000))
+                .Files(f => f.Add().Name("a.pdf").Size(10).Extension(".pdf"))
+                .Events(e => e.Select("onSelect"))
+                .ToHtmlString();
+
+            Assert.StartsWith("<input type=\"file\" name=\"files\" id=\"files\" />", html);
+            Assert.Equal(
+                "{\"select\":onSelect,\"multiple\":false,\"dropZone\":\"#zone\",\"async\":{\"saveUrl\":\"/Home/Save\",\"removeUrl\":\"/Home/Remove\",\"autoUpload\":false}," +
+                "\"validation\":{\"allowedExtensions\":[\".pdf\"],\"maxFileSize\":1000},\"files\":[{\"name\":\"a.pdf\",\"extension\":\".pdf\",\"size\":10}]}",
+                Options(html, "Upload"));
+        }
+
+        [Fact]
+        public void RadioGroup_and_CheckBoxGroup_send_their_items_and_value()
+        {
+            var radios = Kendo().RadioGroup().Name("size").Value("m").Layout(RadioGroupLayout.Horizontal).LabelPosition(RadioGroupLabelPosition.Before)
+                .Items(i => { i.Add().Label("Small").Value("s"); i.Add().Label("Medium").Value("m").Enabled(false); })
+                .Events(e => e.Change("onChange"))
+                .ToHtmlString();
+            var boxes = Kendo().CheckBoxGroup().Name("days").Value(new[] { "mo" })
+                .Items(i => { i.Add().Label("Monday").Value("mo"); i.Add().Label("Tuesday").Value("tu"); })
+                .ToHtmlString();
+
+            Assert.StartsWith("<ul data-role=\"radiogroup\" id=\"size\" name=\"size\"></ul>", radios);
+            Assert.Equal(
+                "{\"change\":onChange,\"labelPosition\":\"before\",\"layout\":\"horizontal\",\"value\":\"m\"," +
+                "\"items\":[{\"label\":\"Small\",\"value\":\"s\"},{\"enabled\":false,\"label\":\"Medium\",\"value\":\"m\"}]}",
+                Options(radios, "RadioGroup"));
+            Assert.StartsWith("<ul data-role=\"checkboxgroup\" id=\"days\" name=\"days\"></ul>", boxes);
+            Assert.Equal("{\"value\":[\"mo\"],\"items\":[{\"label\":\"Monday\",\"value\":\"mo\"},{\"label\":\"Tuesday\",\"value\":\"tu\"}]}", Options(boxes, "CheckBoxGroup"));
+        }
+
+        [Fact]
+        public void CheckBox_and_RadioButton_write_their_state_and_label()
+        {
+            var box = Kendo().CheckBox().Name("agree").Checked(true).Label("I agree").Events(e => e.Change("onChange")).ToHtmlString();
+            var radio = Kendo().RadioButton().Name("engine").Label("Diesel").Value("diesel").Checked(true).ToHtmlString();
+
+            Assert.StartsWith("<input id=\"agree\" value=\"true\" type=\"checkbox\" name=\"agree\" data-role=\"checkbox\"></input><input type=\"hidden\" name=\"agree\" value=\"false\"></input>", box);
+            Assert.Equal("{\"change\":onChange,\"checked\":true,\"label\":\"I agree\"}", Options(box, "CheckBox"));
+            Assert.StartsWith("<input name=\"engine\" id=\"engine_diesel\" type=\"radio\" />", radio);
+            Assert.Equal("{\"checked\":true,\"label\":\"Diesel\",\"value\":\"diesel\"}", Options(radio, "RadioButton"));
+        }
+
+        [Fact]
+        public void Color_widgets_write_value_palette_and_tools()
+        {
+            var picker = Kendo().ColorPicker().Name("color").Value("#ff0000").Opacity(true).TileSize(20).View(ColorPickerView.Palette)
+                .Palette(ColorPickerPalette.WebSafe).ToolIcon(t => t.Name("brush")).Events(e => e.Change("onChange")).ToHtmlString();
+
+            Assert.StartsWith("<input name=\"color\" id=\"color\" value=\"#ff0000\" />", picker);
+            Assert.Equal(
+                "{\"change\":onChange,\"value\":\"#ff0000\",\"opacity\":true,\"tileSize\":20,\"view\":\"palette\",\"toolIcon\":{\"name\":\"brush\"},\"palette\":\"websafe\"}",
+                Options(picker, "ColorPicker"));
+            Assert.Equal("{\"value\":\"#00ff00\",\"preview\":false}", Options(Kendo().FlatColorPicker().Name("flat").Value("#00ff00").Preview(false).ToHtmlString(), "FlatColorPicker"));
+            Assert.Equal(
+                "{\"value\":\"#000\",\"columns\":2,\"palette\":[\"#000\",\"#fff\"]}",
+                Options(Kendo().ColorPalette().Name("pal").Palette(new[] { "#000", "#fff" }).Columns(2).Value("#000").ToHtmlString(), "ColorPalette"));
+            Assert.Equal(
+                "{\"opacity\":true,\"value\":\"#123456\",\"format\":\"rgb\"}",
+                Options(Kendo().ColorGradient().Name("grad").Value("#123456").Opacity(true).Format(ColorGradientFormat.Rgb).ToHtmlString(), "ColorGradient"));
+        }
+
+        [Fact]
+        public void Sliders_write_range_steps_and_a_default_large_step()
+        {
+            var slider = Kendo().Slider().Name("vol").Min(0).Max(10).Value(3).ShowButtons(false).Events(e => e.Slide("onSlide")).ToHtmlString();
+            var range = Kendo().RangeSlider().Name("range").Min(0).Max(10).SmallStep(1).Values(2, 8).Tooltip(t => t.Format("{0:n0}")).ToHtmlString();
+
+            Assert.StartsWith("<input type=\"range\" name=\"vol\" id=\"vol\" min=\"0\" max=\"10\" value=\"3\" />", slider);
+            Assert.Equal("{\"slide\":onSlide,\"value\":3,\"min\":0,\"max\":10,\"largeStep\":5,\"showButtons\":false}", Options(slider, "Slider"));
+            Assert.Contains("name =\"range[0]\" value=\"2\" />", range);
+            Assert.Equal(
+                "{\"min\":0,\"max\":10,\"smallStep\":1,\"largeStep\":5,\"selectionStart\":2,\"selectionEnd\":8,\"tooltip\":{\"enabled\":null,\"format\":\"{0:n0}\",\"template\":null}}",
+                Options(range, "RangeSlider"));
+        }
+
+        [Fact]
+        public void Date_widgets_write_their_values_and_ranges_as_dates()
+        {
+            Assert.Equal(
+                "{\"value\":new Date(2024,1,3,0,0,0,0),\"min\":new Date(2000,0,1,0,0,0,0),\"max\":new Date(2030,0,1,0,0,0,0),\"format\":\"dd/MM/yyyy\"}",
+                Options(Kendo().DateInput().Name("d").Value(new DateTime(2024, 2, 3)).Format("dd/MM/yyyy").Min(new DateTime(2000, 1, 1)).Max(new DateTime(2030, 1, 1)).ToHtmlString(), "DateInput"));
+            Assert.Equal(
+                "{\"value\":new Date(2024,1,3,10,30,0,0),\"min\":new Date(2024,0,1,0,0,0,0),\"timeFormat\":\"HH:mm\",\"interval\":30}",
+                Options(Kendo().DateTimePicker().Name("at").Value(new DateTime(2024, 2, 3, 10, 30, 0)).Min(new DateTime(2024, 1, 1)).Interval(30).TimeFormat("HH:mm").ToHtmlString(), "DateTimePicker"));
+            Assert.Equal(
+                "{\"min\":new Date(2024,0,1,0,0,0,0),\"labels\":false,\"range\":{\"start\":new Date(2024,2,1,0,0,0,0),\"end\":new Date(2024,2,5,0,0,0,0)}}",
+                Options(Kendo().DateRangePicker().Name("stay").Range(r => r.Start(new DateTime(2024, 3, 1)).End(new DateTime(2024, 3, 5))).Min(new DateTime(2024, 1, 1)).Labels(false).ToHtmlString(), "DateRangePicker"));
+            Assert.Equal(
+                "{\"value\":new Date(2024,4,6,0,0,0,0),\"max\":new Date(2024,11,31,0,0,0,0),\"weekNumber\":true}",
+                Options(Kendo().Calendar().Name("cal").Value(new DateTime(2024, 5, 6)).Max(new DateTime(2024, 12, 31)).WeekNumber(true).ToHtmlString(), "Calendar"));
+            Assert.Equal(
+                "{\"value\":new Date(2024,4,6,0,0,0,0),\"views\":2}",
+                Options(Kendo().MultiViewCalendar().Name("mvc").Views(2).Value(new DateTime(2024, 5, 6)).ToHtmlString(), "MultiViewCalendar"));
+            Assert.Equal(
+                "{\"value\":3600000,\"columns\":[{\"name\":\"hours\"},{\"name\":\"minutes\"}]}",
+                Options(Kendo().TimeDurationPicker().Name("dur").Columns(c => { c.Hours(); c.Minutes(); }).Value(3600000).ToHtmlString(), "TimeDurationPicker"));
+        }
+
+        [Fact]
+        public void Signature_Captcha_and_Rating_write_their_options()
+        {
+            Assert.Equal("{\"color\":\"#000\",\"height\":100,\"width\":300}", Options(Kendo().Signature().Name("sig").Width(300).Height(100).Color("#000").ToHtmlString(), "Signature"));
+            Assert.Equal(
+                "{\"captchaImage\":\"/img\",\"captchaId\":\"1\",\"handler\":\"/Captcha/New\",\"validationHandler\":\"/Captcha/Validate\"}",
+                Options(Kendo().Captcha().Name("cap").CaptchaImage("/img").CaptchaId("1").Handler("/Captcha/New").ValidationHandler("/Captcha/Validate").ToHtmlString(), "Captcha"));
+            Assert.Equal("{\"value\":3,\"min\":1,\"max\":5,\"precision\":\"half\"}", Options(Kendo().Rating().Name("stars").Min(1).Max(5).Value(3).Precision("half").ToHtmlString(), "Rating"));
+        }
+
+        [Fact]
+        public void Editor_puts_its_value_in_the_textarea_and_the_scheduler_editors_send_theirs()
+        {
+            var editor = Kendo().Editor().Name("text").Value("<p>Hi</p>").Placeholder("Write").Resizable(true).ToHtmlString();
+
+            Assert.StartsWith("<textarea name=\"text\" id=\"text\">&lt;p&gt;Hi&lt;/p&gt;</textarea>", editor);
+            Assert.Equal("{\"placeholder\":\"Write\",\"resizable\":true}", Options(editor, "Editor"));
+            Assert.Equal(
+                "{\"start\":new Date(2024,0,1,0,0,0,0),\"value\":\"FREQ=DAILY\"}",
+                Options(Kendo().RecurrenceEditor().Name("rule").Value("FREQ=DAILY").Start(new DateTime(2024, 1, 1)).ToHtmlString(), "RecurrenceEditor"));
+            Assert.Equal("{\"value\":\"Europe/Paris\"}", Options(Kendo().TimezoneEditor().Name("tz").Value("Europe/Paris").ToHtmlString(), "TimezoneEditor"));
         }
     }
 }
