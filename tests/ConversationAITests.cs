@@ -467,6 +467,27 @@ namespace Tests
             Assert.Contains("\"formFields\":[{\"field\":\"Name\",\"type\":\"string\",\"description\":\"Full name\"}]", html);
         }
             [Fact]
+        public async Task SmartPasteButton_tag_renders_its_service_icons_and_form_fields()
+        {
+            var tree = R(Widget(new SmartPasteButtonTagHelper(Generator) { Text = "Paste", OnRequestEnd = "onEnd" }, "paste"), "kendo-smartpastebutton",
+                R(new SmartPasteButtonServiceTagHelper { Url = "/paste", RequestDataHandler = "extra" }, "service"),
+                R(new SmartPasteButtonIconSettingsTagHelper { Name = "paste" }, "icon"),
+                R(new SmartPasteButtonCancelIconSettingsTagHelper { Name = "x" }, "cancel-icon"),
+                R(new SmartPasteButtonFormFieldsTagHelper(), "form-fields",
+                    R(new SmartPasteButtonFormFieldTagHelper { Field = "Name", Type = "string", AllowedValues = new[] { "a", "b" } }, "form-field")));
+
+            var html = await tree.Run();
+
+            Assert.StartsWith("<div id=\"paste\" name=\"paste\"></div>", html);
+            Assert.Contains("\"requestEnd\":onEnd", html);
+            Assert.Contains("\"text\":\"Paste\"", html);
+            Assert.Contains("\"icon\":{\"name\":\"paste\"}", html);
+            Assert.Contains("\"cancelIcon\":{\"name\":\"x\"}", html);
+            Assert.Contains("\"service\":{\"url\":\"/paste\",\"data\":extra}", html);
+            Assert.Contains("\"formFields\":[{\"field\":\"Name\",\"type\":\"string\",\"allowedValues\":[\"a\",\"b\"]}]", html);
+        }
+
+        [Fact]
         public void Service_given_an_action_takes_its_url_from_the_program_routes()
         {
             // A view of a routed request: endpoint routing resolves the action to its URL.
