@@ -488,6 +488,54 @@ namespace Tests
         }
 
         [Fact]
+        public void Widgets_with_nothing_set_send_empty_options()
+        {
+            Assert.Contains("kendoChat({})", Kendo().Chat().Name("a").ToHtmlString());
+            Assert.Contains("kendoAIPrompt({})", Kendo().AIPrompt().Name("b").ToHtmlString());
+            Assert.Contains("kendoInlineAIPrompt({})", Kendo().InlineAIPrompt().Name("c").ToHtmlString());
+            Assert.Contains("kendoSmartPasteButton({})", Kendo().SmartPasteButton().Name("d").ToHtmlString());
+        }
+
+        [Fact]
+        public void Switched_options_go_out_as_true_as_their_options_or_not_at_all()
+        {
+            Assert.Contains("\"speechToText\":true", Kendo().Chat().Name("a").SpeechToText(true).ToHtmlString());
+            Assert.Contains("\"fileAttachment\":{\"multiple\":true}", Kendo().Chat().Name("a").FileAttachment(f => f.Multiple(true)).ToHtmlString());
+            Assert.DoesNotContain("fileAttachment", Kendo().Chat().Name("a").FileAttachment(f => f.Multiple(true)).FileAttachment(false).ToHtmlString());
+            Assert.Contains("\"speechToText\":true", Kendo().AIPrompt().Name("b").SpeechToText().ToHtmlString());
+            Assert.Contains("\"speechToText\":{\"lang\":\"de\"}", Kendo().AIPrompt().Name("b").SpeechToText(s => s.Lang("de")).ToHtmlString());
+            Assert.DoesNotContain("speechToText", Kendo().AIPrompt().Name("b").SpeechToText(false).ToHtmlString());
+        }
+
+        [Fact]
+        public void Chat_template_handler_wins_over_template_id_and_a_data_source_id_over_the_data()
+        {
+#pragma warning disable CS0618
+            var html = Kendo().Chat().Name("a")
+                .MessageTemplateId("msg").MessageTemplateHandler("renderMessage")
+                .TimestampTemplateId("time")
+                .BindTo(new[] { new ChatMessage { Text = "Hi" } }).DataSource("shared")
+                .ToHtmlString();
+#pragma warning restore CS0618
+
+            Assert.Contains("\"messageTemplate\":renderMessage", html);
+            Assert.Contains("\"timestampTemplate\":jQuery('#time').html()", html);
+            Assert.Contains("\"dataSource\":\"shared\"", html);
+            Assert.DoesNotContain("Hi", html);
+        }
+
+        [Fact]
+        public async Task Icon_attribute_wins_over_the_icon_tag_and_an_empty_icon_tag_is_left_out()
+        {
+            var tree = R(Widget(new SmartPasteButtonTagHelper(Generator) { Icon = "paste" }, "paste"), "kendo-smartpastebutton",
+                R(new SmartPasteButtonIconSettingsTagHelper { Name = "clipboard" }, "icon"),
+                R(new SmartPasteButtonCancelIconSettingsTagHelper(), "cancel-icon"),
+                R(new SmartPasteButtonFormFieldsTagHelper(), "form-fields"));
+
+            Assert.Contains("kendoSmartPasteButton({\"icon\":\"paste\"})", await tree.Run());
+        }
+
+        [Fact]
         public void Service_given_an_action_takes_its_url_from_the_program_routes()
         {
             // A view of a routed request: endpoint routing resolves the action to its URL.
