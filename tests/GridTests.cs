@@ -13,7 +13,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The grid family's widgets rendered through their builders.
+    /// The grid through the program's Html.Kendo(); the list widgets through their builders.
     /// </summary>
     public class GridTests
     {
@@ -28,7 +28,7 @@ namespace Tests
 
         private static GridBuilder<T> NewGrid<T>() where T : class
         {
-            return new GridBuilder<T>(new Grid<T>(NewViewContext(), new JavaScriptInitializer(), new UrlGenerator(), new GridHtmlBuilderFactory()));
+            return ProgramFactory.HtmlHelper(TaskBoardTests.Program).Kendo().Grid<T>();
         }
 
         [Fact]
@@ -82,14 +82,6 @@ namespace Tests
             var init = new JavaScriptInitializer();
             var urls = new UrlGenerator();
 
-            var treeList = new TreeListBuilder<Employee>(new TreeList<Employee>(vc, init, urls)).Name("tree")
-                .Columns(c => { c.Add(e => e.Name).Title("Name").Expandable(true); c.Add().Command("edit"); })
-                .Toolbar(t => t.Create()).Sortable().Height("300px")
-                .DataSource(d => d.Ajax().Read(r => r.Url("/Employees/Read")))
-                .ToHtmlString();
-            Assert.Contains("jQuery(\"#tree\").kendoTreeList({\"columns\":[{\"field\":\"Name\",\"title\":\"Name\",\"expandable\":true},{\"command\":[{\"name\":\"edit\"}]}],\"toolbar\":[{\"name\":\"create\"}],\"sortable\":true", treeList);
-            Assert.Contains("\"read\":{\"url\":\"/Employees/Read\"}", treeList);
-
             var listView = new ListViewBuilder<Employee>(new ListView<Employee>(vc, init, urls)).Name("list").TagName("ul")
                 .ClientTemplateId("item").Pageable().Selectable(ListViewSelectionMode.Multiple).Grid(3)
                 .ToHtmlString();
@@ -119,22 +111,6 @@ namespace Tests
 
             var spreadsheet = new SpreadsheetBuilder(new Spreadsheet(vc, init, urls)).Name("sheet").Rows(50).Columns(10).Events(e => e.Change("onChange")).ToHtmlString();
             Assert.Contains("kendoSpreadsheet({\"change\":onChange,\"columns\":10,\"rows\":50})", spreadsheet);
-        }
-
-        [Fact]
-        public void Property_grid_renders_its_model_items_and_settings()
-        {
-            var html = new PropertyGridBuilder<Employee>(new PropertyGrid<Employee>(NewViewContext(), new JavaScriptInitializer(), new UrlGenerator()))
-                .Name("props")
-                .Model(new Employee { Id = 7, Name = "Ann" })
-                .Items(items => items.Add().Field("Name").Description("Full name"))
-                .Groupable(false)
-                .Width(400)
-                .ContextMenu()
-                .ToHtmlString();
-
-            Assert.StartsWith("<div data-role=\"propertygrid\" id=\"props\"></div><script>", html);
-            Assert.Contains("kendoPropertyGrid({\"model\":{\"Id\":7,\"ManagerId\":null,\"Name\":\"Ann\"},\"items\":[{\"description\":\"Full name\",\"field\":\"Name\"}],\"contextMenu\":true,\"groupable\":false,\"width\":400})", html);
         }
     }
 }

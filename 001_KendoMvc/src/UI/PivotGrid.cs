@@ -17,6 +17,8 @@ namespace Kendo.Mvc.UI
         {
             UrlGenerator = urlGenerator;
             DataSource = new PivotDataSource();
+            Excel = new PivotGridExcelSettings<T>();
+            Pdf = new PivotGridPdfSettings<T> { PivotGrid = this };
         }
 
         public IUrlGenerator UrlGenerator { get; private set; }
@@ -38,6 +40,10 @@ namespace Kendo.Mvc.UI
         public bool? Sortable { get; set; }
 
         public bool? Reorderable { get; set; }
+
+        public PivotGridExcelSettings<T> Excel { get; private set; }
+
+        public PivotGridPdfSettings<T> Pdf { get; private set; }
 
         public override void WriteInitializationScript(TextWriter writer)
         {
@@ -100,6 +106,18 @@ namespace Kendo.Mvc.UI
             if (Reorderable.HasValue)
             {
                 json["reorderable"] = Reorderable;
+            }
+
+            var excel = Excel.Serialize();
+            if (excel.Any())
+            {
+                json["excel"] = excel;
+            }
+
+            var pdf = Pdf.Serialize();
+            if (pdf.Any())
+            {
+                json["pdf"] = pdf;
             }
 
             return json;
