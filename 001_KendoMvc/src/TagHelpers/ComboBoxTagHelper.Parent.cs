@@ -6,6 +6,7 @@ namespace Kendo.Mvc.TagHelpers
     using System.Threading.Tasks;
     using Kendo.Mvc.Extensions;
     using Kendo.Mvc.Rendering;
+    using Kendo.Mvc.SharedSettings.Interfaces;
     using Kendo.Mvc.UI;
     using Microsoft.AspNetCore.Mvc.TagHelpers;
     using Microsoft.AspNetCore.Razor.TagHelpers;
@@ -14,7 +15,9 @@ namespace Kendo.Mvc.TagHelpers
     /// The &lt;kendo-combobox&gt; tag: the element and ComboBox script of a list widget; data from a datasource child, bind-to items or a datasource id.
     /// </summary>
     [HtmlTargetElement("kendo-combobox")]
-    public class ComboBoxTagHelper : DropDownBaseTagHelper
+    [HtmlTargetElement("combobox-editor", ParentTag = "form-item")]
+    [HtmlTargetElement("combobox-editor", ParentTag = "property-grid-item")]
+    public class ComboBoxTagHelper : DropDownBaseTagHelper, IKendoFormEditor
     {
         public ComboBoxTagHelper(IKendoHtmlGenerator generator)
             : base(generator)
@@ -89,7 +92,40 @@ namespace Kendo.Mvc.TagHelpers
         {
             // The child tags hand themselves over before the settings are serialized.
             await output.GetChildContentAsync();
+
+            // Inside a form item the options go to the item and this element renders nothing.
+            if (TryAddAsEditor(context))
+            {
+                IsSettingsContainer = true;
+                output.SuppressOutput();
+            }
+
             await base.ProcessAsync(context, output);
+        }
+
+        /// <summary>
+        /// Set once the options went to an enclosing form item.
+        /// </summary>
+        [HtmlAttributeNotBound]
+        public bool IsNested { get; set; }
+
+        /// <summary>
+        /// Hands the options to the nearest editor container (a form item); false when there is none.
+        /// </summary>
+        public bool TryAddAsEditor(TagHelperContext context)
+        {
+            foreach (var item in context.Items.Reverse())
+            {
+                if (item.Value is IEditorContainer editorContainer)
+                {
+                    IsNested = true;
+                    editorContainer.EditorOptions = Serialize() as Dictionary<string, object>;
+                    editorContainer.Editor = "ComboBox";
+                    return true;
+                }
+            }
+
+            return false;
         }
 
         protected override void WriteHtml(TagHelperOutput output)
