@@ -40,8 +40,10 @@ namespace Kendo.Mvc.TagHelpers
 
         public bool? ClearButton { get; set; }
 
+        [HtmlAttributeName("datatextfield")]
         public string DataTextField { get; set; }
 
+        [HtmlAttributeName("datavaluefield")]
         public string DataValueField { get; set; }
 
         public bool? Enable { get; set; }
