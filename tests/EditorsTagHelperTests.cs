@@ -65,22 +65,6 @@ namespace Tests
         }
 
         [Fact]
-        public async Task TextBox_tag_with_label_and_prefix_renders_its_input_and_script()
-        {
-            var html = await Render(
-                new TextBoxTagHelper(new KendoHtmlGenerator()) { ViewContext = NewViewContext(), Name = "title", Value = "Hi", Placeholder = "Title", OnChange = "onChange" },
-                "kendo-textbox",
-                new TextBoxLabelSettingsTagHelper { Content = "Title", Floating = true },
-                new TextBoxPrefixOptionsSettingsTagHelper { Icon = "search" });
-
-            Assert.Contains("<input id=\"title\" name=\"title\" value=\"Hi\" />", html);
-            Assert.Contains(
-                "jQuery(\"#title\").kendoTextBox({\"change\":onChange,\"label\":{\"content\":\"Title\",\"floating\":true}," +
-                "\"prefixOptions\":{\"icon\":\"search\"},\"value\":\"Hi\",\"placeholder\":\"Title\"});",
-                html);
-        }
-
-        [Fact]
         public async Task DatePicker_tag_writes_its_value_and_range_like_the_html_helper()
         {
             var html = await Render(

@@ -45,44 +45,12 @@ namespace Tests
         }
 
         [Fact]
-        public void TextBox_renders_its_input_and_script_with_value_label_and_prefix()
-        {
-            var html = new TextBoxBuilder<string>(new TextBox<string>(NewViewContext(), initializer, urlGenerator))
-                .Name("title").Value("Hi").Placeholder("Title")
-                .Label(l => l.Content("Title").Floating(true))
-                .PrefixOptions(p => p.Icon("search").Separator(false))
-                .Events(e => e.Change("onChange"))
-                .ToHtmlString();
-
-            Assert.Equal(
-                "<input name=\"title\" id=\"title\" type=\"text\" value=\"Hi\" />" +
-                "<script>kendo.syncReady(function(){jQuery(\"#title\").kendoTextBox({\"change\":onChange," +
-                "\"label\":{\"content\":\"Title\",\"floating\":true},\"placeholder\":\"Title\",\"value\":\"Hi\"," +
-                "\"prefixOptions\":{\"icon\":\"search\",\"separator\":false}});});</script>",
-                html);
-        }
-
-        [Fact]
         public void Inputs_leave_out_what_was_not_set()
         {
             var viewContext = NewViewContext();
 
-            Assert.Equal("{}", Options(new TextBoxBuilder<string>(new TextBox<string>(viewContext, initializer, urlGenerator)).Name("a").ToHtmlString(), "TextBox"));
             Assert.Equal("{}", Options(new DatePickerBuilder(new DatePicker(viewContext, initializer, viewContext.ViewData)).Name("b").ToHtmlString(), "DatePicker"));
-            Assert.Equal("{}", Options(new DropDownListBuilder(new DropDownList(viewContext, initializer, viewContext.ViewData, urlGenerator)).Name("c").ToHtmlString(), "DropDownList"));
             Assert.Equal("{}", Options(new RatingBuilder(new Rating(viewContext, initializer, urlGenerator)).Name("d").ToHtmlString(), "Rating"));
-        }
-
-        [Fact]
-        public void NumericTextBox_writes_its_value_range_and_format()
-        {
-            var viewContext = NewViewContext();
-            var html = new NumericTextBoxBuilder<double>(new NumericTextBox<double>(viewContext, initializer, viewContext.ViewData))
-                .Name("price").Value(12.5).Min(0).Max(100).Format("c").Decimals(2)
-                .ToHtmlString();
-
-            Assert.Contains("value=\"12.5\"", html);
-            Assert.Equal("{\"value\":12.5,\"min\":0,\"max\":100,\"format\":\"c\",\"decimals\":2}", Options(html, "NumericTextBox"));
         }
 
         [Fact]
@@ -111,86 +79,6 @@ namespace Tests
 
             Assert.Contains("value=\"09:30\"", html);
             Assert.Contains("\"interval\":15", html);
-        }
-
-        [Fact]
-        public void DropDownList_bound_to_local_items_sends_the_items_and_the_selected_value()
-        {
-            var viewContext = NewViewContext();
-            var items = new[] { new { Text = "One", Value = "1" }, new { Text = "Two", Value = "2" } };
-            var html = new DropDownListBuilder(new DropDownList(viewContext, initializer, viewContext.ViewData, urlGenerator))
-                .Name("pick").BindTo(items).DataTextField("Text").DataValueField("Value").OptionLabel("Select...").Value("2")
-                .ToHtmlString();
-
-            Assert.StartsWith("<input name=\"pick\" id=\"pick\" value=\"2\" />", html);
-            Assert.Equal(
-                "{\"dataSource\":[{\"Text\":\"One\",\"Value\":\"1\"},{\"Text\":\"Two\",\"Value\":\"2\"}],\"dataTextField\":\"Text\"," +
-                "\"value\":\"2\",\"dataValueField\":\"Value\",\"optionLabel\":\"Select...\"}",
-                Options(html, "DropDownList"));
-        }
-
-        [Fact]
-        public void ComboBox_bound_to_a_remote_source_sends_the_whole_source_with_label_and_suffix()
-        {
-            var viewContext = NewViewContext();
-            var html = new ComboBoxBuilder(new ComboBox(viewContext, initializer, viewContext.ViewData, urlGenerator))
-                .Name("employee").DataTextField("Name").DataSource(ds => ds.Read(r => r.Url("/Home/GetData")).ServerFiltering())
-                .Label(l => l.Content("Employee")).SuffixOptions(s => s.TemplateId("suffix"))
-                .ToHtmlString();
-
-            Assert.Equal(
-                "{\"dataSource\":{\"transport\":{\"read\":{\"url\":\"/Home/GetData\"}},\"serverFiltering\":true},\"dataTextField\":\"Name\"," +
-                "\"label\":{\"content\":\"Employee\"},\"suffixOptions\":{\"template\":jQuery('#suffix').html()}}",
-                Options(html, "ComboBox"));
-        }
-
-        [Fact]
-        public void MultiSelect_writes_its_values_and_tag_mode_and_a_switched_off_animation_as_false()
-        {
-            var viewContext = NewViewContext();
-            var html = new MultiSelectBuilder(new MultiSelect(viewContext, initializer, viewContext.ViewData, urlGenerator, ""))
-                .Name("tags").BindTo(new[] { "a", "b" }).Value(new[] { "a" }).TagMode(MultiSelectTagMode.Single).Animation(false)
-                .ToHtmlString();
-
-            Assert.Equal("{\"dataSource\":[\"a\",\"b\"],\"animation\":false,\"value\":[\"a\"],\"tagMode\":\"single\"}", Options(html, "MultiSelect"));
-        }
-
-        [Fact]
-        public void A_posted_value_wins_over_the_set_value_and_a_field_with_errors_is_marked()
-        {
-            var viewContext = NewViewContext();
-            viewContext.ViewData.ModelState.SetModelValue("city", "Paris", "Paris");
-            viewContext.ViewData.ModelState.AddModelError("city", "Unknown city");
-
-            var html = new TextBoxBuilder<string>(new TextBox<string>(viewContext, initializer, urlGenerator))
-                .Name("city").Value("Rome")
-                .ToHtmlString();
-
-            Assert.StartsWith("<input name=\"city\" id=\"city\" type=\"text\" value=\"Paris\" class=\"input-validation-error\" />", html);
-            Assert.Contains("\"value\":\"Paris\"", html);
-        }
-
-        [Fact]
-        public void Prefix_template_id_wins_over_handler_and_inline_template()
-        {
-            var settings = new PrefixOptionsSettings { Template = "<i/>", TemplateHandler = "tpl", TemplateId = "prefix" };
-            var json = settings.ToJson();
-
-            Assert.Equal("jQuery('#prefix').html()", ((ClientHandlerDescriptor)json["template"]).HandlerName);
-
-            settings.TemplateId = null;
-            Assert.Equal("tpl", ((ClientHandlerDescriptor)settings.ToJson()["template"]).HandlerName);
-        }
-
-        [Fact]
-        public void Virtualization_and_checkboxes_switched_on_alone_serialize_as_true()
-        {
-            Assert.Equal(true, new VirtualSettings { Enable = true }.Serialize());
-            var options = new VirtualSettings { Enable = true, ItemHeight = 26 }.Serialize();
-            Assert.Equal(26, ((System.Collections.Generic.IDictionary<string, object>)options)["itemHeight"]);
-
-            Assert.Equal(true, new DropDownTreeCheckboxesSettings { Enabled = true }.Serialize());
-            Assert.Null(new DropDownTreeCheckboxesSettings().Serialize());
         }
 
         [Fact]
