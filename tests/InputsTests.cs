@@ -150,15 +150,16 @@ namespace Tests
         }
 
         [Fact]
-        public void MaskedTextBox_writes_its_mask_rules_and_prefix()
+        public void MaskedTextBox_writes_its_mask_rules_prefix_and_suffix_icon()
         {
             var html = Kendo().MaskedTextBox().Name("phone").Mask("(999) 000").Value("555")
-                .Rules(r => r.Add('~', "/[+-]/")).PrefixOptions(p => p.Icon("phone"))
+                .Rules(r => r.Add('~', "/[+-]/")).PrefixOptions(p => p.Icon("phone")).SuffixOptions(x => x.Icon(i => i.Name("check")).Separator(false))
                 .ToHtmlString();
 
             Assert.Equal(
                 "<input Name=\"phone\" Id=\"phone\" value=\"555\" /><script>kendo.syncReady(function(){jQuery(\"#phone\").kendoMaskedTextBox(" +
-                "{\"value\":\"555\",\"mask\":\"(999) 000\",\"rules\":{\"~\":\"/[+-]/\"},\"prefixOptions\":{\"icon\":\"phone\"}});});</script>",
+                "{\"value\":\"555\",\"mask\":\"(999) 000\",\"rules\":{\"~\":\"/[+-]/\"},\"prefixOptions\":{\"icon\":\"phone\"}," +
+                "\"suffixOptions\":{\"icon\":{\"name\":\"check\"},\"separator\":false}});});</script>",
                 html);
         }
 
@@ -180,13 +181,14 @@ namespace Tests
         }
 
         [Fact]
-        public void TextArea_renders_its_text_and_rows_length_and_resize()
+        public void TextArea_renders_its_text_rows_length_resize_and_prefix_icon()
         {
-            var html = Kendo().TextArea().Name("notes").Value("long").Rows(3).MaxLength(200).Resize(TextAreaResize.Vertical).ToHtmlString();
+            var html = Kendo().TextArea().Name("notes").Value("long").Rows(3).MaxLength(200).Resize(TextAreaResize.Vertical)
+                .PrefixOptions(p => p.Icon(i => i.Name("pen"))).ToHtmlString();
 
             Assert.Equal(
                 "<textarea name=\"notes\" id=\"notes\">long</textarea><script>kendo.syncReady(function(){jQuery(\"#notes\").kendoTextArea(" +
-                "{\"maxLength\":200,\"rows\":3,\"value\":\"long\",\"resize\":\"vertical\"});});</script>",
+                "{\"maxLength\":200,\"rows\":3,\"value\":\"long\",\"resize\":\"vertical\",\"prefixOptions\":{\"icon\":{\"name\":\"pen\"}}});});</script>",
                 html);
         }
 

@@ -18,8 +18,8 @@ namespace Kendo.Mvc.UI
             : base(viewContext, initializer, viewData, urlGenerator)
         {
             Messages = new MessagesSettings();
-            PrefixOptions = new PrefixOptionsSettings();
-            SuffixOptions = new SuffixOptionsSettings();
+            PrefixOptions = new ComboBoxPrefixOptionsSettings { ComboBox = this };
+            SuffixOptions = new ComboBoxSuffixOptionsSettings { ComboBox = this };
         }
 
         public bool? AutoBind { get; set; }
@@ -62,9 +62,9 @@ namespace Kendo.Mvc.UI
 
         public MessagesSettings Messages { get; private set; }
 
-        public PrefixOptionsSettings PrefixOptions { get; private set; }
+        public ComboBoxPrefixOptionsSettings PrefixOptions { get; private set; }
 
-        public SuffixOptionsSettings SuffixOptions { get; private set; }
+        public ComboBoxSuffixOptionsSettings SuffixOptions { get; private set; }
 
         public override IDictionary<string, object> Serialize()
         {
@@ -171,13 +171,13 @@ namespace Kendo.Mvc.UI
                 json["messages"] = messages;
             }
 
-            var prefixOptions = PrefixOptions.ToJson();
+            var prefixOptions = PrefixOptions.Serialize();
             if (prefixOptions.Any())
             {
                 json["prefixOptions"] = prefixOptions;
             }
 
-            var suffixOptions = SuffixOptions.ToJson();
+            var suffixOptions = SuffixOptions.Serialize();
             if (suffixOptions.Any())
             {
                 json["suffixOptions"] = suffixOptions;

@@ -18,9 +18,11 @@ namespace Kendo.Mvc.UI
             : base(viewContext, initializer, viewData)
         {
             Label = new LabelSettings();
-            PrefixOptions = new PrefixOptionsSettings();
-            SuffixOptions = new SuffixOptionsSettings();
+            PrefixOptions = new MaskedTextBoxPrefixOptionsSettings { MaskedTextBox = this };
+            SuffixOptions = new MaskedTextBoxSuffixOptionsSettings { MaskedTextBox = this };
         }
+
+        public string IdPrefix { get; } = "#";
 
         public string Value { get; set; }
 
@@ -50,9 +52,9 @@ namespace Kendo.Mvc.UI
 
         public LabelSettings Label { get; private set; }
 
-        public PrefixOptionsSettings PrefixOptions { get; private set; }
+        public MaskedTextBoxPrefixOptionsSettings PrefixOptions { get; private set; }
 
-        public SuffixOptionsSettings SuffixOptions { get; private set; }
+        public MaskedTextBoxSuffixOptionsSettings SuffixOptions { get; private set; }
 
         public override IDictionary<string, object> Serialize()
         {
@@ -129,13 +131,13 @@ namespace Kendo.Mvc.UI
                 json["label"] = label;
             }
 
-            var prefixOptions = PrefixOptions.ToJson();
+            var prefixOptions = PrefixOptions.Serialize();
             if (prefixOptions.Any())
             {
                 json["prefixOptions"] = prefixOptions;
             }
 
-            var suffixOptions = SuffixOptions.ToJson();
+            var suffixOptions = SuffixOptions.Serialize();
             if (suffixOptions.Any())
             {
                 json["suffixOptions"] = suffixOptions;

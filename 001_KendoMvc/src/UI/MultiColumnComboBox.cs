@@ -31,9 +31,9 @@ namespace Kendo.Mvc.UI
 
             Messages = new MessagesSettings();
 
-            PrefixOptions = new PrefixOptionsSettings();
+            PrefixOptions = new MultiColumnComboBoxPrefixOptionsSettings { MultiColumnComboBox = this };
 
-            SuffixOptions = new SuffixOptionsSettings();
+            SuffixOptions = new MultiColumnComboBoxSuffixOptionsSettings { MultiColumnComboBox = this };
         }
         /// <summary>
         /// Gets or sets if the MultiColumnComboBox component should automatically perform a server request for data. If false the MultiColumnComboBox should be initialized with the desired data.
@@ -133,12 +133,12 @@ namespace Kendo.Mvc.UI
         /// <summary>
         /// Defines the prefix components configuration.
         /// </summary>
-        public PrefixOptionsSettings PrefixOptions { get; set; }
+        public MultiColumnComboBoxPrefixOptionsSettings PrefixOptions { get; set; }
 
         /// <summary>
         /// Defines the suffix components configuration.
         /// </summary>
-        public SuffixOptionsSettings SuffixOptions { get; set; }
+        public MultiColumnComboBoxSuffixOptionsSettings SuffixOptions { get; set; }
 
         /// <summary>
         /// Defines the input mode that is to be used for mobile keyboards.
@@ -268,13 +268,13 @@ namespace Kendo.Mvc.UI
                 settings["fillMode"] = this.FillMode.Value.Serialize();
             }
 
-            var prefixOptions = PrefixOptions.ToJson();
+            var prefixOptions = PrefixOptions.Serialize();
             if (prefixOptions.Any())
             {
                 settings["prefixOptions"] = prefixOptions;
             }
 
-            var suffixOptions = SuffixOptions.ToJson();
+            var suffixOptions = SuffixOptions.Serialize();
             if (suffixOptions.Any())
             {
                 settings["suffixOptions"] = suffixOptions;

@@ -17,8 +17,8 @@ namespace Kendo.Mvc.UI
         {
             UrlGenerator = urlGenerator;
             Label = new TextBoxLabelSettings();
-            PrefixOptions = new PrefixOptionsSettings();
-            SuffixOptions = new SuffixOptionsSettings();
+            PrefixOptions = new TextAreaPrefixOptionsSettings { TextArea = this };
+            SuffixOptions = new TextAreaSuffixOptionsSettings { TextArea = this };
         }
 
         internal IUrlGenerator UrlGenerator { get; private set; }
@@ -62,9 +62,9 @@ namespace Kendo.Mvc.UI
 
         public TextAreaLayoutFlow? LayoutFlow { get; set; }
 
-        public PrefixOptionsSettings PrefixOptions { get; private set; }
+        public TextAreaPrefixOptionsSettings PrefixOptions { get; private set; }
 
-        public SuffixOptionsSettings SuffixOptions { get; private set; }
+        public TextAreaSuffixOptionsSettings SuffixOptions { get; private set; }
 
         public override IDictionary<string, object> Serialize()
         {
@@ -150,13 +150,13 @@ namespace Kendo.Mvc.UI
                 json["layoutFlow"] = LayoutFlow.Value.Serialize();
             }
 
-            var prefix = PrefixOptions.ToJson();
+            var prefix = PrefixOptions.Serialize();
             if (prefix.Any())
             {
                 json["prefixOptions"] = prefix;
             }
 
-            var suffix = SuffixOptions.ToJson();
+            var suffix = SuffixOptions.Serialize();
             if (suffix.Any())
             {
                 json["suffixOptions"] = suffix;

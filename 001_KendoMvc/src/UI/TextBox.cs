@@ -18,8 +18,8 @@ namespace Kendo.Mvc.UI
         {
             UrlGenerator = urlGenerator;
             Label = new TextBoxLabelSettings<T> { TextBox = this };
-            PrefixOptions = new PrefixOptionsSettings();
-            SuffixOptions = new SuffixOptionsSettings();
+            PrefixOptions = new TextBoxPrefixOptionsSettings<T> { TextBox = this };
+            SuffixOptions = new TextBoxSuffixOptionsSettings<T> { TextBox = this };
         }
 
         internal IUrlGenerator UrlGenerator { get; private set; }
@@ -51,9 +51,9 @@ namespace Kendo.Mvc.UI
 
         public FillMode? FillMode { get; set; }
 
-        public PrefixOptionsSettings PrefixOptions { get; private set; }
+        public TextBoxPrefixOptionsSettings<T> PrefixOptions { get; private set; }
 
-        public SuffixOptionsSettings SuffixOptions { get; private set; }
+        public TextBoxSuffixOptionsSettings<T> SuffixOptions { get; private set; }
 
         public override IDictionary<string, object> Serialize()
         {
@@ -115,13 +115,13 @@ namespace Kendo.Mvc.UI
                 json["fillMode"] = FillMode.Value.Serialize();
             }
 
-            var prefix = PrefixOptions.ToJson();
+            var prefix = PrefixOptions.Serialize();
             if (prefix.Any())
             {
                 json["prefixOptions"] = prefix;
             }
 
-            var suffix = SuffixOptions.ToJson();
+            var suffix = SuffixOptions.Serialize();
             if (suffix.Any())
             {
                 json["suffixOptions"] = suffix;

@@ -132,15 +132,15 @@ namespace Kendo.Mvc.UI.Fluent
             return this;
         }
 
-        public ComboBoxBuilder PrefixOptions(Action<PrefixOptionsSettingsBuilder> configurator)
+        public ComboBoxBuilder PrefixOptions(Action<ComboBoxPrefixOptionsSettingsBuilder> configurator)
         {
-            configurator(new PrefixOptionsSettingsBuilder(Component.PrefixOptions));
+            configurator(new ComboBoxPrefixOptionsSettingsBuilder(Component.PrefixOptions));
             return this;
         }
 
-        public ComboBoxBuilder SuffixOptions(Action<SuffixOptionsSettingsBuilder> configurator)
+        public ComboBoxBuilder SuffixOptions(Action<ComboBoxSuffixOptionsSettingsBuilder> configurator)
         {
-            configurator(new SuffixOptionsSettingsBuilder(Component.SuffixOptions));
+            configurator(new ComboBoxSuffixOptionsSettingsBuilder(Component.SuffixOptions));
             return this;
         }
 

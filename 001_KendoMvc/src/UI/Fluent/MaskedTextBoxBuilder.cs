@@ -84,15 +84,15 @@ namespace Kendo.Mvc.UI.Fluent
             return this;
         }
 
-        public MaskedTextBoxBuilder PrefixOptions(Action<PrefixOptionsSettingsBuilder> configurator)
+        public MaskedTextBoxBuilder PrefixOptions(Action<MaskedTextBoxPrefixOptionsSettingsBuilder> configurator)
         {
-            configurator(new PrefixOptionsSettingsBuilder(Component.PrefixOptions));
+            configurator(new MaskedTextBoxPrefixOptionsSettingsBuilder(Component.PrefixOptions));
             return this;
         }
 
-        public MaskedTextBoxBuilder SuffixOptions(Action<SuffixOptionsSettingsBuilder> configurator)
+        public MaskedTextBoxBuilder SuffixOptions(Action<MaskedTextBoxSuffixOptionsSettingsBuilder> configurator)
         {
-            configurator(new SuffixOptionsSettingsBuilder(Component.SuffixOptions));
+            configurator(new MaskedTextBoxSuffixOptionsSettingsBuilder(Component.SuffixOptions));
             return this;
         }
 

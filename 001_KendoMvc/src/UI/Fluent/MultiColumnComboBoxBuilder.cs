@@ -138,15 +138,15 @@ namespace Kendo.Mvc.UI.Fluent
             return this;
         }
 
-        public MultiColumnComboBoxBuilder PrefixOptions(Action<PrefixOptionsSettingsBuilder> configurator)
+        public MultiColumnComboBoxBuilder PrefixOptions(Action<MultiColumnComboBoxPrefixOptionsSettingsBuilder> configurator)
         {
-            configurator(new PrefixOptionsSettingsBuilder(Component.PrefixOptions));
+            configurator(new MultiColumnComboBoxPrefixOptionsSettingsBuilder(Component.PrefixOptions));
             return this;
         }
 
-        public MultiColumnComboBoxBuilder SuffixOptions(Action<SuffixOptionsSettingsBuilder> configurator)
+        public MultiColumnComboBoxBuilder SuffixOptions(Action<MultiColumnComboBoxSuffixOptionsSettingsBuilder> configurator)
         {
-            configurator(new SuffixOptionsSettingsBuilder(Component.SuffixOptions));
+            configurator(new MultiColumnComboBoxSuffixOptionsSettingsBuilder(Component.SuffixOptions));
             return this;
         }
 

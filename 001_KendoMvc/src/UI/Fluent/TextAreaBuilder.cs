@@ -152,15 +152,15 @@ namespace Kendo.Mvc.UI.Fluent
         /// The prefix and suffix builders edit the component's existing settings in place. They do
         /// not replace those settings.
         /// </summary>
-        public TextAreaBuilder PrefixOptions(Action<PrefixOptionsSettingsBuilder> configurator)
+        public TextAreaBuilder PrefixOptions(Action<TextAreaPrefixOptionsSettingsBuilder> configurator)
         {
-            configurator(new PrefixOptionsSettingsBuilder(Component.PrefixOptions));
+            configurator(new TextAreaPrefixOptionsSettingsBuilder(Component.PrefixOptions));
             return this;
         }
 
-        public TextAreaBuilder SuffixOptions(Action<SuffixOptionsSettingsBuilder> configurator)
+        public TextAreaBuilder SuffixOptions(Action<TextAreaSuffixOptionsSettingsBuilder> configurator)
         {
-            configurator(new SuffixOptionsSettingsBuilder(Component.SuffixOptions));
+            configurator(new TextAreaSuffixOptionsSettingsBuilder(Component.SuffixOptions));
             return this;
         }
     }

@@ -109,15 +109,15 @@ namespace Kendo.Mvc.UI.Fluent
         /// The prefix and suffix builders edit the component's existing settings rather than new
         /// ones.
         /// </summary>
-        public TextBoxBuilder<T> PrefixOptions(Action<PrefixOptionsSettingsBuilder> configurator)
+        public TextBoxBuilder<T> PrefixOptions(Action<TextBoxPrefixOptionsSettingsBuilder<T>> configurator)
         {
-            configurator(new PrefixOptionsSettingsBuilder(Component.PrefixOptions));
+            configurator(new TextBoxPrefixOptionsSettingsBuilder<T>(Component.PrefixOptions));
             return this;
         }
 
-        public TextBoxBuilder<T> SuffixOptions(Action<SuffixOptionsSettingsBuilder> configurator)
+        public TextBoxBuilder<T> SuffixOptions(Action<TextBoxSuffixOptionsSettingsBuilder<T>> configurator)
         {
-            configurator(new SuffixOptionsSettingsBuilder(Component.SuffixOptions));
+            configurator(new TextBoxSuffixOptionsSettingsBuilder<T>(Component.SuffixOptions));
             return this;
         }
     }
