@@ -68,17 +68,17 @@ namespace Tests
         }
 
         [Fact]
-        public void DropDownList_bound_to_local_items_sends_the_items_and_the_selected_value()
+        public void DropDownList_bound_to_local_items_sends_the_items_the_selected_value_and_label()
         {
             var items = new[] { new { Text = "One", Value = "1" }, new { Text = "Two", Value = "2" } };
             var html = Kendo().DropDownList().Name("pick").BindTo(items).DataTextField("Text").DataValueField("Value")
-                .OptionLabel("Select...").Value("2")
+                .OptionLabel("Select...").Value("2").Label(l => l.Content("Pick").Floating(true))
                 .ToHtmlString();
 
             Assert.StartsWith("<input name=\"pick\" id=\"pick\" value=\"2\" />", html);
             Assert.Equal(
                 "{\"dataSource\":[{\"Text\":\"One\",\"Value\":\"1\"},{\"Text\":\"Two\",\"Value\":\"2\"}],\"dataTextField\":\"Text\"," +
-                "\"value\":\"2\",\"dataValueField\":\"Value\",\"optionLabel\":\"Select...\"}",
+                "\"value\":\"2\",\"dataValueField\":\"Value\",\"optionLabel\":\"Select...\",\"label\":{\"content\":\"Pick\",\"floating\":true}}",
                 Options(html, "DropDownList"));
         }
 

@@ -18,6 +18,7 @@ namespace Kendo.Mvc.UI
             : base(viewContext, initializer, viewData, urlGenerator)
         {
             Messages = new DropDownListMessagesSettings();
+            LabelSettings = new DropDownListLabelSettings { DropDownList = this };
         }
 
         public bool? AutoBind { get; set; }
@@ -55,6 +56,11 @@ namespace Kendo.Mvc.UI
         public FillMode? FillMode { get; set; }
 
         public DropDownListMessagesSettings Messages { get; private set; }
+
+        /// <summary>
+        /// The label set through DropDownListBuilder.Label; it wins over the list's shared label.
+        /// </summary>
+        public DropDownListLabelSettings LabelSettings { get; private set; }
 
         public override IDictionary<string, object> Serialize()
         {
@@ -143,6 +149,12 @@ namespace Kendo.Mvc.UI
             if (FillMode.HasValue)
             {
                 json["fillMode"] = FillMode.Value.Serialize();
+            }
+
+            var label = LabelSettings.Serialize();
+            if (label.Any())
+            {
+                json["label"] = label;
             }
 
             var messages = Messages.ToJson();

@@ -31,9 +31,9 @@ namespace Kendo.Mvc.UI
 
             Messages = new MessagesSettings();
 
-            PrefixOptions = new MultiColumnComboBoxPrefixOptionsSettings { MultiColumnComboBox = this };
+            PrefixOptions = new PrefixOptionsSettings();
 
-            SuffixOptions = new MultiColumnComboBoxSuffixOptionsSettings { MultiColumnComboBox = this };
+            SuffixOptions = new SuffixOptionsSettings();
         }
         /// <summary>
         /// Gets or sets if the MultiColumnComboBox component should automatically perform a server request for data. If false the MultiColumnComboBox should be initialized with the desired data.
@@ -133,12 +133,12 @@ namespace Kendo.Mvc.UI
         /// <summary>
         /// Defines the prefix components configuration.
         /// </summary>
-        public MultiColumnComboBoxPrefixOptionsSettings PrefixOptions { get; set; }
+        public PrefixOptionsSettings PrefixOptions { get; set; }
 
         /// <summary>
         /// Defines the suffix components configuration.
         /// </summary>
-        public MultiColumnComboBoxSuffixOptionsSettings SuffixOptions { get; set; }
+        public SuffixOptionsSettings SuffixOptions { get; set; }
 
         /// <summary>
         /// Defines the input mode that is to be used for mobile keyboards.
@@ -268,13 +268,13 @@ namespace Kendo.Mvc.UI
                 settings["fillMode"] = this.FillMode.Value.Serialize();
             }
 
-            var prefixOptions = PrefixOptions.Serialize();
+            var prefixOptions = PrefixOptions.ToJson();
             if (prefixOptions.Any())
             {
                 settings["prefixOptions"] = prefixOptions;
             }
 
-            var suffixOptions = SuffixOptions.Serialize();
+            var suffixOptions = SuffixOptions.ToJson();
             if (suffixOptions.Any())
             {
                 settings["suffixOptions"] = suffixOptions;

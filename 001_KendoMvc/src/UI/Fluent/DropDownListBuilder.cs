@@ -114,6 +114,12 @@ namespace Kendo.Mvc.UI.Fluent
             return this;
         }
 
+        public DropDownListBuilder Label(Action<DropDownListLabelSettingsBuilder> configurator)
+        {
+            configurator(new DropDownListLabelSettingsBuilder(Component.LabelSettings));
+            return this;
+        }
+
         public DropDownListBuilder Messages(Action<DropDownListMessagesSettingsBuilder> configurator)
         {
             configurator(new DropDownListMessagesSettingsBuilder(Component.Messages));

@@ -138,15 +138,15 @@ namespace Kendo.Mvc.UI.Fluent
             return this;
         }
 
-        public MultiColumnComboBoxBuilder PrefixOptions(Action<MultiColumnComboBoxPrefixOptionsSettingsBuilder> configurator)
+        public MultiColumnComboBoxBuilder PrefixOptions(Action<PrefixOptionsSettingsBuilder> configurator)
         {
-            configurator(new MultiColumnComboBoxPrefixOptionsSettingsBuilder(Component.PrefixOptions));
+            configurator(new PrefixOptionsSettingsBuilder(Component.PrefixOptions));
             return this;
         }
 
-        public MultiColumnComboBoxBuilder SuffixOptions(Action<MultiColumnComboBoxSuffixOptionsSettingsBuilder> configurator)
+        public MultiColumnComboBoxBuilder SuffixOptions(Action<SuffixOptionsSettingsBuilder> configurator)
         {
-            configurator(new MultiColumnComboBoxSuffixOptionsSettingsBuilder(Component.SuffixOptions));
+            configurator(new SuffixOptionsSettingsBuilder(Component.SuffixOptions));
             return this;
         }
 
