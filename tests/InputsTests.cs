@@ -193,11 +193,15 @@ namespace Tests
         }
 
         [Fact]
-        public void OTPInput_writes_its_length_type_and_separator()
+        public void OTPInput_writes_its_length_or_groups_type_and_separator()
         {
             var html = Kendo().OTPInput().Name("code").Items(6).Type(OTPType.Number).Separator("-").ToHtmlString();
 
             Assert.Equal("{\"items\":6,\"separator\":\"-\",\"type\":\"number\"}", Options(html, "OTPInput"));
+
+            // Groups win over the plain count.
+            html = Kendo().OTPInput().Name("pin").Items(6).Items(i => { i.Add().GroupLength(3); i.Add().GroupLength(2); }).ToHtmlString();
+            Assert.Equal("{\"items\":[{\"groupLength\":3},{\"groupLength\":2}]}", Options(html, "OTPInput"));
         }
 
         [Fact]

@@ -26,6 +26,11 @@ namespace Kendo.Mvc.UI
 
         public double? Items { get; set; }
 
+        /// <summary>
+        /// The groups set through OTPInputBuilder.Items(Action); they win over the plain count.
+        /// </summary>
+        public List<OTPInputItem> ItemsList { get; } = new List<OTPInputItem>();
+
         public string Placeholder { get; set; }
 
         public string Separator { get; set; }
@@ -55,7 +60,11 @@ namespace Kendo.Mvc.UI
                 json["value"] = Value;
             }
 
-            if (Items.HasValue)
+            if (ItemsList.Any())
+            {
+                json["items"] = ItemsList.ToJson();
+            }
+            else if (Items.HasValue)
             {
                 json["items"] = Items;
             }

@@ -24,6 +24,12 @@ namespace Kendo.Mvc.UI.Fluent
             return this;
         }
 
+        public OTPInputBuilder Items(Action<OTPInputItemFactory> configurator)
+        {
+            configurator(new OTPInputItemFactory(Component.ItemsList));
+            return this;
+        }
+
         public OTPInputBuilder Placeholder(string value)
         {
             Component.Placeholder = value;
