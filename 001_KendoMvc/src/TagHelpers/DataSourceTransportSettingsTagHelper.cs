@@ -12,6 +12,8 @@ namespace Kendo.Mvc.TagHelpers
     [HtmlTargetElement("transport", ParentTag = "kendo-pivotdatasource")]
     [HtmlTargetElement("transport", ParentTag = "kendo-pivotdatasourcev2")]
     [HtmlTargetElement("transport", ParentTag = "pivot-datasource")]
+    [HtmlTargetElement("transport", ParentTag = "kendo-hierarchicaldatasource")]
+    [HtmlTargetElement("transport", ParentTag = "hierarchical-datasource")]
     [RestrictChildren("read", "create", "update", "destroy")]
     [SuppressTagRendering]
     public class DataSourceTransportSettingsTagHelper : TagHelperChildBase
