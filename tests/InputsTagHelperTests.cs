@@ -118,6 +118,21 @@ namespace Tests
         }
 
         [Fact]
+        public async Task NumericTextBox_tag_with_range_label_and_prefix_icon()
+        {
+            var html = await Tag("kendo-numerictextbox", Widget(new NumericTextBoxTagHelper(Generator) { Name = "price", Value = 12.5, Min = 0, Max = 100, Format = "c" }),
+                Tag("numerictextbox-label", new NumericTextBoxLabelSettingsTagHelper { Content = "Price" }),
+                Tag("prefix-options", new NumericTextBoxPrefixOptionsSettingsTagHelper(),
+                    Tag("numerictextbox-prefix-options-icon", new NumericTextBoxPrefixOptionsIconSettingsTagHelper { Name = "dollar" }))).Run();
+
+            Assert.StartsWith("<input id=\"price\" name=\"price\"", html);
+            Assert.Contains("kendoNumericTextBox(", html);
+            Assert.Contains("\"label\":{\"content\":\"Price\"}", html);
+            Assert.Contains("\"prefixOptions\":{\"icon\":{\"name\":\"dollar\"}}", html);
+            Assert.Contains("\"min\":0,\"max\":100", html);
+        }
+
+        [Fact]
         public async Task MaskedTextBox_tag_with_a_prefix_icon()
         {
             var html = await Tag("kendo-maskedtextbox", Widget(new MaskedTextBoxTagHelper(Generator) { Name = "phone", Mask = "(999) 000", Value = "555" }),
