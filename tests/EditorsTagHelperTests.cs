@@ -110,5 +110,142 @@ namespace Tests
 
             Assert.Contains("kendoRating({});", html);
         }
+
+        private static TagHelperRunner Tag(TagHelper helper, string tag, params TagHelperRunner[] children)
+        {
+            return new TagHelperRunner { Helper = helper, Tag = tag, Children = children };
+        }
+
+        [Fact]
+        public async Task Form_tag_with_items_groups_editors_grid_summary_and_smart_paste()
+        {
+            var vc = TagHelperRunner.NewViewContext();
+            var g = new KendoHtmlGenerator();
+            var html = await Tag(new FormTagHelper(g) { ViewContext = vc, Name = "profile", OnSubmit = "onSubmit", Orientation = "horizontal" }, "kendo-form",
+                Tag(new FormGridSettingsTagHelper { ColsNumber = 2, GutterValue = "10px" }, "grid"),
+                Tag(new FormItemsTagHelper(), "form-items",
+                    Tag(new FormItemTagHelper { Field = "Name" }, "form-item", Tag(new FormItemLabelSettingsTagHelper { Text = "Your name" }, "item-label")),
+                    Tag(new FormItemTagHelper { Field = "Color" }, "form-item", Tag(new ColorPickerTagHelper(g) { ViewContext = vc, Value = "#fff" }, "colorpicker-editor")),
+                    Tag(new FormItemTagHelper { Type = "group", Layout = "grid" }, "form-item",
+                        Tag(new FormGridSettingsTagHelper { ColsNumber = 2 }, "grid"),
+                        Tag(new FormItemsTagHelper(), "form-items",
+                            Tag(new FormItemTagHelper { Field = "Born" }, "form-item",
+                                Tag(new FormItemColSpansTagHelper(), "col-spans", Tag(new FormItemColSpanTagHelper { Value = 2, MinWidth = 600 }, "col-span")),
+                                Tag(new DatePickerTagHelper(g) { ViewContext = vc, Min = new DateTime(2000, 1, 1) }, "datepicker-editor")),
+                            Tag(new FormItemTagHelper { Field = "Agree" }, "form-item", Tag(new SwitchTagHelper(g) { ViewContext = vc, Checked = true }, "switch-editor"))))),
+                Tag(new FormValidationSummarySettingsTagHelper(), "validation-summary"),
+                Tag(new FormMessagesSettingsTagHelper { Submit = "Send" }, "messages"),
+                Tag(new FormSmartPasteTagHelper(), "form-smart-paste",
+                    Tag(new SmartPasteButtonFormFieldsTagHelper(), "form-fields", Tag(new SmartPasteButtonFormFieldTagHelper { Field = "Name", Description = "full name" }, "form-field")))).Run();
+
+            Assert.Equal(
+                "<form data-role=\"form\" id=\"profile\"></form><script>kendo.syncReady(function(){jQuery(\"#profile\").kendoForm({\"submit\":onSubmit," +
+                "\"items\":[{\"field\":\"Name\",\"label\":{\"text\":\"Your name\"}},{\"field\":\"Color\",\"editor\":\"ColorPicker\",\"editorOptions\":{\"value\":\"#fff\"}}," +
+                "{\"type\":\"group\",\"layout\":\"grid\",\"grid\":{\"cols\":2},\"items\":[" +
+                "{\"field\":\"Born\",\"editor\":\"DatePicker\",\"editorOptions\":{\"min\":new Date(2000,0,1,0,0,0,0)},\"colSpan\":[{\"minWidth\":600,\"value\":2}]}," +
+                "{\"field\":\"Agree\",\"editor\":\"Switch\",\"editorOptions\":{\"checked\":true}}]}]," +
+                "\"grid\":{\"cols\":2,\"gutter\":\"10px\"},\"orientation\":\"horizontal\",\"messages\":{\"submit\":\"Send\"},\"validationSummary\":true," +
+                "\"smartPaste\":{\"formFields\":[{\"field\":\"Name\",\"description\":\"full name\"}]}});});</script>",
+                html);
+        }
+
+        [Fact]
+        public async Task Wizard_tag_with_steps_buttons_icon_messages_stepper_and_form_validation()
+        {
+            var html = await Tag(new WizardTagHelper(new KendoHtmlGenerator()) { ViewContext = TagHelperRunner.NewViewContext(), Name = "signup", OnDone = "onDone" }, "kendo-wizard",
+                Tag(new WizardStepsTagHelper(), "wizard-steps",
+                    Tag(new WizardStepTagHelper { Title = "Account", Icon = "person" }, "wizard-step", Tag(new WizardStepIconSettingsTagHelper { Name = "user" }, "icon")),
+                    Tag(new WizardStepTagHelper { Title = "Done" }, "wizard-step",
+                        Tag(new WizardStepButtonsTagHelper(), "wizard-step-buttons", Tag(new WizardStepButtonTagHelper { Name = "done", Text = "Finish", Primary = true }, "wizard-step-button")))),
+                Tag(new WizardMessagesSettingsTagHelper { Next = "Go" }, "messages"),
+                Tag(new WizardStepperSettingsTagHelper { Linear = false }, "stepper"),
+                Tag(new WizardValidateFormsSettingsTagHelper { ValidateOnPrevious = true }, "validate-forms")).Run();
+
+            Assert.Equal(
+                "<div id=\"signup\"></div><script>kendo.syncReady(function(){jQuery(\"#signup\").kendoWizard({\"done\":onDone,\"validateForms\":{\"validateOnPrevious\":true}," +
+                "\"messages\":{\"next\":\"Go\"},\"stepper\":{\"linear\":false},\"steps\":[{\"title\":\"Account\",\"icon\":{\"name\":\"user\"}}," +
+                "{\"title\":\"Done\",\"buttons\":[{\"name\":\"done\",\"primary\":true,\"text\":\"Finish\"}]}]});});</script>",
+                html);
+        }
+
+        [Fact]
+        public async Task Wizard_form_validation_is_true_when_only_enabled_and_false_when_disabled()
+        {
+            async Task<string> Run(bool? enabled) => await Tag(new WizardTagHelper(new KendoHtmlGenerator()) { ViewContext = TagHelperRunner.NewViewContext(), Name = "w" }, "kendo-wizard",
+                Tag(new WizardValidateFormsSettingsTagHelper { Enabled = enabled, ValidateOnPrevious = enabled == false ? true : null }, "validate-forms")).Run();
+
+            Assert.Contains("kendoWizard({\"validateForms\":true})", await Run(true));
+            Assert.Contains("kendoWizard({\"validateForms\":false})", await Run(false));
+        }
+
+        [Fact]
+        public async Task Upload_tag_with_async_and_files_and_as_a_form_item_editor()
+        {
+            var vc = TagHelperRunner.NewViewContext();
+            var upload = Tag(new UploadTagHelper(new KendoHtmlGenerator()) { ViewContext = vc, Name = "files", Multiple = false, OnSelect = "onSelect" }, "kendo-upload",
+                Tag(new UploadAsyncSettingsTagHelper { SaveUrl = "/Home/Save", AutoUpload = false }, "async"),
+                Tag(new UploadFilesTagHelper(), "files", Tag(new UploadFileTagHelper { Name = "a.pdf", Size = 10 }, "file")));
+
+            Assert.Equal(
+                "<input id=\"files\" name=\"files\" type=\"file\" /><script>kendo.syncReady(function(){jQuery(\"#files\").kendoUpload({\"select\":onSelect,\"multiple\":false," +
+                "\"async\":{\"autoUpload\":false,\"saveUrl\":\"/Home/Save\"},\"files\":[{\"name\":\"a.pdf\",\"size\":10}]});});</script>",
+                await upload.Run());
+
+            var form = await Tag(new FormTagHelper(new KendoHtmlGenerator()) { ViewContext = vc, Name = "f" }, "kendo-form",
+                Tag(new FormItemsTagHelper(), "form-items",
+                    Tag(new FormItemTagHelper { Field = "Cv" }, "form-item",
+                        Tag(new UploadTagHelper(new KendoHtmlGenerator()) { ViewContext = vc }, "upload-editor", Tag(new UploadAsyncSettingsTagHelper { SaveUrl = "/save" }, "async"))))).Run();
+
+            Assert.Equal(
+                "<form data-role=\"form\" id=\"f\"></form><script>kendo.syncReady(function(){jQuery(\"#f\").kendoForm({\"items\":[{\"field\":\"Cv\",\"editor\":\"Upload\"," +
+                "\"editorOptions\":{\"async\":{\"saveUrl\":\"/save\"}}}]});});</script>",
+                form);
+        }
+
+        [Fact]
+        public async Task RadioGroup_tag_with_items()
+        {
+            var html = await Tag(new RadioGroupTagHelper(new KendoHtmlGenerator()) { ViewContext = TagHelperRunner.NewViewContext(), Name = "size", Value = "m", Layout = RadioGroupLayout.Horizontal }, "kendo-radiogroup",
+                Tag(new RadioGroupItemsTagHelper(), "kendo-radiogroup-items",
+                    Tag(new RadioGroupItemTagHelper { Label = "Small", Value = "s" }, "kendo-radiogroup-item"),
+                    Tag(new RadioGroupItemTagHelper { Label = "Medium", Value = "m", Enabled = false }, "kendo-radiogroup-item"))).Run();
+
+            Assert.Equal(
+                "<ul data-role=\"radiogroup\" id=\"size\" name=\"size\"></ul><script>kendo.syncReady(function(){jQuery(\"#size\").kendoRadioGroup({\"layout\":\"horizontal\",\"value\":\"m\"," +
+                "\"items\":[{\"label\":\"Small\",\"value\":\"s\"},{\"enabled\":false,\"label\":\"Medium\",\"value\":\"m\"}]});});</script>",
+                html);
+        }
+
+        [Fact]
+        public async Task ColorPicker_tag_tile_size_and_tool_icon_tags_win_over_the_attributes()
+        {
+            var html = await Tag(new ColorPickerTagHelper(new KendoHtmlGenerator())
+                {
+                    ViewContext = TagHelperRunner.NewViewContext(), Name = "color", Value = "#ff0000", Palette = ColorPickerPalette.WebSafe, TileSizeNumber = 10, ToolIcon = "pen"
+                }, "kendo-colorpicker",
+                Tag(new ColorPickerTileSizeSettingsTagHelper { Width = 20, Height = 30 }, "tile-size"),
+                Tag(new ColorPickerToolIconSettingsTagHelper { Name = "brush" }, "tool-icon")).Run();
+
+            Assert.Equal(
+                "<input id=\"color\" name=\"color\" value=\"#ff0000\" /><script>kendo.syncReady(function(){jQuery(\"#color\").kendoColorPicker({\"value\":\"#ff0000\"," +
+                "\"tileSize\":{\"width\":20,\"height\":30},\"toolIcon\":{\"name\":\"brush\"},\"palette\":\"websafe\"});});</script>",
+                html);
+        }
+
+        [Fact]
+        public async Task RangeSlider_tag_fills_the_selection_and_large_step_like_the_html_helper()
+        {
+            var html = await Tag(new RangeSliderTagHelper(new KendoHtmlGenerator())
+                {
+                    ViewContext = TagHelperRunner.NewViewContext(), Name = "range", Min = 0, Max = 10, SmallStep = 1, SelectionStart = 2, OnChange = "onChange"
+                }, "kendo-rangeslider",
+                Tag(new RangeSliderTooltipSettingsTagHelper { Format = "{0:n0}" }, "slider-tooltip")).Run();
+
+            Assert.Equal(
+                "<div id=\"range\"><input max=\"10\" min=\"0\" name=\"range[0]\" step=\"1\" type=\"range\" value=\"2\" /><input max=\"10\" min=\"0\" name=\"range[1]\" step=\"1\" type=\"range\" value=\"10\" /></div>" +
+                "<script>kendo.syncReady(function(){jQuery(\"#range\").kendoRangeSlider({\"change\":onChange,\"min\":0,\"max\":10,\"smallStep\":1,\"largeStep\":5," +
+                "\"selectionStart\":2,\"selectionEnd\":10,\"tooltip\":{\"format\":\"{0:n0}\"}});});</script>",
+                html);
+        }
     }
 }

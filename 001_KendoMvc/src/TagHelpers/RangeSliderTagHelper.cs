@@ -64,6 +64,10 @@ namespace Kendo.Mvc.TagHelpers
             // Like the HTML helper: the selection spans the whole range unless set.
             SelectionStart ??= Min;
             SelectionEnd ??= Max;
+            if (!LargeStep.HasValue)
+            {
+                LargeStep = SmallStep.HasValue && SmallStep.Value > 5 ? SmallStep : 5;
+            }
 
             output.TagName = "div";
             output.TagMode = TagMode.StartTagAndEndTag;
