@@ -21,8 +21,15 @@ namespace Tests
     /// The editors family's tag helpers run the way Razor runs them: Init, then ProcessAsync, the
     /// child tags running inside the parent's child content with a copy of its items.
     /// </summary>
-    public class EditorsTagHelperTests
+    public class EditorsTagHelperTests : IClassFixture<ProgramFactory>
     {
+        private readonly ProgramFactory program;
+
+        public EditorsTagHelperTests(ProgramFactory program)
+        {
+            this.program = program;
+        }
+
         private static ViewContext NewViewContext()
         {
             IServiceCollection services = new ServiceCollection();
@@ -246,6 +253,47 @@ namespace Tests
                 "<script>kendo.syncReady(function(){jQuery(\"#range\").kendoRangeSlider({\"change\":onChange,\"min\":0,\"max\":10,\"smallStep\":1,\"largeStep\":5," +
                 "\"selectionStart\":2,\"selectionEnd\":10,\"tooltip\":{\"format\":\"{0:n0}\"}});});</script>",
                 html);
+        }
+
+        [Fact]
+        public async Task Tags_built_on_their_widgets_render_what_the_html_helpers_render()
+        {
+            var k = ProgramFactory.HtmlHelper(program).Kendo();
+            var vc = TagHelperRunner.NewViewContext();
+            var g = new KendoHtmlGenerator();
+
+            async Task Same(string expected, TagHelperRunner tag)
+            {
+                Assert.Equal(expected, await tag.Run());
+            }
+
+            await Same(k.Slider().Name("vol").Min(0).Max(10).Value(3).ShowButtons(false).Events(e => e.Slide("onSlide")).ToHtmlString(),
+                Tag(new SliderTagHelper(g) { ViewContext = vc, Name = "vol", Min = 0, Max = 10, Value = 3, ShowButtons = false, OnSlide = "onSlide" }, "kendo-slider"));
+            await Same(k.CheckBox().Name("agree").Checked(true).Label("I agree").Events(e => e.Change("onChange")).ToHtmlString(),
+                Tag(new CheckBoxTagHelper(g) { ViewContext = vc, Name = "agree", Checked = true, Label = "I agree", OnChange = "onChange" }, "kendo-checkbox"));
+            await Same(k.CheckBoxGroup().Name("days").Value(new[] { "mo" }).Items(i => { i.Add().Label("Monday").Value("mo"); i.Add().Label("Tuesday").Value("tu"); }).ToHtmlString(),
+                Tag(new CheckBoxGroupTagHelper(g) { ViewContext = vc, Name = "days", Value = new[] { "mo" } }, "kendo-checkboxgroup",
+                    Tag(new CheckBoxGroupItemsTagHelper(), "kendo-checkboxgroup-items",
+                        Tag(new CheckBoxGroupItemTagHelper { Label = "Monday", Value = "mo" }, "kendo-checkboxgroup-item"),
+                        Tag(new CheckBoxGroupItemTagHelper { Label = "Tuesday", Value = "tu" }, "kendo-checkboxgroup-item"))));
+            await Same(k.DateInput().Name("d").Value(new DateTime(2024, 2, 3)).Format("dd/MM/yyyy").Max(new DateTime(2030, 1, 1)).ToHtmlString(),
+                Tag(new DateInputTagHelper(g) { ViewContext = vc, Name = "d", Value = new DateTime(2024, 2, 3), Format = "dd/MM/yyyy", Max = new DateTime(2030, 1, 1) }, "kendo-dateinput"));
+            await Same(k.TimePicker().Name("at").Value(new TimeSpan(9, 30, 0)).Interval(15).Format("HH:mm").ToHtmlString(),
+                Tag(new TimePickerTagHelper(g) { ViewContext = vc, Name = "at", Value = new DateTime(1, 1, 1, 9, 30, 0), Interval = 15, Format = "HH:mm" }, "kendo-timepicker"));
+            await Same(k.FlatColorPicker().Name("flat").Value("#00ff00").Preview(false).ToHtmlString(),
+                Tag(new FlatColorPickerTagHelper(g) { ViewContext = vc, Name = "flat", Value = "#00ff00", Preview = false }, "kendo-flatcolorpicker"));
+            await Same(k.ColorPalette().Name("pal").Palette(new[] { "#000", "#fff" }).Columns(2).ToHtmlString(),
+                Tag(new ColorPaletteTagHelper(g) { ViewContext = vc, Name = "pal", PaletteColors = new[] { "#000", "#fff" }, Columns = 2 }, "kendo-colorpalette"));
+            await Same(k.ColorGradient().Name("grad").Value("#123456").Format(ColorGradientFormat.Rgb).ToHtmlString(),
+                Tag(new ColorGradientTagHelper(g) { ViewContext = vc, Name = "grad", Value = "#123456", Format = ColorGradientFormat.Rgb }, "kendo-colorgradient"));
+            await Same(k.Captcha().Name("cap").CaptchaImage("/img").Handler("/Captcha/New").ToHtmlString(),
+                Tag(new CaptchaTagHelper(g) { ViewContext = vc, Name = "cap", CaptchaImage = "/img", Handler = "/Captcha/New" }, "kendo-captcha"));
+            await Same(k.Editor().Name("text").Value("<p>Hi</p>").Placeholder("Write").Events(e => e.Change("onChange")).ToHtmlString(),
+                Tag(new EditorTagHelper(g) { ViewContext = vc, Name = "text", Value = "<p>Hi</p>", Placeholder = "Write", OnChange = "onChange" }, "kendo-editor"));
+            await Same(k.RecurrenceEditor().Name("rule").Value("FREQ=DAILY").Start(new DateTime(2024, 1, 1)).ToHtmlString(),
+                Tag(new RecurrenceEditorTagHelper(g) { ViewContext = vc, Name = "rule", Value = "FREQ=DAILY", Start = new DateTime(2024, 1, 1) }, "kendo-recurrenceeditor"));
+            await Same(k.TimezoneEditor().Name("tz").Value("Europe/Paris").ToHtmlString(),
+                Tag(new TimezoneEditorTagHelper(g) { ViewContext = vc, Name = "tz", Value = "Europe/Paris" }, "kendo-timezoneeditor"));
         }
     }
 }

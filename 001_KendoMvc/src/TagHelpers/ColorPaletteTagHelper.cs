@@ -1,0 +1,137 @@
+namespace Kendo.Mvc.TagHelpers
+{
+    using System;
+    using System.Collections.Generic;
+    using System.IO;
+    using System.Linq;
+    using System.Threading.Tasks;
+    using Kendo.Mvc.Extensions;
+    using Kendo.Mvc.Rendering;
+    using Kendo.Mvc.SharedSettings.Interfaces;
+    using Kendo.Mvc.UI;
+    using Microsoft.AspNetCore.Mvc.Rendering;
+    using Microsoft.AspNetCore.Razor.TagHelpers;
+
+    /// <summary>
+    /// The &lt;kendo-colorpalette&gt; tag, or &lt;colorpalette-editor&gt; in a form item, which hands its options to the item instead: a div and the
+    /// initialization script of the ColorPalette that Html.Kendo().ColorPalette() builds with the same settings.
+    /// </summary>
+    [HtmlTargetElement("kendo-colorpalette")]
+    [HtmlTargetElement("colorpalette-editor", ParentTag = "form-item")]
+    public class ColorPaletteTagHelper : TagHelperBase, IKendoFormEditor
+    {
+        private ColorPalette widget;
+
+        public ColorPaletteTagHelper(IKendoHtmlGenerator generator)
+            : base(generator)
+        {
+        }
+
+        [HtmlAttributeNotBound]
+        public bool IsNested { get; set; }
+
+        public string Value { get; set; }
+
+        public int? Columns { get; set; }
+
+        public int? TileSize { get; set; }
+
+        public ColorPickerPalette? Palette { get; set; }
+
+        public string[] PaletteColors { get; set; }
+
+        public string OnChange { get; set; }
+
+        public override async Task ProcessAsync(TagHelperContext context, TagHelperOutput output)
+        {
+            await output.GetChildContentAsync();
+
+            if (TryAddAsEditor(context))
+            {
+                IsSettingsContainer = true;
+                output.SuppressOutput();
+            }
+
+            await base.ProcessAsync(context, output);
+        }
+
+        /// <summary>
+        /// In a form item, hands the options to it as its editor instead of rendering.
+        /// </summary>
+        public bool TryAddAsEditor(TagHelperContext context)
+        {
+            foreach (var item in context.Items.Reverse())
+            {
+                if (item.Value is IEditorContainer editorContainer)
+                {
+                    IsNested = true;
+                    editorContainer.EditorOptions = Serialize() as Dictionary<string, object>;
+                    editorContainer.Editor = "ColorPalette";
+                    return true;
+                }
+            }
+
+            return false;
+        }
+
+        /// <summary>
+        /// The widget with the tag's settings, built once the child tags have run.
+        /// </summary>
+        private ColorPalette Widget()
+        {
+            if (widget == null)
+            {
+                widget = new ColorPalette(ViewContext, Initializer, ViewContext.ViewData);
+                widget.Name = Name;
+                widget.Value = Value;
+                widget.Columns = Columns;
+                widget.TileSize = TileSize;
+                widget.Palette = Palette;
+                widget.PaletteColors = PaletteColors;
+                AddHandler("change", OnChange);
+            }
+
+            return widget;
+        }
+
+        private void AddHandler(string name, string handler)
+        {
+            if (handler.HasValue())
+            {
+                widget.Events[name] = CreateHandler(handler);
+            }
+        }
+
+        protected override void WriteHtml(TagHelperOutput output)
+        {
+            GenerateId(output);
+
+            // The tag's own attributes go on the widget's element, as HtmlAttributes do.
+            var component = Widget();
+            foreach (var attribute in output.Attributes)
+            {
+                component.HtmlAttributes[attribute.Name] = attribute.Value;
+            }
+
+            using var writer = new StringWriter();
+            new HtmlElement("div")
+                .Attributes(new { name = component.Name, id = component.Id })
+                .Attributes(component.HtmlAttributes)
+                .WriteTo(writer);
+
+            output.TagName = null;
+            output.Attributes.Clear();
+            output.Content.SetHtmlContent(writer.ToString());
+        }
+
+        protected override string GetInitializationScript()
+        {
+            return Initializer.Initialize(Selector, "ColorPalette", Serialize());
+        }
+
+        protected override Dictionary<string, object> SerializeSettings()
+        {
+            return new Dictionary<string, object>(Widget().Serialize());
+        }
+    }
+}
