@@ -352,5 +352,16 @@ namespace Tests
                 Options(Kendo().RecurrenceEditor().Name("rule").Value("FREQ=DAILY").Start(new DateTime(2024, 1, 1)).ToHtmlString(), "RecurrenceEditor"));
             Assert.Equal("{\"value\":\"Europe/Paris\"}", Options(Kendo().TimezoneEditor().Name("tz").Value("Europe/Paris").ToHtmlString(), "TimezoneEditor"));
         }
+
+        [Fact]
+        public void DateRangePicker_month_templates_join_the_month_settings_and_an_id_wins_over_markup()
+        {
+            var html = Kendo().DateRangePicker().Name("stay")
+                .Month(m => m.Content("<b>#= data.value #</b>").Empty("-"))
+                .MonthTemplate(t => t.Content("<i/>").ContentId("cell").WeekNumber("W"))
+                .ToHtmlString();
+
+            Assert.Equal("{\"month\":{\"content\":jQuery('#cell').html(),\"empty\":\"-\",\"weekNumber\":\"W\"}}", Options(html, "DateRangePicker"));
+        }
     }
 }

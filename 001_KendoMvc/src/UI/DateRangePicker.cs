@@ -19,6 +19,7 @@ namespace Kendo.Mvc.UI
         {
             UrlGenerator = urlGenerator;
             Month = new DateRangePickerMonthSettings();
+            MonthTemplate = new DateRangePickerMonthTemplateSettings();
             Messages = new DateRangePickerMessagesSettings();
         }
 
@@ -59,6 +60,8 @@ namespace Kendo.Mvc.UI
         public FillMode? FillMode { get; set; }
 
         public DateRangePickerMonthSettings Month { get; private set; }
+
+        public DateRangePickerMonthTemplateSettings MonthTemplate { get; private set; }
 
         public DateRangePickerMessagesSettings Messages { get; private set; }
 
@@ -147,6 +150,13 @@ namespace Kendo.Mvc.UI
             }
 
             var month = Month.ToJson();
+
+            // The month templates join the month settings; a template given both ways wins.
+            foreach (var template in MonthTemplate.Serialize())
+            {
+                month[template.Key] = template.Value;
+            }
+
             if (month.Any())
             {
                 json["month"] = month;

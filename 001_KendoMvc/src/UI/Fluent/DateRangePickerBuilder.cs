@@ -114,6 +114,15 @@ namespace Kendo.Mvc.UI.Fluent
             return this;
         }
 
+        /// <summary>
+        /// Sets the templates of the month view's cells.
+        /// </summary>
+        public DateRangePickerBuilder MonthTemplate(Action<DateRangePickerMonthTemplateSettingsBuilder> configurator)
+        {
+            configurator(new DateRangePickerMonthTemplateSettingsBuilder(Component.MonthTemplate));
+            return this;
+        }
+
         public DateRangePickerBuilder Messages(Action<DateRangePickerMessagesSettingsBuilder> configurator)
         {
             configurator(new DateRangePickerMessagesSettingsBuilder(Component.Messages));
