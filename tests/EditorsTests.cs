@@ -363,5 +363,15 @@ namespace Tests
 
             Assert.Equal("{\"month\":{\"content\":jQuery('#cell').html(),\"empty\":\"-\",\"weekNumber\":\"W\"}}", Options(html, "DateRangePicker"));
         }
+
+        [Fact]
+        public void MultiViewCalendar_month_templates_take_an_id_markup_or_handler()
+        {
+            var html = Kendo().MultiViewCalendar().Name("mvc")
+                .MonthTemplate(t => t.ContentId("cell").Empty("-").WeekNumberHandler("weekTemplate"))
+                .ToHtmlString();
+
+            Assert.Equal("{\"month\":{\"content\":jQuery('#cell').html(),\"empty\":\"-\",\"weekNumber\":weekTemplate}}", Options(html, "MultiViewCalendar"));
+        }
     }
 }

@@ -20,6 +20,7 @@ namespace Kendo.Mvc.UI
             UrlGenerator = urlGenerator;
             Range = new MultiViewCalendarRangeSettings();
             Month = new MultiViewCalendarMonthSettings();
+            MonthTemplate = new MultiViewCalendarMonthTemplateSettings { MultiViewCalendar = this };
         }
 
         public IUrlGenerator UrlGenerator { get; private set; }
@@ -49,6 +50,16 @@ namespace Kendo.Mvc.UI
         public MultiViewCalendarRangeSettings Range { get; private set; }
 
         public MultiViewCalendarMonthSettings Month { get; private set; }
+
+        public MultiViewCalendarMonthTemplateSettings MonthTemplate { get; private set; }
+
+        /// <summary>
+        /// The prefix of the template ids its month templates read from the page.
+        /// </summary>
+        public string IdPrefix
+        {
+            get { return IsInClientTemplate ? "\\#" : "#"; }
+        }
 
         public override IDictionary<string, object> Serialize()
         {
@@ -116,6 +127,13 @@ namespace Kendo.Mvc.UI
             }
 
             var month = Month.Serialize();
+
+            // The month templates join the month settings; a template given both ways wins.
+            foreach (var template in MonthTemplate.Serialize())
+            {
+                month[template.Key] = template.Value;
+            }
+
             if (month.Any())
             {
                 json["month"] = month;

@@ -90,6 +90,15 @@ namespace Kendo.Mvc.UI.Fluent
             return this;
         }
 
+        /// <summary>
+        /// Sets the templates of the month view's cells.
+        /// </summary>
+        public MultiViewCalendarBuilder MonthTemplate(Action<MultiViewCalendarMonthTemplateSettingsBuilder> configurator)
+        {
+            configurator(new MultiViewCalendarMonthTemplateSettingsBuilder(Component.MonthTemplate));
+            return this;
+        }
+
         public MultiViewCalendarBuilder Events(Action<MultiViewCalendarEventBuilder> configurator)
         {
             configurator(new MultiViewCalendarEventBuilder(Component.Events));
