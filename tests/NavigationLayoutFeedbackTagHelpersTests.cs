@@ -22,7 +22,7 @@ namespace Tests
     /// </summary>
     public class NavigationLayoutFeedbackTagHelpersTests
     {
-        private sealed class Tag
+        public sealed class Tag
         {
             public Tag(string name, TagHelper helper, string text = null, params Tag[] children)
             {
@@ -276,6 +276,76 @@ namespace Tests
 
             Assert.Equal("<div id=\"bound\" name=\"bound\"><ul><li>A</li><li class=\"k-disabled\">B</li></ul><div><p>a</p></div><div></div></div>" +
                 Script("bound", "TabStrip", "{\"contentUrls\":[null,\"/b\"]}"), html);
+        }
+
+        private static KendoHtmlGenerator Gen => new KendoHtmlGenerator();
+
+        private static T W<T>(T helper) where T : TagHelperBase
+        {
+            helper.Name = "w";
+            return helper;
+        }
+
+        public static IEnumerable<object[]> Tags()
+        {
+            yield return T("ToggleButton", "<button id=\"w\" name=\"w\">On</button>", "{\"selected\":true,\"icon\":\"star\"}", new Tag("kendo-togglebutton", W(new ToggleButtonTagHelper(Gen) { Selected = true, Icon = "star" }), "On"));
+            yield return T("DropDownButton", "<button id=\"w\" name=\"w\">More</button>", "{\"icon\":\"more\",\"items\":[{\"text\":\"One\"}]}", new Tag("kendo-dropdownbutton", W(new DropDownButtonTagHelper(Gen) { Icon = "more" }), "More",
+                new Tag("dropdownbutton-items", new DropDownButtonItemsTagHelper(), null, new Tag("item", new DropDownButtonItemTagHelper { Text = "One" }))));
+            yield return T("FloatingActionButton", "<button id=\"w\" name=\"w\"></button>", "{\"icon\":\"plus\",\"items\":[{\"label\":\"Add\"}]}", new Tag("kendo-floatingactionbutton", W(new FloatingActionButtonTagHelper(Gen) { Icon = "plus" }), null,
+                new Tag("floatingactionbutton-items", new FloatingActionButtonItemsTagHelper(), null, new Tag("floatingactionbutton-item", new FloatingActionButtonItemTagHelper { Label = "Add" }))));
+            yield return T("ChipList", "<div id=\"w\" name=\"w\"></div>", "{\"items\":[{\"label\":\"A\",\"icon\":\"user\"}]}", new Tag("kendo-chiplist", W(new ChipListTagHelper(Gen)), null,
+                new Tag("chiplist-items", new ChipListItemsTagHelper(), null, new Tag("item", new ChipListItemTagHelper { Label = "A", Icon = "user" }))));
+            yield return T("SegmentedControl", "<div id=\"w\" name=\"w\"></div>", "{\"items\":[{\"text\":\"Week\",\"value\":\"w\"}],\"selectedValue\":\"w\"}", new Tag("kendo-segmentedcontrol", W(new SegmentedControlTagHelper(Gen) { SelectedValue = "w" }), null,
+                new Tag("items", new SegmentedControlItemsTagHelper(), null, new Tag("item", new SegmentedControlItemTagHelper { Text = "Week", Value = "w" }))));
+            yield return T("ContextMenu", "<ul id=\"w\" name=\"w\"></ul>", "{\"target\":\"#area\",\"dataSource\":[{\"text\":\"Copy\"}]}", new Tag("kendo-contextmenu", W(new ContextMenuTagHelper(Gen) { Target = "#area" }), null, new Tag("menu-item", new MenuItemTagHelper { Text = "Copy" })));
+            yield return T("PanelBar", "<ul id=\"w\" name=\"w\"></ul>", "{\"dataSource\":[{\"text\":\"One\",\"expanded\":true,\"items\":[{\"text\":\"1.1\"}]}]}", new Tag("kendo-panelbar", W(new PanelBarTagHelper(Gen)), null,
+                new Tag("panelbar-item", new PanelBarItemTagHelper { Text = "One", Expanded = true }, null, new Tag("panelbar-item", new PanelBarItemTagHelper { Text = "1.1" }))));
+            yield return T("TreeView", "<div id=\"w\" name=\"w\"></div>", "{\"checkboxes\":true,\"dataSource\":[{\"text\":\"Root\",\"items\":[{\"text\":\"Leaf\",\"checked\":true}]}]}", new Tag("kendo-treeview", W(new TreeViewTagHelper(Gen) { Checkboxes = true }), null,
+                new Tag("treeview-item", new TreeViewItemTagHelper { Text = "Root" }, null, new Tag("treeview-item", new TreeViewItemTagHelper { Text = "Leaf", Checked = true }))));
+            yield return T("Drawer", "<div id=\"w\" name=\"w\"><p>x</p></div>", "{\"mode\":\"push\",\"items\":[{\"text\":\"Home\",\"icon\":\"home\",\"attr\":{}}]}", new Tag("kendo-drawer", W(new DrawerTagHelper(Gen) { Mode = "push" }), "<p>x</p>",
+                new Tag("drawer-items", new DrawerItemsTagHelper(), null, new Tag("drawer-item", new DrawerItemTagHelper { Text = "Home", Icon = "home" }))));
+            yield return T("FloatingToolBar", "<div id=\"w\" name=\"w\"></div>", "{\"items\":[{\"type\":\"button\",\"text\":\"Cut\"}]}", new Tag("kendo-floatingtoolbar", W(new FloatingToolBarTagHelper(Gen)), null,
+                new Tag("floatingtoolbar-items", new FloatingToolBarItemsTagHelper(), null, new Tag("item", new ToolBarItemTagHelper { Type = CommandType.Button, Text = "Cut" }))));
+            yield return T("ActionSheet", "<div id=\"w\" name=\"w\"></div>", "{\"items\":[{\"text\":\"Edit\",\"icon\":\"pencil\"}],\"title\":\"Pick\"}", new Tag("kendo-actionsheet", W(new ActionSheetTagHelper(Gen) { Title = "Pick" }), null,
+                new Tag("items", new ActionSheetItemsTagHelper(), null, new Tag("item", new ActionSheetItemTagHelper { Text = "Edit", Icon = "pencil" }))));
+            yield return T("AppBar", "<div id=\"w\" name=\"w\"></div>", "{\"position\":\"top\"}", new Tag("kendo-appbar", W(new AppBarTagHelper(Gen) { Position = AppBarPosition.Top })));
+            yield return T("BottomNavigation", "<nav id=\"w\" name=\"w\"></nav>", "{\"items\":[{\"text\":\"Inbox\",\"icon\":\"envelope\"}]}", new Tag("kendo-bottomnavigation", W(new BottomNavigationTagHelper(Gen)), null,
+                new Tag("bottomnavigation-items", new BottomNavigationItemsTagHelper(), null, new Tag("bottomnavigation-item", new BottomNavigationItemTagHelper { Text = "Inbox", Icon = "envelope" }))));
+            yield return T("Breadcrumb", "<nav id=\"w\" name=\"w\"></nav>", "{\"items\":[{\"text\":\"Home\",\"href\":\"/\"}]}", new Tag("kendo-breadcrumb", W(new BreadcrumbTagHelper(Gen)), null,
+                new Tag("breadcrumb-items", new BreadcrumbItemsTagHelper(), null, new Tag("kendo-breadcrumb-item", new BreadcrumbItemTagHelper { Text = "Home", Href = "/" }))));
+            yield return T("Stepper", "<div id=\"w\" name=\"w\"></div>", "{\"steps\":[{\"label\":\"One\",\"icon\":\"user\"}]}", new Tag("kendo-stepper", W(new StepperTagHelper(Gen)), null,
+                new Tag("steps", new StepperStepsTagHelper(), null, new Tag("step", new StepperStepTagHelper { Label = "One", Icon = "user" }))));
+            yield return T("Timeline", "<div id=\"w\" name=\"w\"></div>", "{\"orientation\":\"horizontal\",\"dataTitleField\":\"Title\"}", new Tag("kendo-timeline", W(new TimelineTagHelper(Gen) { Orientation = TimelineOrientation.Horizontal, DataTitleField = "Title" })));
+            yield return T("ExpansionPanel", "<div id=\"w\" name=\"w\">details</div>", "{\"title\":\"More\",\"expanded\":true}", new Tag("kendo-expansionpanel", W(new ExpansionPanelTagHelper(Gen) { Title = "More", Expanded = true }), "details"));
+            yield return T("ResponsivePanel", "<div id=\"w\" name=\"w\"><nav>n</nav></div>", "{\"breakpoint\":800}", new Tag("kendo-responsivepanel", W(new ResponsivePanelTagHelper(Gen) { Breakpoint = 800 }), "<nav>n</nav>"));
+            yield return T("Popover", "", "{\"header\":\"Head\",\"body\":\"Body\",\"actions\":[{\"text\":\"OK\"}]}", new Tag("kendo-popover", W(new PopoverTagHelper(Gen) { For = "#btn", Header = "Head", Body = "Body" }), null,
+                new Tag("actions", new PopoverActionsTagHelper(), null, new Tag("action", new PopoverActionTagHelper { Text = "OK" }))));
+            yield return T("Notification", "<span id=\"w\" name=\"w\"></span>", "{\"autoHideAfter\":3000,\"position\":{\"pinned\":true,\"top\":20},\"templates\":[{\"type\":\"info\",\"template\":\"<b>#= text #<\\/b>\"}]}", new Tag("kendo-notification", W(new NotificationTagHelper(Gen) { AutoHideAfter = 3000 }), null,
+                new Tag("position", new NotificationPositionSettingsTagHelper { Top = 20, Pinned = true }),
+                new Tag("templates", new NotificationTemplatesTagHelper(), null, new Tag("notification-template", new NotificationTemplateTagHelper { Type = "info", Template = "<b>#= text #</b>" }))));
+            yield return T("Loader", "<div id=\"w\" name=\"w\"></div>", "{\"size\":\"large\"}", new Tag("kendo-loader", W(new LoaderTagHelper(Gen) { Size = LoaderSize.Large })));
+            yield return T("ProgressBar", "<div id=\"w\" name=\"w\"></div>", "{\"value\":40}", new Tag("kendo-progressbar", W(new ProgressBarTagHelper(Gen) { Value = 40 })));
+            yield return T("CircularProgressBar", "<div id=\"w\" name=\"w\"></div>", "{\"value\":70}", new Tag("kendo-circularprogressbar", W(new CircularProgressBarTagHelper(Gen) { Value = 70 })));
+            yield return T("SkeletonContainer", "<div id=\"w\" name=\"w\"></div>", "{\"height\":\"100px\"}", new Tag("kendo-skeletoncontainer", W(new SkeletonContainerTagHelper(Gen) { Height = "100px" })));
+            yield return T("MediaPlayer", "<div id=\"w\" name=\"w\"></div>", "{\"autoPlay\":true}", new Tag("kendo-mediaplayer", W(new MediaPlayerTagHelper(Gen) { AutoPlay = true })));
+            yield return T("Sortable", "", "{\"filter\":\">li\"}", new Tag("kendo-sortable", W(new SortableTagHelper(Gen) { Filter = ">li" })));
+        }
+
+        private static object[] T(string widget, string element, string options, Tag tag)
+        {
+            return new object[] { widget, element, options, tag };
+        }
+
+        [Theory]
+        [MemberData(nameof(Tags))]
+        public async Task Widget_tag_renders_its_element_and_initialization_script(string widget, string element, string options, object tag)
+        {
+            // The request (and its services) of the view the tag is in.
+            ((TagHelperBase)((Tag)tag).Helper).ViewContext = NewViewContext();
+            var html = await Render((Tag)tag);
+            var id = widget == "Popover" ? "btn" : "w";
+
+            Assert.Equal(element + Script(id, widget, options), html);
         }
     }
 }
