@@ -2,10 +2,23 @@ using System;
 using System.Collections.Generic;
 using Kendo.Mvc.UI;
 using Kendo.Mvc.UI.Fluent;
+using Microsoft.Extensions.DependencyInjection;
 using Xunit;
 
 namespace Tests
 {
+    /// <summary>
+    /// A controller only signed-in users reach, but for one action (security trimming tests).
+    /// </summary>
+    [Microsoft.AspNetCore.Authorization.Authorize]
+    public class StaffController : Microsoft.AspNetCore.Mvc.Controller
+    {
+        public string Index() => "staff";
+
+        [Microsoft.AspNetCore.Authorization.AllowAnonymous]
+        public string Hours() => "9-5";
+    }
+
     /// <summary>
     /// Buttons, navigation, layout and feedback widgets through the program's Html.Kendo(): the
     /// element and the initialization script each renders, and the rules of their settings.
@@ -170,6 +183,28 @@ namespace Tests
 
             Assert.Equal("{\"dataSource\":[{\"text\":\"Shown\"},{\"text\":\"Parent\"}]}", render(false));
             Assert.Equal("{\"dataSource\":[{\"text\":\"Shown\"}]}", render(true));
+        }
+
+        [Fact]
+        public void Security_trimming_leaves_out_items_whose_action_the_user_may_not_reach()
+        {
+            using var program = TaskBoardTests.Program.WithWebHostBuilder(b => b.ConfigureServices(s => s.AddControllers().AddApplicationPart(typeof(StaffController).Assembly)));
+            var html = ProgramFactory.HtmlHelper(program);
+            var viewContext = ((Microsoft.AspNetCore.Mvc.ViewFeatures.HtmlHelper)html).ViewContext;
+            viewContext.RouteData = new Microsoft.AspNetCore.Routing.RouteData();
+            Microsoft.AspNetCore.Http.EndpointHttpContextExtensions.SetEndpoint(viewContext.HttpContext, new Microsoft.AspNetCore.Http.Endpoint(null, null, "view"));
+
+            Func<bool, string> render = trim => Options(html.Kendo().Menu().Name("m")
+                .SecurityTrimming(t => t.Enabled(trim))
+                .Items(i =>
+                {
+                    i.Add().Text("Home").Action("About", "Home");
+                    i.Add().Text("Staff").Action("Index", "Staff");
+                    i.Add().Text("Hours").Action("Hours", "Staff");
+                }).ToHtmlString());
+
+            Assert.Equal("{\"dataSource\":[{\"text\":\"Home\",\"url\":\"/Home/About\"},{\"text\":\"Hours\",\"url\":\"/Staff/Hours\"}]}", render(true));
+            Assert.Contains("{\"text\":\"Staff\",\"url\":\"/Staff\"}", render(false));
         }
 
         [Fact]

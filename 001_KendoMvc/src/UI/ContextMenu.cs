@@ -132,11 +132,11 @@ namespace Kendo.Mvc.UI
 
         internal IEnumerable<IDictionary<string, object>> SerializeItems(IEnumerable<MenuItem> items)
         {
-            return items.VisibleItems(SecurityTrimming, i => i.Items).Select(item =>
+            return items.VisibleItems(this, i => i.Items).Select(item =>
             {
                 ItemAction?.Invoke(item);
 
-                var json = item.SerializeNavigationItem();
+                var json = item.SerializeNavigationItem(this);
 
                 if (item.Icon.HasValue())
                 {

@@ -12,12 +12,15 @@ namespace Kendo.Mvc.UI
     internal static class NavigationItemExtensions
     {
         /// <summary>
-        /// Items with Visible = false are left out. When trimming is enabled with HideParent, a parent
-        /// whose children were all left out is left out too.
+        /// Items with Visible = false are left out. When trimming is enabled, so are items linked to
+        /// an action the user may not reach, and with HideParent a parent whose children were all
+        /// left out.
         /// </summary>
-        internal static IEnumerable<T> VisibleItems<T>(this IEnumerable<T> items, SecurityTrimming trimming, Func<T, IEnumerable<T>> children)
+        internal static IEnumerable<T> VisibleItems<T>(this IEnumerable<T> items, INavigationItemComponent<T> component, Func<T, IEnumerable<T>> children)
             where T : NavigationItem<T>
         {
+            var trimming = component.SecurityTrimming;
+
             foreach (var item in items)
             {
                 if (!item.Visible)
@@ -25,8 +28,14 @@ namespace Kendo.Mvc.UI
                     continue;
                 }
 
+                if (trimming != null && trimming.Enabled && component.Authorization != null && item.ActionName.HasValue() &&
+                    !component.Authorization.IsAccessibleToUser(component.ViewContext, item.ActionName, item.ControllerName))
+                {
+                    continue;
+                }
+
                 var nested = children(item);
-                if (trimming != null && trimming.Enabled && trimming.HideParent && nested.Any() && !nested.VisibleItems(trimming, children).Any())
+                if (trimming != null && trimming.Enabled && trimming.HideParent && nested.Any() && !nested.VisibleItems(component, children).Any())
                 {
                     continue;
                 }
@@ -38,7 +47,7 @@ namespace Kendo.Mvc.UI
         /// <summary>
         /// The options every item has. Defaults (encoded, enabled, not selected) are left out.
         /// </summary>
-        internal static IDictionary<string, object> SerializeNavigationItem<T>(this NavigationItem<T> item)
+        internal static IDictionary<string, object> SerializeNavigationItem<T>(this NavigationItem<T> item, INavigationItemComponent<T> component)
             where T : NavigationItem<T>
         {
             var json = new Dictionary<string, object>();
@@ -50,9 +59,13 @@ namespace Kendo.Mvc.UI
                 json["encoded"] = false;
             }
 
-            if (item.Url.HasValue())
+            // An item linked to a controller action gets the action's URL.
+            var url = item.ActionName.HasValue()
+                ? component.UrlGenerator.Generate(component.ViewContext, item.ActionName, item.ControllerName, item.RouteValues)
+                : item.Url;
+            if (url.HasValue())
             {
-                json["url"] = item.Url;
+                json["url"] = url;
             }
 
             if (!item.Enabled)

@@ -69,11 +69,11 @@ namespace Kendo.Mvc.UI
 
         internal IEnumerable<IDictionary<string, object>> SerializeItems(IEnumerable<PanelBarItem> items)
         {
-            return items.VisibleItems(SecurityTrimming, i => i.Items).Select(item =>
+            return items.VisibleItems(this, i => i.Items).Select(item =>
             {
                 ItemAction?.Invoke(item);
 
-                var json = item.SerializeNavigationItem();
+                var json = item.SerializeNavigationItem(this);
 
                 if (item.Id.HasValue())
                 {

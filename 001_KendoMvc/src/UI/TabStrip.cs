@@ -100,7 +100,7 @@ namespace Kendo.Mvc.UI
 
         private List<TabStripItem> VisibleTabs()
         {
-            return Items.VisibleItems(SecurityTrimming, item => Enumerable.Empty<TabStripItem>()).ToList();
+            return Items.VisibleItems(this, item => Enumerable.Empty<TabStripItem>()).ToList();
         }
 
         protected override void WriteHtml(TextWriter writer)
