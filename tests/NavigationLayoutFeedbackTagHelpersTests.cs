@@ -328,6 +328,8 @@ namespace Tests
             yield return T("CircularProgressBar", "<div id=\"w\" name=\"w\"></div>", "{\"value\":70}", new Tag("kendo-circularprogressbar", W(new CircularProgressBarTagHelper(Gen) { Value = 70 })));
             yield return T("SkeletonContainer", "<div id=\"w\" name=\"w\"></div>", "{\"height\":\"100px\"}", new Tag("kendo-skeletoncontainer", W(new SkeletonContainerTagHelper(Gen) { Height = "100px" })));
             yield return T("MediaPlayer", "<div id=\"w\" name=\"w\"></div>", "{\"autoPlay\":true}", new Tag("kendo-mediaplayer", W(new MediaPlayerTagHelper(Gen) { AutoPlay = true })));
+            yield return T("ScrollView", "<div id=\"w\" name=\"w\"><div data-role=\"page\"><p>1</p></div></div>", "{\"enablePager\":true}",
+                new Tag("kendo-scrollview", W(new ScrollViewTagHelper(Gen) { EnablePager = true }), null, new Tag("scrollview-item", new ScrollViewItemTagHelper(), "<p>1</p>")));
             yield return T("Sortable", "", "{\"filter\":\">li\"}", new Tag("kendo-sortable", W(new SortableTagHelper(Gen) { Filter = ">li" })));
         }
 
@@ -346,6 +348,19 @@ namespace Tests
             var id = widget == "Popover" ? "btn" : "w";
 
             Assert.Equal(element + Script(id, widget, options), html);
+        }
+
+        [Fact]
+        public async Task Stack_and_grid_layout_tags_render_what_the_html_helpers_render()
+        {
+            var stack = await Render(new Tag("kendo-stacklayout", new StackLayoutTagHelper(Gen) { ViewContext = NewViewContext(), Name = "sl", Orientation = StackLayoutOrientation.Vertical }, null,
+                new Tag("stacklayout-item", new StackLayoutItemTagHelper(), "<p>1</p>")));
+            var grid = await Render(new Tag("kendo-gridlayout", new GridLayoutTagHelper(Gen) { ViewContext = NewViewContext(), Name = "gl" }, null,
+                new Tag("gridlayout-column", new GridLayoutColumnTagHelper { Width = "50%" }),
+                new Tag("gridlayout-item", new GridLayoutItemTagHelper { Row = 1, Column = 1 }, "<p>1</p>")));
+
+            Assert.Equal("<div id=\"sl\" style=\"\" class=\"k-stack-layout k-justify-content-stretch k-align-items-stretch k-vstack\"><p>1</p></div>", stack);
+            Assert.Equal("<div id=\"gl\" style=\"grid-template-columns: 50%;\" class=\"k-grid-layout k-align-items-start k-justify-items-start\"><div style=\"grid-row: 1;grid-column: 1;\"><p>1</p></div></div>", grid);
         }
     }
 }
