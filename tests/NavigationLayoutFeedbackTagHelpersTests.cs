@@ -330,6 +330,9 @@ namespace Tests
             yield return T("MediaPlayer", "<div id=\"w\" name=\"w\"></div>", "{\"autoPlay\":true}", new Tag("kendo-mediaplayer", W(new MediaPlayerTagHelper(Gen) { AutoPlay = true })));
             yield return T("ScrollView", "<div id=\"w\" name=\"w\"><div data-role=\"page\"><p>1</p></div></div>", "{\"enablePager\":true}",
                 new Tag("kendo-scrollview", W(new ScrollViewTagHelper(Gen) { EnablePager = true }), null, new Tag("scrollview-item", new ScrollViewItemTagHelper(), "<p>1</p>")));
+            yield return T("DockManager", "<div id=\"w\" name=\"w\"></div>", "{\"rootPane\":{\"type\":\"split\",\"panes\":[{\"type\":\"split\",\"panes\":[{\"id\":\"a\",\"type\":\"content\",\"title\":\"A\",\"content\":\"<p>a<\\/p>\"}]}]}}",
+                new Tag("kendo-dockmanager", W(new DockManagerTagHelper(Gen)), null, new Tag("root-pane", new DockManagerRootPaneTagHelper { Type = "split" }, null,
+                    new Tag("pane", new DockManagerPaneTagHelper { Type = "split" }, null, new Tag("pane", new DockManagerPaneTagHelper { Id = "a", Type = "content", Title = "A" }, "<p>a</p>")))));
             yield return T("Sortable", "", "{\"filter\":\">li\"}", new Tag("kendo-sortable", W(new SortableTagHelper(Gen) { Filter = ">li" })));
         }
 
