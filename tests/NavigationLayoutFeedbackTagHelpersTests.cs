@@ -327,7 +327,8 @@ namespace Tests
             yield return T("ProgressBar", "<div id=\"w\" name=\"w\"></div>", "{\"value\":40}", new Tag("kendo-progressbar", W(new ProgressBarTagHelper(Gen) { Value = 40 })));
             yield return T("CircularProgressBar", "<div id=\"w\" name=\"w\"></div>", "{\"value\":70}", new Tag("kendo-circularprogressbar", W(new CircularProgressBarTagHelper(Gen) { Value = 70 })));
             yield return T("SkeletonContainer", "<div id=\"w\" name=\"w\"></div>", "{\"height\":\"100px\"}", new Tag("kendo-skeletoncontainer", W(new SkeletonContainerTagHelper(Gen) { Height = "100px" })));
-            yield return T("MediaPlayer", "<div id=\"w\" name=\"w\"></div>", "{\"autoPlay\":true}", new Tag("kendo-mediaplayer", W(new MediaPlayerTagHelper(Gen) { AutoPlay = true })));
+            yield return T("MediaPlayer", "<div id=\"w\" name=\"w\"></div>", "{\"autoPlay\":true,\"media\":{\"title\":\"Clip\",\"source\":\"/a.mp4\"}}",
+                new Tag("kendo-mediaplayer", W(new MediaPlayerTagHelper(Gen) { AutoPlay = true }), null, new Tag("media", new MediaPlayerMediaTagHelper { Title = "Clip", Source = "/a.mp4" })));
             yield return T("ScrollView", "<div id=\"w\" name=\"w\"><div data-role=\"page\"><p>1</p></div></div>", "{\"enablePager\":true}",
                 new Tag("kendo-scrollview", W(new ScrollViewTagHelper(Gen) { EnablePager = true }), null, new Tag("scrollview-item", new ScrollViewItemTagHelper(), "<p>1</p>")));
             yield return T("DockManager", "<div id=\"w\" name=\"w\"></div>", "{\"rootPane\":{\"type\":\"split\",\"panes\":[{\"type\":\"split\",\"panes\":[{\"id\":\"a\",\"type\":\"content\",\"title\":\"A\",\"content\":\"<p>a<\\/p>\"}]}]}}",

@@ -37,6 +37,12 @@ namespace Kendo.Mvc.TagHelpers
         public int? Volume { get; set; }
 
 
+        /// <summary>
+        /// The media the player plays, set by its media tag.
+        /// </summary>
+        [HtmlAttributeNotBound]
+        public MediaPlayerMedia Media { get; } = new MediaPlayerMedia();
+
         public override async Task ProcessAsync(TagHelperContext context, TagHelperOutput output)
         {
             // The child tags run first, so their settings are in place when the widget is written.
@@ -104,6 +110,12 @@ namespace Kendo.Mvc.TagHelpers
             if (Volume.HasValue)
             {
                 settings["volume"] = Volume;
+            }
+
+            var media = Media.ToJson();
+            if (media.Count > 0)
+            {
+                settings["media"] = media;
             }
 
             return settings;
