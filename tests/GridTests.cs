@@ -68,6 +68,72 @@ namespace Tests
             Assert.Contains("\"destroy\":{\"url\":\"/Patient/Patient_Delete\"}", html);
             Assert.Contains("\"model\":{\"id\":\"patientID\"", html);
         }
+
+        [Fact]
+        public void Pin_column_writes_pinnable_and_select_cells_carry_the_grid_size()
+        {
+            var builder = NewGrid<PatientModel>().Name("pins").Size(ComponentSize.Small)
+                .Columns(columns => { columns.Pin().Width(48); columns.Bound(p => p.patientID); });
+            Assert.Contains("\"columns\":[{\"width\":\"48px\",\"pinnable\":true},{\"field\":\"patientID\"}]", builder.ToHtmlString());
+
+            var cell = new Kendo.Mvc.UI.Html.GridSelectCellBuilder(builder.Component).CreateCell(new PatientModel()).ToString();
+            Assert.Matches("^<td><span class=\"k-checkbox-wrap\"><input class=\"k-select-checkbox k-checkbox k-checkbox-sm\" type=\"checkbox\" data-role=\"checkbox\" " +
+                "aria-checked=\"false\" id=\"(?<id>[-0-9a-f]{36})\" aria-label=\"Select row\" /><label class=\"k-checkbox-label k-no-text\" for=\"\\k<id>\">\u200b</label></span></td>$", cell);
+        }
+
+        [Fact]
+        public void Context_menu_writes_true_when_bare_and_its_head_and_body_items_when_given()
+        {
+            Assert.Contains("\"contextMenu\":true", NewGrid<PatientModel>().Name("menu").ContextMenu().ToHtmlString());
+
+            var html = NewGrid<PatientModel>().Name("menu")
+                .ContextMenu(menu => menu
+                    .Head(head => { head.Add("sortAsc"); head.Add("sortDesc"); })
+                    .Body(body => body.Add().Name("export").Text("Export").Icon(i => i.Name("file-excel")).Command("ExportCommand")))
+                .ToHtmlString();
+            Assert.Contains("\"contextMenu\":{\"head\":[{\"name\":\"sortAsc\"},{\"name\":\"sortDesc\"}]," +
+                "\"body\":[{\"name\":\"export\",\"text\":\"Export\",\"icon\":{\"name\":\"file-excel\"},\"command\":\"ExportCommand\"}]}", html);
+        }
+
+        [Fact]
+        public void Pinnable_groupable_sort_and_command_messages_write_only_what_was_set()
+        {
+            Assert.Contains("\"pinnable\":true", NewGrid<PatientModel>().Name("g").Pinnable().ToHtmlString());
+
+            var html = NewGrid<PatientModel>().Name("g")
+                .Pinnable(p => p.Top(1, 2).IsRowPinnable("canPin"))
+                .Groupable(g => g.Sort(s => s.Dir(Kendo.Mvc.ListSortDirection.Descending)))
+                .Messages(m => m.Commands(c => c.Create("New").Edit(Kendo.Mvc.Resources.Messages.Grid_Edit)))
+                .ToHtmlString();
+            Assert.Contains("\"groupable\":{\"sort\":{\"dir\":\"desc\"},\"enabled\":true}", html);
+            Assert.Contains("\"pinnable\":{\"top\":[1,2],\"isRowPinnable\":canPin},\"messages\":{\"commands\":{\"create\":\"New\"}}", html);
+        }
+
+        [Fact]
+        public void Smart_box_settings_are_written_with_their_events_and_nested_history()
+        {
+            var html = NewGrid<PatientModel>().Name("g")
+                .ToolBar(t => t.SmartBox())
+                .SmartBox(box => box.Placeholder("Ask").ActiveMode(SmartBoxActiveMode.AIAssistant)
+                    .History(h => h.Size(5))
+                    .AiAssistantSettings(ai => ai.PromptSuggestions("Sort by name"))
+                    .Events(e => e.Search("onSearch")))
+                .ToHtmlString();
+
+            Assert.Contains("\"smartBox\":{\"placeholder\":\"Ask\",\"history\":{\"size\":5},\"aiAssistantSettings\":{\"promptSuggestions\":[\"Sort by name\"]},\"activeMode\":\"aiAssistant\",\"search\":onSearch}", html);
+        }
+
+        [Fact]
+        public void Decorated_table_puts_the_detail_col_before_one_group_col_per_group_and_skips_hidden_columns()
+        {
+            var factory = new Kendo.Mvc.UI.Html.GridTableBuilderFactory();
+            var cols = new[] { new Kendo.Mvc.UI.Html.GridColData { Width = "100px" }, new Kendo.Mvc.UI.Html.GridColData { Hidden = true }, new Kendo.Mvc.UI.Html.GridColData() };
+
+            Assert.Equal("<table><colgroup><col style=\"width:100px\" /><col /></colgroup></table>", factory.CreateDecoratedTableBuilder(cols, new Kendo.Mvc.UI.Html.GridRenderingData()).CreateTable().ToString());
+            Assert.Equal("<table><colgroup><col class=\"k-hierarchy-col\" /><col class=\"k-group-col\" /><col class=\"k-group-col\" /><col style=\"width:100px\" /><col /></colgroup></table>",
+                factory.CreateDecoratedTableBuilder(cols, new Kendo.Mvc.UI.Html.GridRenderingData { GroupMembers = new[] { "a", "b" }, HasDetailTemplate = true }).CreateTable().ToString());
+        }
+
         private class Employee
         {
             public int Id { get; set; }

@@ -37,6 +37,9 @@ namespace Kendo.Mvc.UI
             Reorderable = new GridReorderableSettings();
             ColumnMenu = new GridColumnMenuSettings();
             AllowCopy = new AllowCopySettings();
+            ContextMenu = new GridContextMenuSettings();
+            Pinnable = new GridPinnableSettings();
+            SmartBox = new GridSmartBoxSettings<T> { Grid = this };
             Search = new GridSearchSettings<T> { Grid = this };
             UrlBuilder = new GridUrlBuilder<T>(this);
             Size = ComponentSize.Medium;
@@ -58,6 +61,12 @@ namespace Kendo.Mvc.UI
         public GridMessagesCommandsSettings MessagesCommands { get; private set; }
 
         public GridPageableSettings Pageable { get; private set; }
+
+        public GridContextMenuSettings ContextMenu { get; private set; }
+
+        public GridPinnableSettings Pinnable { get; private set; }
+
+        public GridSmartBoxSettings<T> SmartBox { get; private set; }
 
         public GridSortableSettings Sortable { get; private set; }
 
@@ -151,6 +160,22 @@ namespace Kendo.Mvc.UI
             if (Navigatable.Enabled)
             {
                 json["navigatable"] = true;
+            }
+
+            WriteFeature(json, "contextMenu", ContextMenu.Enabled, ContextMenu.Serialize());
+            WriteFeature(json, "pinnable", Pinnable.Enabled == true, Pinnable.Serialize());
+
+            var smartBox = SmartBox.Serialize();
+            if (smartBox.Any())
+            {
+                json["smartBox"] = smartBox;
+            }
+
+            // Only the command texts that differ from their defaults are sent.
+            var commands = MessagesCommands.Serialize();
+            if (commands.Any())
+            {
+                json["messages"] = new Dictionary<string, object> { ["commands"] = commands };
             }
 
             WriteFeature(json, "resizable", Resizable.Enabled || Resizable.Rows, Resizable.Serialize());
