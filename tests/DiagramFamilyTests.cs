@@ -137,11 +137,12 @@ namespace Tests
                     .StartCap(cap => cap.Type("ArrowStart").Fill("red"))
                     .Content(content => content.Text("x").Padding(padding => padding.Top(3)))
                     .Accessibility(accessibility => accessibility.AriaLabel("link")))
-                .Shapes(shapes => shapes.Add().Id("a").Rotation(rotation => rotation.Angle(90)).Accessibility(accessibility => accessibility.Role("img")))
+                .Shapes(shapes => shapes.Add().Id("a").Rotation(rotation => rotation.Angle(90)).Accessibility(accessibility => accessibility.Role("img"))
+                    .ConnectorDefaults(connector => connector.Width(5)))
                 .Connections(connections => connections.Add().From("a").To("a").EndCap(cap => cap.Type("ArrowEnd").Fill(fill => fill.Color("#000"))))
                 .ToHtmlString();
 
-            Assert.Contains("\"accessibility\":{\"role\":\"img\"},\"rotation\":{\"angle\":90}", html);
+            Assert.Contains("\"accessibility\":{\"role\":\"img\"},\"rotation\":{\"angle\":90},\"connectorDefaults\":{\"width\":5}", html);
             Assert.Contains("\"endCap\":{\"fill\":{\"color\":\"#000\"},\"type\":\"ArrowEnd\"}", html);
             Assert.Contains("\"center\":{\"x\":1,\"y\":2},\"connectorDefaults\":{\"width\":8,\"hover\":{\"stroke\":\"blue\"},\"fill\":{\"color\":\"red\"}}", html);
             Assert.Contains("\"accessibility\":{\"ariaLabel\":\"link\"},\"startCap\":{\"fill\":\"red\",\"type\":\"ArrowStart\"},\"content\":{", html);

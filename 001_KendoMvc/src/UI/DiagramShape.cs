@@ -38,6 +38,8 @@ namespace Kendo.Mvc.UI
 
         public List<DiagramShapeConnector> Connectors { get; private set; }
 
+        public DiagramShapeConnectorDefaultsSettings ConnectorDefaults { get; } = new DiagramShapeConnectorDefaultsSettings();
+
         public DiagramShapeAccessibilitySettings<TShapeModel, TConnectionModel> Accessibility { get; } = new DiagramShapeAccessibilitySettings<TShapeModel, TConnectionModel>();
 
         public DiagramShapeCenterSettings<TShapeModel, TConnectionModel> Center { get; } = new DiagramShapeCenterSettings<TShapeModel, TConnectionModel>();
@@ -126,6 +128,11 @@ namespace Kendo.Mvc.UI
             if (rotationSettings.Any())
             {
                 settings["rotation"] = rotationSettings;
+            }
+            var connectorDefaultsSettings = ConnectorDefaults.ToJson();
+            if (connectorDefaultsSettings.Any())
+            {
+                settings["connectorDefaults"] = connectorDefaultsSettings;
             }
             return settings;
         }

@@ -130,5 +130,12 @@ namespace Kendo.Mvc.UI.Fluent
             configurator(new DiagramShapeRotationSettingsBuilder<TShapeModel, TConnectionModel>(container.Rotation));
             return this;
         }
+    
+
+        public DiagramShapeBuilder<TShapeModel, TConnectionModel> ConnectorDefaults(Action<DiagramShapeConnectorDefaultsSettingsBuilder<TShapeModel, TConnectionModel>> configurator)
+        {
+            configurator(new DiagramShapeConnectorDefaultsSettingsBuilder<TShapeModel, TConnectionModel>(container.ConnectorDefaults));
+            return this;
+        }
     }
 }
