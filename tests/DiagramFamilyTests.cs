@@ -136,10 +136,12 @@ namespace Tests
                 .ConnectionDefaults(defaults => defaults
                     .StartCap(cap => cap.Type("ArrowStart").Fill("red"))
                     .Content(content => content.Text("x").Padding(padding => padding.Top(3)))
-                    .Accessibility(accessibility => accessibility.AriaLabel("link")))
+                    .Accessibility(accessibility => accessibility.AriaLabel("link"))
+                    .Hover(hover => hover.Stroke(stroke => stroke.Color("#0f0"))))
                 .Shapes(shapes => shapes.Add().Id("a").Rotation(rotation => rotation.Angle(90)).Accessibility(accessibility => accessibility.Role("img"))
                     .ConnectorDefaults(connector => connector.Width(5)))
-                .Connections(connections => connections.Add().From("a").To("a").EndCap(cap => cap.Type("ArrowEnd").Fill(fill => fill.Color("#000"))))
+                .Connections(connections => connections.Add().From("a").To("a").EndCap(cap => cap.Type("ArrowEnd").Fill(fill => fill.Color("#000")))
+                    .Hover(hover => hover.Stroke(stroke => stroke.Color("#00f"))))
                 .ToHtmlString();
 
             Assert.Contains("\"accessibility\":{\"role\":\"img\"},\"rotation\":{\"angle\":90},\"connectorDefaults\":{\"width\":5}", html);
@@ -147,6 +149,8 @@ namespace Tests
             Assert.Contains("\"center\":{\"x\":1,\"y\":2},\"connectorDefaults\":{\"width\":8,\"hover\":{\"stroke\":\"blue\"},\"fill\":{\"color\":\"red\"}}", html);
             Assert.Contains("\"accessibility\":{\"ariaLabel\":\"link\"},\"startCap\":{\"fill\":\"red\",\"type\":\"ArrowStart\"},\"content\":{", html);
             Assert.Contains("\"text\":\"x\"", html);
+            Assert.Contains("\"hover\":{\"stroke\":{\"color\":\"#00f\"}}", html);
+            Assert.Contains("\"hover\":{\"stroke\":{\"color\":\"#0f0\"}}", html);
         }
 
         [Fact]

@@ -44,6 +44,8 @@ namespace Kendo.Mvc.UI
 
         public IDictionary<string, object> Accessibility { get; set; }
 
+        public IDictionary<string, object> Hover { get; set; }
+
         protected override void Serialize(IDictionary<string, object> json)
         {
             if (From.HasValue())
@@ -85,6 +87,10 @@ namespace Kendo.Mvc.UI
             if (!EndCap.HasValue() && EndCapSettings != null && EndCapSettings.Any())
             {
                 json["endCap"] = EndCapSettings;
+            }
+            if (Hover != null && Hover.Any())
+            {
+                json["hover"] = Hover;
             }
             if (Accessibility != null && Accessibility.Any())
             {

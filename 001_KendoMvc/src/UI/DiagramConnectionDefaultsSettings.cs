@@ -27,6 +27,8 @@ namespace Kendo.Mvc.UI
 
         public DiagramConnectionDefaultsStrokeSettings<TShapeModel, TConnectionModel> Stroke { get; private set; }
 
+        public DiagramConnectionDefaultsHoverSettings Hover { get; } = new DiagramConnectionDefaultsHoverSettings();
+
         public DiagramConnectionDefaultsAccessibilitySettings<TShapeModel, TConnectionModel> Accessibility { get; } = new DiagramConnectionDefaultsAccessibilitySettings<TShapeModel, TConnectionModel>();
 
         public DiagramConnectionDefaultsStartCapSettings<TShapeModel, TConnectionModel> StartCapSettings { get; } = new DiagramConnectionDefaultsStartCapSettings<TShapeModel, TConnectionModel>();
@@ -80,6 +82,11 @@ namespace Kendo.Mvc.UI
             if (contentSettings.Any())
             {
                 settings["content"] = contentSettings;
+            }
+            var hoverSettings = Hover.ToJson();
+            if (hoverSettings.Any())
+            {
+                settings["hover"] = hoverSettings;
             }
             return settings;
         }

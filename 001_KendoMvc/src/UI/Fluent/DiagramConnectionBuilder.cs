@@ -115,5 +115,14 @@ namespace Kendo.Mvc.UI.Fluent
             container.Accessibility = settings.Serialize();
             return this;
         }
+    
+
+        public DiagramConnectionBuilder<TShapeModel, TConnectionModel> Hover(Action<DiagramConnectionHoverSettingsBuilder<TShapeModel, TConnectionModel>> configurator)
+        {
+            var settings = new DiagramConnectionHoverSettings<TShapeModel, TConnectionModel>();
+            configurator(new DiagramConnectionHoverSettingsBuilder<TShapeModel, TConnectionModel>(settings));
+            container.Hover = settings.Serialize();
+            return this;
+        }
     }
 }

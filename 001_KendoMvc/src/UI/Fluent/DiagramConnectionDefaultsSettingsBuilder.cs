@@ -71,5 +71,12 @@ namespace Kendo.Mvc.UI.Fluent
             configurator(new DiagramConnectionDefaultsContentSettingsBuilder<TShapeModel, TConnectionModel>(container.Content));
             return this;
         }
+    
+
+        public DiagramConnectionDefaultsSettingsBuilder<TShapeModel, TConnectionModel> Hover(Action<DiagramConnectionDefaultsHoverSettingsBuilder<TShapeModel, TConnectionModel>> configurator)
+        {
+            configurator(new DiagramConnectionDefaultsHoverSettingsBuilder<TShapeModel, TConnectionModel>(container.Hover));
+            return this;
+        }
     }
 }
