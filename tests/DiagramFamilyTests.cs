@@ -141,7 +141,8 @@ namespace Tests
                 .Shapes(shapes => shapes.Add().Id("a").Rotation(rotation => rotation.Angle(90)).Accessibility(accessibility => accessibility.Role("img"))
                     .ConnectorDefaults(connector => connector.Width(5)))
                 .Connections(connections => connections.Add().From("a").To("a").EndCap(cap => cap.Type("ArrowEnd").Fill(fill => fill.Color("#000")))
-                    .Hover(hover => hover.Stroke(stroke => stroke.Color("#00f"))))
+                    .Hover(hover => hover.Stroke(stroke => stroke.Color("#00f")))
+                    .Content(content => content.Text("to self").Padding(padding => padding.Top(2))))
                 .ToHtmlString();
 
             Assert.Contains("\"accessibility\":{\"role\":\"img\"},\"rotation\":{\"angle\":90},\"connectorDefaults\":{\"width\":5}", html);
@@ -150,6 +151,7 @@ namespace Tests
             Assert.Contains("\"accessibility\":{\"ariaLabel\":\"link\"},\"startCap\":{\"fill\":\"red\",\"type\":\"ArrowStart\"},\"content\":{", html);
             Assert.Contains("\"text\":\"x\"", html);
             Assert.Contains("\"hover\":{\"stroke\":{\"color\":\"#00f\"}}", html);
+            Assert.Contains("\"content\":{\"text\":\"to self\",\"padding\":{\"top\":2}}", html);
             Assert.Contains("\"hover\":{\"stroke\":{\"color\":\"#0f0\"}}", html);
         }
 

@@ -46,6 +46,11 @@ namespace Kendo.Mvc.UI
 
         public IDictionary<string, object> Hover { get; set; }
 
+        /// <summary>
+        /// The content as its builder wrote it; Content(text) adds its text.
+        /// </summary>
+        public IDictionary<string, object> ContentSettings { get; set; }
+
         protected override void Serialize(IDictionary<string, object> json)
         {
             if (From.HasValue())
@@ -68,9 +73,14 @@ namespace Kendo.Mvc.UI
             {
                 json["type"] = Type;
             }
+            var content = new Dictionary<string, object>(ContentSettings ?? new Dictionary<string, object>());
             if (ContentText.HasValue())
             {
-                json["content"] = new Dictionary<string, object> { { "text", ContentText } };
+                content["text"] = ContentText;
+            }
+            if (content.Any())
+            {
+                json["content"] = content;
             }
             if (StartCap.HasValue())
             {

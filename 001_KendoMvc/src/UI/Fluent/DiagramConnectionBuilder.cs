@@ -124,5 +124,17 @@ namespace Kendo.Mvc.UI.Fluent
             container.Hover = settings.Serialize();
             return this;
         }
+    
+
+        /// <summary>
+        /// The connection's content as an object: font, template, background, position, border, padding.
+        /// </summary>
+        public DiagramConnectionBuilder<TShapeModel, TConnectionModel> Content(Action<DiagramConnectionContentSettingsBuilder<TShapeModel, TConnectionModel>> configurator)
+        {
+            var settings = new DiagramConnectionContentSettings<TShapeModel, TConnectionModel>();
+            configurator(new DiagramConnectionContentSettingsBuilder<TShapeModel, TConnectionModel>(settings));
+            container.ContentSettings = settings.Serialize();
+            return this;
+        }
     }
 }
