@@ -132,6 +132,7 @@ namespace Tests
             var html = Kendo().Diagram().Name("flow")
                 .ShapeDefaults(defaults => defaults
                     .Center(center => center.X(1).Y(2))
+                    .Content(content => content.Align("center").RelativePadding(padding => padding.Left(0.1)))
                     .ConnectorDefaults(connector => connector.Width(8).Fill(fill => fill.Color("red")).Hover(hover => hover.Stroke("blue"))))
                 .ConnectionDefaults(defaults => defaults
                     .StartCap(cap => cap.Type("ArrowStart").Fill("red"))
@@ -139,7 +140,7 @@ namespace Tests
                     .Accessibility(accessibility => accessibility.AriaLabel("link"))
                     .Hover(hover => hover.Stroke(stroke => stroke.Color("#0f0"))))
                 .Shapes(shapes => shapes.Add().Id("a").Rotation(rotation => rotation.Angle(90)).Accessibility(accessibility => accessibility.Role("img"))
-                    .ConnectorDefaults(connector => connector.Width(5)))
+                    .ConnectorDefaults(connector => connector.Width(5)).Content("A").Content(content => content.FontSize(12).Padding(padding => padding.Top(4))))
                 .Connections(connections => connections.Add().From("a").To("a").EndCap(cap => cap.Type("ArrowEnd").Fill(fill => fill.Color("#000")))
                     .Hover(hover => hover.Stroke(stroke => stroke.Color("#00f")))
                     .Content(content => content.Text("to self").Padding(padding => padding.Top(2))))
@@ -150,6 +151,8 @@ namespace Tests
             Assert.Contains("\"center\":{\"x\":1,\"y\":2},\"connectorDefaults\":{\"width\":8,\"hover\":{\"stroke\":\"blue\"},\"fill\":{\"color\":\"red\"}}", html);
             Assert.Contains("\"accessibility\":{\"ariaLabel\":\"link\"},\"startCap\":{\"fill\":\"red\",\"type\":\"ArrowStart\"},\"content\":{", html);
             Assert.Contains("\"text\":\"x\"", html);
+            Assert.Contains("\"content\":{\"fontSize\":12,\"padding\":{\"top\":4},\"text\":\"A\"}", html);
+            Assert.Contains("\"content\":{\"align\":\"center\",\"relativePadding\":{\"left\":0.1}}", html);
             Assert.Contains("\"hover\":{\"stroke\":{\"color\":\"#00f\"}}", html);
             Assert.Contains("\"content\":{\"text\":\"to self\",\"padding\":{\"top\":2}}", html);
             Assert.Contains("\"hover\":{\"stroke\":{\"color\":\"#0f0\"}}", html);

@@ -32,6 +32,8 @@ namespace Kendo.Mvc.UI
 
         public string ContentText { get; set; }
 
+        public DiagramShapeContentSettings<TShapeModel, TConnectionModel> ContentSettings { get; } = new DiagramShapeContentSettings<TShapeModel, TConnectionModel>();
+
         public DiagramShapeFillSettings<TShapeModel, TConnectionModel> Fill { get; private set; }
 
         public DiagramShapeStrokeSettings<TShapeModel, TConnectionModel> Stroke { get; private set; }
@@ -82,9 +84,14 @@ namespace Kendo.Mvc.UI
             {
                 settings["height"] = Height;
             }
+            var content = ContentSettings.Serialize();
             if (ContentText.HasValue())
             {
-                settings["content"] = new Dictionary<string, object> { { "text", ContentText } };
+                content["text"] = ContentText;
+            }
+            if (content.Any())
+            {
+                settings["content"] = content;
             }
             var fill = Fill.Serialize();
             if (fill.Any())

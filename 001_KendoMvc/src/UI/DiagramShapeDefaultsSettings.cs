@@ -27,6 +27,8 @@ namespace Kendo.Mvc.UI
 
         public DiagramShapeDefaultsStrokeSettings<TShapeModel, TConnectionModel> Stroke { get; private set; }
 
+        public DiagramShapeDefaultsContentSettings<TShapeModel, TConnectionModel> Content { get; } = new DiagramShapeDefaultsContentSettings<TShapeModel, TConnectionModel>();
+
         public DiagramShapeDefaultsAccessibilitySettings<TShapeModel, TConnectionModel> Accessibility { get; } = new DiagramShapeDefaultsAccessibilitySettings<TShapeModel, TConnectionModel>();
 
         public DiagramShapeDefaultsCenterSettings<TShapeModel, TConnectionModel> Center { get; } = new DiagramShapeDefaultsCenterSettings<TShapeModel, TConnectionModel>();
@@ -77,6 +79,11 @@ namespace Kendo.Mvc.UI
             if (connectorDefaultsSettings.Any())
             {
                 settings["connectorDefaults"] = connectorDefaultsSettings;
+            }
+            var contentSettings = Content.Serialize();
+            if (contentSettings.Any())
+            {
+                settings["content"] = contentSettings;
             }
             return settings;
         }

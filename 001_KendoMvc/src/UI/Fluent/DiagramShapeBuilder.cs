@@ -137,5 +137,15 @@ namespace Kendo.Mvc.UI.Fluent
             configurator(new DiagramShapeConnectorDefaultsSettingsBuilder<TShapeModel, TConnectionModel>(container.ConnectorDefaults));
             return this;
         }
+    
+
+        /// <summary>
+        /// The shape's content as an object: alignment, font and padding; Content(text) sets its text.
+        /// </summary>
+        public DiagramShapeBuilder<TShapeModel, TConnectionModel> Content(Action<DiagramShapeContentSettingsBuilder<TShapeModel, TConnectionModel>> configurator)
+        {
+            configurator(new DiagramShapeContentSettingsBuilder<TShapeModel, TConnectionModel>(container.ContentSettings));
+            return this;
+        }
     }
 }

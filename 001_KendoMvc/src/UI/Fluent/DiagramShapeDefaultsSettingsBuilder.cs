@@ -70,5 +70,12 @@ namespace Kendo.Mvc.UI.Fluent
             configurator(new DiagramShapeDefaultsConnectorDefaultsSettingsBuilder<TShapeModel, TConnectionModel>(container.ConnectorDefaults));
             return this;
         }
+    
+
+        public DiagramShapeDefaultsSettingsBuilder<TShapeModel, TConnectionModel> Content(Action<DiagramShapeDefaultsContentSettingsBuilder<TShapeModel, TConnectionModel>> configurator)
+        {
+            configurator(new DiagramShapeDefaultsContentSettingsBuilder<TShapeModel, TConnectionModel>(container.Content));
+            return this;
+        }
     }
 }
