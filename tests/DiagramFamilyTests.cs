@@ -130,6 +130,7 @@ namespace Tests
         public void Diagram_nested_shape_and_connection_settings_and_their_defaults_are_written()
         {
             var html = Kendo().Diagram().Name("flow")
+                .Selectable(selectable => selectable.Key(DiagramSelectableKey.Ctrl).Fill(fill => fill.Color("#eee")))
                 .ShapeDefaults(defaults => defaults
                     .Center(center => center.X(1).Y(2))
                     .Content(content => content.Align("center").RelativePadding(padding => padding.Left(0.1)))
@@ -151,6 +152,7 @@ namespace Tests
             Assert.Contains("\"center\":{\"x\":1,\"y\":2},\"connectorDefaults\":{\"width\":8,\"hover\":{\"stroke\":\"blue\"},\"fill\":{\"color\":\"red\"}}", html);
             Assert.Contains("\"accessibility\":{\"ariaLabel\":\"link\"},\"startCap\":{\"fill\":\"red\",\"type\":\"ArrowStart\"},\"content\":{", html);
             Assert.Contains("\"text\":\"x\"", html);
+            Assert.Contains("\"selectable\":{\"key\":\"ctrl\",\"fill\":{\"color\":\"#eee\"}}", html);
             Assert.Contains("\"content\":{\"fontSize\":12,\"padding\":{\"top\":4},\"text\":\"A\"}", html);
             Assert.Contains("\"content\":{\"align\":\"center\",\"relativePadding\":{\"left\":0.1}}", html);
             Assert.Contains("\"hover\":{\"stroke\":{\"color\":\"#00f\"}}", html);

@@ -57,6 +57,8 @@ namespace Kendo.Mvc.UI
 
         public bool? Selectable { get; set; }
 
+        public DiagramSelectableSettings<TShapeModel, TConnectionModel> SelectableSettings { get; } = new DiagramSelectableSettings<TShapeModel, TConnectionModel>();
+
         public string LayoutType { get; set; }
 
         public string Theme { get; set; }
@@ -114,9 +116,14 @@ namespace Kendo.Mvc.UI
             {
                 settings["pannable"] = Pannable;
             }
-            if (Selectable.HasValue)
+            var selectable = SelectableSettings.Serialize();
+            if (Selectable == false || (Selectable == true && !selectable.Any()))
             {
                 settings["selectable"] = Selectable;
+            }
+            else if (selectable.Any())
+            {
+                settings["selectable"] = selectable;
             }
             if (LayoutType.HasValue())
             {

@@ -99,6 +99,15 @@ namespace Kendo.Mvc.UI.Fluent
         }
 
         /// <summary>
+        /// The selection options: key, multiple selection and the fill of the selection rectangle.
+        /// </summary>
+        public DiagramBuilder<TShapeModel, TConnectionModel> Selectable(Action<DiagramSelectableSettingsBuilder<TShapeModel, TConnectionModel>> configurator)
+        {
+            configurator(new DiagramSelectableSettingsBuilder<TShapeModel, TConnectionModel>(Component.SelectableSettings));
+            return this;
+        }
+
+        /// <summary>
         /// The layout type, e.g. "tree", "force" or "layered".
         /// </summary>
         public DiagramBuilder<TShapeModel, TConnectionModel> Layout(string type)
