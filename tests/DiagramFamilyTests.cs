@@ -134,6 +134,7 @@ namespace Tests
                 .ShapeDefaults(defaults => defaults
                     .Center(center => center.X(1).Y(2))
                     .Content(content => content.Align("center").RelativePadding(padding => padding.Left(0.1)))
+                    .Connectors(connectors => connectors.Add().Name("top").Fill(fill => fill.Color("red")).Hover(hover => hover.Fill("blue")))
                     .ConnectorDefaults(connector => connector.Width(8).Fill(fill => fill.Color("red")).Hover(hover => hover.Stroke("blue"))))
                 .ConnectionDefaults(defaults => defaults
                     .StartCap(cap => cap.Type("ArrowStart").Fill("red"))
@@ -152,6 +153,7 @@ namespace Tests
             Assert.Contains("\"center\":{\"x\":1,\"y\":2},\"connectorDefaults\":{\"width\":8,\"hover\":{\"stroke\":\"blue\"},\"fill\":{\"color\":\"red\"}}", html);
             Assert.Contains("\"accessibility\":{\"ariaLabel\":\"link\"},\"startCap\":{\"fill\":\"red\",\"type\":\"ArrowStart\"},\"content\":{", html);
             Assert.Contains("\"text\":\"x\"", html);
+            Assert.Contains("\"connectors\":[{\"name\":\"top\",", html);
             Assert.Contains("\"selectable\":{\"key\":\"ctrl\",\"fill\":{\"color\":\"#eee\"}}", html);
             Assert.Contains("\"content\":{\"fontSize\":12,\"padding\":{\"top\":4},\"text\":\"A\"}", html);
             Assert.Contains("\"content\":{\"align\":\"center\",\"relativePadding\":{\"left\":0.1}}", html);

@@ -35,6 +35,8 @@ namespace Kendo.Mvc.UI
 
         public DiagramShapeDefaultsConnectorDefaultsSettings<TShapeModel, TConnectionModel> ConnectorDefaults { get; } = new DiagramShapeDefaultsConnectorDefaultsSettings<TShapeModel, TConnectionModel>();
 
+        public List<DiagramShapeDefaultsSettingsConnector<TShapeModel, TConnectionModel>> Connectors { get; } = new List<DiagramShapeDefaultsSettingsConnector<TShapeModel, TConnectionModel>>();
+
         public Dictionary<string, object> Serialize()
         {
             var settings = new Dictionary<string, object>();
@@ -84,6 +86,10 @@ namespace Kendo.Mvc.UI
             if (contentSettings.Any())
             {
                 settings["content"] = contentSettings;
+            }
+            if (Connectors.Any())
+            {
+                settings["connectors"] = Connectors.Select(connector => connector.Serialize()).ToList();
             }
             return settings;
         }

@@ -77,5 +77,12 @@ namespace Kendo.Mvc.UI.Fluent
             configurator(new DiagramShapeDefaultsContentSettingsBuilder<TShapeModel, TConnectionModel>(container.Content));
             return this;
         }
+    
+
+        public DiagramShapeDefaultsSettingsBuilder<TShapeModel, TConnectionModel> Connectors(Action<DiagramShapeDefaultsSettingsConnectorFactory<TShapeModel, TConnectionModel>> configurator)
+        {
+            configurator(new DiagramShapeDefaultsSettingsConnectorFactory<TShapeModel, TConnectionModel>(container.Connectors));
+            return this;
+        }
     }
 }
