@@ -39,5 +39,19 @@ namespace Tests
                 "{\"thoughts\":[{\"label\":\"first\"},{\"label\":\"second\"}]});});</script>",
                 await tree.Run());
         }
+
+        [Fact]
+        public async Task A_template_tag_hands_its_content_as_a_template_string_to_the_nearest_template_component()
+        {
+            var tree = new TagHelperRunner
+            {
+                Helper = new ChainOfThoughtTagHelper(new KendoHtmlGenerator()) { ViewContext = TagHelperRunner.NewViewContext(), Name = "steps" },
+                Tag = "kendo-chainofthought",
+                Children = new[] { new TagHelperRunner { Helper = new TemplateTagHelper(), Tag = "thought-template", Html = "<b>#= label #</b>" } }
+            };
+
+            Assert.Contains("{\"thoughtTemplate\":\"\\u003cb\\u003e#= label #\\u003c/b\\u003e\"}", await tree.Run());
+        }
+}
     }
 }

@@ -22,6 +22,7 @@ namespace Tests
         public string Tag;
         public TagHelperAttributeList Attributes = new TagHelperAttributeList();
         public TagHelperRunner[] Children = new TagHelperRunner[0];
+        public string Html;
 
         /// <summary>
         /// A view context whose request has the library's services, also reachable through DI.Current.
@@ -60,7 +61,7 @@ namespace Tests
             {
                 if (content == null)
                 {
-                    content = new DefaultTagHelperContent();
+                    content = new DefaultTagHelperContent().AppendHtml(Html ?? "");
                     foreach (var child in Children)
                     {
                         content.AppendHtml(await child.Run(items));

@@ -83,6 +83,11 @@ namespace Kendo.Mvc.TagHelpers
         {
             context.Items[GetType()] = this;
 
+            if (this is ITemplateComponent)
+            {
+                context.Items[typeof(ITemplateComponent)] = this;
+            }
+
             base.Init(context);
         }
 

@@ -57,6 +57,11 @@ namespace Kendo.Mvc.TagHelpers
         protected virtual void AddSelfToContext(TagHelperContext context)
         {
             context.Items[GetType()] = this;
+
+            if (this is ITemplateComponent)
+            {
+                context.Items[typeof(ITemplateComponent)] = this;
+            }
         }
 
         /// <summary>
