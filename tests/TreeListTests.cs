@@ -65,6 +65,16 @@ namespace Tests
         }
 
         [Fact]
+        public void Column_group_writes_its_title_and_nested_columns()
+        {
+            var html = ProgramFactory.HtmlHelper(TaskBoardTests.Program).Kendo().TreeList<Employee>().Name("tree")
+                .Columns(c => c.Group(g => { g.Add(e => e.Name); g.Add(e => e.Id).Hidden(true); }).Title("Person"))
+                .ToHtmlString();
+
+            Assert.Contains("kendoTreeList({\"columns\":[{\"title\":\"Person\",\"columns\":[{\"field\":\"Name\"},{\"field\":\"Id\",\"hidden\":true}]}]", html);
+        }
+
+        [Fact]
         public async Task Tag_helper_renders_columns_commands_toolbar_editable_and_data_source()
         {
             var viewContext = TagHelperRunner.NewViewContext();
