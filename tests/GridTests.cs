@@ -96,7 +96,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Pinnable_groupable_sort_and_command_messages_write_only_what_was_set()
+        public void Pinnable_groupable_sort_messages_and_stacked_layout_write_only_what_was_set()
         {
             Assert.Contains("\"pinnable\":true", NewGrid<PatientModel>().Name("g").Pinnable().ToHtmlString());
 
@@ -104,9 +104,11 @@ namespace Tests
                 .Pinnable(p => p.Top(1, 2).IsRowPinnable("canPin"))
                 .Groupable(g => g.Sort(s => s.Dir(Kendo.Mvc.ListSortDirection.Descending)))
                 .Messages(m => m.Commands(c => c.Create("New").Edit(Kendo.Mvc.Resources.Messages.Grid_Edit)))
+                .StackedLayoutSettings("1fr", "2fr")
                 .ToHtmlString();
             Assert.Contains("\"groupable\":{\"sort\":{\"dir\":\"desc\"},\"enabled\":true}", html);
-            Assert.Contains("\"pinnable\":{\"top\":[1,2],\"isRowPinnable\":canPin},\"messages\":{\"commands\":{\"create\":\"New\"}}", html);
+            Assert.Contains("\"pinnable\":{\"top\":[1,2],\"isRowPinnable\":canPin},\"stackedLayoutSettings\":{\"cols\":[\"1fr\",\"2fr\"]}," +
+                "\"messages\":{\"commands\":{\"create\":\"New\"}}", html);
         }
 
         [Fact]

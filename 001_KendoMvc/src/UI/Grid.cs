@@ -40,6 +40,7 @@ namespace Kendo.Mvc.UI
             ContextMenu = new GridContextMenuSettings();
             Pinnable = new GridPinnableSettings();
             SmartBox = new GridSmartBoxSettings<T> { Grid = this };
+            StackedLayoutSettings = new GridStackedLayoutSettingsSettings();
             Search = new GridSearchSettings<T> { Grid = this };
             UrlBuilder = new GridUrlBuilder<T>(this);
             Size = ComponentSize.Medium;
@@ -67,6 +68,8 @@ namespace Kendo.Mvc.UI
         public GridPinnableSettings Pinnable { get; private set; }
 
         public GridSmartBoxSettings<T> SmartBox { get; private set; }
+
+        public GridStackedLayoutSettingsSettings StackedLayoutSettings { get; private set; }
 
         public GridSortableSettings Sortable { get; private set; }
 
@@ -164,6 +167,12 @@ namespace Kendo.Mvc.UI
 
             WriteFeature(json, "contextMenu", ContextMenu.Enabled, ContextMenu.Serialize());
             WriteFeature(json, "pinnable", Pinnable.Enabled == true, Pinnable.Serialize());
+
+            var stackedLayout = StackedLayoutSettings.ToJson();
+            if (stackedLayout.Any())
+            {
+                json["stackedLayoutSettings"] = stackedLayout;
+            }
 
             var smartBox = SmartBox.Serialize();
             if (smartBox.Any())

@@ -221,6 +221,24 @@ namespace Kendo.Mvc.UI.Fluent
             return this;
         }
 
+        /// <summary>
+        /// The number of columns of the stacked layout.
+        /// </summary>
+        public GridBuilder<T> StackedLayoutSettings(double cols)
+        {
+            Component.StackedLayoutSettings.Cols = cols;
+            return this;
+        }
+
+        /// <summary>
+        /// The columns of the stacked layout, one entry (e.g. a width) each.
+        /// </summary>
+        public GridBuilder<T> StackedLayoutSettings(params object[] cols)
+        {
+            Component.StackedLayoutSettings.ColsArray = cols;
+            return this;
+        }
+
         public GridBuilder<T> Navigatable()
         {
             Component.Navigatable.Enabled = true;
