@@ -118,11 +118,11 @@ namespace Tests
                 .ToolBar(t => t.SmartBox())
                 .SmartBox(box => box.Placeholder("Ask").ActiveMode(SmartBoxActiveMode.AIAssistant)
                     .History(h => h.Size(5))
-                    .AiAssistantSettings(ai => ai.PromptSuggestions("Sort by name"))
+                    .AiAssistantSettings(ai => ai.PromptSuggestions("Sort by name").Service(s => s.Url("/ai/grid")))
                     .Events(e => e.Search("onSearch")))
                 .ToHtmlString();
 
-            Assert.Contains("\"smartBox\":{\"placeholder\":\"Ask\",\"history\":{\"size\":5},\"aiAssistantSettings\":{\"promptSuggestions\":[\"Sort by name\"]},\"activeMode\":\"aiAssistant\",\"search\":onSearch}", html);
+            Assert.Contains("\"smartBox\":{\"placeholder\":\"Ask\",\"history\":{\"size\":5},\"aiAssistantSettings\":{\"service\":{\"url\":\"/ai/grid\"},\"promptSuggestions\":[\"Sort by name\"]},\"activeMode\":\"aiAssistant\",\"search\":onSearch}", html);
         }
 
         [Fact]

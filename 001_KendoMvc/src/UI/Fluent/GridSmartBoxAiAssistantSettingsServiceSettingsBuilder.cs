@@ -3,6 +3,7 @@ using System;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.AspNetCore.Mvc.Routing;
 using Microsoft.AspNetCore.Routing;
+using Microsoft.Extensions.DependencyInjection;
 
 namespace Kendo.Mvc.UI.Fluent
 {
@@ -74,7 +75,7 @@ namespace Kendo.Mvc.UI.Fluent
         /// </summary>
         public GridSmartBoxAiAssistantSettingsServiceSettingsBuilder<T> Url(string actionName, string controllerName, RouteValueDictionary routeValues)
         {
-            var urlHelper = new UrlHelper(Container.Grid.ViewContext);
+            var urlHelper = Container.Grid.ViewContext.HttpContext.RequestServices.GetRequiredService<IUrlHelperFactory>().GetUrlHelper(Container.Grid.ViewContext);
 
             // The resolved URL goes through the string overload, so both paths end in the same
             // field. If the route does not resolve, Action returns null and that null is stored.

@@ -34,6 +34,7 @@ namespace Kendo.Mvc.UI.Fluent
 
         public GridSmartBoxSettingsBuilder<T> AiAssistantSettings(Action<GridSmartBoxAiAssistantSettingsSettingsBuilder<T>> configurator)
         {
+            container.AiAssistantSettings.Grid = container.Grid;
             configurator(new GridSmartBoxAiAssistantSettingsSettingsBuilder<T>(container.AiAssistantSettings));
             return this;
         }
