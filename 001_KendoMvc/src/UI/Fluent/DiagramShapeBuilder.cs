@@ -93,5 +93,23 @@ namespace Kendo.Mvc.UI.Fluent
             configurator(new DiagramShapeConnectorFactory<TShapeModel, TConnectionModel>(container.Connectors));
             return this;
         }
+    
+        /// <summary>
+        /// The shape's editing options: connect, enabled and its edit tools.
+        /// </summary>
+        public DiagramShapeBuilder<TShapeModel, TConnectionModel> Editable(Action<DiagramShapeEditableSettingsBuilder<TShapeModel, TConnectionModel>> configurator)
+        {
+            configurator(new DiagramShapeEditableSettingsBuilder<TShapeModel, TConnectionModel>(container.Editable));
+            return this;
+        }
+    
+        /// <summary>
+        /// The look of the shape when hovered.
+        /// </summary>
+        public DiagramShapeBuilder<TShapeModel, TConnectionModel> Hover(Action<DiagramShapeHoverSettingsBuilder<TShapeModel, TConnectionModel>> configurator)
+        {
+            configurator(new DiagramShapeHoverSettingsBuilder<TShapeModel, TConnectionModel>(container.Hover));
+            return this;
+        }
     }
 }
