@@ -41,7 +41,7 @@ namespace Tests
         }
 
         [Fact]
-        public async Task Tag_helper_renders_items_with_nested_editor_columns_context_menu_and_toolbar()
+        public async Task Tag_helper_renders_nested_items_with_their_editor_columns_context_menu_and_toolbar()
         {
             var viewContext = TagHelperRunner.NewViewContext();
             TagHelperRunner Tag(TagHelper helper, string tag, params TagHelperRunner[] children) =>
@@ -50,8 +50,11 @@ namespace Tests
             var html = await Tag(new PropertyGridTagHelper(new KendoHtmlGenerator()) { ViewContext = viewContext, Name = "props", Model = new Employee { Id = 7, Name = "Ann" }, Width = 400 }, "kendo-propertygrid",
                 Tag(new PropertyGridItemsTagHelper(), "items",
                     Tag(new PropertyGridItemTagHelper { Field = "Name", TemplateId = "nameTemplate" }, "property-grid-item"),
-                    Tag(new PropertyGridItemTagHelper { Field = "Sign" }, "property-grid-item",
-                        Tag(new SignatureTagHelper(new KendoHtmlGenerator()) { ViewContext = viewContext, Color = "blue" }, "signature-editor"))),
+                    Tag(new PropertyGridItemTagHelper { Field = "Details", Group = "More" }, "property-grid-item",
+                        Tag(new PropertyGridNestedItemsTagHelper(), "items",
+                            Tag(new PropertyGridItemTagHelper { Field = "Sign" }, "property-grid-item",
+                                Tag(new SignatureTagHelper(new KendoHtmlGenerator()) { ViewContext = viewContext, Color = "blue" }, "signature-editor")))),
+                    Tag(new PropertyGridItemTagHelper { Field = "Id", Editable = false }, "property-grid-item")),
                 Tag(new PropertyGridColumnsSettingsTagHelper(), "columns",
                     Tag(new PropertyGridColumnsFieldColumnSettingsTagHelper { Width = 120 }, "field-column"),
                     Tag(new PropertyGridColumnsValueColumnSettingsTagHelper(), "value-column")),
@@ -66,7 +69,8 @@ namespace Tests
             Assert.StartsWith("<div data-role=\"propertygrid\" id=\"props\" name=\"props\"></div>", html);
             Assert.Contains("kendoPropertyGrid({\"model\":{\"Id\":7,\"Name\":\"Ann\"}," +
                 "\"items\":[{\"field\":\"Name\",\"template\":kendo.template(jQuery('#nameTemplate').html())}," +
-                "{\"editor\":\"Signature\",\"field\":\"Sign\",\"editorOptions\":{\"color\":\"blue\"}}]," +
+                "{\"field\":\"Details\",\"group\":\"More\",\"items\":[{\"editor\":\"Signature\",\"field\":\"Sign\",\"editorOptions\":{\"color\":\"blue\"}}]}," +
+                "{\"field\":\"Id\",\"editable\":false}]," +
                 "\"columns\":{\"fieldColumn\":{\"width\":120}}," +
                 "\"contextMenu\":{\"body\":[{\"name\":\"copy\",\"icon\":{\"name\":\"copy\",\"variant\":\"outline\"},\"command\":\"CopyCommand\"}]}," +
                 "\"toolbar\":[{\"icon\":{\"name\":\"search\"},\"name\":\"search\"}],\"width\":400", html);

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using Kendo.Mvc.Extensions;
 using Kendo.Mvc.SharedSettings.Interfaces;
 using Microsoft.AspNetCore.Razor.TagHelpers;
@@ -29,6 +30,9 @@ namespace Kendo.Mvc.TagHelpers
         [HtmlAttributeNotBound]
         public IDictionary<string, object> EditorOptions { get; set; }
 
+        [HtmlAttributeNotBound]
+        public PropertyGridNestedItemsTagHelper Items { get; set; }
+
         public string FieldType { get; set; }
 
         public string Format { get; set; }
@@ -42,9 +46,16 @@ namespace Kendo.Mvc.TagHelpers
         /// </summary>
         public string TemplateId { get; set; }
 
+        /// <summary>
+        /// Joins the nearest items tag: a nested one when the item sits inside another item.
+        /// </summary>
         protected override void AddSelfToParent(TagHelperContext context)
         {
-            if (context.Items.TryGetValue(typeof(PropertyGridItemsTagHelper), out var items))
+            if (context.Items.TryGetValue(typeof(PropertyGridNestedItemsTagHelper), out var nested))
+            {
+                (nested as PropertyGridNestedItemsTagHelper).Add(this);
+            }
+            else if (context.Items.TryGetValue(typeof(PropertyGridItemsTagHelper), out var items))
             {
                 (items as PropertyGridItemsTagHelper).Add(this);
             }
@@ -89,6 +100,11 @@ namespace Kendo.Mvc.TagHelpers
             if (EditorOptions != null)
             {
                 settings["editorOptions"] = EditorOptions;
+            }
+
+            if (Items != null && Items.Any())
+            {
+                settings["items"] = Items.Select(item => item.Serialize()).ToList();
             }
 
             return settings;
