@@ -47,7 +47,7 @@ namespace Tests
             TagHelperRunner Tag(TagHelper helper, string tag, params TagHelperRunner[] children) =>
                 new TagHelperRunner { Helper = helper, Tag = tag, Children = children };
 
-            var html = await Tag(new PropertyGridTagHelper(new KendoHtmlGenerator()) { ViewContext = viewContext, Name = "props", Model = new Employee { Id = 7, Name = "Ann" }, Width = 400 }, "kendo-propertygrid",
+            var html = await Tag(new PropertyGridTagHelper(new KendoHtmlGenerator()) { ViewContext = viewContext, Name = "props", Model = new Employee { Id = 7, Name = "Ann" }, Width = 400, OnEdit = "onEdit", OnSave = "onSave" }, "kendo-propertygrid",
                 Tag(new PropertyGridItemsTagHelper(), "items",
                     Tag(new PropertyGridItemTagHelper { Field = "Name", TemplateId = "nameTemplate" }, "property-grid-item"),
                     Tag(new PropertyGridItemTagHelper { Field = "Details", Group = "More" }, "property-grid-item",
@@ -67,7 +67,7 @@ namespace Tests
                         Tag(new PropertyGridToolbarIconSettingsTagHelper { Name = "search" }, "icon")))).Run();
 
             Assert.StartsWith("<div data-role=\"propertygrid\" id=\"props\" name=\"props\"></div>", html);
-            Assert.Contains("kendoPropertyGrid({\"model\":{\"Id\":7,\"Name\":\"Ann\"}," +
+            Assert.Contains("kendoPropertyGrid({\"edit\":onEdit,\"save\":onSave,\"model\":{\"Id\":7,\"Name\":\"Ann\"}," +
                 "\"items\":[{\"field\":\"Name\",\"template\":kendo.template(jQuery('#nameTemplate').html())}," +
                 "{\"field\":\"Details\",\"group\":\"More\",\"items\":[{\"editor\":\"Signature\",\"field\":\"Sign\",\"editorOptions\":{\"color\":\"blue\"}}]}," +
                 "{\"field\":\"Id\",\"editable\":false}]," +

@@ -81,7 +81,7 @@ namespace Tests
             TagHelperRunner Tag(TagHelper helper, string tag, params TagHelperRunner[] children) =>
                 new TagHelperRunner { Helper = helper, Tag = tag, Children = children };
 
-            var html = await Tag(new TreeListTagHelper(new KendoHtmlGenerator()) { ViewContext = viewContext, Name = "tree", Sortable = true }, "kendo-treelist",
+            var html = await Tag(new TreeListTagHelper(new KendoHtmlGenerator()) { ViewContext = viewContext, Name = "tree", Sortable = true, OnSave = "onSave" }, "kendo-treelist",
                 Tag(new TreeListColumnsTagHelper(), "columns",
                     Tag(new TreeListColumnTagHelper { Field = "Name", Expandable = true }, "treelist-column"),
                     Tag(new TreeListColumnTagHelper(), "treelist-column",
@@ -100,7 +100,7 @@ namespace Tests
                         Tag(new DataSourceOperationTagHelper { Url = "/Employees/Read" }, "read")))).Run();
 
             Assert.StartsWith("<div id=\"tree\" name=\"tree\"></div>", html);
-            Assert.Contains("jQuery(\"#tree\").kendoTreeList({\"columns\":[{\"field\":\"Name\",\"expandable\":true}," +
+            Assert.Contains("jQuery(\"#tree\").kendoTreeList({\"save\":onSave,\"columns\":[{\"field\":\"Name\",\"expandable\":true}," +
                 "{\"command\":[{\"name\":\"edit\",\"icon\":{\"name\":\"pencil\",\"variant\":\"solid\"}},{\"name\":\"details\",\"click\":showDetails}]}]", html);
             Assert.Contains("\"toolbar\":[{\"name\":\"create\",\"icon\":{\"name\":\"plus\"}},{\"name\":\"pdf\",\"icon\":\"file-pdf\"}]", html);
             Assert.Contains("\"editable\":{\"mode\":\"inline\",\"move\":{\"reorderable\":true}}", html);

@@ -53,9 +53,35 @@ namespace Kendo.Mvc.TagHelpers
 
         public double? Width { get; set; }
 
+        public string OnBeforeEdit { get; set; }
+
+        public string OnCancel { get; set; }
+
+        public string OnCellClose { get; set; }
+
         public string OnChange { get; set; }
 
+        public string OnCollapse { get; set; }
+
+        public string OnColumnResize { get; set; }
+
+        public string OnDataBinding { get; set; }
+
+        public string OnDataBound { get; set; }
+
         public string OnEdit { get; set; }
+
+        public string OnExcelExport { get; set; }
+
+        public string OnExpand { get; set; }
+
+        public string OnGroupCollapse { get; set; }
+
+        public string OnGroupExpand { get; set; }
+
+        public string OnPdfExport { get; set; }
+
+        public string OnSave { get; set; }
 
         public override async Task ProcessAsync(TagHelperContext context, TagHelperOutput output)
         {
@@ -82,19 +108,27 @@ namespace Kendo.Mvc.TagHelpers
 
         protected override Dictionary<string, object> SerializeEvents()
         {
-            var events = new Dictionary<string, object>();
-
-            if (OnChange.HasValue())
+            var handlers = new Dictionary<string, string>
             {
-                events["change"] = CreateHandler(OnChange);
-            }
+                ["beforeEdit"] = OnBeforeEdit,
+                ["cancel"] = OnCancel,
+                ["cellClose"] = OnCellClose,
+                ["change"] = OnChange,
+                ["collapse"] = OnCollapse,
+                ["columnResize"] = OnColumnResize,
+                ["dataBinding"] = OnDataBinding,
+                ["dataBound"] = OnDataBound,
+                ["edit"] = OnEdit,
+                ["excelExport"] = OnExcelExport,
+                ["expand"] = OnExpand,
+                ["groupCollapse"] = OnGroupCollapse,
+                ["groupExpand"] = OnGroupExpand,
+                ["pdfExport"] = OnPdfExport,
+                ["save"] = OnSave
+            };
 
-            if (OnEdit.HasValue())
-            {
-                events["edit"] = CreateHandler(OnEdit);
-            }
-
-            return events;
+            return handlers.Where(handler => handler.Value.HasValue())
+                .ToDictionary(handler => handler.Key, handler => (object)CreateHandler(handler.Value));
         }
 
         protected override Dictionary<string, object> SerializeSettings()

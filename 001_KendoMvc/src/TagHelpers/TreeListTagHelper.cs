@@ -61,6 +61,14 @@ namespace Kendo.Mvc.TagHelpers
 
         public string OnCollapse { get; set; }
 
+        public string OnDataBinding { get; set; }
+
+        public string OnEdit { get; set; }
+
+        public string OnRemove { get; set; }
+
+        public string OnSave { get; set; }
+
         public override async Task ProcessAsync(TagHelperContext context, TagHelperOutput output)
         {
             await output.GetChildContentAsync();
@@ -106,6 +114,26 @@ namespace Kendo.Mvc.TagHelpers
             if (OnCollapse.HasValue())
             {
                 events["collapse"] = CreateHandler(OnCollapse);
+            }
+
+            if (OnDataBinding.HasValue())
+            {
+                events["dataBinding"] = CreateHandler(OnDataBinding);
+            }
+
+            if (OnEdit.HasValue())
+            {
+                events["edit"] = CreateHandler(OnEdit);
+            }
+
+            if (OnRemove.HasValue())
+            {
+                events["remove"] = CreateHandler(OnRemove);
+            }
+
+            if (OnSave.HasValue())
+            {
+                events["save"] = CreateHandler(OnSave);
             }
 
             return events;
