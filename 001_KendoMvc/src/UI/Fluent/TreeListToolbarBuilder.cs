@@ -120,4 +120,32 @@ namespace Kendo.Mvc.UI.Fluent
             return this;
         }
     }
+
+    public class TreeListToolbarIconSettingsBuilder
+    {
+        public TreeListToolbarIconSettingsBuilder(TreeListToolbarIconSettings<object> container)
+        {
+            Container = container;
+        }
+
+        protected TreeListToolbarIconSettings<object> Container
+        {
+            get;
+            private set;
+        }
+
+        public TreeListToolbarIconSettingsBuilder Name(string value)
+        {
+            Container.Name = value;
+
+            return this;
+        }
+
+        public TreeListToolbarIconSettingsBuilder Variant(string value)
+        {
+            Container.Variant = value;
+
+            return this;
+        }
+    }
 }
