@@ -21,12 +21,16 @@ namespace Tests
         }
 
         [Fact]
-        public void Html_helper_renders_model_items_context_menu_toolbar_and_settings()
+        public void Html_helper_renders_model_items_with_editors_context_menu_toolbar_and_settings()
         {
             var html = ProgramFactory.HtmlHelper(TaskBoardTests.Program).Kendo().PropertyGrid<Employee>()
                 .Name("props")
                 .Model(new Employee { Id = 7, Name = "Ann" })
-                .Items(items => items.Add().Field("Name").Description("Full name"))
+                .Items(items =>
+                {
+                    items.Add().Field("Name").Description("Full name");
+                    items.Add().Field("Id").Editor(editor => editor.DropDownList().DataTextField("text"));
+                })
                 .ContextMenu(menu => menu.Body(body => body.Add().Name("copy").Text("Copy").Command("CopyCommand")))
                 .Toolbar(toolbar => { toolbar.Search(); toolbar.Custom().Name("reset").Text("Reset").Click("onReset"); })
                 .Groupable(false)
@@ -34,7 +38,8 @@ namespace Tests
                 .ToHtmlString();
 
             Assert.StartsWith("<div data-role=\"propertygrid\" id=\"props\"></div><script>", html);
-            Assert.Contains("kendoPropertyGrid({\"model\":{\"Id\":7,\"Name\":\"Ann\"},\"items\":[{\"description\":\"Full name\",\"field\":\"Name\"}]," +
+            Assert.Contains("kendoPropertyGrid({\"model\":{\"Id\":7,\"Name\":\"Ann\"},\"items\":[{\"description\":\"Full name\",\"field\":\"Name\"}," +
+                "{\"editor\":\"DropDownList\",\"field\":\"Id\",\"editorOptions\":{\"dataTextField\":\"text\"}}]," +
                 "\"contextMenu\":{\"body\":[{\"name\":\"copy\",\"text\":\"Copy\",\"command\":\"CopyCommand\"}]}", html);
             Assert.Contains("\"toolbar\":{\"items\":[{\"name\":\"search\"},{\"click\":onReset,\"name\":\"reset\",\"text\":\"Reset\"}]}", html);
             Assert.Contains("\"groupable\":false,\"width\":400", html);
