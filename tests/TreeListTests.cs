@@ -65,13 +65,23 @@ namespace Tests
         }
 
         [Fact]
+        public void Column_group_writes_its_title_and_nested_columns()
+        {
+            var html = ProgramFactory.HtmlHelper(TaskBoardTests.Program).Kendo().TreeList<Employee>().Name("tree")
+                .Columns(c => c.Group(g => { g.Add(e => e.Name); g.Add(e => e.Id).Hidden(true); }).Title("Person"))
+                .ToHtmlString();
+
+            Assert.Contains("kendoTreeList({\"columns\":[{\"title\":\"Person\",\"columns\":[{\"field\":\"Name\"},{\"field\":\"Id\",\"hidden\":true}]}]", html);
+        }
+
+        [Fact]
         public async Task Tag_helper_renders_columns_commands_toolbar_editable_and_data_source()
         {
             var viewContext = TagHelperRunner.NewViewContext();
             TagHelperRunner Tag(TagHelper helper, string tag, params TagHelperRunner[] children) =>
                 new TagHelperRunner { Helper = helper, Tag = tag, Children = children };
 
-            var html = await Tag(new TreeListTagHelper(new KendoHtmlGenerator()) { ViewContext = viewContext, Name = "tree", Sortable = true }, "kendo-treelist",
+            var html = await Tag(new TreeListTagHelper(new KendoHtmlGenerator()) { ViewContext = viewContext, Name = "tree", Sortable = true, OnSave = "onSave" }, "kendo-treelist",
                 Tag(new TreeListColumnsTagHelper(), "columns",
                     Tag(new TreeListColumnTagHelper { Field = "Name", Expandable = true }, "treelist-column"),
                     Tag(new TreeListColumnTagHelper(), "treelist-column",
@@ -90,7 +100,7 @@ namespace Tests
                         Tag(new DataSourceOperationTagHelper { Url = "/Employees/Read" }, "read")))).Run();
 
             Assert.StartsWith("<div id=\"tree\" name=\"tree\"></div>", html);
-            Assert.Contains("jQuery(\"#tree\").kendoTreeList({\"columns\":[{\"field\":\"Name\",\"expandable\":true}," +
+            Assert.Contains("jQuery(\"#tree\").kendoTreeList({\"save\":onSave,\"columns\":[{\"field\":\"Name\",\"expandable\":true}," +
                 "{\"command\":[{\"name\":\"edit\",\"icon\":{\"name\":\"pencil\",\"variant\":\"solid\"}},{\"name\":\"details\",\"click\":showDetails}]}]", html);
             Assert.Contains("\"toolbar\":[{\"name\":\"create\",\"icon\":{\"name\":\"plus\"}},{\"name\":\"pdf\",\"icon\":\"file-pdf\"}]", html);
             Assert.Contains("\"editable\":{\"mode\":\"inline\",\"move\":{\"reorderable\":true}}", html);
