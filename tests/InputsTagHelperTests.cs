@@ -39,17 +39,18 @@ namespace Tests
         }
 
         [Fact]
-        public async Task AutoComplete_tag_with_label_popup_and_prefix_icon()
+        public async Task AutoComplete_tag_with_label_popup_virtual_and_prefix_icon()
         {
             var html = await Tag("kendo-autocomplete", Widget(new AutoCompleteTagHelper(Generator) { Name = "fruit", Placeholder = "Pick", OnChange = "onChange", BindTo = new object[] { "a", "b" } }),
                 Tag("label", new AutoCompleteLabelSettingsTagHelper { Content = "Fruit", Floating = true }),
                 Tag("popup", new AutoCompletePopupSettingsTagHelper { AppendTo = "#box" }),
+                Tag("virtual", new AutoCompleteVirtualSettingsTagHelper { ItemHeight = 26 }),
                 Tag("prefix-options", new AutoCompletePrefixOptionsSettingsTagHelper(),
                     Tag("autocomplete-prefix-options-icon", new AutoCompletePrefixOptionsIconSettingsTagHelper { Name = "search" }))).Run();
 
             Assert.Equal(
                 "<input id=\"fruit\" name=\"fruit\" />" + Script("fruit", "AutoComplete",
-                "{\"change\":onChange,\"popup\":{\"appendTo\":\"#box\"},\"dataSource\":[\"a\",\"b\"],\"label\":{\"content\":\"Fruit\",\"floating\":true}," +
+                "{\"change\":onChange,\"popup\":{\"appendTo\":\"#box\"},\"virtual\":{\"itemHeight\":26},\"dataSource\":[\"a\",\"b\"],\"label\":{\"content\":\"Fruit\",\"floating\":true}," +
                 "\"prefixOptions\":{\"icon\":{\"name\":\"search\"}},\"placeholder\":\"Pick\"}"),
                 html);
         }
@@ -67,11 +68,13 @@ namespace Tests
         }
 
         [Fact]
-        public async Task DropDownList_tag_bound_to_local_items_with_an_option_label()
+        public async Task DropDownList_tag_bound_to_local_items_with_an_option_label_popup_and_virtual_switched_on()
         {
-            var html = await Tag("kendo-dropdownlist", Widget(new DropDownListTagHelper(Generator) { Name = "pick", BindTo = new object[] { "a", "b" }, Value = "b", OptionLabel = "Select" })).Run();
+            var html = await Tag("kendo-dropdownlist", Widget(new DropDownListTagHelper(Generator) { Name = "pick", BindTo = new object[] { "a", "b" }, Value = "b", OptionLabel = "Select" }),
+                Tag("popup", new DropDownListPopupSettingsTagHelper { Position = "top" }),
+                Tag("virtual", new DropDownListVirtualSettingsTagHelper { Enabled = true })).Run();
 
-            Assert.Contains("kendoDropDownList({\"dataSource\":[\"a\",\"b\"],", html);
+            Assert.Contains("kendoDropDownList({\"popup\":{\"position\":\"top\"},\"virtual\":true,\"dataSource\":[\"a\",\"b\"],", html);
             Assert.Contains("\"value\":\"b\"", html);
             Assert.Contains("\"optionLabel\":\"Select\"", html);
         }
