@@ -92,9 +92,9 @@ namespace Tests
         }
 
         [Fact]
-        public async Task MultiSelect_tag_with_label_and_prefix()
+        public async Task MultiSelect_tag_with_values_label_and_prefix()
         {
-            var html = await Tag("kendo-multiselect", Widget(new MultiSelectTagHelper(Generator) { Name = "tags", TagMode = MultiSelectTagMode.Single }),
+            var html = await Tag("kendo-multiselect", Widget(new MultiSelectTagHelper(Generator) { Name = "tags", TagMode = MultiSelectTagMode.Single, Value = new[] { "a" } }),
                 Tag("label", new MultiSelectLabelSettingsTagHelper { Content = "Tags" }),
                 Tag("prefix-options", new MultiSelectPrefixOptionsSettingsTagHelper { Icon = "tag" })).Run();
 
@@ -102,6 +102,7 @@ namespace Tests
             Assert.Contains("\"label\":{\"content\":\"Tags\"}", html);
             Assert.Contains("\"prefixOptions\":{\"icon\":\"tag\"}", html);
             Assert.Contains("\"tagMode\":\"single\"", html);
+            Assert.Contains("\"value\":[\"a\"]", html);
         }
 
         [Fact]
