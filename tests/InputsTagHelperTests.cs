@@ -68,41 +68,47 @@ namespace Tests
         }
 
         [Fact]
-        public async Task DropDownList_tag_bound_to_local_items_with_an_option_label_popup_and_virtual_switched_on()
+        public async Task DropDownList_tag_bound_to_local_items_with_option_label_popup_virtual_label_and_messages()
         {
             var html = await Tag("kendo-dropdownlist", Widget(new DropDownListTagHelper(Generator) { Name = "pick", BindTo = new object[] { "a", "b" }, Value = "b", OptionLabel = "Select" }),
                 Tag("popup", new DropDownListPopupSettingsTagHelper { Position = "top" }),
-                Tag("virtual", new DropDownListVirtualSettingsTagHelper { Enabled = true })).Run();
+                Tag("virtual", new DropDownListVirtualSettingsTagHelper { Enabled = true }),
+                Tag("label", new DropDownListLabelSettingsTagHelper { Content = "Pick" }),
+                Tag("messages", new DropDownListMessagesSettingsTagHelper { NoData = "None" })).Run();
 
             Assert.Contains("kendoDropDownList({\"popup\":{\"position\":\"top\"},\"virtual\":true,\"dataSource\":[\"a\",\"b\"],", html);
             Assert.Contains("\"value\":\"b\"", html);
             Assert.Contains("\"optionLabel\":\"Select\"", html);
+            Assert.Contains("\"label\":{\"content\":\"Pick\"},\"messages\":{\"noData\":\"None\"}", html);
         }
 
         [Fact]
-        public async Task DropDownTree_tag_bound_to_a_hierarchical_source()
+        public async Task DropDownTree_tag_bound_to_a_hierarchical_source_with_a_label()
         {
             var html = await Tag("kendo-dropdowntree", Widget(new DropDownTreeTagHelper(Generator) { Name = "tree", DataTextField = "text", Checkboxes = true }),
-                Tag("hierarchical-datasource", Widget(new HierarchicalDataSourceTagHelper(Generator)), Read("/nodes"))).Run();
+                Tag("hierarchical-datasource", Widget(new HierarchicalDataSourceTagHelper(Generator)), Read("/nodes")),
+                Tag("label", new DropDownTreeLabelSettingsTagHelper { Content = "Tree" })).Run();
 
             Assert.Equal(
                 "<input id=\"tree\" name=\"tree\" />" + Script("tree", "DropDownTree",
-                "{\"checkboxes\":true,\"dataTextField\":\"text\",\"dataSource\":{\"transport\":{\"read\":{\"url\":\"/nodes\"}}}}"),
+                "{\"checkboxes\":true,\"dataTextField\":\"text\",\"dataSource\":{\"transport\":{\"read\":{\"url\":\"/nodes\"}}},\"label\":{\"content\":\"Tree\"}}"),
                 html);
         }
 
         [Fact]
-        public async Task MultiSelect_tag_with_values_label_and_prefix()
+        public async Task MultiSelect_tag_with_values_label_prefix_and_messages()
         {
             var html = await Tag("kendo-multiselect", Widget(new MultiSelectTagHelper(Generator) { Name = "tags", TagMode = MultiSelectTagMode.Single, Value = new[] { "a" } }),
                 Tag("label", new MultiSelectLabelSettingsTagHelper { Content = "Tags" }),
-                Tag("prefix-options", new MultiSelectPrefixOptionsSettingsTagHelper { Icon = "tag" })).Run();
+                Tag("prefix-options", new MultiSelectPrefixOptionsSettingsTagHelper { Icon = "tag" }),
+                Tag("messages", new MultiSelectMessagesSettingsTagHelper { Clear = "Clear all" })).Run();
 
             Assert.Contains("kendoMultiSelect(", html);
             Assert.Contains("\"label\":{\"content\":\"Tags\"}", html);
             Assert.Contains("\"prefixOptions\":{\"icon\":\"tag\"}", html);
             Assert.Contains("\"tagMode\":\"single\"", html);
             Assert.Contains("\"value\":[\"a\"]", html);
+            Assert.Contains("\"messages\":{\"clear\":\"Clear all\"}", html);
         }
 
         [Fact]
@@ -137,15 +143,16 @@ namespace Tests
         }
 
         [Fact]
-        public async Task MaskedTextBox_tag_with_a_prefix_icon()
+        public async Task MaskedTextBox_tag_with_a_label_and_prefix_icon()
         {
             var html = await Tag("kendo-maskedtextbox", Widget(new MaskedTextBoxTagHelper(Generator) { Name = "phone", Mask = "(999) 000", Value = "555" }),
                 Tag("prefix-options", new MaskedTextBoxPrefixOptionsSettingsTagHelper(),
-                    Tag("maskedtextbox-prefix-options-icon", new MaskedTextBoxPrefixOptionsIconSettingsTagHelper { Name = "phone" }))).Run();
+                    Tag("maskedtextbox-prefix-options-icon", new MaskedTextBoxPrefixOptionsIconSettingsTagHelper { Name = "phone" })),
+                Tag("label", new MaskedTextBoxLabelSettingsTagHelper { Content = "Phone" })).Run();
 
             Assert.Equal(
                 "<input id=\"phone\" name=\"phone\" value=\"555\" />" + Script("phone", "MaskedTextBox",
-                "{\"prefixOptions\":{\"icon\":{\"name\":\"phone\"}},\"value\":\"555\",\"mask\":\"(999) 000\"}"),
+                "{\"prefixOptions\":{\"icon\":{\"name\":\"phone\"}},\"value\":\"555\",\"mask\":\"(999) 000\",\"label\":{\"content\":\"Phone\"}}"),
                 html);
         }
 
@@ -164,12 +171,13 @@ namespace Tests
         [Fact]
         public async Task TextArea_tag_with_a_label()
         {
-            var html = await Tag("kendo-textarea", Widget(new TextAreaTagHelper(Generator) { Name = "notes", Rows = 3, MaxLength = 200 }),
+            var html = await Tag("kendo-textarea", Widget(new TextAreaTagHelper(Generator) { Name = "notes", Rows = 3, MaxLength = 200, Resize = TextAreaResize.Vertical }),
                 Tag("label", new TextAreaLabelSettingsTagHelper { Content = "Notes" })).Run();
 
             Assert.Contains("kendoTextArea(", html);
             Assert.Contains("\"label\":{\"content\":\"Notes\"}", html);
             Assert.Contains("\"rows\":3", html);
+            Assert.Contains("\"resize\":\"vertical\"", html);
         }
 
         [Fact]

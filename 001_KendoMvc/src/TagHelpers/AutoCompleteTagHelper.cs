@@ -82,6 +82,20 @@ namespace Kendo.Mvc.TagHelpers
 
         public string OnSelect { get; set; }
 
+        public AdaptiveMode? AdaptiveMode { get; set; }
+
+        public string AdaptiveTitle { get; set; }
+
+        public string AdaptiveSubtitle { get; set; }
+
+        public bool? IgnoreCase { get; set; }
+
+        public bool? EnforceMinLength { get; set; }
+
+        public bool? HighlightFirst { get; set; }
+
+        public string InputMode { get; set; }
+
         public override async Task ProcessAsync(TagHelperContext context, TagHelperOutput output)
         {
             // The child tags hand themselves over before the settings are serialized.
@@ -298,6 +312,41 @@ namespace Kendo.Mvc.TagHelpers
             if (FillMode.HasValue)
             {
                 settings["fillMode"] = FillMode.Value.Serialize();
+            }
+
+            if (AdaptiveMode.HasValue)
+            {
+                settings["adaptiveMode"] = AdaptiveMode.Value.Serialize();
+            }
+
+            if (AdaptiveTitle.HasValue())
+            {
+                settings["adaptiveTitle"] = AdaptiveTitle;
+            }
+
+            if (AdaptiveSubtitle.HasValue())
+            {
+                settings["adaptiveSubtitle"] = AdaptiveSubtitle;
+            }
+
+            if (IgnoreCase.HasValue)
+            {
+                settings["ignoreCase"] = IgnoreCase;
+            }
+
+            if (EnforceMinLength.HasValue)
+            {
+                settings["enforceMinLength"] = EnforceMinLength;
+            }
+
+            if (HighlightFirst.HasValue)
+            {
+                settings["highlightFirst"] = HighlightFirst;
+            }
+
+            if (InputMode.HasValue())
+            {
+                settings["inputMode"] = InputMode;
             }
 
             return settings;

@@ -88,6 +88,26 @@ namespace Kendo.Mvc.TagHelpers
 
         public string OnSelect { get; set; }
 
+        public AdaptiveMode? AdaptiveMode { get; set; }
+
+        public string AdaptiveTitle { get; set; }
+
+        public string AdaptiveSubtitle { get; set; }
+
+        public bool? IgnoreCase { get; set; }
+
+        public bool? EnforceMinLength { get; set; }
+
+        public string InputMode { get; set; }
+
+        public string CascadeFromField { get; set; }
+
+        public string CascadeFromParentField { get; set; }
+
+        public int? SelectedIndex { get; set; }
+
+        public bool? SyncValueAndText { get; set; }
+
         public override async Task ProcessAsync(TagHelperContext context, TagHelperOutput output)
         {
             // The child tags hand themselves over before the settings are serialized.
@@ -319,6 +339,56 @@ namespace Kendo.Mvc.TagHelpers
             if (FillMode.HasValue)
             {
                 settings["fillMode"] = FillMode.Value.Serialize();
+            }
+
+            if (AdaptiveMode.HasValue)
+            {
+                settings["adaptiveMode"] = AdaptiveMode.Value.Serialize();
+            }
+
+            if (AdaptiveTitle.HasValue())
+            {
+                settings["adaptiveTitle"] = AdaptiveTitle;
+            }
+
+            if (AdaptiveSubtitle.HasValue())
+            {
+                settings["adaptiveSubtitle"] = AdaptiveSubtitle;
+            }
+
+            if (IgnoreCase.HasValue)
+            {
+                settings["ignoreCase"] = IgnoreCase;
+            }
+
+            if (EnforceMinLength.HasValue)
+            {
+                settings["enforceMinLength"] = EnforceMinLength;
+            }
+
+            if (InputMode.HasValue())
+            {
+                settings["inputMode"] = InputMode;
+            }
+
+            if (CascadeFromField.HasValue())
+            {
+                settings["cascadeFromField"] = CascadeFromField;
+            }
+
+            if (CascadeFromParentField.HasValue())
+            {
+                settings["cascadeFromParentField"] = CascadeFromParentField;
+            }
+
+            if (SelectedIndex.HasValue)
+            {
+                settings["index"] = SelectedIndex;
+            }
+
+            if (SyncValueAndText.HasValue)
+            {
+                settings["syncValueAndText"] = SyncValueAndText;
             }
 
             return settings;

@@ -69,6 +69,28 @@ namespace Kendo.Mvc.TagHelpers
 
         public string OnSelect { get; set; }
 
+        public AdaptiveMode? AdaptiveMode { get; set; }
+
+        public string AdaptiveTitle { get; set; }
+
+        public string AdaptiveSubtitle { get; set; }
+
+        public bool? IgnoreCase { get; set; }
+
+        public string CascadeFromField { get; set; }
+
+        public string CascadeFromParentField { get; set; }
+
+        public int? SelectedIndex { get; set; }
+
+        public string FilterTitle { get; set; }
+
+        [HtmlAttributeNotBound]
+        public DropDownListLabelSettingsTagHelper Label { get; set; }
+
+        [HtmlAttributeNotBound]
+        public DropDownListMessagesSettingsTagHelper Messages { get; set; }
+
         public override async Task ProcessAsync(TagHelperContext context, TagHelperOutput output)
         {
             // The child tags hand themselves over before the settings are serialized.
@@ -221,6 +243,64 @@ namespace Kendo.Mvc.TagHelpers
             if (FillMode.HasValue)
             {
                 settings["fillMode"] = FillMode.Value.Serialize();
+            }
+
+            if (AdaptiveMode.HasValue)
+            {
+                settings["adaptiveMode"] = AdaptiveMode.Value.Serialize();
+            }
+
+            if (AdaptiveTitle.HasValue())
+            {
+                settings["adaptiveTitle"] = AdaptiveTitle;
+            }
+
+            if (AdaptiveSubtitle.HasValue())
+            {
+                settings["adaptiveSubtitle"] = AdaptiveSubtitle;
+            }
+
+            if (IgnoreCase.HasValue)
+            {
+                settings["ignoreCase"] = IgnoreCase;
+            }
+
+            if (CascadeFromField.HasValue())
+            {
+                settings["cascadeFromField"] = CascadeFromField;
+            }
+
+            if (CascadeFromParentField.HasValue())
+            {
+                settings["cascadeFromParentField"] = CascadeFromParentField;
+            }
+
+            if (SelectedIndex.HasValue)
+            {
+                settings["index"] = SelectedIndex;
+            }
+
+            if (FilterTitle.HasValue())
+            {
+                settings["filterTitle"] = FilterTitle;
+            }
+
+            if (Label != null)
+            {
+                var labelSettings = Label.Serialize();
+                if (labelSettings.Any())
+                {
+                    settings["label"] = labelSettings;
+                }
+            }
+
+            if (Messages != null)
+            {
+                var messagesSettings = Messages.Serialize();
+                if (messagesSettings.Any())
+                {
+                    settings["messages"] = messagesSettings;
+                }
             }
 
             return settings;

@@ -82,6 +82,9 @@ namespace Kendo.Mvc.TagHelpers
 
         public string OnSelect { get; set; }
 
+        [HtmlAttributeNotBound]
+        public DropDownTreeLabelSettingsTagHelper Label { get; set; }
+
         public override async Task ProcessAsync(TagHelperContext context, TagHelperOutput output)
         {
             // The child tags hand themselves over before the settings are serialized.
@@ -263,6 +266,15 @@ namespace Kendo.Mvc.TagHelpers
             else if (BindTo != null)
             {
                 settings["dataSource"] = BindTo;
+            }
+
+            if (Label != null)
+            {
+                var labelSettings = Label.Serialize();
+                if (labelSettings.Any())
+                {
+                    settings["label"] = labelSettings;
+                }
             }
 
             return settings;

@@ -55,6 +55,11 @@ namespace Kendo.Mvc.TagHelpers
 
         public string OnChange { get; set; }
 
+        public IDictionary<char, string> Rules { get; set; }
+
+        [HtmlAttributeNotBound]
+        public MaskedTextBoxLabelSettingsTagHelper Label { get; set; }
+
         public override async Task ProcessAsync(TagHelperContext context, TagHelperOutput output)
         {
             // The child tags hand themselves over before the settings are serialized.
@@ -208,6 +213,20 @@ namespace Kendo.Mvc.TagHelpers
             if (FillMode.HasValue)
             {
                 settings["fillMode"] = FillMode.Value.Serialize();
+            }
+
+            if (Rules != null)
+            {
+                settings["rules"] = Rules;
+            }
+
+            if (Label != null)
+            {
+                var labelSettings = Label.Serialize();
+                if (labelSettings.Any())
+                {
+                    settings["label"] = labelSettings;
+                }
             }
 
             return settings;

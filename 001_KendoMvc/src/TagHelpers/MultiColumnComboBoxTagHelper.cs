@@ -93,6 +93,28 @@ namespace Kendo.Mvc.TagHelpers
 
         public string OnSelect { get; set; }
 
+        public AdaptiveMode? AdaptiveMode { get; set; }
+
+        public string AdaptiveTitle { get; set; }
+
+        public string AdaptiveSubtitle { get; set; }
+
+        public bool? IgnoreCase { get; set; }
+
+        public string InputMode { get; set; }
+
+        public string CascadeFromField { get; set; }
+
+        public string CascadeFromParentField { get; set; }
+
+        public bool? CascadeOnCustomValue { get; set; }
+
+        public int? SelectedIndex { get; set; }
+
+        public bool? SyncValueAndText { get; set; }
+
+        public string[] FilterFields { get; set; }
+
         public override async Task ProcessAsync(TagHelperContext context, TagHelperOutput output)
         {
             // The child tags hand themselves over before the settings are serialized.
@@ -334,6 +356,61 @@ namespace Kendo.Mvc.TagHelpers
             if (FillMode.HasValue)
             {
                 settings["fillMode"] = FillMode.Value.Serialize();
+            }
+
+            if (AdaptiveMode.HasValue)
+            {
+                settings["adaptiveMode"] = AdaptiveMode.Value.Serialize();
+            }
+
+            if (AdaptiveTitle.HasValue())
+            {
+                settings["adaptiveTitle"] = AdaptiveTitle;
+            }
+
+            if (AdaptiveSubtitle.HasValue())
+            {
+                settings["adaptiveSubtitle"] = AdaptiveSubtitle;
+            }
+
+            if (IgnoreCase.HasValue)
+            {
+                settings["ignoreCase"] = IgnoreCase;
+            }
+
+            if (InputMode.HasValue())
+            {
+                settings["inputMode"] = InputMode;
+            }
+
+            if (CascadeFromField.HasValue())
+            {
+                settings["cascadeFromField"] = CascadeFromField;
+            }
+
+            if (CascadeFromParentField.HasValue())
+            {
+                settings["cascadeFromParentField"] = CascadeFromParentField;
+            }
+
+            if (CascadeOnCustomValue.HasValue)
+            {
+                settings["cascadeOnCustomValue"] = CascadeOnCustomValue;
+            }
+
+            if (SelectedIndex.HasValue)
+            {
+                settings["index"] = SelectedIndex;
+            }
+
+            if (SyncValueAndText.HasValue)
+            {
+                settings["syncValueAndText"] = SyncValueAndText;
+            }
+
+            if (FilterFields != null)
+            {
+                settings["filterFields"] = FilterFields;
             }
 
             return settings;

@@ -83,6 +83,27 @@ namespace Kendo.Mvc.TagHelpers
 
         public string OnDeselect { get; set; }
 
+        public AdaptiveMode? AdaptiveMode { get; set; }
+
+        public string AdaptiveTitle { get; set; }
+
+        public string AdaptiveSubtitle { get; set; }
+
+        public bool? IgnoreCase { get; set; }
+
+        public bool? EnforceMinLength { get; set; }
+
+        public bool? HighlightFirst { get; set; }
+
+        public string InputMode { get; set; }
+
+        public bool? ClearButton { get; set; }
+
+        public bool? DownArrow { get; set; }
+
+        [HtmlAttributeNotBound]
+        public MultiSelectMessagesSettingsTagHelper Messages { get; set; }
+
         public override async Task ProcessAsync(TagHelperContext context, TagHelperOutput output)
         {
             // The child tags hand themselves over before the settings are serialized.
@@ -296,6 +317,60 @@ namespace Kendo.Mvc.TagHelpers
             if (FillMode.HasValue)
             {
                 settings["fillMode"] = FillMode.Value.Serialize();
+            }
+
+            if (AdaptiveMode.HasValue)
+            {
+                settings["adaptiveMode"] = AdaptiveMode.Value.Serialize();
+            }
+
+            if (AdaptiveTitle.HasValue())
+            {
+                settings["adaptiveTitle"] = AdaptiveTitle;
+            }
+
+            if (AdaptiveSubtitle.HasValue())
+            {
+                settings["adaptiveSubtitle"] = AdaptiveSubtitle;
+            }
+
+            if (IgnoreCase.HasValue)
+            {
+                settings["ignoreCase"] = IgnoreCase;
+            }
+
+            if (EnforceMinLength.HasValue)
+            {
+                settings["enforceMinLength"] = EnforceMinLength;
+            }
+
+            if (HighlightFirst.HasValue)
+            {
+                settings["highlightFirst"] = HighlightFirst;
+            }
+
+            if (InputMode.HasValue())
+            {
+                settings["inputMode"] = InputMode;
+            }
+
+            if (ClearButton.HasValue)
+            {
+                settings["clearButton"] = ClearButton;
+            }
+
+            if (DownArrow.HasValue)
+            {
+                settings["downArrow"] = DownArrow;
+            }
+
+            if (Messages != null)
+            {
+                var messagesSettings = Messages.Serialize();
+                if (messagesSettings.Any())
+                {
+                    settings["messages"] = messagesSettings;
+                }
             }
 
             return settings;

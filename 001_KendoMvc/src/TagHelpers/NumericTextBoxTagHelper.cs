@@ -65,6 +65,20 @@ namespace Kendo.Mvc.TagHelpers
 
         public string OnSpin { get; set; }
 
+        public string UpArrowText { get; set; }
+
+        public string DownArrowText { get; set; }
+
+        public double? Factor { get; set; }
+
+        public bool? RestrictDecimals { get; set; }
+
+        public bool? Round { get; set; }
+
+        public bool? SelectOnFocus { get; set; }
+
+        public string InputMode { get; set; }
+
         public override async Task ProcessAsync(TagHelperContext context, TagHelperOutput output)
         {
             // The child tags hand themselves over before the settings are serialized.
@@ -243,6 +257,41 @@ namespace Kendo.Mvc.TagHelpers
             if (FillMode.HasValue)
             {
                 settings["fillMode"] = FillMode.Value.Serialize();
+            }
+
+            if (UpArrowText.HasValue())
+            {
+                settings["upArrowText"] = UpArrowText;
+            }
+
+            if (DownArrowText.HasValue())
+            {
+                settings["downArrowText"] = DownArrowText;
+            }
+
+            if (Factor.HasValue)
+            {
+                settings["factor"] = Factor;
+            }
+
+            if (RestrictDecimals.HasValue)
+            {
+                settings["restrictDecimals"] = RestrictDecimals;
+            }
+
+            if (Round.HasValue)
+            {
+                settings["round"] = Round;
+            }
+
+            if (SelectOnFocus.HasValue)
+            {
+                settings["selectOnFocus"] = SelectOnFocus;
+            }
+
+            if (InputMode.HasValue())
+            {
+                settings["inputMode"] = InputMode;
             }
 
             return settings;

@@ -57,6 +57,12 @@ namespace Kendo.Mvc.TagHelpers
 
         public string OnChange { get; set; }
 
+        public TextAreaLayoutFlow? LayoutFlow { get; set; }
+
+        public TextAreaOverflow? Overflow { get; set; }
+
+        public TextAreaResize? Resize { get; set; }
+
         public override async Task ProcessAsync(TagHelperContext context, TagHelperOutput output)
         {
             // The child tags hand themselves over before the settings are serialized.
@@ -203,6 +209,21 @@ namespace Kendo.Mvc.TagHelpers
             if (FillMode.HasValue)
             {
                 settings["fillMode"] = FillMode.Value.Serialize();
+            }
+
+            if (LayoutFlow.HasValue)
+            {
+                settings["layoutFlow"] = LayoutFlow.Value.Serialize();
+            }
+
+            if (Overflow.HasValue)
+            {
+                settings["overflow"] = Overflow.Value.Serialize();
+            }
+
+            if (Resize.HasValue)
+            {
+                settings["resize"] = Resize.Value.Serialize();
             }
 
             return settings;

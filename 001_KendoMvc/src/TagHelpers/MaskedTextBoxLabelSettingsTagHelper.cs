@@ -1,0 +1,67 @@
+namespace Kendo.Mvc.TagHelpers
+{
+    using Kendo.Mvc.Extensions;
+    using Kendo.Mvc.UI.Fluent;
+    using Microsoft.AspNetCore.Razor.TagHelpers;
+    using System;
+    using System.Collections.Generic;
+    using System.Threading.Tasks;
+
+    /// <summary>
+    /// The &lt;label&gt; child of a kendo-maskedtextbox: its floating label.
+    /// </summary>
+    [HtmlTargetElement("label", ParentTag = "kendo-maskedtextbox", TagStructure = TagStructure.WithoutEndTag)]
+    [HtmlTargetElement("label", ParentTag = "maskedtextbox-editor", TagStructure = TagStructure.WithoutEndTag)]
+    [SuppressTagRendering]
+    public class MaskedTextBoxLabelSettingsTagHelper : TagHelperChildBase
+    {
+        public String Content { get; set; }
+
+        public String ContentHandler { get; set; }
+
+        public Boolean? Floating { get; set; }
+
+        public override async Task ProcessAsync(TagHelperContext context, TagHelperOutput output)
+        {
+            await base.ProcessAsync(context, output);
+        }
+
+        protected override void AddSelfToParent(TagHelperContext context)
+        {
+            // Needs a MaskedTextBoxTagHelper in context.Items. Without one, the label is ignored.
+            var parentTagType = typeof(MaskedTextBoxTagHelper);
+
+            if (context.Items.ContainsKey(parentTagType))
+            {
+                ((MaskedTextBoxTagHelper)context.Items[parentTagType]).Label = this;
+            }
+        }
+
+        public Dictionary<string, object> Serialize()
+        {
+            return this.SerializeSettings();
+        }
+
+        internal Dictionary<string, object> SerializeSettings()
+        {
+            var settings = new Dictionary<string, object>();
+            // Both branches write the same "content" key. ContentHandler takes priority, so
+            // Content is ignored whenever a handler is set.
+            if (ContentHandler?.HasValue() == true)
+            {
+                settings["content"] = CreateHandler(ContentHandler);
+            }
+            else if (Content?.HasValue() == true)
+            {
+                settings["content"] = Content;
+            }
+
+            if (Floating.HasValue)
+            {
+                settings["floating"] = Floating;
+            }
+
+            return settings;
+        }
+    }
+}
