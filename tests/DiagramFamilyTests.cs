@@ -62,6 +62,56 @@ namespace Tests
         }
 
         [Fact]
+        public void Diagram_connection_editable_writes_its_tools_buttons_and_points()
+        {
+            var html = Kendo().Diagram().Name("flow")
+                .Connections(connections => connections.Add().From("a").To("b").Editable(editable => editable
+                    .Drag(false)
+                    .Tools(tools =>
+                    {
+                        tools.Delete();
+                        tools.Custom().Type("buttonGroup").Buttons(buttons => buttons.Add().Text("A").Click("onA"));
+                    })
+                    .Points(points => points.Snap(5))))
+                .ToHtmlString();
+
+            Assert.Contains("\"connections\":[{\"from\":\"a\",\"to\":\"b\",\"editable\":{\"drag\":false," +
+                "\"tools\":[{\"name\":\"delete\"},{\"type\":\"buttonGroup\",\"buttons\":[{\"click\":onA,\"text\":\"A\"}]}],\"points\":{\"snap\":5}}}]", html);
+        }
+
+        [Fact]
+        public void Diagram_data_sources_are_ajax_with_the_shape_and_connection_models()
+        {
+            var html = Kendo().Diagram<Employee, Employee>().Name("flow")
+                .DataSource(d => d.Model(m => m.Id(e => e.Id)))
+                .ConnectionsDataSource(d => d.Model(m => m.Id("Id")))
+                .ToHtmlString();
+
+            Assert.Contains("\"dataSource\":{\"type\":\"aspnetmvc-ajax\"", html);
+            Assert.Contains("\"connectionsDataSource\":{\"type\":\"aspnetmvc-ajax\"", html);
+            Assert.Contains("\"model\":{\"id\":\"Id\"", html);
+        }
+
+        [Fact]
+        public void Diagram_shape_hover_and_editable_write_the_fill_and_tools_with_template_ids_read_from_the_page()
+        {
+            var html = Kendo().Diagram().Name("flow")
+                .Shapes(shapes => shapes.Add().Id("a").Hover(hover => hover.Fill(fill => fill.Color("#f00"))).Editable(editable => editable
+                    .Connect(false)
+                    .Tools(tools =>
+                    {
+                        tools.Delete();
+                        tools.RotateClockwise().Step(45);
+                        tools.Custom().Text("X").TemplateId("tpl");
+                    })))
+                .ToHtmlString();
+
+            Assert.Contains("\"editable\":{\"connect\":false,\"tools\":[{\"name\":\"delete\"},{\"name\":\"rotateClockwise\",\"step\":45},", html);
+            Assert.Contains("\"template\":jQuery('#tpl').html()", html);
+            Assert.Contains("\"hover\":{\"fill\":{\"color\":\"#f00\"}}", html);
+        }
+
+        [Fact]
         public void Map_with_a_tile_layer_and_markers_renders_its_element_and_script()
         {
             var html = Kendo().Map()

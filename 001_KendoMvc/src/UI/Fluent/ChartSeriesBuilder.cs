@@ -170,5 +170,41 @@ namespace Kendo.Mvc.UI.Fluent
             configurator(new ChartSeriesWhiskersSettingsBuilder(series.Whiskers));
             return this;
         }
+
+        /// <summary>
+        /// The order, period and forecast of a trendline series.
+        /// </summary>
+        public ChartSeriesBuilder<T> Trendline(Action<ChartSeriesTrendlineSettingsBuilder> configurator)
+        {
+            configurator(new ChartSeriesTrendlineSettingsBuilder(series.Trendline));
+            return this;
+        }
+
+        /// <summary>
+        /// The labels of the series points.
+        /// </summary>
+        public ChartSeriesBuilder<T> Labels(Action<ChartSeriesLabelsSettingsBuilder> configurator)
+        {
+            configurator(new ChartSeriesLabelsSettingsBuilder(series.Labels));
+            return this;
+        }
+
+        /// <summary>
+        /// The markers of the series points.
+        /// </summary>
+        public ChartSeriesBuilder<T> Markers(Action<ChartSeriesMarkersSettingsBuilder<T>> configurator)
+        {
+            configurator(new ChartSeriesMarkersSettingsBuilder<T>(series.Markers));
+            return this;
+        }
+
+        /// <summary>
+        /// The notes of the series points.
+        /// </summary>
+        public ChartSeriesBuilder<T> Notes(Action<ChartSeriesNotesSettingsBuilder<T>> configurator)
+        {
+            configurator(new ChartSeriesNotesSettingsBuilder<T>(series.Notes));
+            return this;
+        }
     }
 }
