@@ -21,7 +21,7 @@ namespace Kendo.Mvc.UI
             CategoryAxis = new List<ChartCategoryAxis<T>>();
             ValueAxis = new List<ChartValueAxis<T>>();
             Panes = new List<ChartPane>();
-            Legend = new ChartLegend<T>();
+            Legend = new ChartLegend<T> { Chart = this };
             ChartArea = new ChartArea();
             Title = new ChartTitle();
             Tooltip = new ChartTooltip();

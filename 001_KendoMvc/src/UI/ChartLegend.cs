@@ -32,9 +32,7 @@ namespace Kendo.Mvc.UI
 
         public bool? Reverse { get; set; }
 
-        public string LabelsColor { get; set; }
-
-        public string LabelsTemplate { get; set; }
+        public ChartLegendLabelsSettings<T> Labels { get; } = new ChartLegendLabelsSettings<T>();
 
         public ChartElementBorder Border { get; set; }
 
@@ -47,6 +45,12 @@ namespace Kendo.Mvc.UI
         public ChartLegendInactiveItemsSettings<T> InactiveItems { get; } = new ChartLegendInactiveItemsSettings<T>();
 
         public ChartLegendItemSettings<T> Item { get; } = new ChartLegendItemSettings<T>();
+
+        /// <summary>
+        /// The chart of the legend; the builder hands it to the legend's parts, whose template ids
+        /// take its id prefix.
+        /// </summary>
+        public Chart<T> Chart { get; set; }
 
         public IDictionary<string, object> Serialize()
         {
@@ -92,18 +96,7 @@ namespace Kendo.Mvc.UI
                 result["reverse"] = Reverse;
             }
 
-            var labels = new Dictionary<string, object>();
-
-            if (LabelsColor.HasValue())
-            {
-                labels["color"] = LabelsColor;
-            }
-
-            if (LabelsTemplate.HasValue())
-            {
-                labels["template"] = LabelsTemplate;
-            }
-
+            var labels = Labels.Serialize();
             if (labels.Any())
             {
                 result["labels"] = labels;

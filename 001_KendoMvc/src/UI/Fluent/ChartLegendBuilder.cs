@@ -64,13 +64,13 @@ namespace Kendo.Mvc.UI.Fluent
 
         public ChartLegendBuilder<T> LabelsColor(string value)
         {
-            legend.LabelsColor = value;
+            legend.Labels.Color = value;
             return this;
         }
 
         public ChartLegendBuilder<T> LabelsTemplate(string value)
         {
-            legend.LabelsTemplate = value;
+            legend.Labels.Template = value;
             return this;
         }
 
@@ -97,6 +97,7 @@ namespace Kendo.Mvc.UI.Fluent
         /// </summary>
         public ChartLegendBuilder<T> FocusHighlight(Action<ChartLegendFocusHighlightSettingsBuilder<T>> configurator)
         {
+            legend.FocusHighlight.Chart = legend.Chart;
             configurator(new ChartLegendFocusHighlightSettingsBuilder<T>(legend.FocusHighlight));
             return this;
         }
@@ -106,6 +107,7 @@ namespace Kendo.Mvc.UI.Fluent
         /// </summary>
         public ChartLegendBuilder<T> InactiveItems(Action<ChartLegendInactiveItemsSettingsBuilder<T>> configurator)
         {
+            legend.InactiveItems.Chart = legend.Chart;
             configurator(new ChartLegendInactiveItemsSettingsBuilder<T>(legend.InactiveItems));
             return this;
         }
@@ -115,7 +117,18 @@ namespace Kendo.Mvc.UI.Fluent
         /// </summary>
         public ChartLegendBuilder<T> Item(Action<ChartLegendItemSettingsBuilder<T>> configurator)
         {
+            legend.Item.Chart = legend.Chart;
             configurator(new ChartLegendItemSettingsBuilder<T>(legend.Item));
+            return this;
+        }
+
+        /// <summary>
+        /// The labels of the legend items: color, font, margin, padding and template.
+        /// </summary>
+        public ChartLegendBuilder<T> Labels(Action<ChartLegendLabelsSettingsBuilder<T>> configurator)
+        {
+            legend.Labels.Chart = legend.Chart;
+            configurator(new ChartLegendLabelsSettingsBuilder<T>(legend.Labels));
             return this;
         }
     }
