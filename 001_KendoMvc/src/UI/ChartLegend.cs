@@ -12,8 +12,6 @@ namespace Kendo.Mvc.UI
         public ChartLegend()
         {
             Border = new ChartElementBorder();
-            Margin = new ChartSpacing();
-            Padding = new ChartSpacing();
         }
 
         public bool? Visible { get; set; }
@@ -36,9 +34,9 @@ namespace Kendo.Mvc.UI
 
         public ChartElementBorder Border { get; set; }
 
-        public ChartSpacing Margin { get; set; }
+        public ChartLegendMarginSettings<T> Margin { get; } = new ChartLegendMarginSettings<T>();
 
-        public ChartSpacing Padding { get; set; }
+        public ChartLegendPaddingSettings<T> Padding { get; } = new ChartLegendPaddingSettings<T>();
 
         public ChartLegendFocusHighlightSettings<T> FocusHighlight { get; } = new ChartLegendFocusHighlightSettings<T>();
 
@@ -108,13 +106,13 @@ namespace Kendo.Mvc.UI
                 result["border"] = border;
             }
 
-            var margin = Margin.CreateSerializer().Serialize();
+            var margin = Margin.Serialize();
             if (margin.Any())
             {
                 result["margin"] = margin;
             }
 
-            var padding = Padding.CreateSerializer().Serialize();
+            var padding = Padding.Serialize();
             if (padding.Any())
             {
                 result["padding"] = padding;

@@ -82,13 +82,33 @@ namespace Kendo.Mvc.UI.Fluent
 
         public ChartLegendBuilder<T> Margin(int top, int right, int bottom, int left)
         {
-            legend.Margin = new ChartSpacing { Top = top, Right = right, Bottom = bottom, Left = left };
+            legend.Margin.Top = top;
+            legend.Margin.Right = right;
+            legend.Margin.Bottom = bottom;
+            legend.Margin.Left = left;
+            return this;
+        }
+
+        public ChartLegendBuilder<T> Margin(Action<ChartLegendMarginSettingsBuilder<T>> configurator)
+        {
+            legend.Margin.Chart = legend.Chart;
+            configurator(new ChartLegendMarginSettingsBuilder<T>(legend.Margin));
             return this;
         }
 
         public ChartLegendBuilder<T> Padding(int padding)
         {
-            legend.Padding = new ChartSpacing(padding);
+            legend.Padding.Top = padding;
+            legend.Padding.Right = padding;
+            legend.Padding.Bottom = padding;
+            legend.Padding.Left = padding;
+            return this;
+        }
+
+        public ChartLegendBuilder<T> Padding(Action<ChartLegendPaddingSettingsBuilder<T>> configurator)
+        {
+            legend.Padding.Chart = legend.Chart;
+            configurator(new ChartLegendPaddingSettingsBuilder<T>(legend.Padding));
             return this;
         }
 
