@@ -357,7 +357,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Legend_writes_its_labels_spacing_item_and_inactive_items_with_template_ids_read_from_the_page()
+        public void Legend_writes_its_labels_spacing_title_item_and_inactive_items_with_template_ids_read_from_the_page()
         {
             var html = Kendo().Chart<Sale>()
                 .Name("legend")
@@ -365,6 +365,7 @@ namespace Tests
                     .LabelsColor("#000")
                     .Padding(4)
                     .Margin(margin => margin.Left(2))
+                    .Title(title => title.Padding(padding => padding.Top(3)))
                     .Labels(labels => labels.TemplateId("label-template").Margin(margin => margin.Top(1)))
                     .Item(item => item.Cursor("pointer").Line(line => line.DashType(ChartDashType.Dash)))
                     .InactiveItems(items => items.Labels(labels => labels.Color("#999").TemplateId("off-template"))))
@@ -372,7 +373,7 @@ namespace Tests
 
             Assert.Contains("\"legend\":{\"labels\":{\"color\":\"#000\",\"margin\":{\"top\":1},\"template\":jQuery('#label-template').html()}," +
                 "\"margin\":{\"left\":2},\"padding\":{\"bottom\":4,\"left\":4,\"right\":4,\"top\":4}," +
-                "\"inactiveItems\":{\"labels\":{\"color\":\"#999\",\"template\":jQuery('#off-template').html()}},\"item\":{\"cursor\":\"pointer\",\"line\":{\"dashType\":\"dash\"}}}", html);
+                "\"inactiveItems\":{\"labels\":{\"color\":\"#999\",\"template\":jQuery('#off-template').html()}},\"item\":{\"cursor\":\"pointer\",\"line\":{\"dashType\":\"dash\"}},\"title\":{\"padding\":{\"top\":3}}}", html);
         }
 
         [Fact]

@@ -44,6 +44,8 @@ namespace Kendo.Mvc.UI
 
         public ChartLegendItemSettings<T> Item { get; } = new ChartLegendItemSettings<T>();
 
+        public ChartLegendTitleSettings<T> Title { get; } = new ChartLegendTitleSettings<T>();
+
         /// <summary>
         /// The chart of the legend; the builder hands it to the legend's parts, whose template ids
         /// take its id prefix.
@@ -134,6 +136,12 @@ namespace Kendo.Mvc.UI
             if (item.Any())
             {
                 result["item"] = item;
+            }
+
+            var title = Title.Serialize();
+            if (title.Any())
+            {
+                result["title"] = title;
             }
 
             return result;

@@ -151,5 +151,11 @@ namespace Kendo.Mvc.UI.Fluent
             configurator(new ChartLegendLabelsSettingsBuilder<T>(legend.Labels));
             return this;
         }
+
+        public ChartLegendBuilder<T> Title(Action<ChartLegendTitleSettingsBuilder<T>> configurator)
+        {
+            configurator(new ChartLegendTitleSettingsBuilder<T>(legend.Title));
+            return this;
+        }
     }
 }
