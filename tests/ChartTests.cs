@@ -406,5 +406,14 @@ namespace Tests
             Assert.Contains("\"window\":{", html);
             Assert.Contains("\"modal\":true", html);
         }
+
+        [Fact]
+        public void Chart_wizard_reads_its_data_from_its_ajax_data_source()
+        {
+            var html = Kendo().ChartWizard<Sale>().Name("remote").DataSource(source => source.Ajax().Read(read => read.Url("/Home/Sales_Read"))).ToHtmlString();
+
+            Assert.Contains("\"dataSource\":{\"type\":\"aspnetmvc-ajax\",\"transport\":{\"read\":{\"url\":\"/Home/Sales_Read\"}},\"serverPaging\":true,", html);
+            Assert.Contains("\"schema\":{\"model\":{\"fields\":{\"Month\":{\"type\":\"string\"},\"Amount\":{\"type\":\"number\"}", html);
+        }
     }
 }

@@ -29,6 +29,15 @@ namespace Kendo.Mvc.UI.Fluent
         }
 
         /// <summary>
+        /// The Ajax data source the wizard reads its data from.
+        /// </summary>
+        public ChartWizardBuilder<T> DataSource(Action<DataSourceBuilder<T>> configurator)
+        {
+            configurator(new DataSourceBuilder<T>(Component.DataSource, Component.ViewContext, Component.UrlGenerator));
+            return this;
+        }
+
+        /// <summary>
         /// Uses the data source declared elsewhere on the page under this id.
         /// </summary>
         public ChartWizardBuilder<T> DataSourceId(string value)
