@@ -14,7 +14,6 @@ namespace Kendo.Mvc.UI
 
         public ChartLegendTitlePaddingSettings<T> Padding { get; } = new ChartLegendTitlePaddingSettings<T>();
 
-
         /// <summary>
         /// Only the options that are set are written.
         /// </summary>
