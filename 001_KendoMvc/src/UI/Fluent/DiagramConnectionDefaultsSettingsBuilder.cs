@@ -1,3 +1,5 @@
+using System;
+
 namespace Kendo.Mvc.UI.Fluent
 {
     /// <summary>
@@ -34,7 +36,7 @@ namespace Kendo.Mvc.UI.Fluent
 
         public DiagramConnectionDefaultsSettingsBuilder<TShapeModel, TConnectionModel> Editable(bool value)
         {
-            container.Editable = value;
+            container.Editable.Enabled = value;
             return this;
         }
 
@@ -42,6 +44,31 @@ namespace Kendo.Mvc.UI.Fluent
         {
             container.Stroke.Color = color;
             container.Stroke.Width = width;
+            return this;
+        }
+    
+        public DiagramConnectionDefaultsSettingsBuilder<TShapeModel, TConnectionModel> Editable(Action<DiagramConnectionDefaultsEditableSettingsBuilder<TShapeModel, TConnectionModel>> configurator)
+        {
+            configurator(new DiagramConnectionDefaultsEditableSettingsBuilder<TShapeModel, TConnectionModel>(container.Editable));
+            return this;
+        }
+    
+
+        public DiagramConnectionDefaultsSettingsBuilder<TShapeModel, TConnectionModel> Accessibility(Action<DiagramConnectionDefaultsAccessibilitySettingsBuilder<TShapeModel, TConnectionModel>> configurator)
+        {
+            configurator(new DiagramConnectionDefaultsAccessibilitySettingsBuilder<TShapeModel, TConnectionModel>(container.Accessibility));
+            return this;
+        }
+
+        public DiagramConnectionDefaultsSettingsBuilder<TShapeModel, TConnectionModel> StartCap(Action<DiagramConnectionDefaultsStartCapSettingsBuilder<TShapeModel, TConnectionModel>> configurator)
+        {
+            configurator(new DiagramConnectionDefaultsStartCapSettingsBuilder<TShapeModel, TConnectionModel>(container.StartCapSettings));
+            return this;
+        }
+
+        public DiagramConnectionDefaultsSettingsBuilder<TShapeModel, TConnectionModel> Content(Action<DiagramConnectionDefaultsContentSettingsBuilder<TShapeModel, TConnectionModel>> configurator)
+        {
+            configurator(new DiagramConnectionDefaultsContentSettingsBuilder<TShapeModel, TConnectionModel>(container.Content));
             return this;
         }
     }
