@@ -373,5 +373,17 @@ namespace Tests
 
             Assert.Equal("{\"month\":{\"content\":jQuery('#cell').html(),\"empty\":\"-\",\"weekNumber\":weekTemplate}}", Options(html, "MultiViewCalendar"));
         }
+
+        [Fact]
+        public void Editor_color_tools_send_their_palette_as_colors_or_by_name()
+        {
+            var html = Kendo().Editor().Name("text")
+                .Tools(t => t.Clear().ForeColor(c => c.Palette(new[] { "#000", "#f00" }).Columns(2)).BackColor(c => c.Palette(new[] { "#fff" }).Palette(ColorPickerPalette.WebSafe)))
+                .ToHtmlString();
+
+            Assert.Equal(
+                "{\"tools\":[{\"name\":\"foreColor\",\"palette\":[\"#000\",\"#f00\"],\"columns\":2},{\"name\":\"backColor\",\"palette\":\"websafe\"}]}",
+                Options(html, "Editor"));
+        }
     }
 }

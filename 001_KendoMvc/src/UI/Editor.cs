@@ -18,6 +18,7 @@ namespace Kendo.Mvc.UI
             : base(viewContext, initializer)
         {
             UrlGenerator = urlGenerator;
+            Tools = new List<IEditorTool>();
         }
 
         public IUrlGenerator UrlGenerator { get; private set; }
@@ -31,6 +32,8 @@ namespace Kendo.Mvc.UI
         public bool? Resizable { get; set; }
 
         public string Tag { get; set; }
+
+        public IList<IEditorTool> Tools { get; private set; }
 
         public override IDictionary<string, object> Serialize()
         {
@@ -49,6 +52,11 @@ namespace Kendo.Mvc.UI
             if (Resizable.HasValue)
             {
                 json["resizable"] = Resizable;
+            }
+
+            if (Tools.Any())
+            {
+                json["tools"] = Tools.Select(tool => tool is JsonObject settings ? (object)settings.ToJson() : tool.Name);
             }
 
             // The value travels in the element; the client reads it from there.

@@ -43,6 +43,15 @@ namespace Kendo.Mvc.UI.Fluent
         }
 
         /// <summary>
+        /// Sets the tools of the toolbar.
+        /// </summary>
+        public EditorBuilder Tools(Action<EditorToolFactory> configurator)
+        {
+            configurator(new EditorToolFactory(Component.Tools));
+            return this;
+        }
+
+        /// <summary>
         /// Renders a content-editable div ("div") in place of the textarea.
         /// </summary>
         public EditorBuilder Tag(string value)
