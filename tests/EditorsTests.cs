@@ -385,5 +385,19 @@ namespace Tests
                 "{\"tools\":[{\"name\":\"foreColor\",\"palette\":[\"#000\",\"#f00\"],\"columns\":2},{\"name\":\"backColor\",\"palette\":\"websafe\"}]}",
                 Options(html, "Editor"));
         }
+
+        [Fact]
+        public void AI_commands_write_their_prompt_as_a_handler_nested_items_and_icon_settings_over_the_icon_name()
+        {
+            var commands = new System.Collections.Generic.List<EditorAICommandSettings>();
+            new EditorAICommandSettingsFactory(commands).Add().Id("tone").Text("Tone").Icon("pen")
+                .IconSettings(i => i.Name("sparkles").Variant("solid"))
+                .Items(items => items.Add().Id("formal").Text("Formal").Prompt("formalPrompt").Icon("pen"));
+
+            Assert.Equal(
+                "[{\"id\":\"tone\",\"text\":\"Tone\",\"icon\":{\"name\":\"sparkles\",\"variant\":\"solid\"}," +
+                "\"items\":[{\"id\":\"formal\",\"text\":\"Formal\",\"prompt\":formalPrompt,\"icon\":\"pen\"}]}]",
+                new Kendo.Mvc.Serialization.DefaultJavaScriptSerializer().Serialize(commands.ConvertAll(c => c.Serialize())));
+        }
     }
 }
