@@ -295,5 +295,24 @@ namespace Tests
             await Same(k.TimezoneEditor().Name("tz").Value("Europe/Paris").ToHtmlString(),
                 Tag(new TimezoneEditorTagHelper(g) { ViewContext = vc, Name = "tz", Value = "Europe/Paris" }, "kendo-timezoneeditor"));
         }
+
+        [Fact]
+        public async Task Inline_prompt_commands_tag_nests_items_like_the_html_helper()
+        {
+            var expected = ProgramFactory.HtmlHelper(program).Kendo().InlineAIPrompt().Name("prompt")
+                .Commands(c => c.Add().Id("tone").Text("Tone").IconSettings(i => i.Name("pen")).Items(items => items.Add().Id("formal").Text("Formal").Prompt("formalPrompt")))
+                .ToHtmlString();
+
+            var html = await Tag(new InlineAIPromptTagHelper(new KendoHtmlGenerator()) { ViewContext = TagHelperRunner.NewViewContext(), Name = "prompt" }, "kendo-inlineaiprompt",
+                Tag(new EditorAISettingsCommandsTagHelper(), "commands",
+                    Tag(new EditorAISettingsCommandTagHelper { Id = "tone", Text = "Tone" }, "command",
+                        Tag(new EditorAICommandSettingsIconSettingsTagHelper { Name = "pen" }, "icon"),
+                        Tag(new EditorAISettingsNestedCommandsTagHelper(), "items",
+                            Tag(new EditorAISettingsCommandTagHelper { Id = "formal", Text = "Formal", Prompt = "formalPrompt" }, "command"))))).Run();
+
+            var commands = "\"commands\":[{\"id\":\"tone\",\"text\":\"Tone\",\"icon\":{\"name\":\"pen\"},\"items\":[{\"id\":\"formal\",\"text\":\"Formal\",\"prompt\":formalPrompt}]}]";
+            Assert.Contains(commands, expected);
+            Assert.Contains(commands, html);
+        }
     }
 }

@@ -15,12 +15,15 @@ namespace Kendo.Mvc.TagHelpers
     /// Represents the &lt;kendo-inlineaiprompt&gt; tag helper.
     /// </summary>
     [HtmlTargetElement("kendo-inlineaiprompt")]
-    [RestrictChildren("output-actions")]
+    [RestrictChildren("output-actions", "commands")]
     public class InlineAIPromptTagHelper : TagHelperBase
     {
         public InlineAIPromptTagHelper(IKendoHtmlGenerator generator) : base(generator)
         {
         }
+
+        [HtmlAttributeNotBound]
+        public EditorAISettingsCommandsTagHelper Commands { get; set; }
 
         public bool? Enable { get; set; }
 
@@ -175,6 +178,11 @@ namespace Kendo.Mvc.TagHelpers
             if (OutputActions != null && OutputActions.Any())
             {
                 settings["outputActions"] = OutputActions.Select(item => item.Serialize()).ToList();
+            }
+
+            if (Commands != null && Commands.Any())
+            {
+                settings["commands"] = Commands.Serialize();
             }
 
             return settings;

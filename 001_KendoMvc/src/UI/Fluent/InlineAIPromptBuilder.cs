@@ -105,6 +105,12 @@ namespace Kendo.Mvc.UI.Fluent
             return this;
         }
 
+        public InlineAIPromptBuilder Commands(Action<EditorAICommandSettingsFactory> configurator)
+        {
+            configurator(new EditorAICommandSettingsFactory(container.Commands));
+            return this;
+        }
+
         public InlineAIPromptBuilder Messages(Action<InlineAIPromptMessagesSettingsBuilder> configurator)
         {
             configurator(new InlineAIPromptMessagesSettingsBuilder(container.Messages));
