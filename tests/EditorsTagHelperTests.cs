@@ -298,5 +298,37 @@ namespace Tests
             Assert.Contains(commands, expected);
             Assert.Contains(commands, html);
         }
+
+        [Fact]
+        public async Task Picker_and_calendar_tags_render_what_the_html_helpers_render()
+        {
+            var k = ProgramFactory.HtmlHelper(program).Kendo();
+            var vc = TagHelperRunner.NewViewContext();
+            var g = new KendoHtmlGenerator();
+
+            // The same options in the same script; the element may order its attributes otherwise.
+            async Task Same(string expected, TagHelper helper, string tag)
+            {
+                var html = await Tag(helper, tag).Run();
+                Assert.Equal(expected.Substring(expected.IndexOf("<script>")), html.Substring(html.IndexOf("<script>")));
+            }
+
+            await Same(k.DateTimePicker().Name("at").Value(new DateTime(2024, 2, 3, 10, 30, 0)).Min(new DateTime(2024, 1, 1)).Interval(30).TimeFormat("HH:mm").ToHtmlString(),
+                new DateTimePickerTagHelper(g) { ViewContext = vc, Name = "at", Value = new DateTime(2024, 2, 3, 10, 30, 0), Min = new DateTime(2024, 1, 1), Interval = 30, TimeFormat = "HH:mm" }, "kendo-datetimepicker");
+            await Same(k.DateRangePicker().Name("stay").Min(new DateTime(2024, 1, 1)).Format("d").ToHtmlString(),
+                new DateRangePickerTagHelper(g) { ViewContext = vc, Name = "stay", Min = new DateTime(2024, 1, 1), Format = "d" }, "kendo-daterangepicker");
+            await Same(k.Calendar().Name("cal").Value(new DateTime(2024, 5, 6)).WeekNumber(true).Events(e => e.Change("onChange")).ToHtmlString(),
+                new CalendarTagHelper(g) { ViewContext = vc, Name = "cal", Value = new DateTime(2024, 5, 6), WeekNumber = true, OnChange = "onChange" }, "kendo-calendar");
+            await Same(k.MultiViewCalendar().Name("mvc").Views(2).Value(new DateTime(2024, 5, 6)).ToHtmlString(),
+                new MultiViewCalendarTagHelper(g) { ViewContext = vc, Name = "mvc", Views = 2, Value = new DateTime(2024, 5, 6) }, "kendo-multiviewcalendar");
+            await Same(k.TimeDurationPicker().Name("dur").Value(3600000).ToHtmlString(),
+                new TimeDurationPickerTagHelper(g) { ViewContext = vc, Name = "dur", Value = 3600000 }, "kendo-timedurationpicker");
+            await Same(k.Signature().Name("sig").Width(300).Height(100).Color("#000").ToHtmlString(),
+                new SignatureTagHelper(g) { ViewContext = vc, Name = "sig", Width = 300, Height = 100, Color = "#000" }, "kendo-signature");
+            await Same(k.RadioButton().Name("engine").Label("Diesel").Value("diesel").Checked(true).ToHtmlString(),
+                new RadioButtonTagHelper(g) { ViewContext = vc, Name = "engine", Label = "Diesel", Value = "diesel", Checked = true }, "kendo-radiobutton");
+            await Same(k.Rating().Name("stars").Min(1).Max(5).Value(3).Precision("half").ToHtmlString(),
+                new RatingTagHelper(g) { ViewContext = vc, Name = "stars", Min = 1, Max = 5, Value = 3, Precision = "half" }, "kendo-rating");
+        }
     }
 }
