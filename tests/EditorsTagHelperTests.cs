@@ -330,5 +330,19 @@ namespace Tests
             await Same(k.Rating().Name("stars").Min(1).Max(5).Value(3).Precision("half").ToHtmlString(),
                 new RatingTagHelper(g) { ViewContext = vc, Name = "stars", Min = 1, Max = 5, Value = 3, Precision = "half" }, "kendo-rating");
         }
+
+        [Fact]
+        public async Task The_script_looks_up_the_element_the_tag_writes_even_when_the_widget_keeps_its_own_id()
+        {
+            var vc = TagHelperRunner.NewViewContext();
+            TagHelperAttributeList Attributes() => new TagHelperAttributeList { { "id", "own" }, { "class", "wide" } };
+
+            var slider = await new TagHelperRunner { Helper = new SliderTagHelper(new KendoHtmlGenerator()) { ViewContext = vc, Name = "a" }, Tag = "kendo-slider", Attributes = Attributes() }.Run();
+            var box = await new TagHelperRunner { Helper = new CheckBoxTagHelper(new KendoHtmlGenerator()) { ViewContext = vc, Name = "b" }, Tag = "kendo-checkbox", Attributes = Attributes() }.Run();
+
+            Assert.StartsWith("<input type=\"range\" name=\"a\" id=\"own\" class=\"wide\" /><script>kendo.syncReady(function(){jQuery(\"#own\").kendoSlider(", slider);
+            Assert.StartsWith("<input id=\"b\" value=\"true\" type=\"checkbox\" name=\"b\" data-role=\"checkbox\" class=\"wide\"></input>", box);
+            Assert.Contains("jQuery(\"#b\").kendoCheckBox({})", box);
+        }
     }
 }

@@ -119,6 +119,10 @@ namespace Kendo.Mvc.TagHelpers
             using var writer = new StringWriter();
             new CheckBoxHtmlBuilder(component).Build().WriteTo(writer);
 
+            // The checkbox keeps the id made from its name over an id attribute, so the script
+            // looks it up by that id.
+            Id = component.Id;
+
             output.TagName = null;
             output.Attributes.Clear();
             output.Content.SetHtmlContent(writer.ToString());
