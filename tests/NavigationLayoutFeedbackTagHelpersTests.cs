@@ -366,5 +366,15 @@ namespace Tests
             Assert.Equal("<div id=\"sl\" style=\"\" class=\"k-stack-layout k-justify-content-stretch k-align-items-stretch k-vstack\"><p>1</p></div>", stack);
             Assert.Equal("<div id=\"gl\" style=\"grid-template-columns: 50%;\" class=\"k-grid-layout k-align-items-start k-justify-items-start\"><div style=\"grid-row: 1;grid-column: 1;\"><p>1</p></div></div>", grid);
         }
+
+        [Fact]
+        public async Task Window_actions_and_content_urls_are_sent_as_the_html_helpers_send_them()
+        {
+            var window = await Render(new Tag("kendo-window", new WindowTagHelper(Gen) { ViewContext = NewViewContext(), Name = "w", Actions = "Maximize, Close", ContentUrl = "/w" }));
+            var tooltip = await Render(new Tag("kendo-tooltip", new TooltipTagHelper(Gen) { ViewContext = NewViewContext(), Name = "t", For = "#a", ContentUrl = "/t" }));
+
+            Assert.EndsWith("kendoWindow({\"actions\":[\"Maximize\",\"Close\"],\"content\":\"/w\"});});</script>", window);
+            Assert.EndsWith("kendoTooltip({\"content\":{\"url\":\"/t\"}});});</script>", tooltip);
+        }
     }
 }

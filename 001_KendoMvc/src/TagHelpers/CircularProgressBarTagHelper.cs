@@ -17,6 +17,8 @@ namespace Kendo.Mvc.TagHelpers
     [HtmlTargetElement("kendo-circularprogressbar")]
     public class CircularProgressBarTagHelper : TagHelperBase
     {
+        public bool? Pointer { get; set; }
+
         public CircularProgressBarTagHelper(IKendoHtmlGenerator generator)
             : base(generator)
         {
@@ -90,6 +92,11 @@ namespace Kendo.Mvc.TagHelpers
             if (ThemeColor.HasValue)
             {
                 settings["themeColor"] = ThemeColor.Serialize();
+            }
+
+            if (Pointer.HasValue)
+            {
+                settings["pointer"] = Pointer;
             }
 
             return settings;

@@ -17,6 +17,10 @@ namespace Kendo.Mvc.TagHelpers
     [HtmlTargetElement("kendo-contextmenu")]
     public class ContextMenuTagHelper : TagHelperBase
     {
+        public MenuDirection? Direction { get; set; }
+
+        public bool? OpenOnClick { get; set; }
+
         public ContextMenuTagHelper(IKendoHtmlGenerator generator)
             : base(generator)
         {
@@ -131,6 +135,16 @@ namespace Kendo.Mvc.TagHelpers
             if (Items.Any())
             {
                 settings["dataSource"] = Items.Select(item => item.Serialize()).ToList();
+            }
+
+            if (Direction.HasValue)
+            {
+                settings["direction"] = Direction.Serialize();
+            }
+
+            if (OpenOnClick.HasValue)
+            {
+                settings["openOnClick"] = OpenOnClick;
             }
 
             return settings;

@@ -17,6 +17,10 @@ namespace Kendo.Mvc.TagHelpers
     [HtmlTargetElement("kendo-dialog")]
     public class DialogTagHelper : TagHelperBase
     {
+        public string MinWidth { get; set; }
+
+        public string MinHeight { get; set; }
+
         private IHtmlContent content;
 
         public DialogTagHelper(IKendoHtmlGenerator generator)
@@ -140,6 +144,16 @@ namespace Kendo.Mvc.TagHelpers
             if (Actions != null && Actions.Any())
             {
                 settings["actions"] = Actions.Select(item => item.Serialize()).ToList();
+            }
+
+            if (MinWidth.HasValue())
+            {
+                settings["minWidth"] = MinWidth;
+            }
+
+            if (MinHeight.HasValue())
+            {
+                settings["minHeight"] = MinHeight;
             }
 
             return settings;

@@ -17,6 +17,10 @@ namespace Kendo.Mvc.TagHelpers
     [HtmlTargetElement("kendo-floatingactionbutton")]
     public class FloatingActionButtonTagHelper : TagHelperBase
     {
+        public string AppendTo { get; set; }
+
+        public FillMode? FillMode { get; set; }
+
         public FloatingActionButtonTagHelper(IKendoHtmlGenerator generator)
             : base(generator)
         {
@@ -158,6 +162,16 @@ namespace Kendo.Mvc.TagHelpers
             if (Items != null && Items.Any())
             {
                 settings["items"] = Items.Select(item => item.Serialize()).ToList();
+            }
+
+            if (AppendTo.HasValue())
+            {
+                settings["appendTo"] = AppendTo;
+            }
+
+            if (FillMode.HasValue)
+            {
+                settings["fillMode"] = FillMode.Serialize();
             }
 
             return settings;

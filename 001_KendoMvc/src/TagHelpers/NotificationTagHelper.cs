@@ -17,6 +17,10 @@ namespace Kendo.Mvc.TagHelpers
     [HtmlTargetElement("kendo-notification")]
     public partial class NotificationTagHelper : TagHelperBase
     {
+        public string Width { get; set; }
+
+        public string Height { get; set; }
+
         public NotificationTagHelper(IKendoHtmlGenerator generator)
             : base(generator)
         {
@@ -112,6 +116,16 @@ namespace Kendo.Mvc.TagHelpers
             }
 
             SerializeChildren(settings);
+
+            if (Width.HasValue())
+            {
+                settings["width"] = Width;
+            }
+
+            if (Height.HasValue())
+            {
+                settings["height"] = Height;
+            }
 
             return settings;
         }

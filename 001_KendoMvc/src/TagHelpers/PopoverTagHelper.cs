@@ -17,6 +17,10 @@ namespace Kendo.Mvc.TagHelpers
     [HtmlTargetElement("kendo-popover")]
     public class PopoverTagHelper : TagHelperBase
     {
+        public string Width { get; set; }
+
+        public string Height { get; set; }
+
         public PopoverTagHelper(IKendoHtmlGenerator generator)
             : base(generator)
         {
@@ -124,6 +128,16 @@ namespace Kendo.Mvc.TagHelpers
             if (Actions != null && Actions.Any())
             {
                 settings["actions"] = Actions.Select(item => item.Serialize()).ToList();
+            }
+
+            if (Width.HasValue())
+            {
+                settings["width"] = Width;
+            }
+
+            if (Height.HasValue())
+            {
+                settings["height"] = Height;
             }
 
             return settings;

@@ -17,6 +17,12 @@ namespace Kendo.Mvc.TagHelpers
     [HtmlTargetElement("kendo-sortable")]
     public class SortableTagHelper : TagHelperBase
     {
+        public bool? AutoScroll { get; set; }
+
+        public string Hint { get; set; }
+
+        public string Placeholder { get; set; }
+
         public SortableTagHelper(IKendoHtmlGenerator generator)
             : base(generator)
         {
@@ -149,6 +155,21 @@ namespace Kendo.Mvc.TagHelpers
             if (Axis.HasValue)
             {
                 settings["axis"] = Axis.Serialize();
+            }
+
+            if (AutoScroll.HasValue)
+            {
+                settings["autoScroll"] = AutoScroll;
+            }
+
+            if (Hint.HasValue())
+            {
+                settings["hint"] = CreateHandler(Hint);
+            }
+
+            if (Placeholder.HasValue())
+            {
+                settings["placeholder"] = CreateHandler(Placeholder);
             }
 
             return settings;

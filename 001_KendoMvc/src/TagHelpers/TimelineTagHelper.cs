@@ -17,6 +17,16 @@ namespace Kendo.Mvc.TagHelpers
     [HtmlTargetElement("kendo-timeline")]
     public class TimelineTagHelper : TagHelperBase
     {
+        [HtmlAttributeName("images-field")]
+        public string DataImagesField { get; set; }
+
+        [HtmlAttributeName("actions-field")]
+        public string DataActionsField { get; set; }
+
+        public string EventTemplate { get; set; }
+
+        public bool? Navigatable { get; set; }
+
         public TimelineTagHelper(IKendoHtmlGenerator generator)
             : base(generator)
         {
@@ -122,6 +132,26 @@ namespace Kendo.Mvc.TagHelpers
             if (DataDescriptionField.HasValue())
             {
                 settings["dataDescriptionField"] = DataDescriptionField;
+            }
+
+            if (DataImagesField.HasValue())
+            {
+                settings["dataImagesField"] = DataImagesField;
+            }
+
+            if (DataActionsField.HasValue())
+            {
+                settings["dataActionsField"] = DataActionsField;
+            }
+
+            if (EventTemplate.HasValue())
+            {
+                settings["eventTemplate"] = EventTemplate;
+            }
+
+            if (Navigatable.HasValue)
+            {
+                settings["navigatable"] = Navigatable;
             }
 
             return settings;

@@ -17,6 +17,12 @@ namespace Kendo.Mvc.TagHelpers
     [HtmlTargetElement("kendo-tooltip")]
     public class TooltipTagHelper : TagHelperBase
     {
+        public string ContentHandler { get; set; }
+
+        public string ContentUrl { get; set; }
+
+        public int? Offset { get; set; }
+
         public TooltipTagHelper(IKendoHtmlGenerator generator)
             : base(generator)
         {
@@ -137,6 +143,21 @@ namespace Kendo.Mvc.TagHelpers
             if (ThemeColor.HasValue)
             {
                 settings["themeColor"] = ThemeColor.Serialize();
+            }
+
+            if (ContentHandler.HasValue())
+            {
+                settings["content"] = CreateHandler(ContentHandler);
+            }
+
+            if (ContentUrl.HasValue())
+            {
+                settings["content"] = new Dictionary<string, object> { { "url", ContentUrl } };
+            }
+
+            if (Offset.HasValue)
+            {
+                settings["offset"] = Offset;
             }
 
             return settings;

@@ -17,6 +17,8 @@ namespace Kendo.Mvc.TagHelpers
     [HtmlTargetElement("kendo-treeview")]
     public class TreeViewTagHelper : TagHelperBase
     {
+        public bool? AutoScroll { get; set; }
+
         public TreeViewTagHelper(IKendoHtmlGenerator generator)
             : base(generator)
         {
@@ -110,6 +112,11 @@ namespace Kendo.Mvc.TagHelpers
             if (Items.Any())
             {
                 settings["dataSource"] = Items.Select(item => item.Serialize()).ToList();
+            }
+
+            if (AutoScroll.HasValue)
+            {
+                settings["autoScroll"] = AutoScroll;
             }
 
             return settings;

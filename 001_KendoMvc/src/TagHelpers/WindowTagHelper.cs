@@ -17,6 +17,10 @@ namespace Kendo.Mvc.TagHelpers
     [HtmlTargetElement("kendo-window")]
     public class WindowTagHelper : TagHelperBase
     {
+        public string Actions { get; set; }
+
+        public string ContentUrl { get; set; }
+
         private IHtmlContent content;
 
         public WindowTagHelper(IKendoHtmlGenerator generator)
@@ -153,6 +157,17 @@ namespace Kendo.Mvc.TagHelpers
             if (AppendTo.HasValue())
             {
                 settings["appendTo"] = AppendTo;
+            }
+
+            // The action names, space or comma separated, as Html.Kendo().Window().Actions(...) takes them.
+            if (Actions.HasValue())
+            {
+                settings["actions"] = Actions.Split(new[] { ' ', ',' }, StringSplitOptions.RemoveEmptyEntries).ToList();
+            }
+
+            if (ContentUrl.HasValue())
+            {
+                settings["content"] = ContentUrl;
             }
 
             return settings;
