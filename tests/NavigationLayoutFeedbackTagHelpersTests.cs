@@ -308,7 +308,9 @@ namespace Tests
                 new Tag("floatingtoolbar-items", new FloatingToolBarItemsTagHelper(), null, new Tag("item", new ToolBarItemTagHelper { Type = CommandType.Button, Text = "Cut" }))));
             yield return T("ActionSheet", "<div id=\"w\" name=\"w\"></div>", "{\"items\":[{\"text\":\"Edit\",\"icon\":\"pencil\"}],\"title\":\"Pick\"}", new Tag("kendo-actionsheet", W(new ActionSheetTagHelper(Gen) { Title = "Pick" }), null,
                 new Tag("items", new ActionSheetItemsTagHelper(), null, new Tag("item", new ActionSheetItemTagHelper { Text = "Edit", Icon = "pencil" }))));
-            yield return T("AppBar", "<div id=\"w\" name=\"w\"></div>", "{\"position\":\"top\"}", new Tag("kendo-appbar", W(new AppBarTagHelper(Gen) { Position = AppBarPosition.Top })));
+            yield return T("AppBar", "<div id=\"w\" name=\"w\"></div>", "{\"position\":\"top\",\"items\":[{\"type\":\"contentItem\",\"template\":\"<b>Title<\\/b>\"},{\"type\":\"spacer\",\"width\":\"8px\"}]}",
+                new Tag("kendo-appbar", W(new AppBarTagHelper(Gen) { Position = AppBarPosition.Top }), null, new Tag("appbar-items", new AppBarItemsTagHelper(), null,
+                    new Tag("appbar-item", new AppBarItemTagHelper { Type = AppBarItemType.ContentItem }, "<b>Title</b>"), new Tag("appbar-item", new AppBarItemTagHelper { Type = AppBarItemType.Spacer, Width = "8px" }))));
             yield return T("BottomNavigation", "<nav id=\"w\" name=\"w\"></nav>", "{\"items\":[{\"text\":\"Inbox\",\"icon\":\"envelope\"}]}", new Tag("kendo-bottomnavigation", W(new BottomNavigationTagHelper(Gen)), null,
                 new Tag("bottomnavigation-items", new BottomNavigationItemsTagHelper(), null, new Tag("bottomnavigation-item", new BottomNavigationItemTagHelper { Text = "Inbox", Icon = "envelope" }))));
             yield return T("Breadcrumb", "<nav id=\"w\" name=\"w\"></nav>", "{\"items\":[{\"text\":\"Home\",\"href\":\"/\"}]}", new Tag("kendo-breadcrumb", W(new BreadcrumbTagHelper(Gen)), null,

@@ -17,6 +17,9 @@ namespace Kendo.Mvc.TagHelpers
     [HtmlTargetElement("kendo-appbar")]
     public class AppBarTagHelper : TagHelperBase
     {
+        [HtmlAttributeNotBound]
+        public List<AppBarItem> Items { get; } = new List<AppBarItem>();
+
         public AppBarTagHelper(IKendoHtmlGenerator generator)
             : base(generator)
         {
@@ -81,6 +84,11 @@ namespace Kendo.Mvc.TagHelpers
             if (ThemeColor.HasValue)
             {
                 settings["themeColor"] = ThemeColor.Serialize();
+            }
+
+            if (Items.Any())
+            {
+                settings["items"] = Items.Select(item => item.ToJson()).ToList();
             }
 
             return settings;
