@@ -17,6 +17,8 @@ namespace Kendo.Mvc.TagHelpers
     [HtmlTargetElement("kendo-button")]
     public class ButtonTagHelper : TagHelperBase
     {
+        public string EndIcon { get; set; }
+
         private IHtmlContent content;
 
         public ButtonTagHelper(IKendoHtmlGenerator generator)
@@ -154,6 +156,11 @@ namespace Kendo.Mvc.TagHelpers
                 {
                     settings["badge"] = badge;
                 }
+            }
+
+            if (EndIcon.HasValue())
+            {
+                settings["endIcon"] = EndIcon;
             }
 
             return settings;

@@ -17,6 +17,8 @@ namespace Kendo.Mvc.TagHelpers
     [HtmlTargetElement("kendo-chiplist")]
     public class ChipListTagHelper : TagHelperBase
     {
+        public ComponentSize? ItemSize { get; set; }
+
         public ChipListTagHelper(IKendoHtmlGenerator generator)
             : base(generator)
         {
@@ -110,6 +112,11 @@ namespace Kendo.Mvc.TagHelpers
             if (Items != null && Items.Any())
             {
                 settings["items"] = Items.Select(item => item.Serialize()).ToList();
+            }
+
+            if (ItemSize.HasValue)
+            {
+                settings["itemSize"] = ItemSize.Serialize();
             }
 
             return settings;

@@ -17,6 +17,14 @@ namespace Kendo.Mvc.TagHelpers
     [HtmlTargetElement("kendo-chip")]
     public class ChipTagHelper : TagHelperBase
     {
+        public string IconClass { get; set; }
+
+        public string AvatarClass { get; set; }
+
+        public string RemoveIconClass { get; set; }
+
+        public bool? Selectable { get; set; }
+
         public ChipTagHelper(IKendoHtmlGenerator generator)
             : base(generator)
         {
@@ -169,6 +177,26 @@ namespace Kendo.Mvc.TagHelpers
             if (ThemeColor.HasValue)
             {
                 settings["themeColor"] = ThemeColor.Serialize();
+            }
+
+            if (IconClass.HasValue())
+            {
+                settings["iconClass"] = IconClass;
+            }
+
+            if (AvatarClass.HasValue())
+            {
+                settings["avatarClass"] = AvatarClass;
+            }
+
+            if (RemoveIconClass.HasValue())
+            {
+                settings["removeIconClass"] = RemoveIconClass;
+            }
+
+            if (Selectable.HasValue)
+            {
+                settings["selectable"] = Selectable;
             }
 
             return settings;

@@ -17,6 +17,10 @@ namespace Kendo.Mvc.TagHelpers
     [HtmlTargetElement("kendo-dropdownbutton")]
     public class DropDownButtonTagHelper : TagHelperBase
     {
+        public string EndIcon { get; set; }
+
+        public string SpriteCssClass { get; set; }
+
         private IHtmlContent content;
 
         public DropDownButtonTagHelper(IKendoHtmlGenerator generator)
@@ -160,6 +164,16 @@ namespace Kendo.Mvc.TagHelpers
             if (Items != null && Items.Any())
             {
                 settings["items"] = Items.Select(item => item.Serialize()).ToList();
+            }
+
+            if (EndIcon.HasValue())
+            {
+                settings["endIcon"] = EndIcon;
+            }
+
+            if (SpriteCssClass.HasValue())
+            {
+                settings["spriteCssClass"] = SpriteCssClass;
             }
 
             return settings;

@@ -17,6 +17,12 @@ namespace Kendo.Mvc.TagHelpers
     [HtmlTargetElement("kendo-togglebutton")]
     public class ToggleButtonTagHelper : TagHelperBase
     {
+        public string EndIcon { get; set; }
+
+        public string ImageUrl { get; set; }
+
+        public string SpriteCssClass { get; set; }
+
         private IHtmlContent content;
 
         public ToggleButtonTagHelper(IKendoHtmlGenerator generator)
@@ -126,6 +132,21 @@ namespace Kendo.Mvc.TagHelpers
             if (ThemeColor.HasValue)
             {
                 settings["themeColor"] = ThemeColor.Serialize();
+            }
+
+            if (EndIcon.HasValue())
+            {
+                settings["endIcon"] = EndIcon;
+            }
+
+            if (ImageUrl.HasValue())
+            {
+                settings["imageUrl"] = ImageUrl;
+            }
+
+            if (SpriteCssClass.HasValue())
+            {
+                settings["spriteCssClass"] = SpriteCssClass;
             }
 
             return settings;
