@@ -17,6 +17,10 @@ namespace Kendo.Mvc.TagHelpers
     [HtmlTargetElement("kendo-avatar")]
     public class AvatarTagHelper : TagHelperBase
     {
+        public string ClassName { get; set; }
+
+        public string Style { get; set; }
+
         public AvatarTagHelper(IKendoHtmlGenerator generator)
             : base(generator)
         {
@@ -138,6 +142,16 @@ namespace Kendo.Mvc.TagHelpers
                 {
                     settings["icon"] = iconSettingsJson;
                 }
+            }
+
+            if (ClassName.HasValue())
+            {
+                settings["className"] = ClassName;
+            }
+
+            if (Style.HasValue())
+            {
+                settings["style"] = Style;
             }
 
             return settings;

@@ -17,6 +17,12 @@ namespace Kendo.Mvc.TagHelpers
     [HtmlTargetElement("kendo-badge")]
     public class BadgeTagHelper : TagHelperBase
     {
+        public string Template { get; set; }
+
+        public string TemplateId { get; set; }
+
+        public string TemplateHandler { get; set; }
+
         public BadgeTagHelper(IKendoHtmlGenerator generator)
             : base(generator)
         {
@@ -145,6 +151,20 @@ namespace Kendo.Mvc.TagHelpers
                 {
                     settings["icon"] = iconSettingsJson;
                 }
+            }
+
+            // The template id wins over the handler, the handler over the inline template.
+            if (TemplateId.HasValue())
+            {
+                settings["template"] = new ClientHandlerDescriptor { HandlerName = string.Format("jQuery('#{0}').html()", TemplateId) };
+            }
+            else if (TemplateHandler.HasValue())
+            {
+                settings["template"] = CreateHandler(TemplateHandler);
+            }
+            else if (Template.HasValue())
+            {
+                settings["template"] = Template;
             }
 
             return settings;

@@ -30,6 +30,10 @@ namespace Kendo.Mvc.TagHelpers
 
         public string Template { get; set; }
 
+        public string TemplateId { get; set; }
+
+        public string TemplateHandler { get; set; }
+
         [HtmlAttributeNotBound]
         public SkeletonContainerGridSettingsTagHelper Grid { get; set; }
 
@@ -83,9 +87,18 @@ namespace Kendo.Mvc.TagHelpers
                 settings["width"] = Width;
             }
 
-            if (Template.HasValue())
+            // As the HTML helper: the template id wins over the inline template, which wins over the handler.
+            if (TemplateId.HasValue())
+            {
+                settings["template"] = new ClientHandlerDescriptor { HandlerName = string.Format("jQuery('#{0}').html()", TemplateId) };
+            }
+            else if (Template.HasValue())
             {
                 settings["template"] = Template;
+            }
+            else if (TemplateHandler.HasValue())
+            {
+                settings["template"] = CreateHandler(TemplateHandler);
             }
 
             if (Grid != null)
