@@ -297,7 +297,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Series_write_their_legend_item_line_box_plot_and_focus_settings_only_when_set()
+        public void Series_write_their_legend_item_line_box_plot_focus_and_trendline_settings_only_when_set()
         {
             var chart = Kendo().Chart<Sale>();
 
@@ -309,7 +309,8 @@ namespace Tests
                 series.Column("Target")
                     .Mean(mean => mean.Width(2))
                     .Whiskers(whiskers => whiskers.DashType(ChartDashType.Dot))
-                    .FocusHighlight(focus => focus.Border(border => border.Opacity(0.5)));
+                    .FocusHighlight(focus => focus.Border(border => border.Opacity(0.5)))
+                    .Trendline(trendline => trendline.Period(3).Forecast(forecast => forecast.After(2)));
             });
 
             var items = (System.Collections.Generic.List<System.Collections.Generic.IDictionary<string, object>>)chart.Component.Serialize()["series"];
@@ -323,7 +324,49 @@ namespace Tests
             Assert.Equal(2.0, ((System.Collections.Generic.Dictionary<string, object>)items[1]["mean"])["width"]);
             Assert.Equal("dot", ((System.Collections.Generic.Dictionary<string, object>)items[1]["whiskers"])["dashType"]);
             Assert.Equal(0.5, ((System.Collections.Generic.Dictionary<string, object>)((System.Collections.Generic.Dictionary<string, object>)items[1]["focusHighlight"])["border"])["opacity"]);
+            var trendline = (System.Collections.Generic.IDictionary<string, object>)items[1]["trendline"];
+            Assert.Equal(new[] { "forecast", "period" }, trendline.Keys);
+            Assert.Equal(2.0, ((System.Collections.Generic.IDictionary<string, object>)trendline["forecast"])["after"]);
             Assert.False(items[1].ContainsKey("legendItem"));
+        }
+
+        [Fact]
+        public void Series_markers_labels_and_notes_write_only_the_nested_parts_that_are_set()
+        {
+            var chart = Kendo().Chart<Sale>();
+
+            chart.Series(series =>
+            {
+                series.Area("Amount")
+                    .Markers(markers => markers.Border(border => border.Width(2)).To(to => to.Border(border => border.Color("#f00").ColorHandler("pickColor"))))
+                    .Labels(labels => labels.To(to => to.Margin(margin => margin.Top(3))))
+                    .Notes(notes => notes.Icon(icon => icon.Border(border => border.Color("#00f"))));
+                series.Area("Target").Markers(markers => markers.From(from => { }));
+            });
+
+            var items = (System.Collections.Generic.List<System.Collections.Generic.IDictionary<string, object>>)chart.Component.Serialize()["series"];
+            var markers = (System.Collections.Generic.Dictionary<string, object>)items[0]["markers"];
+            Assert.Equal(new[] { "border", "to" }, markers.Keys);
+            var toBorder = (System.Collections.Generic.Dictionary<string, object>)((System.Collections.Generic.Dictionary<string, object>)markers["to"])["border"];
+            Assert.Equal("pickColor", ((ClientHandlerDescriptor)toBorder["color"]).HandlerName);
+            var labelsTo = (System.Collections.Generic.Dictionary<string, object>)((System.Collections.Generic.Dictionary<string, object>)items[0]["labels"])["to"];
+            Assert.Equal(3.0, ((System.Collections.Generic.Dictionary<string, object>)labelsTo["margin"])["top"]);
+            var notesIcon = (System.Collections.Generic.Dictionary<string, object>)((System.Collections.Generic.Dictionary<string, object>)items[0]["notes"])["icon"];
+            Assert.Equal("#00f", ((System.Collections.Generic.Dictionary<string, object>)notesIcon["border"])["color"]);
+            Assert.False(items[1].ContainsKey("markers"));
+        }
+
+        [Fact]
+        public void Legend_writes_its_item_inactive_items_and_focus_highlight_only_when_set()
+        {
+            var html = Kendo().Chart<Sale>()
+                .Name("legend")
+                .Legend(legend => legend
+                    .Item(item => item.Cursor("pointer").Line(line => line.DashType(ChartDashType.Dash)))
+                    .InactiveItems(items => items.Labels(labels => labels.Color("#999"))))
+                .ToHtmlString();
+
+            Assert.Contains("\"legend\":{\"inactiveItems\":{\"labels\":{\"color\":\"#999\"}},\"item\":{\"cursor\":\"pointer\",\"line\":{\"dashType\":\"dash\"}}}", html);
         }
 
         [Fact]

@@ -173,6 +173,54 @@ namespace Kendo.Mvc.UI.Fluent
             return this;
         }
 
+        public GridBuilder<T> ContextMenu()
+        {
+            Component.ContextMenu.Enabled = true;
+            return this;
+        }
+
+        public GridBuilder<T> ContextMenu(Action<GridContextMenuSettingsBuilder> configurator)
+        {
+            Component.ContextMenu.Enabled = true;
+            configurator(new GridContextMenuSettingsBuilder(Component.ContextMenu));
+            return this;
+        }
+
+        public GridBuilder<T> Pinnable()
+        {
+            Component.Pinnable.Enabled = true;
+            return this;
+        }
+
+        public GridBuilder<T> Pinnable(Action<GridPinnableSettingsBuilder<T>> configurator)
+        {
+            Component.Pinnable.Enabled = true;
+            configurator(new GridPinnableSettingsBuilder<T>(Component.Pinnable));
+            return this;
+        }
+
+        public GridBuilder<T> Groupable(Action<GridGroupableSettingsBuilder> configurator)
+        {
+            Component.Groupable.Enabled = true;
+            configurator(new GridGroupableSettingsBuilder(Component.Groupable));
+            return this;
+        }
+
+        public GridBuilder<T> Messages(Action<GridMessagesSettingsBuilder> configurator)
+        {
+            configurator(new GridMessagesSettingsBuilder(Component.MessagesCommands));
+            return this;
+        }
+
+        /// <summary>
+        /// The settings of the toolbar's smart box (ToolBar(t => t.SmartBox())).
+        /// </summary>
+        public GridBuilder<T> SmartBox(Action<GridSmartBoxSettingsBuilder<T>> configurator)
+        {
+            configurator(new GridSmartBoxSettingsBuilder<T>(Component.SmartBox));
+            return this;
+        }
+
         public GridBuilder<T> Navigatable()
         {
             Component.Navigatable.Enabled = true;
