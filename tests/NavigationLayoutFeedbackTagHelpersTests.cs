@@ -378,5 +378,17 @@ namespace Tests
             Assert.EndsWith("kendoWindow({\"actions\":[\"Maximize\",\"Close\"],\"content\":\"/w\"});});</script>", window);
             Assert.EndsWith("kendoTooltip({\"content\":{\"url\":\"/t\"}});});</script>", tooltip);
         }
+
+        [Fact]
+        public async Task Messages_tags_send_only_the_messages_that_are_set()
+        {
+            var dialog = await Render(new Tag("kendo-dialog", new DialogTagHelper(Gen) { ViewContext = NewViewContext(), Name = "d" }, null,
+                new Tag("messages", new DialogMessagesTagHelper { Close = "Shut" })));
+            var panelbar = await Render(new Tag("kendo-panelbar", new PanelBarTagHelper(Gen) { ViewContext = NewViewContext(), Name = "p" }, null,
+                new Tag("messages", new PanelBarMessagesTagHelper())));
+
+            Assert.EndsWith("kendoDialog({\"messages\":{\"close\":\"Shut\"}});});</script>", dialog);
+            Assert.EndsWith("kendoPanelBar({});});</script>", panelbar);
+        }
     }
 }

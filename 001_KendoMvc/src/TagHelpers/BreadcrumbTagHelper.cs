@@ -17,6 +17,9 @@ namespace Kendo.Mvc.TagHelpers
     [HtmlTargetElement("kendo-breadcrumb")]
     public class BreadcrumbTagHelper : TagHelperBase
     {
+        [HtmlAttributeNotBound]
+        public BreadcrumbMessagesSettings Messages { get; } = new BreadcrumbMessagesSettings();
+
         public BreadcrumbTagHelper(IKendoHtmlGenerator generator)
             : base(generator)
         {
@@ -141,6 +144,12 @@ namespace Kendo.Mvc.TagHelpers
             if (Items != null && Items.Any())
             {
                 settings["items"] = Items.Select(item => item.Serialize()).ToList();
+            }
+
+            var messages = Messages.ToJson();
+            if (messages.Count > 0)
+            {
+                settings["messages"] = messages;
             }
 
             return settings;

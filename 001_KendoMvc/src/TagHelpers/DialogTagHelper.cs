@@ -17,6 +17,9 @@ namespace Kendo.Mvc.TagHelpers
     [HtmlTargetElement("kendo-dialog")]
     public class DialogTagHelper : TagHelperBase
     {
+        [HtmlAttributeNotBound]
+        public DialogMessagesSettings Messages { get; } = new DialogMessagesSettings();
+
         public string MinWidth { get; set; }
 
         public string MinHeight { get; set; }
@@ -154,6 +157,12 @@ namespace Kendo.Mvc.TagHelpers
             if (MinHeight.HasValue())
             {
                 settings["minHeight"] = MinHeight;
+            }
+
+            var messages = Messages.ToJson();
+            if (messages.Count > 0)
+            {
+                settings["messages"] = messages;
             }
 
             return settings;

@@ -17,6 +17,9 @@ namespace Kendo.Mvc.TagHelpers
     [HtmlTargetElement("kendo-dropdownbutton")]
     public class DropDownButtonTagHelper : TagHelperBase
     {
+        [HtmlAttributeNotBound]
+        public DropDownButtonMessagesSettings Messages { get; } = new DropDownButtonMessagesSettings();
+
         public string EndIcon { get; set; }
 
         public string SpriteCssClass { get; set; }
@@ -174,6 +177,12 @@ namespace Kendo.Mvc.TagHelpers
             if (SpriteCssClass.HasValue())
             {
                 settings["spriteCssClass"] = SpriteCssClass;
+            }
+
+            var messages = Messages.ToJson();
+            if (messages.Count > 0)
+            {
+                settings["messages"] = messages;
             }
 
             return settings;

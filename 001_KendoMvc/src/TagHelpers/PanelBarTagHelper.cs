@@ -17,6 +17,9 @@ namespace Kendo.Mvc.TagHelpers
     [HtmlTargetElement("kendo-panelbar")]
     public class PanelBarTagHelper : TagHelperBase
     {
+        [HtmlAttributeNotBound]
+        public PanelBarMessagesSettings Messages { get; } = new PanelBarMessagesSettings();
+
         public PanelBarTagHelper(IKendoHtmlGenerator generator)
             : base(generator)
         {
@@ -89,6 +92,12 @@ namespace Kendo.Mvc.TagHelpers
             if (Items.Any())
             {
                 settings["dataSource"] = Items.Select(item => item.Serialize()).ToList();
+            }
+
+            var messages = Messages.ToJson();
+            if (messages.Count > 0)
+            {
+                settings["messages"] = messages;
             }
 
             return settings;

@@ -1,3 +1,4 @@
+using Kendo.Mvc.UI;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using Kendo.Mvc.Extensions;
@@ -15,6 +16,9 @@ namespace Kendo.Mvc.TagHelpers
     [RestrictChildren("scrollview-item")]
     public class ScrollViewTagHelper : TagHelperBase
     {
+        [HtmlAttributeNotBound]
+        public ScrollViewMessagesSettings Messages { get; } = new ScrollViewMessagesSettings();
+
         private IHtmlContent pages;
 
         public ScrollViewTagHelper(IKendoHtmlGenerator generator)
@@ -87,6 +91,12 @@ namespace Kendo.Mvc.TagHelpers
             if (Duration.HasValue)
             {
                 settings["duration"] = Duration;
+            }
+
+            var messages = Messages.ToJson();
+            if (messages.Count > 0)
+            {
+                settings["messages"] = messages;
             }
 
             return settings;
