@@ -13,7 +13,7 @@ namespace Kendo.Mvc.TagHelpers
     /// The tag helper of the ScrollView: an element holding one page per scrollview-item.
     /// </summary>
     [HtmlTargetElement("kendo-scrollview")]
-    [RestrictChildren("scrollview-item")]
+    [RestrictChildren("scrollview-item", "messages")]
     public class ScrollViewTagHelper : TagHelperBase
     {
         [HtmlAttributeNotBound]
