@@ -18,6 +18,8 @@ namespace Kendo.Mvc.TagHelpers
     [SuppressTagRendering]
     public class ButtonGroupItemTagHelper : TagHelperCollectionItemBase
     {
+        public string EndIcon { get; set; }
+
         public string Text { get; set; }
 
         [HtmlAttributeName("icon")]
@@ -102,6 +104,11 @@ namespace Kendo.Mvc.TagHelpers
                 {
                     settings["badge"] = badgeJson;
                 }
+            }
+
+            if (EndIcon.HasValue())
+            {
+                settings["endIcon"] = EndIcon;
             }
 
             return settings;

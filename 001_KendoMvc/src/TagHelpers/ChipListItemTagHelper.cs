@@ -18,6 +18,10 @@ namespace Kendo.Mvc.TagHelpers
     [SuppressTagRendering]
     public class ChipListItemTagHelper : TagHelperCollectionItemBase
     {
+        public string IconClass { get; set; }
+
+        public string AvatarClass { get; set; }
+
         public string Label { get; set; }
 
         [HtmlAttributeName("icon")]
@@ -89,6 +93,16 @@ namespace Kendo.Mvc.TagHelpers
             if (ThemeColor.HasValue)
             {
                 settings["themeColor"] = ThemeColor.Serialize();
+            }
+
+            if (IconClass.HasValue())
+            {
+                settings["iconClass"] = IconClass;
+            }
+
+            if (AvatarClass.HasValue())
+            {
+                settings["avatarClass"] = AvatarClass;
             }
 
             return settings;

@@ -18,6 +18,8 @@ namespace Kendo.Mvc.TagHelpers
     [SuppressTagRendering]
     public class MenuItemTagHelper : TagHelperCollectionItemBase
     {
+        public string IconClass { get; set; }
+
         public string Text { get; set; }
 
         public string Url { get; set; }
@@ -105,6 +107,11 @@ namespace Kendo.Mvc.TagHelpers
             if (Items.Any())
             {
                 settings["items"] = Items.Select(item => item.Serialize()).ToList();
+            }
+
+            if (IconClass.HasValue())
+            {
+                settings["iconClass"] = IconClass;
             }
 
             return settings;

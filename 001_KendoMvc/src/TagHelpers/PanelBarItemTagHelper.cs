@@ -18,6 +18,8 @@ namespace Kendo.Mvc.TagHelpers
     [SuppressTagRendering]
     public class PanelBarItemTagHelper : TagHelperCollectionItemBase
     {
+        public string Id { get; set; }
+
         public string Text { get; set; }
 
         public string Url { get; set; }
@@ -95,6 +97,11 @@ namespace Kendo.Mvc.TagHelpers
             if (Items.Any())
             {
                 settings["items"] = Items.Select(item => item.Serialize()).ToList();
+            }
+
+            if (Id.HasValue())
+            {
+                settings["id"] = Id;
             }
 
             return settings;
