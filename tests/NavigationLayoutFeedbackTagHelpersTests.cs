@@ -288,9 +288,9 @@ namespace Tests
 
         public static IEnumerable<object[]> Tags()
         {
-            yield return T("ToggleButton", "<button id=\"w\" name=\"w\">On</button>", "{\"selected\":true,\"icon\":\"star\"}", new Tag("kendo-togglebutton", W(new ToggleButtonTagHelper(Gen) { Selected = true, Icon = "star" }), "On"));
-            yield return T("DropDownButton", "<button id=\"w\" name=\"w\">More</button>", "{\"icon\":\"more\",\"items\":[{\"text\":\"One\"}]}", new Tag("kendo-dropdownbutton", W(new DropDownButtonTagHelper(Gen) { Icon = "more" }), "More",
-                new Tag("dropdownbutton-items", new DropDownButtonItemsTagHelper(), null, new Tag("item", new DropDownButtonItemTagHelper { Text = "One" }))));
+            yield return T("ToggleButton", "<button id=\"w\" name=\"w\">On</button>", "{\"selected\":true,\"icon\":\"star\",\"badge\":{\"text\":\"1\"}}", new Tag("kendo-togglebutton", W(new ToggleButtonTagHelper(Gen) { Selected = true, Icon = "star" }), "On", new Tag("badge", new ToggleButtonBadgeTagHelper { Text = "1" })));
+            yield return T("DropDownButton", "<button id=\"w\" name=\"w\">More</button>", "{\"icon\":\"more\",\"items\":[{\"text\":\"One\"}],\"popup\":{\"appendTo\":\"body\"}}", new Tag("kendo-dropdownbutton", W(new DropDownButtonTagHelper(Gen) { Icon = "more" }), "More",
+                new Tag("dropdownbutton-items", new DropDownButtonItemsTagHelper(), null, new Tag("item", new DropDownButtonItemTagHelper { Text = "One" })), new Tag("popup", new DropDownButtonPopupTagHelper { AppendTo = "body" })));
             yield return T("FloatingActionButton", "<button id=\"w\" name=\"w\"></button>", "{\"icon\":\"plus\",\"items\":[{\"label\":\"Add\"}]}", new Tag("kendo-floatingactionbutton", W(new FloatingActionButtonTagHelper(Gen) { Icon = "plus" }), null,
                 new Tag("floatingactionbutton-items", new FloatingActionButtonItemsTagHelper(), null, new Tag("floatingactionbutton-item", new FloatingActionButtonItemTagHelper { Label = "Add" }))));
             yield return T("ChipList", "<div id=\"w\" name=\"w\"></div>", "{\"items\":[{\"label\":\"A\",\"icon\":\"user\"}]}", new Tag("kendo-chiplist", W(new ChipListTagHelper(Gen)), null,

@@ -18,6 +18,15 @@ namespace Kendo.Mvc.TagHelpers
     public class DropDownButtonTagHelper : TagHelperBase
     {
         [HtmlAttributeNotBound]
+        public DropDownButtonPopupSettings Popup { get; } = new DropDownButtonPopupSettings();
+
+        public string ItemTemplate { get; set; }
+
+        public string ItemTemplateId { get; set; }
+
+        public string ItemTemplateHandler { get; set; }
+
+        [HtmlAttributeNotBound]
         public DropDownButtonMessagesSettings Messages { get; } = new DropDownButtonMessagesSettings();
 
         public string EndIcon { get; set; }
@@ -183,6 +192,26 @@ namespace Kendo.Mvc.TagHelpers
             if (messages.Count > 0)
             {
                 settings["messages"] = messages;
+            }
+
+            // The template id wins over the handler, the handler over the inline template.
+            if (ItemTemplateId.HasValue())
+            {
+                settings["itemTemplate"] = new ClientHandlerDescriptor { HandlerName = string.Format("jQuery('#{0}').html()", ItemTemplateId) };
+            }
+            else if (ItemTemplateHandler.HasValue())
+            {
+                settings["itemTemplate"] = CreateHandler(ItemTemplateHandler);
+            }
+            else if (ItemTemplate.HasValue())
+            {
+                settings["itemTemplate"] = ItemTemplate;
+            }
+
+            var popup = Popup.ToJson();
+            if (popup.Count > 0)
+            {
+                settings["popup"] = popup;
             }
 
             return settings;

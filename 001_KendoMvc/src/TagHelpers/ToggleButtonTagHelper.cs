@@ -17,6 +17,9 @@ namespace Kendo.Mvc.TagHelpers
     [HtmlTargetElement("kendo-togglebutton")]
     public class ToggleButtonTagHelper : TagHelperBase
     {
+        [HtmlAttributeNotBound]
+        public ToggleButtonBadgeSettings Badge { get; } = new ToggleButtonBadgeSettings();
+
         public string EndIcon { get; set; }
 
         public string ImageUrl { get; set; }
@@ -147,6 +150,12 @@ namespace Kendo.Mvc.TagHelpers
             if (SpriteCssClass.HasValue())
             {
                 settings["spriteCssClass"] = SpriteCssClass;
+            }
+
+            var badge = Badge.ToJson();
+            if (badge.Count > 0)
+            {
+                settings["badge"] = badge;
             }
 
             return settings;
