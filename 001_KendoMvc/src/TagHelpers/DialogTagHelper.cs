@@ -17,6 +17,13 @@ namespace Kendo.Mvc.TagHelpers
     [HtmlTargetElement("kendo-dialog")]
     public class DialogTagHelper : TagHelperBase
     {
+        [HtmlAttributeNotBound]
+        public DialogMessagesSettings Messages { get; } = new DialogMessagesSettings();
+
+        public string MinWidth { get; set; }
+
+        public string MinHeight { get; set; }
+
         private IHtmlContent content;
 
         public DialogTagHelper(IKendoHtmlGenerator generator)
@@ -140,6 +147,22 @@ namespace Kendo.Mvc.TagHelpers
             if (Actions != null && Actions.Any())
             {
                 settings["actions"] = Actions.Select(item => item.Serialize()).ToList();
+            }
+
+            if (MinWidth.HasValue())
+            {
+                settings["minWidth"] = MinWidth;
+            }
+
+            if (MinHeight.HasValue())
+            {
+                settings["minHeight"] = MinHeight;
+            }
+
+            var messages = Messages.ToJson();
+            if (messages.Count > 0)
+            {
+                settings["messages"] = messages;
             }
 
             return settings;
