@@ -22,7 +22,7 @@ namespace Kendo.Mvc.UI
 
             FluentDictionary
                 .For(serializedObject)
-                .Add("type", (series.Orientation == Orientation.Horizontal) ? "rangeArea" : "verticalRangeArea")
+                .Add("type", (series.Orientation == ChartSeriesOrientation.Horizontal) ? "rangeArea" : "verticalRangeArea")
                 .Add("fromField", series.FromMember, () => series.FromMember.HasValue())
                 .Add("toField", series.ToMember, () => series.ToMember.HasValue())
                 .Add("categoryField", series.CategoryMember, () => series.CategoryMember.HasValue())

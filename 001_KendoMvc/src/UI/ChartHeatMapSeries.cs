@@ -1,0 +1,29 @@
+namespace Kendo.Mvc.UI
+{
+    using System.Collections;
+
+    /// <summary>
+    /// A heat map series: cells placed by their x and y fields and colored by their value field.
+    /// </summary>
+    public class ChartHeatMapSeries<T> : ChartSeriesBase<T>, IHeatMapSeries where T : class
+    {
+        public IEnumerable Data { get; set; }
+
+        public string xField { get; set; }
+
+        public string yField { get; set; }
+
+        public string Field { get; set; }
+
+        public ChartMarkers Markers { get; set; } = new ChartMarkers();
+
+        public ChartHeatMapLabels Labels { get; set; } = new ChartHeatMapLabels();
+
+        public string PatternField { get; set; }
+
+        public override IChartSerializer CreateSerializer()
+        {
+            return new ChartHeatMapSeriesSerializer<T>(this);
+        }
+    }
+}

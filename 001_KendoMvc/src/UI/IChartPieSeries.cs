@@ -1,0 +1,9 @@
+namespace Kendo.Mvc.UI
+{
+    /// <summary>
+    /// A pie series.
+    /// </summary>
+    public interface IChartPieSeries : IChartBoundSeries
+    {
+    }
+}
