@@ -32,6 +32,11 @@ namespace Kendo.Mvc.UI
 
         public IUrlGenerator UrlGenerator { get; private set; }
 
+        /// <summary>
+        /// The prefix of the template element ids its settings read with jQuery.
+        /// </summary>
+        public string IdPrefix { get; } = "#";
+
         public DataSource DataSource { get; private set; }
 
         public DataSource ConnectionsDataSource { get; private set; }
@@ -77,6 +82,10 @@ namespace Kendo.Mvc.UI
 
             if (Shapes.Any())
             {
+                foreach (var tool in Shapes.SelectMany(shape => shape.Editable.Tools))
+                {
+                    tool.Diagram = this;
+                }
                 settings["shapes"] = Shapes.Select(shape => shape.Serialize()).ToList();
             }
             if (Connections.Any())
@@ -133,11 +142,12 @@ namespace Kendo.Mvc.UI
         }
 
         /// <summary>
-        /// A remote or custom data source goes out whole; otherwise the bound data, if any, as its data.
+        /// A data source its builder set up (Ajax or custom) or one with a read URL goes out whole;
+        /// otherwise the bound data, if any, as its data.
         /// </summary>
         private static void SerializeDataSource(IDictionary<string, object> settings, string key, DataSource dataSource)
         {
-            if (!string.IsNullOrEmpty(dataSource.Transport.Read.Url) || dataSource.Type.GetValueOrDefault() == DataSourceType.Custom)
+            if (!string.IsNullOrEmpty(dataSource.Transport.Read.Url) || dataSource.Type.HasValue)
             {
                 settings[key] = dataSource.ToJson();
             }
