@@ -10,7 +10,6 @@ namespace Kendo.Mvc.UI
     {
         public ChartSeriesFocusHighlightBorderSettings Border { get; } = new ChartSeriesFocusHighlightBorderSettings();
 
-
         /// <summary>
         /// Only the options that are set are written.
         /// </summary>

@@ -10,7 +10,6 @@ namespace Kendo.Mvc.UI
     {
         public ChartSeriesLabelsToSettings To { get; } = new ChartSeriesLabelsToSettings();
 
-
         /// <summary>
         /// Only the options that are set are written.
         /// </summary>

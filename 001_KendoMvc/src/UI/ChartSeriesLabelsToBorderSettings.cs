@@ -18,7 +18,6 @@ namespace Kendo.Mvc.UI
 
         public ClientHandlerDescriptor WidthHandler { get; set; }
 
-
         /// <summary>
         /// Only the options that are set are written, a handler winning over the plain value.
         /// </summary>

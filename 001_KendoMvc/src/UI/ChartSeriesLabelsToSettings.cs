@@ -14,7 +14,6 @@ namespace Kendo.Mvc.UI
 
         public ChartSeriesLabelsToPaddingSettings Padding { get; } = new ChartSeriesLabelsToPaddingSettings();
 
-
         /// <summary>
         /// Only the options that are set are written.
         /// </summary>

@@ -12,7 +12,6 @@ namespace Kendo.Mvc.UI
 
         public double? Opacity { get; set; }
 
-
         /// <summary>
         /// Only the options that are set are written.
         /// </summary>

@@ -14,7 +14,6 @@ namespace Kendo.Mvc.UI
 
         public ChartDashType? DashType { get; set; }
 
-
         /// <summary>
         /// Only the options that are set are written, a handler winning over the plain value.
         /// </summary>

@@ -26,7 +26,6 @@ namespace Kendo.Mvc.UI
 
         public ClientHandlerDescriptor Visual { get; set; }
 
-
         /// <summary>
         /// Only the options that are set are written, a handler winning over the plain value.
         /// </summary>

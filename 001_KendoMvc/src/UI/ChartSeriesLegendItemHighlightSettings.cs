@@ -12,7 +12,6 @@ namespace Kendo.Mvc.UI
 
         public bool? Visible { get; set; }
 
-
         /// <summary>
         /// Only the options that are set are written.
         /// </summary>

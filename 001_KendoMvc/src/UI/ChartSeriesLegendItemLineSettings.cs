@@ -14,7 +14,6 @@ namespace Kendo.Mvc.UI
 
         public double? Opacity { get; set; }
 
-
         /// <summary>
         /// Only the options that are set are written.
         /// </summary>

@@ -22,7 +22,6 @@ namespace Kendo.Mvc.UI
 
         public ClientHandlerDescriptor Visual { get; set; }
 
-
         /// <summary>
         /// Only the options that are set are written.
         /// </summary>

@@ -16,7 +16,6 @@ namespace Kendo.Mvc.UI
 
         public double? Top { get; set; }
 
-
         /// <summary>
         /// Only the options that are set are written.
         /// </summary>

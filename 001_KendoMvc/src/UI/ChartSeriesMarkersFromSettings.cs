@@ -10,7 +10,6 @@ namespace Kendo.Mvc.UI
     {
         public ChartSeriesMarkersFromBorderSettings<T> Border { get; } = new ChartSeriesMarkersFromBorderSettings<T>();
 
-
         /// <summary>
         /// Only the options that are set are written.
         /// </summary>

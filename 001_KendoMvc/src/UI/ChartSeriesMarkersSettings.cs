@@ -14,7 +14,6 @@ namespace Kendo.Mvc.UI
 
         public ChartSeriesMarkersToSettings<T> To { get; } = new ChartSeriesMarkersToSettings<T>();
 
-
         /// <summary>
         /// Only the options that are set are written.
         /// </summary>

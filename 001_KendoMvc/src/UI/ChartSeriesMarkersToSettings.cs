@@ -10,7 +10,6 @@ namespace Kendo.Mvc.UI
     {
         public ChartSeriesMarkersToBorderSettings<T> Border { get; } = new ChartSeriesMarkersToBorderSettings<T>();
 
-
         /// <summary>
         /// Only the options that are set are written.
         /// </summary>
