@@ -194,20 +194,5 @@ namespace Tests
             Assert.StartsWith("<div data-role=\"chartbreadcrumb\" id=\"crumbs\" name=\"crumbs\"></div>", crumbs);
             Assert.EndsWith(Script("crumbs", "ChartBreadcrumb", "{\"chart\":\"sales\"}"), crumbs);
         }
-
-        [Fact]
-        public void Chart_and_gauge_tags_that_share_an_element_and_parent_expect_one_tag_structure()
-        {
-            // Razor refuses a view where two tag helpers bound to one element expect different structures.
-            var conflicts = typeof(ChartTagHelper).Assembly.GetTypes()
-                .Where(type => type.Name.StartsWith("Chart") || type.Name.StartsWith("StockChart") || type.Name.Contains("Gauge") || type.Name.StartsWith("Sparkline"))
-                .SelectMany(type => type.GetCustomAttributes(typeof(HtmlTargetElementAttribute), false).Cast<HtmlTargetElementAttribute>())
-                .Where(target => target.TagStructure != TagStructure.Unspecified)
-                .GroupBy(target => target.Tag + " in " + target.ParentTag)
-                .Where(group => group.Select(target => target.TagStructure).Distinct().Count() > 1)
-                .Select(group => group.Key);
-
-            Assert.Empty(conflicts);
-        }
     }
 }

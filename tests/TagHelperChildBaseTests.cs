@@ -1,6 +1,8 @@
+using System.Linq;
 using System.Threading.Tasks;
 using Kendo.Mvc.Rendering;
 using Kendo.Mvc.TagHelpers;
+using Microsoft.AspNetCore.Razor.TagHelpers;
 using Xunit;
 
 namespace Tests
@@ -51,6 +53,20 @@ namespace Tests
             };
 
             Assert.Contains("{\"thoughtTemplate\":\"\\u003cb\\u003e#= label #\\u003c/b\\u003e\"}", await tree.Run());
+        }
+
+        [Fact]
+        public void Tags_that_share_an_element_and_parent_expect_one_tag_structure()
+        {
+            // Razor refuses a view where two tag helpers bound to one element expect different structures.
+            var conflicts = typeof(TagHelperBase).Assembly.GetTypes()
+                .SelectMany(type => type.GetCustomAttributes(typeof(HtmlTargetElementAttribute), false).Cast<HtmlTargetElementAttribute>())
+                .Where(target => target.TagStructure != TagStructure.Unspecified)
+                .GroupBy(target => target.Tag + " in " + target.ParentTag)
+                .Where(group => group.Select(target => target.TagStructure).Distinct().Count() > 1)
+                .Select(group => group.Key);
+
+            Assert.Empty(conflicts);
         }
     }
 }

@@ -11,7 +11,7 @@ namespace Kendo.Mvc.TagHelpers
     /// A button of the file manager's upload dialog: its text, the handler it runs and whether it
     /// is the primary one.
     /// </summary>
-    [HtmlTargetElement("action", ParentTag = "actions", TagStructure = TagStructure.WithoutEndTag)]
+    [HtmlTargetElement("action", ParentTag = "actions", TagStructure = TagStructure.NormalOrSelfClosing)]
     [SuppressTagRendering]
     public class FileManagerDialogsUploadSettingsActionTagHelper : TagHelperCollectionItemBase
     {

@@ -11,7 +11,7 @@ namespace Kendo.Mvc.TagHelpers
     /// <summary>
     /// Texts of the file manager toolbar; only the texts that are set are written.
     /// </summary>
-    [HtmlTargetElement("toolbar", ParentTag = "messages", TagStructure = TagStructure.WithoutEndTag)]
+    [HtmlTargetElement("toolbar", ParentTag = "messages", TagStructure = TagStructure.NormalOrSelfClosing)]
     [SuppressTagRendering]
     public class FileManagerMessagesToolbarSettingsTagHelper : TagHelperChildBase
     {
