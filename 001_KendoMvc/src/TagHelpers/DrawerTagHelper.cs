@@ -17,6 +17,8 @@ namespace Kendo.Mvc.TagHelpers
     [HtmlTargetElement("kendo-drawer")]
     public class DrawerTagHelper : TagHelperBase
     {
+        public string ExpandMode { get; set; }
+
         private IHtmlContent content;
 
         public DrawerTagHelper(IKendoHtmlGenerator generator)
@@ -140,6 +142,11 @@ namespace Kendo.Mvc.TagHelpers
             if (Items != null && Items.Any())
             {
                 settings["items"] = Items.Select(item => item.Serialize()).ToList();
+            }
+
+            if (ExpandMode.HasValue())
+            {
+                settings["expandMode"] = ExpandMode;
             }
 
             return settings;
