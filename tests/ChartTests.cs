@@ -357,16 +357,23 @@ namespace Tests
         }
 
         [Fact]
-        public void Legend_writes_its_item_inactive_items_and_focus_highlight_only_when_set()
+        public void Legend_writes_its_labels_spacing_title_item_and_inactive_items_with_template_ids_read_from_the_page()
         {
             var html = Kendo().Chart<Sale>()
                 .Name("legend")
                 .Legend(legend => legend
+                    .LabelsColor("#000")
+                    .Padding(4)
+                    .Margin(margin => margin.Left(2))
+                    .Title(title => title.Padding(padding => padding.Top(3)))
+                    .Labels(labels => labels.TemplateId("label-template").Margin(margin => margin.Top(1)))
                     .Item(item => item.Cursor("pointer").Line(line => line.DashType(ChartDashType.Dash)))
-                    .InactiveItems(items => items.Labels(labels => labels.Color("#999"))))
+                    .InactiveItems(items => items.Labels(labels => labels.Color("#999").TemplateId("off-template"))))
                 .ToHtmlString();
 
-            Assert.Contains("\"legend\":{\"inactiveItems\":{\"labels\":{\"color\":\"#999\"}},\"item\":{\"cursor\":\"pointer\",\"line\":{\"dashType\":\"dash\"}}}", html);
+            Assert.Contains("\"legend\":{\"labels\":{\"color\":\"#000\",\"margin\":{\"top\":1},\"template\":jQuery('#label-template').html()}," +
+                "\"margin\":{\"left\":2},\"padding\":{\"bottom\":4,\"left\":4,\"right\":4,\"top\":4}," +
+                "\"inactiveItems\":{\"labels\":{\"color\":\"#999\",\"template\":jQuery('#off-template').html()}},\"item\":{\"cursor\":\"pointer\",\"line\":{\"dashType\":\"dash\"}},\"title\":{\"padding\":{\"top\":3}}}", html);
         }
 
         [Fact]
@@ -398,6 +405,15 @@ namespace Tests
             Assert.Contains("\"Month\":\"Feb\"", html);
             Assert.Contains("\"window\":{", html);
             Assert.Contains("\"modal\":true", html);
+        }
+
+        [Fact]
+        public void Chart_wizard_reads_its_data_from_its_ajax_data_source()
+        {
+            var html = Kendo().ChartWizard<Sale>().Name("remote").DataSource(source => source.Ajax().Read(read => read.Url("/Home/Sales_Read"))).ToHtmlString();
+
+            Assert.Contains("\"dataSource\":{\"type\":\"aspnetmvc-ajax\",\"transport\":{\"read\":{\"url\":\"/Home/Sales_Read\"}},\"serverPaging\":true,", html);
+            Assert.Contains("\"schema\":{\"model\":{\"fields\":{\"Month\":{\"type\":\"string\"},\"Amount\":{\"type\":\"number\"}", html);
         }
     }
 }

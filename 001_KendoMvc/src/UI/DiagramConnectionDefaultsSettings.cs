@@ -20,9 +20,18 @@ namespace Kendo.Mvc.UI
 
         public string EndCap { get; set; }
 
-        public bool? Editable { get; set; }
+        /// <summary>
+        /// The editing options; Enabled false writes "editable": false.
+        /// </summary>
+        public DiagramConnectionDefaultsEditableSettings Editable { get; } = new DiagramConnectionDefaultsEditableSettings();
 
         public DiagramConnectionDefaultsStrokeSettings<TShapeModel, TConnectionModel> Stroke { get; private set; }
+
+        public DiagramConnectionDefaultsAccessibilitySettings<TShapeModel, TConnectionModel> Accessibility { get; } = new DiagramConnectionDefaultsAccessibilitySettings<TShapeModel, TConnectionModel>();
+
+        public DiagramConnectionDefaultsStartCapSettings<TShapeModel, TConnectionModel> StartCapSettings { get; } = new DiagramConnectionDefaultsStartCapSettings<TShapeModel, TConnectionModel>();
+
+        public DiagramConnectionDefaultsContentSettings Content { get; } = new DiagramConnectionDefaultsContentSettings();
 
         public Dictionary<string, object> Serialize()
         {
@@ -40,14 +49,37 @@ namespace Kendo.Mvc.UI
             {
                 settings["endCap"] = EndCap;
             }
-            if (Editable.HasValue)
+            var editable = Editable.ToJson();
+            if (!Editable.Enabled)
             {
-                settings["editable"] = Editable;
+                settings["editable"] = false;
+            }
+            else if (editable.Any())
+            {
+                settings["editable"] = editable;
             }
             var stroke = Stroke.Serialize();
             if (stroke.Any())
             {
                 settings["stroke"] = stroke;
+            }
+            var accessibilitySettings = Accessibility.Serialize();
+            if (accessibilitySettings.Any())
+            {
+                settings["accessibility"] = accessibilitySettings;
+            }
+            if (!StartCap.HasValue())
+            {
+                var startCapSettings = StartCapSettings.Serialize();
+                if (startCapSettings.Any())
+                {
+                    settings["startCap"] = startCapSettings;
+                }
+            }
+            var contentSettings = Content.ToJson();
+            if (contentSettings.Any())
+            {
+                settings["content"] = contentSettings;
             }
             return settings;
         }

@@ -64,13 +64,13 @@ namespace Kendo.Mvc.UI.Fluent
 
         public ChartLegendBuilder<T> LabelsColor(string value)
         {
-            legend.LabelsColor = value;
+            legend.Labels.Color = value;
             return this;
         }
 
         public ChartLegendBuilder<T> LabelsTemplate(string value)
         {
-            legend.LabelsTemplate = value;
+            legend.Labels.Template = value;
             return this;
         }
 
@@ -82,13 +82,33 @@ namespace Kendo.Mvc.UI.Fluent
 
         public ChartLegendBuilder<T> Margin(int top, int right, int bottom, int left)
         {
-            legend.Margin = new ChartSpacing { Top = top, Right = right, Bottom = bottom, Left = left };
+            legend.Margin.Top = top;
+            legend.Margin.Right = right;
+            legend.Margin.Bottom = bottom;
+            legend.Margin.Left = left;
+            return this;
+        }
+
+        public ChartLegendBuilder<T> Margin(Action<ChartLegendMarginSettingsBuilder<T>> configurator)
+        {
+            legend.Margin.Chart = legend.Chart;
+            configurator(new ChartLegendMarginSettingsBuilder<T>(legend.Margin));
             return this;
         }
 
         public ChartLegendBuilder<T> Padding(int padding)
         {
-            legend.Padding = new ChartSpacing(padding);
+            legend.Padding.Top = padding;
+            legend.Padding.Right = padding;
+            legend.Padding.Bottom = padding;
+            legend.Padding.Left = padding;
+            return this;
+        }
+
+        public ChartLegendBuilder<T> Padding(Action<ChartLegendPaddingSettingsBuilder<T>> configurator)
+        {
+            legend.Padding.Chart = legend.Chart;
+            configurator(new ChartLegendPaddingSettingsBuilder<T>(legend.Padding));
             return this;
         }
 
@@ -97,6 +117,7 @@ namespace Kendo.Mvc.UI.Fluent
         /// </summary>
         public ChartLegendBuilder<T> FocusHighlight(Action<ChartLegendFocusHighlightSettingsBuilder<T>> configurator)
         {
+            legend.FocusHighlight.Chart = legend.Chart;
             configurator(new ChartLegendFocusHighlightSettingsBuilder<T>(legend.FocusHighlight));
             return this;
         }
@@ -106,6 +127,7 @@ namespace Kendo.Mvc.UI.Fluent
         /// </summary>
         public ChartLegendBuilder<T> InactiveItems(Action<ChartLegendInactiveItemsSettingsBuilder<T>> configurator)
         {
+            legend.InactiveItems.Chart = legend.Chart;
             configurator(new ChartLegendInactiveItemsSettingsBuilder<T>(legend.InactiveItems));
             return this;
         }
@@ -115,7 +137,24 @@ namespace Kendo.Mvc.UI.Fluent
         /// </summary>
         public ChartLegendBuilder<T> Item(Action<ChartLegendItemSettingsBuilder<T>> configurator)
         {
+            legend.Item.Chart = legend.Chart;
             configurator(new ChartLegendItemSettingsBuilder<T>(legend.Item));
+            return this;
+        }
+
+        /// <summary>
+        /// The labels of the legend items: color, font, margin, padding and template.
+        /// </summary>
+        public ChartLegendBuilder<T> Labels(Action<ChartLegendLabelsSettingsBuilder<T>> configurator)
+        {
+            legend.Labels.Chart = legend.Chart;
+            configurator(new ChartLegendLabelsSettingsBuilder<T>(legend.Labels));
+            return this;
+        }
+
+        public ChartLegendBuilder<T> Title(Action<ChartLegendTitleSettingsBuilder<T>> configurator)
+        {
+            configurator(new ChartLegendTitleSettingsBuilder<T>(legend.Title));
             return this;
         }
     }
