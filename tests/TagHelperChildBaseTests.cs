@@ -52,6 +52,5 @@ namespace Tests
 
             Assert.Contains("{\"thoughtTemplate\":\"\\u003cb\\u003e#= label #\\u003c/b\\u003e\"}", await tree.Run());
         }
-}
     }
 }

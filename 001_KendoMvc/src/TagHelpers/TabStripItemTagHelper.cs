@@ -112,7 +112,7 @@ namespace Kendo.Mvc.TagHelpers
             output.Content.SetHtmlContent(tab.ToString());
 
             // The content tag writes the content element; else it is made from the content attribute.
-            list?.ContentOutputs.Add(content.IsEmptyOrWhiteSpace ? "<div>" + Content + "</div>" : content.GetContent());
+            list?.ContentOutputs.Add(content.IsEmptyOrWhiteSpace ? "<div>" + Content + "</div>" : content.GetContent().Trim());
         }
     }
 }
