@@ -233,6 +233,8 @@ namespace Tests
             Assert.Equal("{\"template\":jQuery('#badge-tpl').html()}",
                 Options(Kendo().Badge().Name("b").Template("#= x #").TemplateHandler("tpl").TemplateId("badge-tpl").ToHtmlString()));
             Assert.Equal("{\"hide\":onHide}", Options(Kendo().Drawer().Name("d").Events(e => e.Hide("onHide")).ToHtmlString()));
+            Assert.Equal("{\"containers\":[{\"bodyTemplate\":jQuery('#tile-tpl').html()}]}",
+                Options(Kendo().TileLayout().Name("t").Containers(c => c.Add().BodyTemplateId("tile-tpl")).ToHtmlString()));
         }
 
         [Fact]

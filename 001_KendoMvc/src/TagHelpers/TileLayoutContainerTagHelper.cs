@@ -20,6 +20,8 @@ namespace Kendo.Mvc.TagHelpers
     {
         public string BodyTemplate { get; set; }
 
+        public string BodyTemplateId { get; set; }
+
         public int? ColSpan { get; set; }
 
         public int? RowSpan { get; set; }
@@ -48,6 +50,12 @@ namespace Kendo.Mvc.TagHelpers
             if (BodyTemplate.HasValue())
             {
                 settings["bodyTemplate"] = BodyTemplate;
+            }
+
+            // As the HTML helper does: the client reads the template from a script element by its id.
+            if (BodyTemplateId.HasValue())
+            {
+                settings["bodyTemplate"] = new ClientHandlerDescriptor { HandlerName = string.Format("jQuery('#{0}').html()", BodyTemplateId) };
             }
 
             if (ColSpan.HasValue)
