@@ -17,6 +17,9 @@ namespace Kendo.Mvc.TagHelpers
     [HtmlTargetElement("kendo-floatingactionbutton")]
     public class FloatingActionButtonTagHelper : TagHelperBase
     {
+        [HtmlAttributeNotBound]
+        public FloatingActionButtonAlignOffset AlignOffset { get; } = new FloatingActionButtonAlignOffset();
+
         public string AppendTo { get; set; }
 
         public FillMode? FillMode { get; set; }
@@ -172,6 +175,12 @@ namespace Kendo.Mvc.TagHelpers
             if (FillMode.HasValue)
             {
                 settings["fillMode"] = FillMode.Serialize();
+            }
+
+            var alignOffset = AlignOffset.ToJson();
+            if (alignOffset.Count > 0)
+            {
+                settings["alignOffset"] = alignOffset;
             }
 
             return settings;
