@@ -136,16 +136,23 @@ namespace Tests
                 .ConnectionDefaults(defaults => defaults
                     .StartCap(cap => cap.Type("ArrowStart").Fill("red"))
                     .Content(content => content.Text("x").Padding(padding => padding.Top(3)))
-                    .Accessibility(accessibility => accessibility.AriaLabel("link")))
-                .Shapes(shapes => shapes.Add().Id("a").Rotation(rotation => rotation.Angle(90)).Accessibility(accessibility => accessibility.Role("img")))
-                .Connections(connections => connections.Add().From("a").To("a").EndCap(cap => cap.Type("ArrowEnd").Fill(fill => fill.Color("#000"))))
+                    .Accessibility(accessibility => accessibility.AriaLabel("link"))
+                    .Hover(hover => hover.Stroke(stroke => stroke.Color("#0f0"))))
+                .Shapes(shapes => shapes.Add().Id("a").Rotation(rotation => rotation.Angle(90)).Accessibility(accessibility => accessibility.Role("img"))
+                    .ConnectorDefaults(connector => connector.Width(5)))
+                .Connections(connections => connections.Add().From("a").To("a").EndCap(cap => cap.Type("ArrowEnd").Fill(fill => fill.Color("#000")))
+                    .Hover(hover => hover.Stroke(stroke => stroke.Color("#00f")))
+                    .Content(content => content.Text("to self").Padding(padding => padding.Top(2))))
                 .ToHtmlString();
 
-            Assert.Contains("\"accessibility\":{\"role\":\"img\"},\"rotation\":{\"angle\":90}", html);
+            Assert.Contains("\"accessibility\":{\"role\":\"img\"},\"rotation\":{\"angle\":90},\"connectorDefaults\":{\"width\":5}", html);
             Assert.Contains("\"endCap\":{\"fill\":{\"color\":\"#000\"},\"type\":\"ArrowEnd\"}", html);
             Assert.Contains("\"center\":{\"x\":1,\"y\":2},\"connectorDefaults\":{\"width\":8,\"hover\":{\"stroke\":\"blue\"},\"fill\":{\"color\":\"red\"}}", html);
             Assert.Contains("\"accessibility\":{\"ariaLabel\":\"link\"},\"startCap\":{\"fill\":\"red\",\"type\":\"ArrowStart\"},\"content\":{", html);
             Assert.Contains("\"text\":\"x\"", html);
+            Assert.Contains("\"hover\":{\"stroke\":{\"color\":\"#00f\"}}", html);
+            Assert.Contains("\"content\":{\"text\":\"to self\",\"padding\":{\"top\":2}}", html);
+            Assert.Contains("\"hover\":{\"stroke\":{\"color\":\"#0f0\"}}", html);
         }
 
         [Fact]

@@ -44,6 +44,13 @@ namespace Kendo.Mvc.UI
 
         public IDictionary<string, object> Accessibility { get; set; }
 
+        public IDictionary<string, object> Hover { get; set; }
+
+        /// <summary>
+        /// The content as its builder wrote it; Content(text) adds its text.
+        /// </summary>
+        public IDictionary<string, object> ContentSettings { get; set; }
+
         protected override void Serialize(IDictionary<string, object> json)
         {
             if (From.HasValue())
@@ -66,9 +73,14 @@ namespace Kendo.Mvc.UI
             {
                 json["type"] = Type;
             }
+            var content = new Dictionary<string, object>(ContentSettings ?? new Dictionary<string, object>());
             if (ContentText.HasValue())
             {
-                json["content"] = new Dictionary<string, object> { { "text", ContentText } };
+                content["text"] = ContentText;
+            }
+            if (content.Any())
+            {
+                json["content"] = content;
             }
             if (StartCap.HasValue())
             {
@@ -85,6 +97,10 @@ namespace Kendo.Mvc.UI
             if (!EndCap.HasValue() && EndCapSettings != null && EndCapSettings.Any())
             {
                 json["endCap"] = EndCapSettings;
+            }
+            if (Hover != null && Hover.Any())
+            {
+                json["hover"] = Hover;
             }
             if (Accessibility != null && Accessibility.Any())
             {

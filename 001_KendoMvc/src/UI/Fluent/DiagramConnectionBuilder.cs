@@ -115,5 +115,26 @@ namespace Kendo.Mvc.UI.Fluent
             container.Accessibility = settings.Serialize();
             return this;
         }
+    
+
+        public DiagramConnectionBuilder<TShapeModel, TConnectionModel> Hover(Action<DiagramConnectionHoverSettingsBuilder<TShapeModel, TConnectionModel>> configurator)
+        {
+            var settings = new DiagramConnectionHoverSettings<TShapeModel, TConnectionModel>();
+            configurator(new DiagramConnectionHoverSettingsBuilder<TShapeModel, TConnectionModel>(settings));
+            container.Hover = settings.Serialize();
+            return this;
+        }
+    
+
+        /// <summary>
+        /// The connection's content as an object: font, template, background, position, border, padding.
+        /// </summary>
+        public DiagramConnectionBuilder<TShapeModel, TConnectionModel> Content(Action<DiagramConnectionContentSettingsBuilder<TShapeModel, TConnectionModel>> configurator)
+        {
+            var settings = new DiagramConnectionContentSettings<TShapeModel, TConnectionModel>();
+            configurator(new DiagramConnectionContentSettingsBuilder<TShapeModel, TConnectionModel>(settings));
+            container.ContentSettings = settings.Serialize();
+            return this;
+        }
     }
 }
