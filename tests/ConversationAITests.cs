@@ -536,6 +536,18 @@ namespace Tests
         }
 
         [Fact]
+        public async Task Template_child_tags_send_their_content_as_the_widget_template()
+        {
+            var reasoning = R(Widget(new ReasoningTagHelper(Generator), "why"), "kendo-reasoning",
+                new TagHelperRunner { Helper = new TemplateTagHelper(), Tag = "content-template", Html = "<b>#: text #</b>" });
+            var chat = R(Widget(new ChatTagHelper(Generator), "chat"), "kendo-chat", R(new ChatMessageSettingsTagHelper(), "author-message-settings",
+                new TagHelperRunner { Helper = new TemplateTagHelper(), Tag = "message-template", Html = "#: text #" }));
+
+            Assert.Contains("\"contentTemplate\":\"\\u003cb\\u003e#: text #\\u003c/b\\u003e\"", await reasoning.Run());
+            Assert.Contains("\"authorMessageSettings\":{\"messageTemplate\":\"#: text #\"}", await chat.Run());
+        }
+
+        [Fact]
         public void Service_given_an_action_takes_its_url_from_the_program_routes()
         {
             // A view of a routed request: endpoint routing resolves the action to its URL.
