@@ -279,5 +279,70 @@ namespace Tests
             await Same(k.TimezoneEditor().Name("tz").Value("Europe/Paris").ToHtmlString(),
                 Tag(new TimezoneEditorTagHelper(g) { ViewContext = vc, Name = "tz", Value = "Europe/Paris" }, "kendo-timezoneeditor"));
         }
+
+        [Fact]
+        public async Task Inline_prompt_commands_tag_nests_items_like_the_html_helper()
+        {
+            var expected = ProgramFactory.HtmlHelper(program).Kendo().InlineAIPrompt().Name("prompt")
+                .Commands(c => c.Add().Id("tone").Text("Tone").IconSettings(i => i.Name("pen")).Items(items => items.Add().Id("formal").Text("Formal").Prompt("formalPrompt")))
+                .ToHtmlString();
+
+            var html = await Tag(new InlineAIPromptTagHelper(new KendoHtmlGenerator()) { ViewContext = TagHelperRunner.NewViewContext(), Name = "prompt" }, "kendo-inlineaiprompt",
+                Tag(new EditorAISettingsCommandsTagHelper(), "commands",
+                    Tag(new EditorAISettingsCommandTagHelper { Id = "tone", Text = "Tone" }, "command",
+                        Tag(new EditorAICommandSettingsIconSettingsTagHelper { Name = "pen" }, "icon"),
+                        Tag(new EditorAISettingsNestedCommandsTagHelper(), "items",
+                            Tag(new EditorAISettingsCommandTagHelper { Id = "formal", Text = "Formal", Prompt = "formalPrompt" }, "command"))))).Run();
+
+            var commands = "\"commands\":[{\"id\":\"tone\",\"text\":\"Tone\",\"icon\":{\"name\":\"pen\"},\"items\":[{\"id\":\"formal\",\"text\":\"Formal\",\"prompt\":formalPrompt}]}]";
+            Assert.Contains(commands, expected);
+            Assert.Contains(commands, html);
+        }
+
+        [Fact]
+        public async Task Picker_and_calendar_tags_render_what_the_html_helpers_render()
+        {
+            var k = ProgramFactory.HtmlHelper(program).Kendo();
+            var vc = TagHelperRunner.NewViewContext();
+            var g = new KendoHtmlGenerator();
+
+            // The same options in the same script; the element may order its attributes otherwise.
+            async Task Same(string expected, TagHelper helper, string tag)
+            {
+                var html = await Tag(helper, tag).Run();
+                Assert.Equal(expected.Substring(expected.IndexOf("<script>")), html.Substring(html.IndexOf("<script>")));
+            }
+
+            await Same(k.DateTimePicker().Name("at").Value(new DateTime(2024, 2, 3, 10, 30, 0)).Min(new DateTime(2024, 1, 1)).Interval(30).TimeFormat("HH:mm").ToHtmlString(),
+                new DateTimePickerTagHelper(g) { ViewContext = vc, Name = "at", Value = new DateTime(2024, 2, 3, 10, 30, 0), Min = new DateTime(2024, 1, 1), Interval = 30, TimeFormat = "HH:mm" }, "kendo-datetimepicker");
+            await Same(k.DateRangePicker().Name("stay").Min(new DateTime(2024, 1, 1)).Format("d").ToHtmlString(),
+                new DateRangePickerTagHelper(g) { ViewContext = vc, Name = "stay", Min = new DateTime(2024, 1, 1), Format = "d" }, "kendo-daterangepicker");
+            await Same(k.Calendar().Name("cal").Value(new DateTime(2024, 5, 6)).WeekNumber(true).Events(e => e.Change("onChange")).ToHtmlString(),
+                new CalendarTagHelper(g) { ViewContext = vc, Name = "cal", Value = new DateTime(2024, 5, 6), WeekNumber = true, OnChange = "onChange" }, "kendo-calendar");
+            await Same(k.MultiViewCalendar().Name("mvc").Views(2).Value(new DateTime(2024, 5, 6)).ToHtmlString(),
+                new MultiViewCalendarTagHelper(g) { ViewContext = vc, Name = "mvc", Views = 2, Value = new DateTime(2024, 5, 6) }, "kendo-multiviewcalendar");
+            await Same(k.TimeDurationPicker().Name("dur").Value(3600000).ToHtmlString(),
+                new TimeDurationPickerTagHelper(g) { ViewContext = vc, Name = "dur", Value = 3600000 }, "kendo-timedurationpicker");
+            await Same(k.Signature().Name("sig").Width(300).Height(100).Color("#000").ToHtmlString(),
+                new SignatureTagHelper(g) { ViewContext = vc, Name = "sig", Width = 300, Height = 100, Color = "#000" }, "kendo-signature");
+            await Same(k.RadioButton().Name("engine").Label("Diesel").Value("diesel").Checked(true).ToHtmlString(),
+                new RadioButtonTagHelper(g) { ViewContext = vc, Name = "engine", Label = "Diesel", Value = "diesel", Checked = true }, "kendo-radiobutton");
+            await Same(k.Rating().Name("stars").Min(1).Max(5).Value(3).Precision("half").ToHtmlString(),
+                new RatingTagHelper(g) { ViewContext = vc, Name = "stars", Min = 1, Max = 5, Value = 3, Precision = "half" }, "kendo-rating");
+        }
+
+        [Fact]
+        public async Task The_script_looks_up_the_element_the_tag_writes_even_when_the_widget_keeps_its_own_id()
+        {
+            var vc = TagHelperRunner.NewViewContext();
+            TagHelperAttributeList Attributes() => new TagHelperAttributeList { { "id", "own" }, { "class", "wide" } };
+
+            var slider = await new TagHelperRunner { Helper = new SliderTagHelper(new KendoHtmlGenerator()) { ViewContext = vc, Name = "a" }, Tag = "kendo-slider", Attributes = Attributes() }.Run();
+            var box = await new TagHelperRunner { Helper = new CheckBoxTagHelper(new KendoHtmlGenerator()) { ViewContext = vc, Name = "b" }, Tag = "kendo-checkbox", Attributes = Attributes() }.Run();
+
+            Assert.StartsWith("<input type=\"range\" name=\"a\" id=\"own\" class=\"wide\" /><script>kendo.syncReady(function(){jQuery(\"#own\").kendoSlider(", slider);
+            Assert.StartsWith("<input id=\"b\" value=\"true\" type=\"checkbox\" name=\"b\" data-role=\"checkbox\" class=\"wide\"></input>", box);
+            Assert.Contains("jQuery(\"#b\").kendoCheckBox({})", box);
+        }
     }
 }

@@ -288,11 +288,11 @@ namespace Tests
 
         public static IEnumerable<object[]> Tags()
         {
-            yield return T("ToggleButton", "<button id=\"w\" name=\"w\">On</button>", "{\"selected\":true,\"icon\":\"star\"}", new Tag("kendo-togglebutton", W(new ToggleButtonTagHelper(Gen) { Selected = true, Icon = "star" }), "On"));
-            yield return T("DropDownButton", "<button id=\"w\" name=\"w\">More</button>", "{\"icon\":\"more\",\"items\":[{\"text\":\"One\"}]}", new Tag("kendo-dropdownbutton", W(new DropDownButtonTagHelper(Gen) { Icon = "more" }), "More",
-                new Tag("dropdownbutton-items", new DropDownButtonItemsTagHelper(), null, new Tag("item", new DropDownButtonItemTagHelper { Text = "One" }))));
-            yield return T("FloatingActionButton", "<button id=\"w\" name=\"w\"></button>", "{\"icon\":\"plus\",\"items\":[{\"label\":\"Add\"}]}", new Tag("kendo-floatingactionbutton", W(new FloatingActionButtonTagHelper(Gen) { Icon = "plus" }), null,
-                new Tag("floatingactionbutton-items", new FloatingActionButtonItemsTagHelper(), null, new Tag("floatingactionbutton-item", new FloatingActionButtonItemTagHelper { Label = "Add" }))));
+            yield return T("ToggleButton", "<button id=\"w\" name=\"w\">On</button>", "{\"selected\":true,\"icon\":\"star\",\"badge\":{\"text\":\"1\"}}", new Tag("kendo-togglebutton", W(new ToggleButtonTagHelper(Gen) { Selected = true, Icon = "star" }), "On", new Tag("badge", new ToggleButtonBadgeTagHelper { Text = "1" })));
+            yield return T("DropDownButton", "<button id=\"w\" name=\"w\">More</button>", "{\"icon\":\"more\",\"items\":[{\"text\":\"One\"}],\"popup\":{\"appendTo\":\"body\"}}", new Tag("kendo-dropdownbutton", W(new DropDownButtonTagHelper(Gen) { Icon = "more" }), "More",
+                new Tag("dropdownbutton-items", new DropDownButtonItemsTagHelper(), null, new Tag("item", new DropDownButtonItemTagHelper { Text = "One" })), new Tag("popup", new DropDownButtonPopupTagHelper { AppendTo = "body" })));
+            yield return T("FloatingActionButton", "<button id=\"w\" name=\"w\"></button>", "{\"icon\":\"plus\",\"items\":[{\"label\":\"Add\"}],\"alignOffset\":{\"x\":\"10px\"}}", new Tag("kendo-floatingactionbutton", W(new FloatingActionButtonTagHelper(Gen) { Icon = "plus" }), null,
+                new Tag("floatingactionbutton-items", new FloatingActionButtonItemsTagHelper(), null, new Tag("floatingactionbutton-item", new FloatingActionButtonItemTagHelper { Label = "Add" })), new Tag("align-offset", new FloatingActionButtonAlignOffsetTagHelper { X = "10px" })));
             yield return T("ChipList", "<div id=\"w\" name=\"w\"></div>", "{\"items\":[{\"label\":\"A\",\"icon\":\"user\"}]}", new Tag("kendo-chiplist", W(new ChipListTagHelper(Gen)), null,
                 new Tag("chiplist-items", new ChipListItemsTagHelper(), null, new Tag("item", new ChipListItemTagHelper { Label = "A", Icon = "user" }))));
             yield return T("SegmentedControl", "<div id=\"w\" name=\"w\"></div>", "{\"items\":[{\"text\":\"Week\",\"value\":\"w\"}],\"selectedValue\":\"w\"}", new Tag("kendo-segmentedcontrol", W(new SegmentedControlTagHelper(Gen) { SelectedValue = "w" }), null,
@@ -308,7 +308,9 @@ namespace Tests
                 new Tag("floatingtoolbar-items", new FloatingToolBarItemsTagHelper(), null, new Tag("item", new ToolBarItemTagHelper { Type = CommandType.Button, Text = "Cut" }))));
             yield return T("ActionSheet", "<div id=\"w\" name=\"w\"></div>", "{\"items\":[{\"text\":\"Edit\",\"icon\":\"pencil\"}],\"title\":\"Pick\"}", new Tag("kendo-actionsheet", W(new ActionSheetTagHelper(Gen) { Title = "Pick" }), null,
                 new Tag("items", new ActionSheetItemsTagHelper(), null, new Tag("item", new ActionSheetItemTagHelper { Text = "Edit", Icon = "pencil" }))));
-            yield return T("AppBar", "<div id=\"w\" name=\"w\"></div>", "{\"position\":\"top\"}", new Tag("kendo-appbar", W(new AppBarTagHelper(Gen) { Position = AppBarPosition.Top })));
+            yield return T("AppBar", "<div id=\"w\" name=\"w\"></div>", "{\"position\":\"top\",\"items\":[{\"type\":\"contentItem\",\"template\":\"<b>Title<\\/b>\"},{\"type\":\"spacer\",\"width\":\"8px\"}]}",
+                new Tag("kendo-appbar", W(new AppBarTagHelper(Gen) { Position = AppBarPosition.Top }), null, new Tag("appbar-items", new AppBarItemsTagHelper(), null,
+                    new Tag("appbar-item", new AppBarItemTagHelper { Type = AppBarItemType.ContentItem }, "<b>Title</b>"), new Tag("appbar-item", new AppBarItemTagHelper { Type = AppBarItemType.Spacer, Width = "8px" }))));
             yield return T("BottomNavigation", "<nav id=\"w\" name=\"w\"></nav>", "{\"items\":[{\"text\":\"Inbox\",\"icon\":\"envelope\"}]}", new Tag("kendo-bottomnavigation", W(new BottomNavigationTagHelper(Gen)), null,
                 new Tag("bottomnavigation-items", new BottomNavigationItemsTagHelper(), null, new Tag("bottomnavigation-item", new BottomNavigationItemTagHelper { Text = "Inbox", Icon = "envelope" }))));
             yield return T("Breadcrumb", "<nav id=\"w\" name=\"w\"></nav>", "{\"items\":[{\"text\":\"Home\",\"href\":\"/\"}]}", new Tag("kendo-breadcrumb", W(new BreadcrumbTagHelper(Gen)), null,
@@ -365,6 +367,28 @@ namespace Tests
 
             Assert.Equal("<div id=\"sl\" style=\"\" class=\"k-stack-layout k-justify-content-stretch k-align-items-stretch k-vstack\"><p>1</p></div>", stack);
             Assert.Equal("<div id=\"gl\" style=\"grid-template-columns: 50%;\" class=\"k-grid-layout k-align-items-start k-justify-items-start\"><div style=\"grid-row: 1;grid-column: 1;\"><p>1</p></div></div>", grid);
+        }
+
+        [Fact]
+        public async Task Window_actions_and_content_urls_are_sent_as_the_html_helpers_send_them()
+        {
+            var window = await Render(new Tag("kendo-window", new WindowTagHelper(Gen) { ViewContext = NewViewContext(), Name = "w", Actions = "Maximize, Close", ContentUrl = "/w" }));
+            var tooltip = await Render(new Tag("kendo-tooltip", new TooltipTagHelper(Gen) { ViewContext = NewViewContext(), Name = "t", For = "#a", ContentUrl = "/t" }));
+
+            Assert.EndsWith("kendoWindow({\"actions\":[\"Maximize\",\"Close\"],\"content\":\"/w\"});});</script>", window);
+            Assert.EndsWith("kendoTooltip({\"content\":{\"url\":\"/t\"}});});</script>", tooltip);
+        }
+
+        [Fact]
+        public async Task Messages_tags_send_only_the_messages_that_are_set()
+        {
+            var dialog = await Render(new Tag("kendo-dialog", new DialogTagHelper(Gen) { ViewContext = NewViewContext(), Name = "d" }, null,
+                new Tag("messages", new DialogMessagesTagHelper { Close = "Shut" })));
+            var panelbar = await Render(new Tag("kendo-panelbar", new PanelBarTagHelper(Gen) { ViewContext = NewViewContext(), Name = "p" }, null,
+                new Tag("messages", new PanelBarMessagesTagHelper())));
+
+            Assert.EndsWith("kendoDialog({\"messages\":{\"close\":\"Shut\"}});});</script>", dialog);
+            Assert.EndsWith("kendoPanelBar({});});</script>", panelbar);
         }
     }
 }

@@ -1,6 +1,8 @@
+using System.Linq;
 using System.Threading.Tasks;
 using Kendo.Mvc.Rendering;
 using Kendo.Mvc.TagHelpers;
+using Microsoft.AspNetCore.Razor.TagHelpers;
 using Xunit;
 
 namespace Tests
@@ -38,6 +40,33 @@ namespace Tests
                 "<script>kendo.syncReady(function(){jQuery(\"#steps\").kendoChainOfThought(" +
                 "{\"thoughts\":[{\"label\":\"first\"},{\"label\":\"second\"}]});});</script>",
                 await tree.Run());
+        }
+
+        [Fact]
+        public async Task A_template_tag_hands_its_content_as_a_template_string_to_the_nearest_template_component()
+        {
+            var tree = new TagHelperRunner
+            {
+                Helper = new ChainOfThoughtTagHelper(new KendoHtmlGenerator()) { ViewContext = TagHelperRunner.NewViewContext(), Name = "steps" },
+                Tag = "kendo-chainofthought",
+                Children = new[] { new TagHelperRunner { Helper = new TemplateTagHelper(), Tag = "thought-template", Html = "<b>#= label #</b>" } }
+            };
+
+            Assert.Contains("{\"thoughtTemplate\":\"\\u003cb\\u003e#= label #\\u003c/b\\u003e\"}", await tree.Run());
+        }
+
+        [Fact]
+        public void Tags_that_share_an_element_and_parent_expect_one_tag_structure()
+        {
+            // Razor refuses a view where two tag helpers bound to one element expect different structures.
+            var conflicts = typeof(TagHelperBase).Assembly.GetTypes()
+                .SelectMany(type => type.GetCustomAttributes(typeof(HtmlTargetElementAttribute), false).Cast<HtmlTargetElementAttribute>())
+                .Where(target => target.TagStructure != TagStructure.Unspecified)
+                .GroupBy(target => target.Tag + " in " + target.ParentTag)
+                .Where(group => group.Select(target => target.TagStructure).Distinct().Count() > 1)
+                .Select(group => group.Key);
+
+            Assert.Empty(conflicts);
         }
     }
 }

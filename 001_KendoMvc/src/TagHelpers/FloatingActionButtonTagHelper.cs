@@ -17,6 +17,13 @@ namespace Kendo.Mvc.TagHelpers
     [HtmlTargetElement("kendo-floatingactionbutton")]
     public class FloatingActionButtonTagHelper : TagHelperBase
     {
+        [HtmlAttributeNotBound]
+        public FloatingActionButtonAlignOffset AlignOffset { get; } = new FloatingActionButtonAlignOffset();
+
+        public string AppendTo { get; set; }
+
+        public FillMode? FillMode { get; set; }
+
         public FloatingActionButtonTagHelper(IKendoHtmlGenerator generator)
             : base(generator)
         {
@@ -158,6 +165,22 @@ namespace Kendo.Mvc.TagHelpers
             if (Items != null && Items.Any())
             {
                 settings["items"] = Items.Select(item => item.Serialize()).ToList();
+            }
+
+            if (AppendTo.HasValue())
+            {
+                settings["appendTo"] = AppendTo;
+            }
+
+            if (FillMode.HasValue)
+            {
+                settings["fillMode"] = FillMode.Serialize();
+            }
+
+            var alignOffset = AlignOffset.ToJson();
+            if (alignOffset.Count > 0)
+            {
+                settings["alignOffset"] = alignOffset;
             }
 
             return settings;

@@ -12,8 +12,6 @@ namespace Kendo.Mvc.UI
         public ChartLegend()
         {
             Border = new ChartElementBorder();
-            Margin = new ChartSpacing();
-            Padding = new ChartSpacing();
         }
 
         public bool? Visible { get; set; }
@@ -32,21 +30,27 @@ namespace Kendo.Mvc.UI
 
         public bool? Reverse { get; set; }
 
-        public string LabelsColor { get; set; }
-
-        public string LabelsTemplate { get; set; }
+        public ChartLegendLabelsSettings<T> Labels { get; } = new ChartLegendLabelsSettings<T>();
 
         public ChartElementBorder Border { get; set; }
 
-        public ChartSpacing Margin { get; set; }
+        public ChartLegendMarginSettings<T> Margin { get; } = new ChartLegendMarginSettings<T>();
 
-        public ChartSpacing Padding { get; set; }
+        public ChartLegendPaddingSettings<T> Padding { get; } = new ChartLegendPaddingSettings<T>();
 
         public ChartLegendFocusHighlightSettings<T> FocusHighlight { get; } = new ChartLegendFocusHighlightSettings<T>();
 
         public ChartLegendInactiveItemsSettings<T> InactiveItems { get; } = new ChartLegendInactiveItemsSettings<T>();
 
         public ChartLegendItemSettings<T> Item { get; } = new ChartLegendItemSettings<T>();
+
+        public ChartLegendTitleSettings<T> Title { get; } = new ChartLegendTitleSettings<T>();
+
+        /// <summary>
+        /// The chart of the legend; the builder hands it to the legend's parts, whose template ids
+        /// take its id prefix.
+        /// </summary>
+        public Chart<T> Chart { get; set; }
 
         public IDictionary<string, object> Serialize()
         {
@@ -92,18 +96,7 @@ namespace Kendo.Mvc.UI
                 result["reverse"] = Reverse;
             }
 
-            var labels = new Dictionary<string, object>();
-
-            if (LabelsColor.HasValue())
-            {
-                labels["color"] = LabelsColor;
-            }
-
-            if (LabelsTemplate.HasValue())
-            {
-                labels["template"] = LabelsTemplate;
-            }
-
+            var labels = Labels.Serialize();
             if (labels.Any())
             {
                 result["labels"] = labels;
@@ -115,13 +108,13 @@ namespace Kendo.Mvc.UI
                 result["border"] = border;
             }
 
-            var margin = Margin.CreateSerializer().Serialize();
+            var margin = Margin.Serialize();
             if (margin.Any())
             {
                 result["margin"] = margin;
             }
 
-            var padding = Padding.CreateSerializer().Serialize();
+            var padding = Padding.Serialize();
             if (padding.Any())
             {
                 result["padding"] = padding;
@@ -143,6 +136,12 @@ namespace Kendo.Mvc.UI
             if (item.Any())
             {
                 result["item"] = item;
+            }
+
+            var title = Title.Serialize();
+            if (title.Any())
+            {
+                result["title"] = title;
             }
 
             return result;
