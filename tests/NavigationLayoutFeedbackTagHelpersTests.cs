@@ -207,11 +207,11 @@ namespace Tests
         public async Task Menu_tag_nests_items_at_any_depth_and_dialog_tag_sends_its_actions()
         {
             var menu = await Render(new Tag("kendo-menu", new MenuTagHelper(new KendoHtmlGenerator()) { ViewContext = NewViewContext(), Name = "main" }, null,
-                new Tag("menu-item", new MenuItemTagHelper { Text = "File" }, null,
-                    new Tag("menu-item", new MenuItemTagHelper { Text = "Open", Url = "/open" }),
-                    new Tag("menu-item", new MenuItemTagHelper { Text = "Recent" }, null,
-                        new Tag("menu-item", new MenuItemTagHelper { Text = "a.txt" }))),
-                new Tag("menu-item", new MenuItemTagHelper { Text = "Help" })));
+                new Tag("menu-item", new MenuItemTagHelper(null, null, null, null, null) { Text = "File" }, null,
+                    new Tag("menu-item", new MenuItemTagHelper(null, null, null, null, null) { Text = "Open", Url = "/open" }),
+                    new Tag("menu-item", new MenuItemTagHelper(null, null, null, null, null) { Text = "Recent" }, null,
+                        new Tag("menu-item", new MenuItemTagHelper(null, null, null, null, null) { Text = "a.txt" }))),
+                new Tag("menu-item", new MenuItemTagHelper(null, null, null, null, null) { Text = "Help" })));
             var dialog = await Render(new Tag("kendo-dialog", new DialogTagHelper(new KendoHtmlGenerator()) { ViewContext = NewViewContext(), Name = "ask", Title = "Sure?" }, "Delete?",
                 new Tag("actions", new DialogActionsTagHelper(), null,
                     new Tag("action", new DialogActionTagHelper { Text = "Yes", Primary = true, Action = "onYes" }))));
@@ -278,6 +278,18 @@ namespace Tests
                 Script("bound", "TabStrip", "{\"contentUrls\":[null,\"/b\"]}"), html);
         }
 
+        [Fact]
+        public async Task Menu_tag_bound_to_items_renders_as_its_nested_item_tags()
+        {
+            var bound = new MenuTagHelper(Gen) { ViewContext = NewViewContext(), Name = "m", BindTo = new[] { new MenuItemBase { Text = "Open", Url = "/open" }, new MenuItemBase { Text = "Help", Enabled = false } } };
+            var nested = await Render(new Tag("kendo-menu", new MenuTagHelper(Gen) { ViewContext = NewViewContext(), Name = "m" }, null,
+                new Tag("menu-item", new MenuItemTagHelper(null, null, null, null, null) { Text = "Open", Url = "/open" }),
+                new Tag("menu-item", new MenuItemTagHelper(null, null, null, null, null) { Text = "Help", Enabled = false })));
+
+            Assert.Equal(nested, await Render(new Tag("kendo-menu", bound)));
+            Assert.Contains("\"dataSource\":[{\"text\":\"Open\",\"url\":\"/open\"},{\"text\":\"Help\",\"enabled\":false}]", nested);
+        }
+
         private static KendoHtmlGenerator Gen => new KendoHtmlGenerator();
 
         private static T W<T>(T helper) where T : TagHelperBase
@@ -297,7 +309,7 @@ namespace Tests
                 new Tag("chiplist-items", new ChipListItemsTagHelper(), null, new Tag("item", new ChipListItemTagHelper { Label = "A", Icon = "user" }))));
             yield return T("SegmentedControl", "<div id=\"w\" name=\"w\"></div>", "{\"items\":[{\"text\":\"Week\",\"value\":\"w\"}],\"selectedValue\":\"w\"}", new Tag("kendo-segmentedcontrol", W(new SegmentedControlTagHelper(Gen) { SelectedValue = "w" }), null,
                 new Tag("items", new SegmentedControlItemsTagHelper(), null, new Tag("item", new SegmentedControlItemTagHelper { Text = "Week", Value = "w" }))));
-            yield return T("ContextMenu", "<ul id=\"w\" name=\"w\"></ul>", "{\"target\":\"#area\",\"dataSource\":[{\"text\":\"Copy\"}]}", new Tag("kendo-contextmenu", W(new ContextMenuTagHelper(Gen) { Target = "#area" }), null, new Tag("menu-item", new MenuItemTagHelper { Text = "Copy" })));
+            yield return T("ContextMenu", "<ul id=\"w\" name=\"w\"></ul>", "{\"target\":\"#area\",\"dataSource\":[{\"text\":\"Copy\"}]}", new Tag("kendo-contextmenu", W(new ContextMenuTagHelper(Gen) { Target = "#area" }), null, new Tag("menu-item", new MenuItemTagHelper(null, null, null, null, null) { Text = "Copy" })));
             yield return T("PanelBar", "<ul id=\"w\" name=\"w\"></ul>", "{\"dataSource\":[{\"text\":\"One\",\"expanded\":true,\"items\":[{\"text\":\"1.1\"}]}]}", new Tag("kendo-panelbar", W(new PanelBarTagHelper(Gen)), null,
                 new Tag("panelbar-item", new PanelBarItemTagHelper { Text = "One", Expanded = true }, null, new Tag("panelbar-item", new PanelBarItemTagHelper { Text = "1.1" }))));
             yield return T("TreeView", "<div id=\"w\" name=\"w\"></div>", "{\"checkboxes\":true,\"dataSource\":[{\"text\":\"Root\",\"items\":[{\"text\":\"Leaf\",\"checked\":true}]}]}", new Tag("kendo-treeview", W(new TreeViewTagHelper(Gen) { Checkboxes = true }), null,

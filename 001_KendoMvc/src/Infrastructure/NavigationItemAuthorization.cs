@@ -21,6 +21,15 @@ namespace Kendo.Mvc.Infrastructure
             var actions = services?.GetService<IActionDescriptorCollectionProvider>();
             var policies = services?.GetService<IAuthorizationPolicyProvider>();
             var authorization = services?.GetService<IAuthorizationService>();
+
+            return IsAccessibleToUser(viewContext, actionName, controllerName, actions, policies, authorization);
+        }
+
+        /// <summary>
+        /// The same check with the services given, as the menu-item tag helper has them.
+        /// </summary>
+        internal static bool IsAccessibleToUser(ViewContext viewContext, string actionName, string controllerName, IActionDescriptorCollectionProvider actions, IAuthorizationPolicyProvider policies, IAuthorizationService authorization)
+        {
             if (actions == null || policies == null || authorization == null)
             {
                 return true;

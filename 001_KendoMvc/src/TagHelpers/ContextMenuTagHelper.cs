@@ -46,6 +46,11 @@ namespace Kendo.Mvc.TagHelpers
 
         public string OnClose { get; set; }
 
+        /// <summary>
+        /// Items made from these models after the nested menu-item tags.
+        /// </summary>
+        public IEnumerable<MenuItemBase> BindTo { get; set; }
+
         [HtmlAttributeNotBound]
         public List<MenuItemTagHelper> Items { get; } = new List<MenuItemTagHelper>();
 
@@ -53,6 +58,7 @@ namespace Kendo.Mvc.TagHelpers
         {
             // The child tags run first, so their settings are in place when the widget is written.
             await output.GetChildContentAsync();
+            await MenuTagHelper.BindItemsAsync(context, ViewContext, BindTo);
             await base.ProcessAsync(context, output);
         }
 

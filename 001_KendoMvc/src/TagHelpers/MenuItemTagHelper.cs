@@ -3,9 +3,14 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using Kendo.Mvc.Extensions;
+using Kendo.Mvc.Infrastructure;
 using Kendo.Mvc.Rendering;
 using Kendo.Mvc.UI;
+using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Html;
+using Microsoft.AspNetCore.Mvc.Infrastructure;
+using Microsoft.AspNetCore.Mvc.Rendering;
+using Microsoft.AspNetCore.Mvc.ViewFeatures;
 using Microsoft.AspNetCore.Mvc.TagHelpers;
 using Microsoft.AspNetCore.Razor.TagHelpers;
 
@@ -18,7 +23,40 @@ namespace Kendo.Mvc.TagHelpers
     [SuppressTagRendering]
     public class MenuItemTagHelper : TagHelperCollectionItemBase
     {
+        private readonly IHtmlGenerator _htmlGenerator;
+        private readonly IAuthorizationService _authorizationService;
+        private readonly IAuthorizationPolicyProvider _policyProvider;
+        private readonly IActionDescriptorCollectionProvider _actionDescriptorCollection;
+        private readonly IIconBuilder _iconBuilder;
+
+        public MenuItemTagHelper(IHtmlGenerator htmlGenerator, IAuthorizationService authorizationService, IAuthorizationPolicyProvider policyProvider, IActionDescriptorCollectionProvider actionDescriptorCollection, IIconBuilder iconBuilder)
+        {
+            _htmlGenerator = htmlGenerator;
+            _authorizationService = authorizationService;
+            _policyProvider = policyProvider;
+            _actionDescriptorCollection = actionDescriptorCollection;
+            _iconBuilder = iconBuilder;
+        }
+
+        [HtmlAttributeNotBound]
+        [ViewContext]
+        public ViewContext ViewContext { get; set; }
+
         public string IconClass { get; set; }
+
+        /// <summary>
+        /// The action the item links to; an item whose action the user may not reach is left out.
+        /// </summary>
+        public string ActionName { get; set; }
+
+        public string ControllerName { get; set; }
+
+        /// <summary>
+        /// The position the bind-to factory hands on; menu items send no icon position to the
+        /// client, as the Menu's items do not.
+        /// </summary>
+        [HtmlAttributeNotBound]
+        public IconPosition? IconPosition { get; set; }
 
         public string Text { get; set; }
 
@@ -36,8 +74,30 @@ namespace Kendo.Mvc.TagHelpers
         [HtmlAttributeNotBound]
         public MenuItemIconSettingsTagHelper IconSettings { get; set; }
 
+        /// <summary>
+        /// The item joins its parent in ProcessAsync rather than here, so that the items the bind-to
+        /// factory processes (without Init) join too.
+        /// </summary>
+        public override void Init(TagHelperContext context)
+        {
+        }
+
         public override async Task ProcessAsync(TagHelperContext context, TagHelperOutput output)
         {
+            // Security trimming: an item linked to an action the user may not reach is left out
+            // with the items nested in it.
+            if (ActionName.HasValue() && !NavigationItemAuthorization.IsAccessibleToUser(ViewContext, ActionName, ControllerName, _actionDescriptorCollection, _policyProvider, _authorizationService))
+            {
+                output.SuppressOutput();
+                return;
+            }
+
+            if (ActionName.HasValue() && !Url.HasValue() && _htmlGenerator != null)
+            {
+                Url = _htmlGenerator.GenerateActionLink(ViewContext, "", ActionName, ControllerName, null, null, null, null, null).Attributes["href"];
+            }
+
+            AddSelfToParent(context);
             await base.ProcessAsync(context, output);
         }
 

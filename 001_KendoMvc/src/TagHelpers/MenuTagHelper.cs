@@ -5,9 +5,13 @@ using System.Threading.Tasks;
 using Kendo.Mvc.Extensions;
 using Kendo.Mvc.Rendering;
 using Kendo.Mvc.UI;
+using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Html;
+using Microsoft.AspNetCore.Mvc.Infrastructure;
+using Microsoft.AspNetCore.Mvc.Rendering;
 using Microsoft.AspNetCore.Mvc.TagHelpers;
 using Microsoft.AspNetCore.Razor.TagHelpers;
+using Microsoft.Extensions.DependencyInjection;
 
 namespace Kendo.Mvc.TagHelpers
 {
@@ -42,6 +46,11 @@ namespace Kendo.Mvc.TagHelpers
 
         public string OnClose { get; set; }
 
+        /// <summary>
+        /// Items made from these models after the nested menu-item tags.
+        /// </summary>
+        public IEnumerable<MenuItemBase> BindTo { get; set; }
+
         [HtmlAttributeNotBound]
         public List<MenuItemTagHelper> Items { get; } = new List<MenuItemTagHelper>();
 
@@ -49,7 +58,23 @@ namespace Kendo.Mvc.TagHelpers
         {
             // The child tags run first, so their settings are in place when the widget is written.
             await output.GetChildContentAsync();
+            await BindItemsAsync(context, ViewContext, BindTo);
             await base.ProcessAsync(context, output);
+        }
+
+        /// <summary>
+        /// Each bound item is processed as a menu-item tag, which joins the widget of the context.
+        /// </summary>
+        internal static async Task BindItemsAsync(TagHelperContext context, ViewContext viewContext, IEnumerable<MenuItemBase> items)
+        {
+            var services = viewContext.HttpContext.RequestServices;
+            foreach (var item in items ?? Enumerable.Empty<MenuItemBase>())
+            {
+                // A copy of the context items for each, so that no bound item nests in the one before it.
+                var itemContext = new TagHelperContext(context.TagName, new TagHelperAttributeList(context.AllAttributes), new Dictionary<object, object>(context.Items), context.UniqueId);
+                await new MenuItemTagHelperFactory(itemContext, viewContext, services.GetService<IAuthorizationService>(), services.GetService<IAuthorizationPolicyProvider>(),
+                    services.GetService<IActionDescriptorCollectionProvider>(), services.GetService<IIconBuilder>(), null).GenerateItemAsync(item);
+            }
         }
 
         protected override void WriteHtml(TagHelperOutput output)
