@@ -21,11 +21,11 @@ namespace Kendo.Mvc.UI {
         /// <summary>
         /// Applies a sharp bevel overlay.
         /// </summary>
-        public static readonly ChartPieSeriesOverlay SharpBevel = new ChartPieSeriesOverlay(new o<string>("sharpBevel"));
+        public static readonly ChartPieSeriesOverlay SharpBevel = new ChartPieSeriesOverlay(new { gradient = "sharpBevel" });
 
         /// <summary>
         /// Applies a rounded bevel overlay.
         /// </summary>
-        public static readonly ChartPieSeriesOverlay RoundedBevel = new ChartPieSeriesOverlay(new o<string>("roundedBevel"));
+        public static readonly ChartPieSeriesOverlay RoundedBevel = new ChartPieSeriesOverlay(new { gradient = "roundedBevel" });
     }
 }
