@@ -36,7 +36,7 @@ namespace Kendo.Mvc.UI
         {
             // The underscore in data_role is rendered as a hyphen, giving
             // data-role="modeldatakey".
-            return htmlHelper.HiddenFor(Expression, new { @data_role = "modeldatakey" }).ToString()!;
+            return htmlHelper.HiddenFor(Expression, new { @data_role = "modeldatakey" }).ToHtmlString();
         }
     }
 }

@@ -1,6 +1,7 @@
 #nullable enable
 using System;
 using System.Linq.Expressions;
+using Kendo.Mvc.Extensions;
 using Microsoft.AspNetCore.Mvc.Rendering;
 using Microsoft.CSharp.RuntimeBinder;
 
@@ -52,7 +53,7 @@ namespace Kendo.Mvc.UI
         public string HiddenFieldHtml(IHtmlHelper<dynamic> htmlHelper)
         {
             // NOTE: Not Hidden for because of dynamic typing
-            return htmlHelper.Hidden(Name, null, new { @data_role = "modeldatakey" }).ToString()!;
+            return htmlHelper.Hidden(Name, null, new { @data_role = "modeldatakey" }).ToHtmlString();
         }
     }
 }
