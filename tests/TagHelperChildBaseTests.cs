@@ -68,5 +68,20 @@ namespace Tests
 
             Assert.Empty(conflicts);
         }
+
+        [Fact]
+        public void Tags_that_share_an_element_and_parent_bind_an_attribute_with_one_type()
+        {
+            // Razor writes one value for an attribute that several tag helpers bind: as text for a string, as code otherwise.
+            var conflicts = typeof(TagHelperBase).Assembly.GetTypes()
+                .SelectMany(type => type.GetCustomAttributes(typeof(HtmlTargetElementAttribute), false).Cast<HtmlTargetElementAttribute>()
+                    .SelectMany(target => type.GetProperties().Where(property => property.CanWrite && property.GetCustomAttributes(typeof(HtmlAttributeNotBoundAttribute), true).Length == 0)
+                        .Select(property => new { Key = target.Tag + " in " + target.ParentTag + ": " + property.Name, property.PropertyType })))
+                .GroupBy(binding => binding.Key)
+                .Where(group => group.Select(binding => binding.PropertyType == typeof(string)).Distinct().Count() > 1)
+                .Select(group => group.Key);
+
+            Assert.Empty(conflicts);
+        }
     }
 }

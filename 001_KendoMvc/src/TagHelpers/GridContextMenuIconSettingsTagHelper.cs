@@ -24,7 +24,7 @@ namespace Kendo.Mvc.TagHelpers
 
         public string Name { get; set; }
 
-        public string Variant { get; set; }
+        public IconVariant? Variant { get; set; }
 
         public override void Init(TagHelperContext context)
         {
@@ -75,9 +75,9 @@ namespace Kendo.Mvc.TagHelpers
                 settings["name"] = Name;
             }
 
-            if (Variant?.HasValue() == true)
+            if (Variant.HasValue)
             {
-                settings["variant"] = Variant;
+                settings["variant"] = Variant.Serialize();
             }
 
             return settings;

@@ -61,7 +61,7 @@ namespace Kendo.Mvc.TagHelpers
             get; set;
         }
 
-        public string Variant
+        public IconVariant? Variant
         {
             get; set;
         }
@@ -93,9 +93,9 @@ namespace Kendo.Mvc.TagHelpers
                 result["name"] = Name;
             }
 
-            if (Variant.HasValue())
+            if (Variant.HasValue)
             {
-                result["variant"] = Variant;
+                result["variant"] = Variant.Serialize();
             }
 
             return result;

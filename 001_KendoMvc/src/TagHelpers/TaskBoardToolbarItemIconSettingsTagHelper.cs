@@ -25,7 +25,7 @@ namespace Kendo.Mvc.TagHelpers
         /// <summary>
         /// Defines the variant of the toolbar item icon.
         /// </summary>
-        public string Variant { get; set; }
+        public IconVariant? Variant { get; set; }
 
         /// <summary>
         /// A method called before the TagHelper execution. 
@@ -78,7 +78,7 @@ namespace Kendo.Mvc.TagHelpers
             // The null-conditional yields bool?, so "== true" treats a null Name as absent; an
             // unset or empty name adds no "name" key, so the client falls back to its own default.
             if (Name?.HasValue() == true) { settings["name"] = Name; }
-            if (Variant?.HasValue() == true) { settings["variant"] = Variant; }
+            if (Variant.HasValue) { settings["variant"] = Variant.Serialize(); }
 
             return settings;
         }
