@@ -362,18 +362,31 @@ namespace Tests
             var html = Kendo().Chart<Sale>()
                 .Name("legend")
                 .Legend(legend => legend
-                    .LabelsColor("#000")
-                    .Padding(4)
+                    .Padding(padding => padding.Top(4).Right(4).Bottom(4).Left(4))
                     .Margin(margin => margin.Left(2))
                     .Title(title => title.Padding(padding => padding.Top(3)))
-                    .Labels(labels => labels.TemplateId("label-template").Margin(margin => margin.Top(1)))
+                    .Labels(labels => labels.Color("#000").TemplateId("label-template").Margin(margin => margin.Top(1)))
                     .Item(item => item.Cursor("pointer").Line(line => line.DashType(ChartDashType.Dash)))
                     .InactiveItems(items => items.Labels(labels => labels.Color("#999").TemplateId("off-template"))))
                 .ToHtmlString();
 
-            Assert.Contains("\"legend\":{\"labels\":{\"color\":\"#000\",\"margin\":{\"top\":1},\"template\":jQuery('#label-template').html()}," +
-                "\"margin\":{\"left\":2},\"padding\":{\"bottom\":4,\"left\":4,\"right\":4,\"top\":4}," +
-                "\"inactiveItems\":{\"labels\":{\"color\":\"#999\",\"template\":jQuery('#off-template').html()}},\"item\":{\"cursor\":\"pointer\",\"line\":{\"dashType\":\"dash\"}},\"title\":{\"padding\":{\"top\":3}}}", html);
+            Assert.Contains("\"legend\":{\"inactiveItems\":{\"labels\":{\"color\":\"#999\",\"template\":jQuery('#off-template').html()}},\"item\":{\"cursor\":\"pointer\",\"line\":{\"dashType\":\"dash\"}}," +
+                "\"labels\":{\"color\":\"#000\",\"margin\":{\"top\":1},\"template\":jQuery('#label-template').html()}," +
+                "\"margin\":{\"left\":2},\"padding\":{\"bottom\":4,\"left\":4,\"right\":4,\"top\":4},\"title\":{\"padding\":{\"top\":3}}}", html);
+        }
+
+        [Fact]
+        public void Legend_writes_its_box_options_with_the_background_and_border_as_objects_and_the_align_in_lower_case()
+        {
+            var html = Kendo().Chart<Sale>()
+                .Name("box")
+                .Legend(legend => legend
+                    .Visible(true).Reverse().Align(ChartLegendAlign.End).Orientation(ChartLegendOrientation.Vertical)
+                    .Background("#eee").Border(border => border.Color("#000").Width(1).DashType(ChartDashType.Dot)).OffsetX(0).Height(40).Width(100).Spacing(5).Position(ChartLegendPosition.Right))
+                .ToHtmlString();
+
+            Assert.Contains("\"legend\":{\"align\":\"end\",\"background\":{\"color\":\"#eee\"},\"border\":{\"color\":\"#000\",\"dashType\":\"dot\",\"width\":1},\"offsetX\":0,\"position\":\"right\"," +
+                "\"height\":40,\"orientation\":\"vertical\",\"reverse\":true,\"spacing\":5,\"visible\":true,\"width\":100}", html);
         }
 
         [Fact]

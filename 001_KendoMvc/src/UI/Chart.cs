@@ -21,7 +21,7 @@ namespace Kendo.Mvc.UI
             CategoryAxis = new List<ChartCategoryAxis<T>>();
             ValueAxis = new List<ChartValueAxis<T>>();
             Panes = new List<ChartPane>();
-            Legend = new ChartLegend<T> { Chart = this };
+            Legend = new ChartLegendSettings<T> { Chart = this };
             ChartArea = new ChartArea();
             Title = new ChartTitle();
             Tooltip = new ChartTooltip();
@@ -56,7 +56,7 @@ namespace Kendo.Mvc.UI
 
         public IList<ChartPane> Panes { get; private set; }
 
-        public ChartLegend<T> Legend { get; private set; }
+        public ChartLegendSettings<T> Legend { get; private set; }
 
         public ChartPaneDefaults PaneDefaults { get; } = new ChartPaneDefaults();
 

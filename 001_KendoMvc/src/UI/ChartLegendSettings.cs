@@ -82,6 +82,20 @@ namespace Kendo.Mvc.UI
         /// Specifies the Legend.position CSS property.
         /// </summary>
         public ChartLegendPosition? Position { get; set; }
+
+        public double? Height { get; set; }
+
+        public ChartLegendOrientation? Orientation { get; set; }
+
+        public bool? Reverse { get; set; }
+
+        public double? Spacing { get; set; }
+
+        public ChartLegendTitleSettings<T> Title { get; } = new ChartLegendTitleSettings<T>();
+
+        public bool? Visible { get; set; }
+
+        public double? Width { get; set; }
     
         /// <summary>
         /// Gets or sets the Chart instance.
@@ -159,6 +173,35 @@ namespace Kendo.Mvc.UI
             {
                 // Position is written through Serialize() rather than as the raw enum.
                 result["position"] = Position.Serialize();
+            }
+            if (Height.HasValue)
+            {
+                result["height"] = Height;
+            }
+            if (Orientation.HasValue)
+            {
+                result["orientation"] = Orientation.Serialize();
+            }
+            if (Reverse.HasValue)
+            {
+                result["reverse"] = Reverse;
+            }
+            if (Spacing.HasValue)
+            {
+                result["spacing"] = Spacing;
+            }
+            var titleSettings = Title.Serialize();
+            if (titleSettings.Any())
+            {
+                result["title"] = titleSettings;
+            }
+            if (Visible.HasValue)
+            {
+                result["visible"] = Visible;
+            }
+            if (Width.HasValue)
+            {
+                result["width"] = Width;
             }
             return result;
         }

@@ -14,6 +14,8 @@ namespace Kendo.Mvc.UI
 
         public ChartLegendTitlePaddingSettings<T> Padding { get; } = new ChartLegendTitlePaddingSettings<T>();
 
+        public Chart<T> Chart { get; set; }
+
         /// <summary>
         /// Only the options that are set are written.
         /// </summary>

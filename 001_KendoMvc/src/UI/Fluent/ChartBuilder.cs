@@ -71,9 +71,9 @@ namespace Kendo.Mvc.UI.Fluent
             return this;
         }
 
-        public ChartBuilder<T> Legend(Action<ChartLegendBuilder<T>> configurator)
+        public ChartBuilder<T> Legend(Action<ChartLegendSettingsBuilder<T>> configurator)
         {
-            configurator(new ChartLegendBuilder<T>(Component.Legend));
+            configurator(new ChartLegendSettingsBuilder<T>(Component.Legend));
             return this;
         }
 

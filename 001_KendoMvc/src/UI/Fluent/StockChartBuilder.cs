@@ -53,7 +53,7 @@ namespace Kendo.Mvc.UI.Fluent
             return this;
         }
 
-        public StockChartBuilder<T> Legend(Action<ChartLegendBuilder<T>> configurator)
+        public StockChartBuilder<T> Legend(Action<ChartLegendSettingsBuilder<T>> configurator)
         {
             chart.Legend(configurator);
             return this;

@@ -34,7 +34,7 @@ namespace Kendo.Mvc.UI.Fluent
         public ChartLegendSettingsBuilder<T> Background(string value)
         {
             // Background is stored without checking that it is a valid CSS color.
-            this.Container.Background = value;
+            this.Container.Background.Color = value;
 
             return this;
         }
@@ -233,7 +233,7 @@ namespace Kendo.Mvc.UI.Fluent
         {
             // Align is stored regardless of Position; whether it applies for the left or right
             // positions is not decided here.
-            this.Container.Align = value;
+            this.Container.Align = value.ToString().ToLowerInvariant();
 
             return this;
         }
