@@ -68,7 +68,7 @@ namespace Kendo.Mvc.TagHelpers
         {
             var settings = new Dictionary<string, object>();
 
-            // Null or valueless Name and Variant are left out, so an icon with neither serializes
+            // A null or valueless Name and a null Variant are left out, so an icon with neither serializes
             // to an empty dictionary.
             if (Name?.HasValue() == true)
             {
