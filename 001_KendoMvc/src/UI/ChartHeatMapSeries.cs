@@ -21,6 +21,8 @@ namespace Kendo.Mvc.UI
 
         public string PatternField { get; set; }
 
+        public ChartSeriesPatternSettings Pattern { get; set; } = new ChartSeriesPatternSettings();
+
         public override IChartSerializer CreateSerializer()
         {
             return new ChartHeatMapSeriesSerializer<T>(this);

@@ -40,6 +40,9 @@ namespace Kendo.Mvc.UI
             if (markers.Count > 0) dictionary.Add("markers", markers);
             if (labels.Count > 0) dictionary.Add("labels", labels);
 
+            var pattern = series.Pattern.Serialize();
+            if (pattern.Count > 0) dictionary.Add("pattern", pattern);
+
             return dictionary;
 }
     }

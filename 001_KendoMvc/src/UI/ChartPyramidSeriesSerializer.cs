@@ -42,6 +42,12 @@ namespace Kendo.Mvc.UI
                 serializedObject.Add("labels", labelsSerialized);
             }
 
+            IDictionary<string, object> patternSerialized = series.Pattern.Serialize();
+            if (patternSerialized.Count > 0)
+            {
+                serializedObject.Add("pattern", patternSerialized);
+            }
+
             return serializedObject;
         }
 

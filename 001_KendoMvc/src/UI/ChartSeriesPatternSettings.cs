@@ -6,7 +6,7 @@ namespace Kendo.Mvc.UI
     /// <summary>
     /// Represents the JSON settings for Pattern.
     /// </summary>
-    public class ChartSeriesPatternSettings<T> where T : class
+    public class ChartSeriesPatternSettings
     {
         /// <summary>
         /// Serializes the settings into a Dictionary optimized to be parsed to JSON.
@@ -80,12 +80,6 @@ namespace Kendo.Mvc.UI
         /// The type of pattern.
         /// </summary>
         public ChartSeriesPattern? Type
-        {
-            get;
-            set;
-        }
-
-        public Chart<T> Chart
         {
             get;
             set;

@@ -52,5 +52,10 @@ namespace Kendo.Mvc.UI
         /// The field name value to use for each color in the series.
         /// </summary>
         string PatternField { get; set; }
+
+        /// <summary>
+        /// The pattern of the segments.
+        /// </summary>
+        ChartSeriesPatternSettings Pattern { get; set; }
     }
 }

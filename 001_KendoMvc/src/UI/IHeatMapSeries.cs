@@ -46,5 +46,10 @@ namespace Kendo.Mvc.UI
         /// Gets or sets the field name value to use for each color in the series.
         /// </summary>
         string? PatternField { get; set; }
+
+        /// <summary>
+        /// Gets or sets the pattern of the cells.
+        /// </summary>
+        ChartSeriesPatternSettings Pattern { get; set; }
     }
 }

@@ -1,0 +1,11 @@
+namespace Kendo.Mvc.UI
+{
+    public enum ChartSeriesPattern
+    {
+        Crosshatch,
+        DiagonalStripes,
+        Dots,
+        Grid,
+        VerticalStripes
+    }
+}
