@@ -428,5 +428,51 @@ namespace Tests
             Assert.Contains("\"dataSource\":{\"type\":\"aspnetmvc-ajax\",\"transport\":{\"read\":{\"url\":\"/Home/Sales_Read\"}},\"serverPaging\":true,", html);
             Assert.Contains("\"schema\":{\"model\":{\"fields\":{\"Month\":{\"type\":\"string\"},\"Amount\":{\"type\":\"number\"}", html);
         }
+    
+
+        [Fact]
+        public void Chart_holds_a_heat_map_series_with_its_pattern()
+        {
+            var html = Kendo().Chart<Sale>()
+                .Name("heat")
+                .Series(series => series.HeatMap("Month", "Target", "Amount").Name("Heat")
+                    .Pattern(pattern => pattern.Type(ChartSeriesPattern.DiagonalStripes).Color("#fff").Gap(2)))
+                .ToHtmlString();
+
+            Assert.Contains("\"series\":[{\"name\":\"Heat\",\"type\":\"heatmap\",\"xField\":\"Month\",\"yField\":\"Target\",\"field\":\"Amount\",\"pattern\":{\"color\":\"#fff\",\"gap\":2,\"type\":\"diagonalStripes\"}}]", html);
+        }
+
+        [Fact]
+        public void Chart_holds_funnel_and_pyramid_series_beside_the_other_series()
+        {
+            var html = Kendo().Chart<Sale>()
+                .Name("funnel")
+                .Series(series =>
+                {
+                    series.Column(s => s.Amount);
+                    series.Funnel("Amount", "Month").DynamicHeight(false).Labels(labels => labels.Position(ChartPyramidLabelsPosition.Center));
+                    series.Pyramid(new[] { 3, 2, 1 }).SegmentSpacing(4).Pattern(pattern => pattern.Type(ChartSeriesPattern.Dots));
+                })
+                .ToHtmlString();
+
+            Assert.Contains("\"series\":[{\"type\":\"column\",\"field\":\"Amount\"}," +
+                "{\"type\":\"funnel\",\"dynamicHeight\":false,\"field\":\"Amount\",\"categoryField\":\"Month\",\"labels\":{\"position\":\"center\"}}," +
+                "{\"type\":\"pyramid\",\"segmentSpacing\":4,\"data\":[3,2,1],\"pattern\":{\"type\":\"dots\"}}]", html);
+        }
+
+        [Fact]
+        public void Per_type_series_leave_out_an_empty_pattern_and_unset_options()
+        {
+            var html = Kendo().Chart<Sale>()
+                .Name("plain")
+                .Series(series =>
+                {
+                    series.HeatMap(new object[0]).Pattern(pattern => { });
+                    series.Pyramid("Amount").Pattern(pattern => { }).Labels(labels => { });
+                })
+                .ToHtmlString();
+
+            Assert.Contains("\"series\":[{\"type\":\"heatmap\",\"data\":[]},{\"type\":\"pyramid\",\"field\":\"Amount\"}]", html);
+        }
     }
 }

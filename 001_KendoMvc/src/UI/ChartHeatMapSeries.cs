@@ -7,13 +7,9 @@ namespace Kendo.Mvc.UI
     /// </summary>
     public class ChartHeatMapSeries<T> : ChartSeriesBase<T>, IHeatMapSeries where T : class
     {
-        public IEnumerable Data { get; set; }
-
         public string xField { get; set; }
 
         public string yField { get; set; }
-
-        public string Field { get; set; }
 
         public ChartMarkers Markers { get; set; } = new ChartMarkers();
 

@@ -71,7 +71,7 @@ namespace Kendo.Mvc.UI
 
         public ChartSeriesNotesSettings<T> Notes { get; } = new ChartSeriesNotesSettings<T>();
 
-        public IDictionary<string, object> Serialize()
+        public virtual IDictionary<string, object> Serialize()
         {
             var result = new Dictionary<string, object>();
 

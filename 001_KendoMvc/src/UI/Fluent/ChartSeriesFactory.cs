@@ -215,6 +215,76 @@ namespace Kendo.Mvc.UI.Fluent
             return Add("donut", null, null, data);
         }
 
+        /// <summary>
+        /// Adds a heat map series: cells placed by the x and y fields, colored by the value field.
+        /// </summary>
+        public ChartHeatMapSeriesBuilder<T> HeatMap(string xField, string yField, string field)
+        {
+            return Add(new ChartHeatMapSeries<T> { xField = xField, yField = yField, Field = field });
+        }
+
+        /// <summary>
+        /// Adds a heat map series with its own data.
+        /// </summary>
+        public ChartHeatMapSeriesBuilder<T> HeatMap(IEnumerable data)
+        {
+            return Add(new ChartHeatMapSeries<T> { Data = data });
+        }
+
+        /// <summary>
+        /// Adds a funnel series bound to the named fields of the data.
+        /// </summary>
+        public ChartPyramidSeriesBuilder<T> Funnel(string field, string categoryField = null)
+        {
+            return AddPyramid("funnel", field, categoryField, null);
+        }
+
+        /// <summary>
+        /// Adds a funnel series with its own data.
+        /// </summary>
+        public ChartPyramidSeriesBuilder<T> Funnel(IEnumerable data)
+        {
+            return AddPyramid("funnel", null, null, data);
+        }
+
+        /// <summary>
+        /// Adds a pyramid series bound to the named fields of the data.
+        /// </summary>
+        public ChartPyramidSeriesBuilder<T> Pyramid(string field, string categoryField = null)
+        {
+            return AddPyramid("pyramid", field, categoryField, null);
+        }
+
+        /// <summary>
+        /// Adds a pyramid series with its own data.
+        /// </summary>
+        public ChartPyramidSeriesBuilder<T> Pyramid(IEnumerable data)
+        {
+            return AddPyramid("pyramid", null, null, data);
+        }
+
+        private ChartHeatMapSeriesBuilder<T> Add(ChartHeatMapSeries<T> series)
+        {
+            container.Add(series);
+
+            return new ChartHeatMapSeriesBuilder<T>(series);
+        }
+
+        private ChartPyramidSeriesBuilder<T> AddPyramid(string type, string field, string categoryField, IEnumerable data)
+        {
+            var series = new ChartPyramidSeries<T>
+            {
+                Type = type,
+                Member = field,
+                CategoryMember = categoryField,
+                Data = data
+            };
+
+            container.Add(series);
+
+            return new ChartPyramidSeriesBuilder<T>(series);
+        }
+
         private ChartSeriesBuilder<T> Add(string type, string field, string categoryField, IEnumerable data)
         {
             var series = new ChartSeries<T>
