@@ -461,6 +461,28 @@ namespace Tests
         }
 
         [Fact]
+        public void Chart_holds_waterfall_trendline_range_area_polar_and_radar_area_series()
+        {
+            var html = Kendo().Chart<Sale>()
+                .Name("kinds")
+                .Series(series =>
+                {
+                    series.Waterfall(s => s.Amount, s => s.Month).Name = "Cash";
+                    series.Trendline(ChartTrendline.LinearTrendline, "Cash").Width = 2;
+                    series.RangeArea("Target", "Amount", "Month").Labels(labels => labels.From(true)).Markers(markers => markers.To(false));
+                    series.PolarArea(new[] { new[] { 0, 1 }, new[] { 90, 2 } }).Line.Width = 3;
+                    series.RadarArea("Amount").Color = "red";
+                })
+                .ToHtmlString();
+
+            Assert.Contains("\"series\":[{\"name\":\"Cash\",\"type\":\"waterfall\",\"field\":\"Amount\",\"categoryField\":\"Month\"}," +
+                "{\"type\":\"linearTrendline\",\"for\":\"Cash\",\"width\":2}," +
+                "{\"type\":\"rangeArea\",\"fromField\":\"Target\",\"toField\":\"Amount\",\"categoryField\":\"Month\",\"labels\":{\"from\":{\"visible\":true}},\"markers\":{\"to\":{\"visible\":false}}}," +
+                "{\"type\":\"polarArea\",\"data\":[[0,1],[90,2]],\"line\":{\"width\":3}}," +
+                "{\"color\":\"red\",\"type\":\"radarArea\",\"field\":\"Amount\"}]", html);
+        }
+
+        [Fact]
         public void Per_type_series_leave_out_an_empty_pattern_and_unset_options()
         {
             var html = Kendo().Chart<Sale>()

@@ -33,8 +33,6 @@ namespace Kendo.Mvc.UI
 
         public string ColorMember { get; set; }
 
-        public IEnumerable Data { get; set; }
-
         public override IChartSerializer CreateSerializer()
         {
             return new ChartWaterfallSeriesSerializer(this);

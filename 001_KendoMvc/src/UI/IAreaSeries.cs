@@ -1,9 +1,9 @@
 namespace Kendo.Mvc.UI
 {
     /// <summary>
-    /// An area series; each kind names its own line.
+    /// An area series bound to its fields or data; each kind names its own line.
     /// </summary>
-    public interface IAreaSeries : IChartSeries
+    public interface IAreaSeries : IChartBoundSeries
     {
     }
 }

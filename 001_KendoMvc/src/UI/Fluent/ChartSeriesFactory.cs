@@ -220,7 +220,7 @@ namespace Kendo.Mvc.UI.Fluent
         /// </summary>
         public ChartHeatMapSeriesBuilder<T> HeatMap(string xField, string yField, string field)
         {
-            return Add(new ChartHeatMapSeries<T> { xField = xField, yField = yField, Field = field });
+            return new ChartHeatMapSeriesBuilder<T>(Add(new ChartHeatMapSeries<T> { xField = xField, yField = yField, Field = field }));
         }
 
         /// <summary>
@@ -228,7 +228,7 @@ namespace Kendo.Mvc.UI.Fluent
         /// </summary>
         public ChartHeatMapSeriesBuilder<T> HeatMap(IEnumerable data)
         {
-            return Add(new ChartHeatMapSeries<T> { Data = data });
+            return new ChartHeatMapSeriesBuilder<T>(Add(new ChartHeatMapSeries<T> { Data = data }));
         }
 
         /// <summary>
@@ -263,11 +263,92 @@ namespace Kendo.Mvc.UI.Fluent
             return AddPyramid("pyramid", null, null, data);
         }
 
-        private ChartHeatMapSeriesBuilder<T> Add(ChartHeatMapSeries<T> series)
+        /// <summary>
+        /// Adds a waterfall series bound to the model member the expression names.
+        /// </summary>
+        public ChartWaterfallSeries<T, TValue> Waterfall<TValue>(Expression<Func<T, TValue>> expression)
+        {
+            return Add(new ChartWaterfallSeries<T, TValue>(expression));
+        }
+
+        /// <summary>
+        /// Adds a waterfall series that reads its values and categories from the members the
+        /// expressions name.
+        /// </summary>
+        public ChartWaterfallSeries<T, TValue, TCategory> Waterfall<TValue, TCategory>(Expression<Func<T, TValue>> expression, Expression<Func<T, TCategory>> categoryExpression)
+        {
+            return Add(new ChartWaterfallSeries<T, TValue, TCategory>(expression, categoryExpression, null));
+        }
+
+        /// <summary>
+        /// Adds a waterfall series with its own data.
+        /// </summary>
+        public ChartWaterfallSeries<T, object> Waterfall(IEnumerable data)
+        {
+            return Add(new ChartWaterfallSeries<T, object>(data));
+        }
+
+        /// <summary>
+        /// Adds a trendline of the given type drawn for the series of the given name.
+        /// </summary>
+        public ChartTrendlineSeries<T> Trendline(ChartTrendline type, string forSeries)
+        {
+            return Add(new ChartTrendlineSeries<T> { Type = type, For = forSeries });
+        }
+
+        /// <summary>
+        /// Adds a range area series bound to the named fields of the data.
+        /// </summary>
+        public ChartRangeAreaSeriesBuilder<T> RangeArea(string fromField, string toField, string categoryField = null)
+        {
+            return new ChartRangeAreaSeriesBuilder<T>(Add(new ChartRangeAreaSeries<T> { FromMember = fromField, ToMember = toField, CategoryMember = categoryField }));
+        }
+
+        /// <summary>
+        /// Adds a range area series with its own data.
+        /// </summary>
+        public ChartRangeAreaSeriesBuilder<T> RangeArea(IEnumerable data)
+        {
+            return new ChartRangeAreaSeriesBuilder<T>(Add(new ChartRangeAreaSeries<T> { Data = data }));
+        }
+
+        /// <summary>
+        /// Adds a polar area series bound to the named fields of the data.
+        /// </summary>
+        public ChartPolarAreaSeries<T> PolarArea(string xField, string yField)
+        {
+            return Add(new ChartPolarAreaSeries<T> { XMember = xField, YMember = yField });
+        }
+
+        /// <summary>
+        /// Adds a polar area series with its own data.
+        /// </summary>
+        public ChartPolarAreaSeries<T> PolarArea(IEnumerable data)
+        {
+            return Add(new ChartPolarAreaSeries<T> { Data = data });
+        }
+
+        /// <summary>
+        /// Adds a radar area series bound to the named fields of the data.
+        /// </summary>
+        public ChartRadarAreaSeries<T> RadarArea(string field, string categoryField = null)
+        {
+            return Add(new ChartRadarAreaSeries<T> { Member = field, CategoryMember = categoryField });
+        }
+
+        /// <summary>
+        /// Adds a radar area series with its own data.
+        /// </summary>
+        public ChartRadarAreaSeries<T> RadarArea(IEnumerable data)
+        {
+            return Add(new ChartRadarAreaSeries<T> { Data = data });
+        }
+
+        private TSeries Add<TSeries>(TSeries series) where TSeries : ChartSeries<T>
         {
             container.Add(series);
 
-            return new ChartHeatMapSeriesBuilder<T>(series);
+            return series;
         }
 
         private ChartPyramidSeriesBuilder<T> AddPyramid(string type, string field, string categoryField, IEnumerable data)
