@@ -157,7 +157,19 @@ namespace Kendo.Mvc.TagHelpers
                 }
                 else if (toolbar.Any())
                 {
-                    settings["toolbar"] = toolbar;
+                    // As the HTML helper writes it: the buttons alone as an array; with overflow
+                    // settings or showInactiveTools the object form.
+                    var toolbarSettings = new Dictionary<string, object> { ["items"] = toolbar };
+                    var overflow = Toolbar.Overflow?.Serialize();
+                    if (overflow != null && overflow.Any())
+                    {
+                        toolbarSettings["overflow"] = overflow;
+                    }
+                    if (Toolbar.ShowInactiveTools.HasValue)
+                    {
+                        toolbarSettings["showInactiveTools"] = Toolbar.ShowInactiveTools;
+                    }
+                    settings["toolbar"] = toolbarSettings.Count == 1 ? toolbar : toolbarSettings;
                 }
             }
 

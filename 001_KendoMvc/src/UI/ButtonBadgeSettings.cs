@@ -39,6 +39,11 @@ namespace Kendo.Mvc.UI
         public string Icon { get; set; }
 
         /// <summary>
+        /// The name and variant of the badge's icon; used when no Icon class is set.
+        /// </summary>
+        public ButtonBadgeIconSettings IconSettings { get; } = new ButtonBadgeIconSettings();
+
+        /// <summary>
         /// Specifies the maximum badge value.
         /// </summary>
         public double? Max { get; set; }
@@ -112,6 +117,10 @@ namespace Kendo.Mvc.UI
             if (Icon.HasValue())
             {
                 settings["icon"] = Icon;
+            }
+            else if (IconSettings.ToJson().Count > 0)
+            {
+                settings["icon"] = IconSettings.ToJson();
             }
 
             // Max is sent as the number given. No range is applied here.

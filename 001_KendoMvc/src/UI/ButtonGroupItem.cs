@@ -34,6 +34,11 @@ namespace Kendo.Mvc.UI
         public string Icon { get; set; }
 
         /// <summary>
+        /// The name and variant of the button's icon; used when no Icon class is set.
+        /// </summary>
+        public ButtonGroupItemIconSettings IconSettings { get; } = new ButtonGroupItemIconSettings();
+
+        /// <summary>
         /// Store the icon class for the button's second icon (icon after button text).
         /// </summary>
         public string EndIcon { get; set; }
@@ -77,6 +82,10 @@ namespace Kendo.Mvc.UI
             {
                 json["icon"] = Icon;
             } 
+            else if (IconSettings.ToJson().Count > 0)
+            {
+                json["icon"] = IconSettings.ToJson();
+            }
 
             if (EndIcon.HasValue())
             {

@@ -22,6 +22,8 @@ namespace Kendo.Mvc.UI
 
         public string Icon { get; set; }
 
+        public ButtonGroupItemBadgeIconSettings IconSettings { get; } = new ButtonGroupItemBadgeIconSettings();
+
         public double? Max { get; set; }
 
         public BadgePosition? Position { get; set; }
@@ -65,6 +67,10 @@ namespace Kendo.Mvc.UI
             if (Icon.HasValue())
             {
                 settings["icon"] = Icon;
+            }
+            else if (IconSettings.ToJson().Count > 0)
+            {
+                settings["icon"] = IconSettings.ToJson();
             }
 
             if (Max.HasValue)

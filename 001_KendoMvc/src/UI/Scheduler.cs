@@ -23,6 +23,7 @@ namespace Kendo.Mvc.UI
             Views = new List<SchedulerViewBase>();
             Resources = new List<SchedulerResource>();
             Messages = new SchedulerMessagesSettings<T> { Scheduler = this };
+            Pdf = new PDFSettings();
         }
 
         public IUrlGenerator UrlGenerator { get; private set; }
@@ -34,6 +35,8 @@ namespace Kendo.Mvc.UI
         public List<SchedulerResource> Resources { get; private set; }
 
         public SchedulerMessagesSettings<T> Messages { get; private set; }
+
+        public PDFSettings Pdf { get; private set; }
 
         /// <summary>
         /// The day shown first.
@@ -64,6 +67,12 @@ namespace Kendo.Mvc.UI
             if (messages.Any())
             {
                 json["messages"] = messages;
+            }
+
+            var pdf = Pdf.ToJson();
+            if (pdf.Any())
+            {
+                json["pdf"] = pdf;
             }
 
             if (Date.HasValue)

@@ -16,6 +16,7 @@ namespace Kendo.Mvc.UI
             Toggle = new ClientHandlerDescriptor();
             HtmlAttributes = new Dictionary<string, object>();
             MenuButtons = new List<ToolBarItemMenuButton>();
+            Buttons = new List<ToolBarItemButton>();
         }
 
         public CommandType? Type { get; set; }
@@ -59,6 +60,8 @@ namespace Kendo.Mvc.UI
         public IDictionary<string, object> HtmlAttributes { get; set; }
 
         public List<ToolBarItemMenuButton> MenuButtons { get; private set; }
+
+        public List<ToolBarItemButton> Buttons { get; private set; }
 
         protected override void Serialize(IDictionary<string, object> json)
         {
@@ -166,6 +169,11 @@ namespace Kendo.Mvc.UI
             if (MenuButtons.Any())
             {
                 json["menuButtons"] = MenuButtons.ToJson();
+            }
+
+            if (Buttons.Any())
+            {
+                json["buttons"] = Buttons.ToJson();
             }
         }
     }

@@ -81,6 +81,12 @@ namespace Kendo.Mvc.UI.Fluent
             return this;
         }
 
+        public ButtonBadgeSettingsBuilder Icon(Action<ButtonBadgeIconSettingsBuilder> configurator)
+        {
+            configurator(new ButtonBadgeIconSettingsBuilder(container.IconSettings));
+            return this;
+        }
+
         public ButtonBadgeSettingsBuilder Template(string value)
         {
             container.Template = value;

@@ -54,6 +54,12 @@ namespace Kendo.Mvc.UI.Fluent
             return this;
         }
 
+        public ButtonGroupItemBadgeBuilder Icon(System.Action<ButtonGroupItemBadgeIconSettingsBuilder> configurator)
+        {
+            configurator(new ButtonGroupItemBadgeIconSettingsBuilder(Container.IconSettings));
+            return this;
+        }
+
         public ButtonGroupItemBadgeBuilder Max(double value)
         {
             Container.Max = value;

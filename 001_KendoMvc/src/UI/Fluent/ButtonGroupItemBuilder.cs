@@ -27,6 +27,12 @@ namespace Kendo.Mvc.UI.Fluent
             return this;
         }
 
+        public ButtonGroupItemBuilder Icon(Action<ButtonGroupItemIconSettingsBuilder> configurator)
+        {
+            configurator(new ButtonGroupItemIconSettingsBuilder(container.IconSettings));
+            return this;
+        }
+
         public ButtonGroupItemBuilder EndIcon(string value)
         {
             container.EndIcon = value;

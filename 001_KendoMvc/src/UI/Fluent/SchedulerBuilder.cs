@@ -66,6 +66,13 @@ namespace Kendo.Mvc.UI.Fluent
             return this;
         }
 
+        public SchedulerBuilder<T> Pdf(Action<PDFSettingsBuilder> configurator)
+        {
+            configurator(new PDFSettingsBuilder(Component.Pdf));
+
+            return this;
+        }
+
         public SchedulerBuilder<T> Date(DateTime value)
         {
             Component.Date = value;

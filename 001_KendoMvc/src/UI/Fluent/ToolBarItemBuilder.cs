@@ -139,5 +139,11 @@ namespace Kendo.Mvc.UI.Fluent
             configurator(new ToolBarItemMenuButtonFactory(container.MenuButtons));
             return this;
         }
+
+        public ToolBarItemBuilder Buttons(Action<ToolBarItemButtonFactory> configurator)
+        {
+            configurator(new ToolBarItemButtonFactory(container.Buttons));
+            return this;
+        }
     }
 }
