@@ -1,6 +1,7 @@
 using System.Threading.Tasks;
 using Kendo.Mvc.Rendering;
 using Kendo.Mvc.TagHelpers;
+using Kendo.Mvc.UI;
 using Microsoft.AspNetCore.Razor.TagHelpers;
 using Xunit;
 
@@ -70,6 +71,22 @@ namespace Tests
             Assert.Contains("\"allowCopy\":false", html);
             Assert.Contains("\"contextMenu\":{\"head\":[{\"name\":\"sortAsc\"}],\"body\":[{\"name\":\"export\",\"icon\":{\"name\":\"file-excel\"},\"command\":\"ExportCommand\"}]}", html);
             Assert.Contains("\"ai\":{\"service\":{\"url\":\"/ai/grid\",\"outputGetter\":getOutput},\"autoClose\":true,\"aiAssistantWindow\":{\"title\":\"Assistant\",\"width\":\"400px\"},\"aiAssistant\":{\"speechToText\":true}}", html);
+        }
+    
+        [Fact]
+        public async Task Toolbar_tag_with_overflow_and_inactive_tools_writes_the_object_form_the_helper_writes()
+        {
+            var viewContext = TagHelperRunner.NewViewContext();
+            var html = await Tag(
+                new GridTagHelper(new KendoHtmlGenerator()) { ViewContext = viewContext, Name = "grid" }, "kendo-grid",
+                Tag(new GridToolbarTagHelper { ShowInactiveTools = true }, "toolbar",
+                    Tag(new GridToolbarButtonTagHelper { Name = "create" }, "toolbar-button"),
+                    Tag(new ToolBarOverflowSettingsTagHelper { Mode = ToolBarOverflowMode.Scroll }, "overflow"))).Run();
+            var helper = ProgramFactory.HtmlHelper(TaskBoardTests.Program).Kendo().Grid<object>().Name("grid")
+                .Toolbar(t => t.Items(i => i.Create()).Overflow(o => o.Mode(ToolBarOverflowMode.Scroll)).ShowInactiveTools(true)).ToHtmlString();
+
+            Assert.Contains("\"toolbar\":{\"items\":[{\"name\":\"create\"}],\"overflow\":{\"mode\":\"scroll\"},\"showInactiveTools\":true}", html);
+            Assert.Contains("\"toolbar\":{\"items\":[{\"name\":\"create\",\"text\":\"Add new record\"}],\"overflow\":{\"mode\":\"scroll\"},\"showInactiveTools\":true}", helper);
         }
     }
 }

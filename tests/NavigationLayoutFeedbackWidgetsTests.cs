@@ -208,6 +208,22 @@ namespace Tests
         }
 
         [Fact]
+        public void Icon_settings_of_badges_group_items_and_toolbar_buttons_are_written_unless_an_icon_name_is_set()
+        {
+            Assert.Equal("{\"badge\":{\"icon\":{\"name\":\"bell\",\"variant\":\"outline\"}}}",
+                Options(Kendo().Button().Name("b").Badge(b => b.Icon(i => i.Name("bell").Variant(global::Kendo.Mvc.IconVariant.Outline))).ToHtmlString()));
+            Assert.Equal("{\"items\":[{\"icon\":{\"name\":\"bold\"},\"badge\":{\"icon\":{\"name\":\"star\"}}},{\"icon\":\"italic\"}]}",
+                Options(Kendo().ButtonGroup().Name("g").Items(i =>
+                {
+                    i.Add().Icon(c => c.Name("bold")).Badge(b => b.Icon(c => c.Name("star")));
+                    i.Add().Icon("italic").Icon(c => c.Name("ignored"));
+                }).ToHtmlString()));
+            Assert.Equal("{\"items\":[{\"type\":\"buttonGroup\",\"buttons\":[{\"text\":\"Left\",\"icon\":{\"name\":\"align-left\"},\"togglable\":true,\"group\":\"align\"}]}]}",
+                Options(Kendo().ToolBar().Name("tb").Items(i => i.Add().Type(CommandType.ButtonGroup)
+                    .Buttons(b => b.Add().Text("Left").Icon(c => c.Name("align-left")).Togglable(true).Group("align"))).ToHtmlString()));
+        }
+
+        [Fact]
         public void Unset_options_and_defaults_are_left_out()
         {
             Assert.Equal("{}", Options(Kendo().Button().Name("b").ToHtmlString()));

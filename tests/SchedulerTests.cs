@@ -43,6 +43,14 @@ namespace Tests
         }
 
         [Fact]
+        public void Scheduler_writes_its_pdf_export_settings()
+        {
+            var html = NewBuilder().Pdf(p => p.FileName("week.pdf").PaperSize("A4").Landscape().Margin("1cm", "1cm", "1cm", "1cm")).ToHtmlString();
+
+            Assert.Contains("\"pdf\":{\"fileName\":\"week.pdf\",\"paperSize\":\"A4\",\"landscape\":true,\"margin\":{\"top\":\"1cm\",\"right\":\"1cm\",\"bottom\":\"1cm\",\"left\":\"1cm\"}}", html);
+        }
+
+        [Fact]
         public void Ajax_data_source_takes_the_scheduler_model_of_the_event_type()
         {
             var builder = NewBuilder().DataSource(d => d.Model(m => m.Id("Title")));
