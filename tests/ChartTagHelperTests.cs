@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text.Encodings.Web;
 using System.Threading.Tasks;
 using Kendo.Mvc;
@@ -32,12 +33,21 @@ namespace Tests
             public TagHelper Helper { get; }
 
             public Tag[] Children { get; }
+
+            /// <summary>
+            /// Further tag helpers Razor runs on the same element after <see cref="Helper"/>.
+            /// </summary>
+            public TagHelper[] Others { get; set; } = new TagHelper[0];
         }
 
         private static async Task<TagHelperOutput> Run(Tag tag, IDictionary<object, object> items)
         {
             var context = new TagHelperContext(tag.Name, new TagHelperAttributeList(), items, tag.Name);
             tag.Helper.Init(context);
+            foreach (var other in tag.Others)
+            {
+                other.Init(context);
+            }
 
             // Razor runs the child content once and hands the cached result to later calls.
             Task<TagHelperContent> childContent = null;
@@ -53,6 +63,10 @@ namespace Tests
             });
 
             await tag.Helper.ProcessAsync(context, output);
+            foreach (var other in tag.Others)
+            {
+                await other.ProcessAsync(context, output);
+            }
 
             return output;
         }
@@ -193,6 +207,71 @@ namespace Tests
                 "{\"close\":onClose,\"dataSource\":\"sales\",\"messages\":{\"export\":\"Save\"},\"state\":{\"categoryField\":\"Month\",\"seriesType\":\"bar\"}}"), wizard);
             Assert.StartsWith("<div data-role=\"chartbreadcrumb\" id=\"crumbs\" name=\"crumbs\"></div>", crumbs);
             Assert.EndsWith(Script("crumbs", "ChartBreadcrumb", "{\"chart\":\"sales\"}"), crumbs);
+        }
+
+        [Fact]
+        public async Task Chart_zoomable_tag_writes_its_enabled_flag()
+        {
+            var off = await Render(new Tag("kendo-chart", new ChartTagHelper(TaskBoardTests.Service<IKendoHtmlGenerator>()) { ViewContext = TaskBoardTests.NewViewContext(), Name = "off" },
+                new Tag("zoomable", new ChartZoomableSettingsTagHelper { Enabled = false },
+                    new Tag("mousewheel", new ChartZoomableMousewheelSettingsTagHelper { Lock = ChartAxisLock.Y }))));
+            var on = await Render(new Tag("kendo-chart", new ChartTagHelper(TaskBoardTests.Service<IKendoHtmlGenerator>()) { ViewContext = TaskBoardTests.NewViewContext(), Name = "on" },
+                new Tag("zoomable", new ChartZoomableSettingsTagHelper { Enabled = true })));
+
+            Assert.EndsWith(Script("off", "Chart", "{\"zoomable\":false}"), off);
+            Assert.EndsWith(Script("on", "Chart", "{\"zoomable\":true}"), on);
+        }
+
+        [Fact]
+        public async Task Child_tags_reach_their_parent_when_another_tag_helper_on_the_parent_element_runs_first()
+        {
+            var chart = new Tag("kendo-chart", new ChartTagHelper(TaskBoardTests.Service<IKendoHtmlGenerator>()) { ViewContext = TaskBoardTests.NewViewContext(), Name = "shared" },
+                new Tag("series", new ChartSeriesTagHelperCollection(),
+                    new Tag("series-item", new ChartSeriesTagHelper { Type = "line" },
+                        new Tag("legend-item", new ChartSeriesLegendItemSettingsTagHelper(),
+                            new Tag("highlight", new ChartSeriesDefaultsLegendItemHighlightSettingsTagHelper(),
+                                new Tag("markers", new ChartSeriesDefaultsLegendItemHighlightMarkersSettingsTagHelper())
+                                { Others = new TagHelper[] { new ChartSeriesLegendItemHighlightMarkersSettingsTagHelper { Background = "red" } } })
+                            { Others = new TagHelper[] { new ChartSeriesLegendItemHighlightSettingsTagHelper() } },
+                            new Tag("markers", new ChartSeriesDefaultsLegendItemMarkersSettingsTagHelper(),
+                                new Tag("border", new ChartSeriesLegendItemMarkersBorderSettingsTagHelper { Color = "blue" }))
+                            { Others = new TagHelper[] { new ChartSeriesLegendItemMarkersSettingsTagHelper() } }),
+                        new Tag("trendline", new ChartSeriesTrendlineSettingsTagHelper { OrderValue = 3 }))),
+                new Tag("panes", new ChartPanesTagHelper(),
+                    new Tag("pane", new SplitterPaneTagHelper(),
+                        new Tag("border", new ChartPaneBorderSettingsTagHelper { Width = 2 }))
+                    { Others = new TagHelper[] { new ChartPaneTagHelper() } }));
+
+            var html = await Render(chart);
+
+            Assert.EndsWith(Script("shared", "Chart",
+                "{\"series\":[{\"type\":\"line\",\"legendItem\":{\"highlight\":{\"markers\":{\"background\":\"red\"}},\"markers\":{\"border\":{\"color\":\"blue\"}}},\"trendline\":{\"order\":3}}]," +
+                "\"panes\":[{\"border\":{\"width\":2}}]}"), html);
+        }
+
+        [Fact]
+        public void Chart_child_tags_are_among_the_children_their_parent_tags_allow()
+        {
+            Assert.Contains(TagName<ChartSeriesDefaultsTooltipBorderSettingsTagHelper>(), Allowed<ChartSeriesDefaultsTooltipSettingsTagHelper>());
+            Assert.Contains(TagName<ChartSeriesDefaultsTooltipPaddingSettingsTagHelper>(), Allowed<ChartSeriesDefaultsTooltipSettingsTagHelper>());
+            Assert.Contains(TagName<ChartPaneDefaultsSettingsTagHelper>(), Allowed<StockChartTagHelper>());
+            Assert.Contains("tooltip-template", Allowed<ChartSeriesDefaultsTooltipSettingsTagHelper>());
+            Assert.Contains("tooltip-template", Allowed<ChartSeriesTooltipSettingsTagHelper>());
+            Assert.Contains("to-template", Allowed<ChartSeriesDefaultsLabelsToSettingsTagHelper>());
+            Assert.Contains("labels-template", Allowed<ChartXAxisLabelsSettingsTagHelper>());
+            Assert.Contains("label-template", Allowed<ChartSeriesDefaultsNotesLabelSettingsTagHelper>());
+            Assert.Contains("label-template", Allowed<ChartXAxisNotesLabelSettingsTagHelper>());
+            Assert.Contains("label-template", Allowed<ChartYAxisNotesLabelSettingsTagHelper>());
+        }
+
+        private static string TagName<T>()
+        {
+            return typeof(T).GetCustomAttributes<HtmlTargetElementAttribute>().First().Tag;
+        }
+
+        private static IEnumerable<string> Allowed<T>()
+        {
+            return typeof(T).GetCustomAttribute<RestrictChildrenAttribute>().ChildTags;
         }
     }
 }

@@ -19,6 +19,15 @@ namespace Kendo.Mvc.TagHelpers
             await base.ProcessAsync(context, output);
         }
 
+        /// <summary>
+        /// In the context items before any tag helper on the same element renders the children.
+        /// </summary>
+        public override void Init(TagHelperContext context)
+        {
+            AddSelfToContext(context);
+            base.Init(context);
+        }
+
         protected override void AddSelfToParent(TagHelperContext context)
         {
             var parentType = typeof(ChartPanesTagHelper);

@@ -9,10 +9,10 @@ using Microsoft.AspNetCore.Razor.TagHelpers;
 namespace Kendo.Mvc.TagHelpers
 {
     /// <summary>
-    /// Children are limited to border, margin and padding. Each child assigns itself to the
+    /// Children are limited to border, margin, padding and to-template. Each child assigns itself to the
     /// matching property here in its own AddSelfToParent.
     /// </summary>
-    [RestrictChildren("border", "margin", "padding")]
+    [RestrictChildren("border", "margin", "padding", "to-template")]
     [HtmlTargetElement("chart-series-defaults-labels-to", ParentTag = "labels", TagStructure = TagStructure.NormalOrSelfClosing)]
     [SuppressTagRendering]
     public class ChartSeriesDefaultsLabelsToSettingsTagHelper : TagHelperChildBase, ITemplateComponent

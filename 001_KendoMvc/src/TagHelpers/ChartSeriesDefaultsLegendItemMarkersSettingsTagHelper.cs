@@ -21,6 +21,15 @@ namespace Kendo.Mvc.TagHelpers
         }
 
         /// <summary>
+        /// In the context items before any tag helper on the same element renders the children.
+        /// </summary>
+        public override void Init(TagHelperContext context)
+        {
+            AddSelfToContext(context);
+            base.Init(context);
+        }
+
+        /// <summary>
         /// Attaches only when the legend-item parent is in context.Items, and a later markers
         /// element replaces an earlier one.
         /// </summary>

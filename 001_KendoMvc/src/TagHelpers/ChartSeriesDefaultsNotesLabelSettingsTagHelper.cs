@@ -14,7 +14,7 @@ namespace Kendo.Mvc.TagHelpers
     /// <summary>
     /// The tag helper for SeriesDefaultsNotesLabel()
     /// </summary>
-    [RestrictChildren("border")]
+    [RestrictChildren("border", "label-template")]
     [HtmlTargetElement("chart-series-defaults-notes-label", ParentTag = "notes", TagStructure = TagStructure.NormalOrSelfClosing)]
     [SuppressTagRendering]
     public class ChartSeriesDefaultsNotesLabelSettingsTagHelper : TagHelperChildBase, ITemplateComponent

@@ -10,7 +10,7 @@ namespace Kendo.Mvc.TagHelpers
     /// <summary>
     /// Border of the default series tooltip. Only the options that are set are written.
     /// </summary>
-    [HtmlTargetElement("border", ParentTag = "tooltip", TagStructure = TagStructure.NormalOrSelfClosing)]
+    [HtmlTargetElement("chart-series-defaults-tooltip-border", ParentTag = "tooltip", TagStructure = TagStructure.NormalOrSelfClosing)]
     [SuppressTagRendering]
     public class ChartSeriesDefaultsTooltipBorderSettingsTagHelper : TagHelperChildBase
     {

@@ -10,7 +10,7 @@ namespace Kendo.Mvc.TagHelpers
     /// <summary>
     /// Padding of the default series tooltip. Only the options that are set are written.
     /// </summary>
-    [HtmlTargetElement("padding", ParentTag = "tooltip", TagStructure = TagStructure.NormalOrSelfClosing)]
+    [HtmlTargetElement("chart-series-defaults-tooltip-padding", ParentTag = "tooltip", TagStructure = TagStructure.NormalOrSelfClosing)]
     [SuppressTagRendering]
     public class ChartSeriesDefaultsTooltipPaddingSettingsTagHelper : TagHelperChildBase
     {

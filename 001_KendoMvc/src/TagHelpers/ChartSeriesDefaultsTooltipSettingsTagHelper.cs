@@ -13,10 +13,10 @@ namespace Kendo.Mvc.TagHelpers
 
     /// <summary>
     /// Razor matches "tooltip" only directly inside "series-defaults". RestrictChildren makes any
-    /// child other than the listed border and padding tags a Razor error.
+    /// child other than the listed border, padding and template tags a Razor error.
     /// </summary>
     [HtmlTargetElement("tooltip", ParentTag = "series-defaults", TagStructure = TagStructure.NormalOrSelfClosing)]
-    [RestrictChildren("chart-series-defaults-tooltip-border", "chart-series-defaults-tooltip-padding")]
+    [RestrictChildren("chart-series-defaults-tooltip-border", "chart-series-defaults-tooltip-padding", "tooltip-template")]
     [SuppressTagRendering]
     public class ChartSeriesDefaultsTooltipSettingsTagHelper : TagHelperChildBase, ITemplateComponent
     {

@@ -32,6 +32,15 @@ namespace Kendo.Mvc.TagHelpers
         }
 
         /// <summary>
+        /// In the context items before any tag helper on the same element renders the children.
+        /// </summary>
+        public override void Init(TagHelperContext context)
+        {
+            AddSelfToContext(context);
+            base.Init(context);
+        }
+
+        /// <summary>
         /// Not bound from a markup attribute. The nested border element sets it when it registers
         /// itself here, and a second border replaces the first.
         /// </summary>

@@ -32,6 +32,15 @@ namespace Kendo.Mvc.TagHelpers
         }
 
         /// <summary>
+        /// In the context items before any tag helper on the same element renders the children.
+        /// </summary>
+        public override void Init(TagHelperContext context)
+        {
+            AddSelfToContext(context);
+            base.Init(context);
+        }
+
+        /// <summary>
         /// Set by the nested markers element, not by an attribute. The last markers element to
         /// register wins.
         /// </summary>

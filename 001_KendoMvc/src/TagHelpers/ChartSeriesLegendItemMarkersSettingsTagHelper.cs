@@ -32,6 +32,15 @@ namespace Kendo.Mvc.TagHelpers
         }
 
         /// <summary>
+        /// In the context items before any tag helper on the same element renders the children.
+        /// </summary>
+        public override void Init(TagHelperContext context)
+        {
+            AddSelfToContext(context);
+            base.Init(context);
+        }
+
+        /// <summary>
         /// Filled by the nested border element, not by an attribute. A later border replaces an
         /// earlier one.
         /// </summary>

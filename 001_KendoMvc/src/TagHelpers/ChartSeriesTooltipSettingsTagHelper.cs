@@ -15,7 +15,7 @@ namespace Kendo.Mvc.TagHelpers
     /// The tag helper for <see cref="ChartSeriesTooltipSettings"/>.
     /// </summary>
     [HtmlTargetElement("tooltip", ParentTag = "series-item", TagStructure = TagStructure.NormalOrSelfClosing)]
-    [RestrictChildren("chart-series-tooltip-border","chart-series-tooltip-padding")]
+    [RestrictChildren("chart-series-tooltip-border","chart-series-tooltip-padding", "tooltip-template")]
     [SuppressTagRendering]
     public class ChartSeriesTooltipSettingsTagHelper : TagHelperChildBase, ITemplateComponent
     {
@@ -29,7 +29,7 @@ namespace Kendo.Mvc.TagHelpers
         public IDictionary<string, string> Templates { get; } = new Dictionary<string, string>();
 
         /// <summary>
-        /// Only the border and padding children are accepted. They fill Border and Padding, which
+        /// Only the border, padding and tooltip-template children are accepted. The first two fill Border and Padding, which
         /// are not bound from attributes.
         /// </summary>
         public ChartSeriesTooltipSettingsTagHelper() { }

@@ -57,10 +57,10 @@ namespace Kendo.Mvc.TagHelpers
         {
 			var settings = SerializeSettings();
             // "order" is added after SerializeSettings, and only when the order attribute was
-            // given. The value written comes from Order.
+            // given.
             if (OrderValue.HasValue)
             {
-                settings["order"] = Order;
+                settings["order"] = OrderValue;
             }
             return settings;
         }

@@ -415,9 +415,13 @@ namespace Kendo.Mvc.TagHelpers
             {
                 var zoomableSettings = Zoomable.Serialize();
 
-                if (zoomableSettings.Any())
+                if (zoomableSettings.Any() && Zoomable.Enabled != false)
                 {
                     settings["zoomable"] = zoomableSettings;
+                }
+                else if (Zoomable.Enabled.HasValue)
+                {
+                    settings["zoomable"] = Zoomable.Enabled;
                 }
             }
 

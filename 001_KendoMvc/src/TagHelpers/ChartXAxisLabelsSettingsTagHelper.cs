@@ -16,7 +16,7 @@ namespace Kendo.Mvc.TagHelpers
     /// Defines the TagHelper which configures the labels of the chart x axis.
     /// </summary>
     [HtmlTargetElement("labels", ParentTag = "x-axis-item", TagStructure = TagStructure.NormalOrSelfClosing)]
-    [RestrictChildren("chart-x-axis-labels-border", "chart-x-axis-labels-date-formats", "chart-x-axis-labels-margin", "chart-x-axis-labels-padding", "chart-x-axis-labels-rotation")]
+    [RestrictChildren("chart-x-axis-labels-border", "chart-x-axis-labels-date-formats", "chart-x-axis-labels-margin", "chart-x-axis-labels-padding", "chart-x-axis-labels-rotation", "labels-template")]
     [SuppressTagRendering]
     public partial class ChartXAxisLabelsSettingsTagHelper : TagHelperChildBase, ITemplateComponent
     {

@@ -12,7 +12,7 @@ namespace Kendo.Mvc.TagHelpers
     /// The tag helper for `ChartXAxisNotesLabelSettings`.
     /// </summary>
     [HtmlTargetElement("chart-x-axis-notes-label", ParentTag = "notes", TagStructure = TagStructure.NormalOrSelfClosing)]
-    [RestrictChildren("border")]
+    [RestrictChildren("border", "label-template")]
     [SuppressTagRendering]
     public class ChartXAxisNotesLabelSettingsTagHelper : TagHelperChildBase, ITemplateComponent
     {

@@ -13,7 +13,7 @@ namespace Kendo.Mvc.TagHelpers
     /// by partial view, or through the Templates dictionary.
     /// </summary>
     [HtmlTargetElement("chart-y-axis-notes-label", ParentTag = "notes", TagStructure = TagStructure.NormalOrSelfClosing)]
-    [RestrictChildren("border")]
+    [RestrictChildren("border", "label-template")]
     [SuppressTagRendering]
     public class ChartYAxisNotesLabelSettingsTagHelper : TagHelperChildBase, ITemplateComponent
     {

@@ -18,7 +18,7 @@ namespace Kendo.Mvc.TagHelpers
     /// Defines the tag helper for Stock Chart.
     /// </summary>
     [HtmlTargetElement("kendo-stockchart")]
-    [RestrictChildren("navigator", "category-axis", "datasource", "series-defaults", "value-axis", "x-axis", "axis-defaults", "chart-area", "chart-legend", "panes", "pannable", "pdf", "plot-area", "series", "chart-title", "tooltip", "zoomable", "messages", "no-data")]
+    [RestrictChildren("navigator", "category-axis", "datasource", "series-defaults", "value-axis", "x-axis", "axis-defaults", "chart-area", "chart-legend", "panes", "pannable", "pdf", "plot-area", "series", "chart-title", "tooltip", "zoomable", "messages", "no-data", "pane-defaults")]
     public class StockChartTagHelper : ChartTagHelper
     {
         public string OnAxisLabelClick { get; set; }
