@@ -250,6 +250,23 @@ namespace Tests
         }
 
         [Fact]
+        public async Task Chart_template_child_tags_reach_the_script()
+        {
+            var chart = new Tag("kendo-chart", new ChartTagHelper(TaskBoardTests.Service<IKendoHtmlGenerator>()) { ViewContext = TaskBoardTests.NewViewContext(), Name = "tpl" },
+                new Tag("series-defaults", new ChartSeriesDefaultsSettingsTagHelper(),
+                    new Tag("tooltip", new ChartSeriesDefaultsTooltipSettingsTagHelper { Templates = { ["tooltip-template"] = "\"T\"" } })),
+                new Tag("x-axis", new ChartXAxisTagHelperCollection(),
+                    new Tag("x-axis-item", new ChartXAxisTagHelper(),
+                        new Tag("labels", new ChartXAxisLabelsSettingsTagHelper { Templates = { ["labels-template"] = "\"L\"" } }))),
+                new Tag("no-data", new ChartNoDataSettingsTagHelper { Templates = { ["no-data-template"] = "\"N\"" } }));
+
+            var html = await Render(chart);
+
+            Assert.EndsWith(Script("tpl", "Chart",
+                "{\"xAxis\":[{\"labels\":{\"template\":\"L\"}}],\"seriesDefaults\":{\"tooltip\":{\"template\":\"T\"}},\"noData\":{\"template\":\"N\"}}"), html);
+        }
+
+        [Fact]
         public void Chart_child_tags_are_among_the_children_their_parent_tags_allow()
         {
             Assert.Contains(TagName<ChartSeriesDefaultsTooltipBorderSettingsTagHelper>(), Allowed<ChartSeriesDefaultsTooltipSettingsTagHelper>());

@@ -23,13 +23,7 @@ namespace Kendo.Mvc.TagHelpers
         }
 
         [HtmlAttributeNotBound]
-        public IDictionary<string, string> Templates
-        {
-            get
-            {
-                return new Dictionary<string, string>();
-            }
-        }
+        public IDictionary<string, string> Templates { get; } = new Dictionary<string, string>();
         
         public override async Task ProcessAsync(TagHelperContext context, TagHelperOutput output)
         {

@@ -47,7 +47,9 @@ namespace Kendo.Mvc.TagHelpers
 
         public Dictionary<string, object> Serialize()
         {
-            return SerializeSettings();
+            var settings = SerializeSettings();
+            settings.Merge(SerializeTemplates());
+            return settings;
         }
 
         #region Properties

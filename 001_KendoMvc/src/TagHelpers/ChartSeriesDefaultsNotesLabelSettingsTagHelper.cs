@@ -66,7 +66,9 @@ namespace Kendo.Mvc.TagHelpers
         /// </summary>
         public Dictionary<string, object> Serialize()
         {
-            return SerializeSettings();
+            var settings = SerializeSettings();
+            settings.Merge(SerializeTemplates());
+            return settings;
         }
 
         /// <summary>

@@ -57,7 +57,9 @@ namespace Kendo.Mvc.TagHelpers
 
         public Dictionary<string, object> Serialize()
         {
-            return SerializeSettings();
+            var settings = SerializeSettings();
+            settings.Merge(SerializeTemplates());
+            return settings;
         }
     
         public System.String Background { get; set; }

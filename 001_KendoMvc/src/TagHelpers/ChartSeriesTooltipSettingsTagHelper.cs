@@ -58,7 +58,9 @@ namespace Kendo.Mvc.TagHelpers
         /// <returns>A dictionary with the serialized settings.</returns>
         public Dictionary<string, object> Serialize()
         {
-			return SerializeSettings();
+			var settings = SerializeSettings();
+			settings.Merge(SerializeTemplates());
+			return settings;
         }
 
 		#region Properties

@@ -21,6 +21,7 @@ namespace Kendo.Mvc.TagHelpers
             var result = SerializeSettings();
             if (Visual?.HasValue() == true)
                 result["visual"] = CreateHandler(Visual);
+            result.Merge(SerializeTemplates());
             return result;
         }
     }

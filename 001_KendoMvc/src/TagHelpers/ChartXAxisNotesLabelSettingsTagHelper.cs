@@ -61,7 +61,9 @@ namespace Kendo.Mvc.TagHelpers
         /// <returns>A serialized object ready to be converted to JSON.</returns>
         public Dictionary<string, object> Serialize()
         {
-            return SerializeSettings();
+            var settings = SerializeSettings();
+            settings.Merge(SerializeTemplates());
+            return settings;
         }
 
         /// <summary>
@@ -218,8 +220,8 @@ namespace Kendo.Mvc.TagHelpers
         /// <returns>A serialized object ready to be converted to JSON.</returns>
         public Dictionary<string, object> SerializeTemplates()
         {
-            // This is separate from Serialize, so the label template is not part of
-            // SerializeSettings output. When no entry exists, the result is empty.
+            // This is separate from SerializeSettings; Serialize merges it in. When no entry
+            // exists, the result is empty.
             var result = new Dictionary<string, object>();
 
             if (Templates.TryGetValue(TemplateName, out var template))

@@ -126,8 +126,6 @@ namespace Kendo.Mvc.TagHelpers
 
             if (Label != null)
             {
-                // Only Serialize is used here, so the label's SerializeTemplates output is not
-                // included.
                 var serializedChildSettings = Label.Serialize();
                 if (serializedChildSettings.Any())
                 {

@@ -40,7 +40,9 @@ namespace Kendo.Mvc.TagHelpers
         }
         public Dictionary<string, object> Serialize()
         {
-            return SerializeSettings();
+            var settings = SerializeSettings();
+            settings.Merge(SerializeTemplates());
+            return settings;
         }
 
         public string Background { get; set; }
