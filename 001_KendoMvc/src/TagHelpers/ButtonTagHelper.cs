@@ -156,6 +156,10 @@ namespace Kendo.Mvc.TagHelpers
                 {
                     settings["badge"] = badge;
                 }
+                else if (Badge.Enabled.HasValue)
+                {
+                    settings["badge"] = Badge.Enabled;
+                }
             }
 
             if (EndIcon.HasValue())

@@ -199,7 +199,11 @@ namespace Kendo.Mvc.TagHelpers
             if (Animation != null)
             {
                 var animation = Animation.Serialize();
-                if (animation.Any())
+                if (Animation.Enabled == false)
+                {
+                    settings["animation"] = false;
+                }
+                else if (animation.Any())
                 {
                     settings["animation"] = animation;
                 }

@@ -139,7 +139,15 @@ namespace Kendo.Mvc.TagHelpers
             AddChild(settings, "connectionDefaults", ConnectionDefaults?.Serialize());
             AddEditable(settings, Editable?.Serialize(), Editable?.Enabled);
             AddChild(settings, "selectable", Selectable?.Serialize());
+            if (Selectable?.Enabled == false || (Selectable?.Enabled == true && !settings.ContainsKey("selectable")))
+            {
+                settings["selectable"] = Selectable.Enabled;
+            }
             AddChild(settings, "tooltip", Tooltip?.Serialize());
+            if (Tooltip?.Enabled == false || (Tooltip?.Enabled == true && !settings.ContainsKey("tooltip")))
+            {
+                settings["tooltip"] = Tooltip.Enabled;
+            }
             AddChild(settings, "accessibility", Accessibility?.Serialize());
             AddChild(settings, "navigatable", Navigatable?.Serialize());
             if (AutoBind.HasValue)

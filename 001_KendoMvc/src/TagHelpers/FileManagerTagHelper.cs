@@ -128,6 +128,11 @@ namespace Kendo.Mvc.TagHelpers
                 settings[group.Key] = group.Value;
             }
 
+            if (!settings.ContainsKey("toolbar") && Toolbar?.Enabled != null)
+            {
+                settings["toolbar"] = Toolbar.Enabled;
+            }
+
             return settings;
         }
     }

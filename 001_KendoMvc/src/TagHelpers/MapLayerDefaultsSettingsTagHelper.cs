@@ -26,6 +26,9 @@ namespace Kendo.Mvc.TagHelpers
         [HtmlAttributeNotBound]
         public MapLayerDefaultsTileSettingsTagHelper Tile { get; set; }
 
+        [HtmlAttributeNotBound]
+        public MapMarkerTagHelper Marker { get; set; }
+
         public double? TileSize { get; set; }
 
         protected override void AddSelfToParent(TagHelperContext context)
@@ -49,6 +52,7 @@ namespace Kendo.Mvc.TagHelpers
             Add(settings, "bubble", Bubble?.Serialize());
             Add(settings, "shape", Shape?.Serialize());
             Add(settings, "tile", Tile?.Serialize());
+            Add(settings, "marker", Marker?.Serialize());
 
             return settings;
         }

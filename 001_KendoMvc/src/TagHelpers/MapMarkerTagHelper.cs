@@ -45,9 +45,8 @@ namespace Kendo.Mvc.TagHelpers
         }
 
         /// <summary>
-        /// Only a MapMarkersTagHelper entry in the context items receives the marker, even though
-        /// the tag may also sit under layer-defaults; with no such entry, this method adds the
-        /// marker nowhere.
+        /// A MapMarkersTagHelper entry in the context items receives the marker; under
+        /// layer-defaults it becomes the defaults' marker.
         /// </summary>
         protected override void AddSelfToParent(TagHelperContext context)
         {
@@ -56,6 +55,10 @@ namespace Kendo.Mvc.TagHelpers
             {
                 MapMarkersTagHelper parent = context.Items[key] as MapMarkersTagHelper;
                 parent.Add(this);
+            }
+            else if (context.Items.ContainsKey(typeof(MapLayerDefaultsSettingsTagHelper)))
+            {
+                (context.Items[typeof(MapLayerDefaultsSettingsTagHelper)] as MapLayerDefaultsSettingsTagHelper).Marker = this;
             }
         }
 

@@ -145,6 +145,10 @@ namespace Kendo.Mvc.TagHelpers
                 {
                     settings["openOnClick"] = openOnClick;
                 }
+                else if (OpenOnClick.Enabled.HasValue)
+                {
+                    settings["openOnClick"] = OpenOnClick.Enabled;
+                }
             }
 
             if (Scrollable != null)
@@ -153,6 +157,10 @@ namespace Kendo.Mvc.TagHelpers
                 if (scrollable.Any())
                 {
                     settings["scrollable"] = scrollable;
+                }
+                else if (Scrollable.Enabled.HasValue)
+                {
+                    settings["scrollable"] = Scrollable.Enabled;
                 }
             }
 

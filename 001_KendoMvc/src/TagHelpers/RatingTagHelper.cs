@@ -124,6 +124,10 @@ namespace Kendo.Mvc.TagHelpers
                 {
                     settings["label"] = label;
                 }
+                else if (Label.Enabled.HasValue)
+                {
+                    settings["label"] = Label.Enabled;
+                }
             }
 
             if (Value.HasValue)

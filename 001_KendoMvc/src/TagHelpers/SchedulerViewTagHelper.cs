@@ -74,6 +74,10 @@ namespace Kendo.Mvc.TagHelpers
             {
                 settings["editable"] = editable;
             }
+            else if (Editable?.Enabled != null)
+            {
+                settings["editable"] = Editable.Enabled;
+            }
 
             var group = Group?.Serialize();
             if (group != null && group.Any())

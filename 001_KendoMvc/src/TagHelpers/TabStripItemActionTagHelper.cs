@@ -92,6 +92,9 @@ namespace Kendo.Mvc.TagHelpers
         {
             await base.ProcessAsync(context, output);
 
+            context.Items[GetType()] = this;
+            await output.GetChildContentAsync();
+
             // The rendered tag is always a button with an explicit end tag, so a self-closing
             // source tag still yields a container for the icon markup.
             output.TagName = "button";

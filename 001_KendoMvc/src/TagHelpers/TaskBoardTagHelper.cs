@@ -149,7 +149,11 @@ namespace Kendo.Mvc.TagHelpers
                 settings["editable"] = Editable.Serialize();
             }
 
-            if (PreviewPane != null)
+            if (PreviewPane?.Enabled == false)
+            {
+                settings["previewPane"] = false;
+            }
+            else if (PreviewPane != null)
             {
                 settings["previewPane"] = PreviewPane.Serialize();
             }
@@ -166,6 +170,10 @@ namespace Kendo.Mvc.TagHelpers
                 if (toolbar.Any())
                 {
                     settings["toolbar"] = toolbar;
+                }
+                else if (Toolbar.Enabled.HasValue)
+                {
+                    settings["toolbar"] = Toolbar.Enabled;
                 }
             }
 

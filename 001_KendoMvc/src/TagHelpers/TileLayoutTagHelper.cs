@@ -143,6 +143,10 @@ namespace Kendo.Mvc.TagHelpers
                 {
                     settings["reorderable"] = reorderableJson;
                 }
+                else if (Reorderable.Enabled.HasValue)
+                {
+                    settings["reorderable"] = Reorderable.Enabled;
+                }
             }
 
             if (Containers != null && Containers.Any())

@@ -88,6 +88,11 @@ namespace Kendo.Mvc.UI
                 settings["fill"] = Fill.Value.Serialize();
             }
 
+            if (ThemeColor.HasValue)
+            {
+                settings["themeColor"] = ThemeColor.Value.Serialize();
+            }
+
             if (Text.HasValue())
             {
                 settings["text"] = Text;
