@@ -323,5 +323,35 @@ namespace Tests
             Assert.Contains("\"editable\":{\"drag\":false,\"resize\":{\"handles\":{\"stroke\":{\"color\":\"red\"},\"width\":8}}," +
                 "\"tools\":[{\"name\":\"rotateClockwise\",\"step\":45},{\"buttons\":[{\"text\":\"A\"}],\"type\":\"buttonGroup\"}]}", html);
         }
+    
+
+        [Fact]
+        public async Task Diagram_selectable_and_tooltip_tags_send_enabled_alone_and_map_marker_under_layer_defaults_is_the_default_marker()
+        {
+            var diagram = new TagHelperRunner
+            {
+                Helper = new DiagramTagHelper(Generator()) { ViewContext = NewViewContext(), Name = "flow" }, Tag = "kendo-diagram",
+                Children = new[]
+                {
+                    new TagHelperRunner { Helper = new DiagramSelectableSettingsTagHelper { Enabled = false }, Tag = "selectable" },
+                    new TagHelperRunner { Helper = new DiagramTooltipSettingsTagHelper { Enabled = true }, Tag = "tooltip" }
+                }
+            };
+            var map = new TagHelperRunner
+            {
+                Helper = new MapTagHelper(Generator()) { ViewContext = NewViewContext(), Name = "map" }, Tag = "kendo-map",
+                Children = new[]
+                {
+                    new TagHelperRunner
+                    {
+                        Helper = new MapLayerDefaultsSettingsTagHelper(), Tag = "layer-defaults",
+                        Children = new[] { new TagHelperRunner { Helper = new MapMarkerTagHelper { Shape = MapMarkersShape.Pin }, Tag = "map-marker" } }
+                    }
+                }
+            };
+
+            Assert.Contains("\"selectable\":false,\"tooltip\":true", await diagram.Run());
+            Assert.Contains("\"layerDefaults\":{\"marker\":{\"shape\":\"pin\"}}", await map.Run());
+        }
     }
 }

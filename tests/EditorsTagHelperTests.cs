@@ -102,6 +102,16 @@ namespace Tests
             Assert.Contains("kendoRating({});", html);
         }
 
+        [Fact]
+        public async Task Rating_label_and_datetimepicker_animation_send_enabled_false()
+        {
+            var rating = await Render(new RatingTagHelper(new KendoHtmlGenerator()) { ViewContext = NewViewContext(), Name = "stars" }, "kendo-rating", new RatingLabelSettingsTagHelper { Enabled = false });
+            var picker = await Render(new DateTimePickerTagHelper(new KendoHtmlGenerator()) { ViewContext = NewViewContext(), Name = "at" }, "kendo-datetimepicker", new DateTimePickerAnimationSettingsTagHelper { Enabled = false });
+
+            Assert.Contains("kendoRating({\"label\":false});", rating);
+            Assert.Contains("kendoDateTimePicker({\"animation\":false});", picker);
+        }
+
         private static TagHelperRunner Tag(TagHelper helper, string tag, params TagHelperRunner[] children)
         {
             return new TagHelperRunner { Helper = helper, Tag = tag, Children = children };

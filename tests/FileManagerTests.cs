@@ -58,6 +58,16 @@ namespace Tests
         }
 
         [Fact]
+        public async Task File_manager_toolbar_tag_switched_off_sends_false()
+        {
+            var tagHelper = new FileManagerTagHelper(TaskBoardTests.Service<IKendoHtmlGenerator>()) { ViewContext = TaskBoardTests.NewViewContext(), Name = "files" };
+
+            var html = await TaskBoardTests.Render(tagHelper, "kendo-filemanager", TaskBoardTests.T(new FileManagerToolbarSettingsTagHelper { Enabled = false }));
+
+            Assert.Contains("kendoFileManager({\"toolbar\":false})", html);
+        }
+
+        [Fact]
         public void Context_menu_and_breadcrumb_write_their_items_and_icons()
         {
             var html = NewBuilder()

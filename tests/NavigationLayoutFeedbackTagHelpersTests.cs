@@ -290,6 +290,34 @@ namespace Tests
             Assert.Contains("\"dataSource\":[{\"text\":\"Open\",\"url\":\"/open\"},{\"text\":\"Help\",\"enabled\":false}]", nested);
         }
 
+        [Fact]
+        public async Task Enabled_alone_on_a_settings_tag_is_sent_as_the_option_itself()
+        {
+            var menu = await Render(new Tag("kendo-menu", new MenuTagHelper(Gen) { ViewContext = NewViewContext(), Name = "m" }, null,
+                new Tag("open-on-click", new MenuOpenOnClickSettingsTagHelper { Enabled = true }),
+                new Tag("scrollable", new MenuScrollableSettingsTagHelper { Enabled = false })));
+            var button = await Render(new Tag("kendo-button", new ButtonTagHelper(Gen) { ViewContext = NewViewContext(), Name = "b" }, "B",
+                new Tag("badge", new ButtonBadgeSettingsTagHelper { Enabled = true })));
+            var tiles = await Render(new Tag("kendo-tilelayout", new TileLayoutTagHelper(Gen) { ViewContext = NewViewContext(), Name = "t" }, null,
+                new Tag("reorderable", new TileLayoutReorderableSettingsTagHelper { Enabled = true })));
+
+            Assert.Contains("({\"openOnClick\":true,\"scrollable\":false})", menu);
+            Assert.Contains("({\"badge\":true})", button);
+            Assert.Contains("({\"reorderable\":true})", tiles);
+        }
+
+        [Fact]
+        public async Task TabStrip_item_action_takes_its_icon_from_the_icon_tag()
+        {
+            var viewContext = NewViewContext();
+            var icons = viewContext.HttpContext.RequestServices.GetRequiredService<IIconBuilder>();
+
+            var html = await Render(new Tag("tabstrip-item-action", new TabStripItemActionTagHelper(icons), null,
+                new Tag("icon", new TabStripItemActionIconSettingsTagHelper { Name = "pin" })));
+
+            Assert.Contains("<span class=\"k-icon k-font-icon pin\"></span>", html);
+        }
+
         private static KendoHtmlGenerator Gen => new KendoHtmlGenerator();
 
         private static T W<T>(T helper) where T : TagHelperBase

@@ -146,6 +146,14 @@ namespace Tests
         }
 
         [Fact]
+        public void ButtonGroup_item_badge_sends_its_theme_color()
+        {
+            var html = Kendo().ButtonGroup().Name("g").Items(i => i.Add().Text("B").Badge(b => b.Text("1").ThemeColor(BadgeColor.Error))).ToHtmlString();
+
+            Assert.Contains("\"badge\":{\"themeColor\":\"error\",\"text\":\"1\"}", html);
+        }
+
+        [Fact]
         public void Stack_and_grid_layouts_are_styled_elements_holding_their_items()
         {
             Assert.Equal("<div id=\"sl\" style=\"\" class=\"k-stack-layout k-justify-content-stretch k-align-items-stretch k-vstack\"><p>1</p></div>",

@@ -78,6 +78,18 @@ namespace Tests
         }
 
         [Fact]
+        public async Task Scheduler_view_editable_tag_switched_off_sends_false()
+        {
+            var tagHelper = new SchedulerTagHelper(TaskBoardTests.Service<IKendoHtmlGenerator>()) { ViewContext = TaskBoardTests.NewViewContext(), Name = "scheduler" };
+
+            var html = await TaskBoardTests.Render(tagHelper, "kendo-scheduler",
+                TaskBoardTests.T(new SchedulerViewsTagHelper(),
+                    TaskBoardTests.T(new SchedulerViewTagHelper { Type = "day" }, TaskBoardTests.T(new SchedulerViewEditableSettingsTagHelper { Enabled = false }))));
+
+            Assert.Contains("\"views\":[{\"type\":\"day\",\"editable\":false}]", html);
+        }
+
+        [Fact]
         public void Messages_write_only_the_texts_that_are_set()
         {
             var html = NewBuilder()

@@ -210,6 +210,16 @@ namespace Tests
         }
 
         [Fact]
+        public async Task Preview_pane_and_toolbar_tags_switched_off_send_false()
+        {
+            var tagHelper = new TaskBoardTagHelper(Service<IKendoHtmlGenerator>()) { ViewContext = NewViewContext(), Name = "board" };
+
+            var html = await Render(tagHelper, "kendo-taskboard", T(new TaskBoardPreviewPaneSettingsTagHelper { Enabled = false }), T(new TaskBoardToolbarSettingsTagHelper { Enabled = false }));
+
+            Assert.Contains("\"previewPane\":false,\"toolbar\":false", html);
+        }
+
+        [Fact]
         public void Editing_writes_its_buttons_and_form_or_false_when_switched_off()
         {
             var html = NewBuilder()
