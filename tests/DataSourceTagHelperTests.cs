@@ -120,11 +120,11 @@ namespace Tests
                             {
                                 Name = "model",
                                 Helpers = new TagHelper[] { new DataSourceSchemaModelSettingsTagHelper { Id = "Id" } },
-                                Children = new[] { new Tag { Name = "fields", Helpers = new TagHelper[0], Children = new[] { new Tag { Name = "field", Helpers = new TagHelper[] { new DataSourceSchemaModelFieldTagHelper { Name = "Id", Type = "number", Editable = false } } } } } },
+                                Children = new[] { new Tag { Name = "fields", Helpers = new TagHelper[] { new DataSourceSchemaModelFieldsTagHelper() }, Children = new[] { new Tag { Name = "field", Helpers = new TagHelper[] { new DataSourceSchemaModelFieldTagHelper { Name = "Id", Type = "number", Editable = false } } } } } },
                             },
                         },
                     },
-                    new Tag { Name = "sorts", Helpers = new TagHelper[0], Children = new[] { new Tag { Name = "sort", Helpers = new TagHelper[] { new DataSourceSortTagHelper { Field = "Name", Direction = "desc" } } } } },
+                    new Tag { Name = "sorts", Helpers = new TagHelper[] { new DataSourceSortsTagHelper() }, Children = new[] { new Tag { Name = "sort", Helpers = new TagHelper[] { new DataSourceSortTagHelper { Field = "Name", Direction = "desc" } } } } },
                 },
             }, new Dictionary<object, object>());
 
@@ -133,6 +133,17 @@ namespace Tests
             Assert.Contains("\"transport\":{\"read\":{\"url\":\"/Products/Read\",\"type\":\"POST\"}}", html);
             Assert.Contains("\"schema\":{\"errors\":\"Errors\",\"model\":{\"id\":\"Id\",\"fields\":{\"Id\":{\"type\":\"number\",\"editable\":false}}}}", html);
             Assert.Contains("\"sort\":[{\"field\":\"Name\",\"dir\":\"desc\"}]", html);
+        }
+
+        [Fact]
+        public void Every_parent_tag_a_tag_helper_names_is_a_tag_some_tag_helper_targets()
+        {
+            // Razor binds a child tag only under a parent element that a tag helper targets.
+            var targets = typeof(DataSourceTagHelper).Assembly.GetTypes()
+                .SelectMany(t => t.GetCustomAttributes(typeof(HtmlTargetElementAttribute), false).Cast<HtmlTargetElementAttribute>()).ToList();
+            var tags = targets.Select(a => a.Tag).ToHashSet();
+
+            Assert.Empty(targets.Where(a => a.ParentTag != null && !tags.Contains(a.ParentTag)).Select(a => a.Tag + " under " + a.ParentTag));
         }
 
         [Fact]
