@@ -7,19 +7,17 @@ namespace Kendo.Mvc.UI
     /// </summary>
     public class ChartHeatMapSeries<T> : ChartSeriesBase<T>, IHeatMapSeries where T : class
     {
-        public IEnumerable Data { get; set; }
-
         public string xField { get; set; }
 
         public string yField { get; set; }
-
-        public string Field { get; set; }
 
         public ChartMarkers Markers { get; set; } = new ChartMarkers();
 
         public ChartHeatMapLabels Labels { get; set; } = new ChartHeatMapLabels();
 
         public string PatternField { get; set; }
+
+        public ChartSeriesPatternSettings Pattern { get; set; } = new ChartSeriesPatternSettings();
 
         public override IChartSerializer CreateSerializer()
         {
