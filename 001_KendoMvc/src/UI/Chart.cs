@@ -60,6 +60,8 @@ namespace Kendo.Mvc.UI
 
         public ChartPaneDefaults PaneDefaults { get; } = new ChartPaneDefaults();
 
+        public ChartAxisDefaultsSettings<T> AxisDefaults { get; } = new ChartAxisDefaultsSettings<T>();
+
         public ChartArea ChartArea { get; private set; }
 
         public ChartTitle Title { get; private set; }
@@ -127,6 +129,7 @@ namespace Kendo.Mvc.UI
             SerializeItems("panes", Panes.Select(pane => pane.Serialize()), result);
 
             SerializeData("paneDefaults", PaneDefaults.SerializeSettings(), result);
+            SerializeData("axisDefaults", AxisDefaults.Serialize(), result);
             SerializeData("legend", Legend.Serialize(), result);
             SerializeData("chartArea", ChartArea.Serialize(), result);
             SerializeData("title", Title.CreateSerializer().Serialize(), result);

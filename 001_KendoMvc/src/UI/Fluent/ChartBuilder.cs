@@ -71,6 +71,14 @@ namespace Kendo.Mvc.UI.Fluent
             return this;
         }
 
+        /// <summary>Default options of all the chart's axes.</summary>
+        public ChartBuilder<T> AxisDefaults(Action<ChartAxisDefaultsSettingsBuilder<T>> configurator)
+        {
+            Component.AxisDefaults.Chart = Component;
+            configurator(new ChartAxisDefaultsSettingsBuilder<T>(Component.AxisDefaults));
+            return this;
+        }
+
         public ChartBuilder<T> Legend(Action<ChartLegendSettingsBuilder<T>> configurator)
         {
             configurator(new ChartLegendSettingsBuilder<T>(Component.Legend));
