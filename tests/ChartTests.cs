@@ -496,5 +496,38 @@ namespace Tests
 
             Assert.Contains("\"series\":[{\"type\":\"heatmap\",\"data\":[]},{\"type\":\"pyramid\",\"field\":\"Amount\"}]", html);
         }
+
+        [Fact]
+        public void Axis_defaults_write_their_nested_line_title_crosshair_labels_and_plot_bands()
+        {
+            var html = Kendo().Chart<Sale>()
+                .Name("defaults")
+                .AxisDefaults(axes => axes
+                    .Line(line => line.Color("#888").Width(2))
+                    .Title(title => title.Text("Units").Border(border => border.Color("#000").DashType(ChartDashType.Dash)))
+                    .Crosshair(crosshair => crosshair.Visible(true).Tooltip(tooltip => tooltip.TemplateId("tip").Padding(padding => padding.Top(2).Left(3))))
+                    .Labels(labels => labels.Rotation(rotation => rotation.Angle(45).Align(ChartAxisLabelRotationAlignment.Center)))
+                    .PlotBands(bands =>
+                    {
+                        bands.Add().From(0).To(5).Color("#eee");
+                        bands.Add().From(10).To(12).Opacity(0.5);
+                    }))
+                .ToHtmlString();
+
+            Assert.Equal("<div id=\"defaults\"></div>" + Script("defaults", "Chart",
+                "{\"axisDefaults\":{\"crosshair\":{\"tooltip\":{\"padding\":{\"left\":3,\"top\":2},\"template\":jQuery('#tip').html()},\"visible\":true}," +
+                "\"labels\":{\"rotation\":{\"angle\":45,\"align\":\"center\"}},\"line\":{\"color\":\"#888\",\"width\":2}," +
+                "\"plotBands\":[{\"color\":\"#eee\",\"from\":0,\"to\":5},{\"from\":10,\"opacity\":0.5,\"to\":12}]," +
+                "\"title\":{\"border\":{\"color\":\"#000\",\"dashType\":\"dash\"},\"text\":\"Units\"}}}"), html);
+        }
+
+        [Fact]
+        public void Axis_defaults_with_only_empty_groups_leave_the_key_out()
+        {
+            var chart = Kendo().Chart<Sale>()
+                .AxisDefaults(axes => axes.Line(line => { }).Labels(labels => labels.Margin(margin => { })).PlotBands(bands => { }));
+
+            Assert.False(chart.Component.Serialize().ContainsKey("axisDefaults"));
+        }
     }
 }
