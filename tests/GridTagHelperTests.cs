@@ -88,5 +88,15 @@ namespace Tests
             Assert.Contains("\"toolbar\":{\"items\":[{\"name\":\"create\"}],\"overflow\":{\"mode\":\"scroll\"},\"showInactiveTools\":true}", html);
             Assert.Contains("\"toolbar\":{\"items\":[{\"name\":\"create\",\"text\":\"Add new record\"}],\"overflow\":{\"mode\":\"scroll\"},\"showInactiveTools\":true}", helper);
         }
+    
+        [Fact]
+        public async Task Toolbar_tag_template_id_writes_the_template_read_from_the_page()
+        {
+            var html = await Tag(
+                new GridTagHelper(new KendoHtmlGenerator()) { ViewContext = TagHelperRunner.NewViewContext(), Name = "grid" }, "kendo-grid",
+                Tag(new GridToolbarTagHelper { ClientTemplateId = "bar" }, "toolbar")).Run();
+
+            Assert.Contains("\"toolbar\":kendo.template(jQuery('#bar').html())", html);
+        }
     }
 }

@@ -155,6 +155,10 @@ namespace Kendo.Mvc.TagHelpers
                 {
                     settings["toolbar"] = Toolbar.ClientTemplate;
                 }
+                else if (Toolbar.ClientTemplateId.HasValue())
+                {
+                    settings["toolbar"] = CreateHandler(string.Format("kendo.template(jQuery('#{0}').html())", Toolbar.ClientTemplateId));
+                }
                 else if (toolbar.Any())
                 {
                     // As the HTML helper writes it: the buttons alone as an array; with overflow
