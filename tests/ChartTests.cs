@@ -215,6 +215,22 @@ namespace Tests
         }
 
         [Fact]
+        public void Stock_chart_navigator_writes_its_category_axis()
+        {
+            var html = Kendo().StockChart<Sale>()
+                .Name("stock")
+                .Navigator(navigator => navigator.CategoryAxis(axis => axis
+                    .Labels(labels => labels.DateFormats(formats => formats.Days("M/d")).Padding(padding => padding.Top(4)))
+                    .MajorGridLines(lines => lines.Visible(false))
+                    .Notes(notes => notes.Position("bottom").Label(label => label.TemplateId("note").Border(border => border.Width(2))))))
+                .ToHtmlString();
+
+            Assert.Contains("{\"navigator\":{\"categoryAxis\":{\"labels\":{\"dateFormats\":{\"days\":\"M/d\"},\"padding\":{\"top\":4}}," +
+                "\"majorGridLines\":{\"visible\":false}," +
+                "\"notes\":{\"position\":\"bottom\",\"label\":{\"border\":{\"width\":2},\"template\":jQuery('#note').html()}}}}", html);
+        }
+
+        [Fact]
         public void Category_axis_writes_only_the_base_unit_steps_that_are_set()
         {
             var chart = Kendo().Chart<Sale>();
@@ -227,6 +243,39 @@ namespace Tests
             var steps = (System.Collections.Generic.IDictionary<string, object>)axisJson["autoBaseUnitSteps"];
             Assert.Equal(new[] { "days", "months" }, steps.Keys);
             Assert.Equal(new[] { 1, 3 }, steps["days"]);
+        }
+
+        [Fact]
+        public void Category_axis_writes_its_crosshair_range_labels_highlight_and_select()
+        {
+            var html = Kendo().Chart<Sale>()
+                .Name("chart")
+                .CategoryAxis(axis => axis
+                    .Field("Month")
+                    .Crosshair(crosshair => crosshair.Visible(true).Tooltip(tooltip => tooltip.TemplateId("tip").Padding(padding => padding.Left(2))))
+                    .RangeLabels(labels => labels.Rotation("auto").Margin(margin => margin.Top(3)))
+                    .Highlight(highlight => highlight.Color("red").Border(border => border.Width(1)))
+                    .Select(select => select.From("Jan").Mousewheel(wheel => wheel.Enabled(false))))
+                .ToHtmlString();
+
+            Assert.Contains("\"categoryAxis\":[{\"field\":\"Month\"," +
+                "\"crosshair\":{\"tooltip\":{\"padding\":{\"left\":2},\"template\":jQuery('#tip').html()},\"visible\":true}," +
+                "\"rangeLabels\":{\"margin\":{\"top\":3},\"rotation\":\"auto\"}," +
+                "\"highlight\":{\"border\":{\"width\":1},\"color\":\"red\"}," +
+                "\"select\":{\"from\":\"Jan\",\"mousewheel\":false}}]", html);
+        }
+
+        [Fact]
+        public void Category_axis_labels_format_and_border_share_the_labels_object()
+        {
+            var chart = Kendo().Chart<Sale>();
+
+            chart.CategoryAxis(axis => axis.LabelsFormat("{0:d}").LabelsBorder(border => border.Color("blue")));
+
+            var axisJson = ((System.Collections.Generic.List<System.Collections.Generic.IDictionary<string, object>>)chart.Component.Serialize()["categoryAxis"])[0];
+            var labels = (System.Collections.Generic.IDictionary<string, object>)axisJson["labels"];
+            Assert.Equal("{0:d}", labels["format"]);
+            Assert.Equal("blue", ((System.Collections.Generic.IDictionary<string, object>)labels["border"])["color"]);
         }
 
         [Fact]

@@ -32,6 +32,21 @@ namespace Kendo.Mvc.UI
 
         public ChartAxisBaseUnitSteps AutoBaseUnitSteps { get; } = new ChartAxisBaseUnitSteps();
 
+        public ChartCategoryAxisLabelsBorderSettings<T> LabelsBorder { get; } = new ChartCategoryAxisLabelsBorderSettings<T>();
+
+        public ChartCategoryAxisCrosshairSettings<T> Crosshair { get; } = new ChartCategoryAxisCrosshairSettings<T>();
+
+        public ChartCategoryAxisRangeLabelsSettings<T> RangeLabels { get; } = new ChartCategoryAxisRangeLabelsSettings<T>();
+
+        public ChartCategoryAxisHighlightSettings Highlight { get; } = new ChartCategoryAxisHighlightSettings();
+
+        public ChartCategoryAxisSelectSettings<T> Select { get; } = new ChartCategoryAxisSelectSettings<T>();
+
+        /// <summary>
+        /// The chart of the axis; its settings read the template id prefix from it.
+        /// </summary>
+        public Chart<T> Chart { get; set; }
+
         public IDictionary<string, object> Serialize()
         {
             var result = new Dictionary<string, object>();
@@ -61,9 +76,21 @@ namespace Kendo.Mvc.UI
                 result["baseUnit"] = BaseUnit;
             }
 
+            var labels = new Dictionary<string, object>();
             if (LabelsFormat.HasValue())
             {
-                result["labels"] = new Dictionary<string, object> { { "format", LabelsFormat } };
+                labels["format"] = LabelsFormat;
+            }
+
+            var labelsBorder = LabelsBorder.Serialize();
+            if (labelsBorder.Any())
+            {
+                labels["border"] = labelsBorder;
+            }
+
+            if (labels.Any())
+            {
+                result["labels"] = labels;
             }
 
             if (Reverse.HasValue)
@@ -91,6 +118,30 @@ namespace Kendo.Mvc.UI
             if (title.Any())
             {
                 result["title"] = title;
+            }
+
+            var crosshair = Crosshair.Serialize();
+            if (crosshair.Any())
+            {
+                result["crosshair"] = crosshair;
+            }
+
+            var rangeLabels = RangeLabels.Serialize();
+            if (rangeLabels.Any())
+            {
+                result["rangeLabels"] = rangeLabels;
+            }
+
+            var highlight = Highlight.Serialize();
+            if (highlight.Any())
+            {
+                result["highlight"] = highlight;
+            }
+
+            var select = Select.Serialize();
+            if (select.Any())
+            {
+                result["select"] = select;
             }
 
             return result;

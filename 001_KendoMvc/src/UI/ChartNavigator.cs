@@ -34,6 +34,8 @@ namespace Kendo.Mvc.UI
 
         public ChartNavigatorHint Hint { get; } = new ChartNavigatorHint();
 
+        public StockChartNavigatorCategoryAxisSettings<T> CategoryAxis { get; } = new StockChartNavigatorCategoryAxisSettings<T>();
+
         public IChartSerializer CreateSerializer()
         {
             return new ChartNavigatorSerializer<T>(this);

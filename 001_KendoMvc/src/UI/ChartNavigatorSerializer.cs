@@ -43,6 +43,12 @@ namespace Kendo.Mvc.UI
                 result["hint"] = hint;
             }
 
+            var categoryAxis = navigator.CategoryAxis.Serialize();
+            if (categoryAxis.Any())
+            {
+                result["categoryAxis"] = categoryAxis;
+            }
+
             return result;
         }
     }

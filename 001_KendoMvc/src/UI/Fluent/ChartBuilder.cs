@@ -39,7 +39,7 @@ namespace Kendo.Mvc.UI.Fluent
         /// </summary>
         public ChartBuilder<T> CategoryAxis(Action<ChartCategoryAxisBuilder<T>> configurator)
         {
-            var axis = new ChartCategoryAxis<T>();
+            var axis = new ChartCategoryAxis<T> { Chart = Component };
             Component.CategoryAxis.Add(axis);
             configurator(new ChartCategoryAxisBuilder<T>(axis));
             return this;

@@ -91,5 +91,39 @@ namespace Kendo.Mvc.UI.Fluent
             configurator(new ChartPlotBandsBuilder(band));
             return this;
         }
+
+        public ChartCategoryAxisBuilder<T> Crosshair(Action<ChartCategoryAxisCrosshairSettingsBuilder<T>> configurator)
+        {
+            axis.Crosshair.Chart = axis.Chart;
+            configurator(new ChartCategoryAxisCrosshairSettingsBuilder<T>(axis.Crosshair));
+            return this;
+        }
+
+        public ChartCategoryAxisBuilder<T> RangeLabels(Action<ChartCategoryAxisRangeLabelsSettingsBuilder<T>> configurator)
+        {
+            axis.RangeLabels.Chart = axis.Chart;
+            configurator(new ChartCategoryAxisRangeLabelsSettingsBuilder<T>(axis.RangeLabels));
+            return this;
+        }
+
+        public ChartCategoryAxisBuilder<T> Highlight(Action<ChartCategoryAxisHighlightSettingsBuilder> configurator)
+        {
+            configurator(new ChartCategoryAxisHighlightSettingsBuilder(axis.Highlight));
+            return this;
+        }
+
+        public ChartCategoryAxisBuilder<T> Select(Action<ChartCategoryAxisSelectSettingsBuilder<T>> configurator)
+        {
+            axis.Select.Chart = axis.Chart;
+            configurator(new ChartCategoryAxisSelectSettingsBuilder<T>(axis.Select));
+            return this;
+        }
+
+        public ChartCategoryAxisBuilder<T> LabelsBorder(Action<ChartCategoryAxisLabelsBorderSettingsBuilder<T>> configurator)
+        {
+            axis.LabelsBorder.Chart = axis.Chart;
+            configurator(new ChartCategoryAxisLabelsBorderSettingsBuilder<T>(axis.LabelsBorder));
+            return this;
+        }
     }
 }

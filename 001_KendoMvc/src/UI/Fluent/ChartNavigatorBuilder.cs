@@ -57,5 +57,12 @@ namespace Kendo.Mvc.UI.Fluent
             navigator.Hint.Format = format;
             return this;
         }
+
+        public ChartNavigatorBuilder<T> CategoryAxis(Action<StockChartNavigatorCategoryAxisSettingsBuilder<T>> configurator)
+        {
+            navigator.CategoryAxis.StockChart = navigator.Chart as StockChart<T>;
+            configurator(new StockChartNavigatorCategoryAxisSettingsBuilder<T>(navigator.CategoryAxis));
+            return this;
+        }
     }
 }
