@@ -223,11 +223,13 @@ namespace Tests
                     .Labels(labels => labels.DateFormats(formats => formats.Days("M/d")).Padding(padding => padding.Top(4)))
                     .MajorGridLines(lines => lines.Visible(false))
                     .Notes(notes => notes.Position("bottom").Label(label => label.TemplateId("note").Border(border => border.Width(2))))))
+                .AxisDefaults(axes => axes.Line(line => line.Color("red")))
                 .ToHtmlString();
 
-            Assert.Contains("{\"navigator\":{\"categoryAxis\":{\"labels\":{\"dateFormats\":{\"days\":\"M/d\"},\"padding\":{\"top\":4}}," +
+            Assert.Contains("\"navigator\":{\"categoryAxis\":{\"labels\":{\"dateFormats\":{\"days\":\"M/d\"},\"padding\":{\"top\":4}}," +
                 "\"majorGridLines\":{\"visible\":false}," +
                 "\"notes\":{\"position\":\"bottom\",\"label\":{\"border\":{\"width\":2},\"template\":jQuery('#note').html()}}}}", html);
+            Assert.Contains("\"axisDefaults\":{\"line\":{\"color\":\"red\"}}", html);
         }
 
         [Fact]

@@ -53,6 +53,12 @@ namespace Kendo.Mvc.UI.Fluent
             return this;
         }
 
+        public StockChartBuilder<T> AxisDefaults(Action<ChartAxisDefaultsSettingsBuilder<T>> configurator)
+        {
+            chart.AxisDefaults(configurator);
+            return this;
+        }
+
         public StockChartBuilder<T> Legend(Action<ChartLegendSettingsBuilder<T>> configurator)
         {
             chart.Legend(configurator);
