@@ -54,6 +54,10 @@ namespace Kendo.Mvc.UI
 
         public IList<ChartValueAxis<T>> ValueAxis { get; private set; }
 
+        public IList<ChartXAxis<T>> XAxis { get; } = new List<ChartXAxis<T>>();
+
+        public IList<ChartYAxis<T>> YAxis { get; } = new List<ChartYAxis<T>>();
+
         public IList<ChartPane> Panes { get; private set; }
 
         public ChartLegendSettings<T> Legend { get; private set; }
@@ -124,6 +128,8 @@ namespace Kendo.Mvc.UI
             SerializeItems("series", Series.Select(series => series.Serialize()), result);
             SerializeItems("categoryAxis", CategoryAxis.Select(axis => axis.Serialize()), result);
             SerializeItems("valueAxis", ValueAxis.Select(axis => axis.Serialize()), result);
+            SerializeItems("xAxis", XAxis.Select(axis => axis.Serialize()), result);
+            SerializeItems("yAxis", YAxis.Select(axis => axis.Serialize()), result);
             SerializeItems("panes", Panes.Select(pane => pane.Serialize()), result);
 
             SerializeData("paneDefaults", PaneDefaults.SerializeSettings(), result);

@@ -56,6 +56,28 @@ namespace Kendo.Mvc.UI.Fluent
             return this;
         }
 
+        /// <summary>
+        /// Adds an x axis; call it again for each further axis.
+        /// </summary>
+        public ChartBuilder<T> XAxis(Action<ChartXAxisBuilder<T>> configurator)
+        {
+            var axis = new ChartXAxis<T> { Chart = Component };
+            Component.XAxis.Add(axis);
+            configurator(new ChartXAxisBuilder<T>(axis));
+            return this;
+        }
+
+        /// <summary>
+        /// Adds a y axis; call it again for each further axis.
+        /// </summary>
+        public ChartBuilder<T> YAxis(Action<ChartYAxisBuilder<T>> configurator)
+        {
+            var axis = new ChartYAxis<T> { Chart = Component };
+            Component.YAxis.Add(axis);
+            configurator(new ChartYAxisBuilder<T>(axis));
+            return this;
+        }
+
         public ChartBuilder<T> Panes(Action<ChartPanesFactory> configurator)
         {
             configurator(new ChartPanesFactory(Component));
