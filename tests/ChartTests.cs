@@ -1,6 +1,10 @@
 using System;
+using System.Threading.Tasks;
+using Kendo.Mvc.TagHelpers;
+using Newtonsoft.Json.Linq;
 using Kendo.Mvc;
 using Kendo.Mvc.Infrastructure;
+using Kendo.Mvc.Rendering;
 using Kendo.Mvc.UI;
 using Kendo.Mvc.UI.Fluent;
 using Microsoft.AspNetCore.Http;
@@ -495,6 +499,74 @@ namespace Tests
                 .ToHtmlString();
 
             Assert.Contains("\"series\":[{\"type\":\"heatmap\",\"data\":[]},{\"type\":\"pyramid\",\"field\":\"Amount\"}]", html);
+        }
+
+        private static JObject Options(string html)
+        {
+            var start = html.IndexOf(".kendoChart(") + ".kendoChart(".Length;
+            return JObject.Parse(html.Substring(start, html.LastIndexOf(");});") - start));
+        }
+
+        private static TagHelperRunner Tag(Microsoft.AspNetCore.Razor.TagHelpers.TagHelper helper, string tag, params TagHelperRunner[] children)
+        {
+            return new TagHelperRunner { Helper = helper, Tag = tag, Children = children };
+        }
+
+        [Fact]
+        public async Task Chart_x_and_y_axes_write_their_nested_settings_like_the_chart_tag()
+        {
+            var html = Kendo().Chart<Sale>().Name("xy")
+                .XAxis(x => x.Name("x").Min(0)
+                    .Title(title => title.Text("Amount").Border(border => border.Color("#000").Width(1)))
+                    .Line(line => line.Width(2))
+                    .Notes(notes => notes.Line(line => line.Length(10).Color("red")))
+                    .PlotBand(band => band.From(0).To(5).Label(label => label.Text("low").Border(border => border.Width(2)))))
+                .YAxis(y => y.Name("y")
+                    .Crosshair(crosshair => crosshair.Color("blue").Visible(true).Tooltip(tooltip => tooltip.Visible(true).Border(border => border.Width(1))))
+                    .Labels(labels => labels.Format("{0:N0}").DateFormats(formats => formats.Days("dd"))))
+                .ToHtmlString();
+
+            var tagHtml = await Tag(new ChartTagHelper(TaskBoardTests.Service<IKendoHtmlGenerator>()) { ViewContext = TaskBoardTests.NewViewContext(), Name = "xy" }, "kendo-chart",
+                Tag(new ChartXAxisTagHelperCollection(), "x-axis",
+                    Tag(new ChartXAxisTagHelper { Name = "x", Min = 0 }, "x-axis-item",
+                        Tag(new ChartXAxisLineSettingsTagHelper { Width = 2 }, "line"),
+                        Tag(new ChartXAxisNotesSettingsTagHelper(), "notes",
+                            Tag(new ChartXAxisNotesLineSettingsTagHelper { Length = 10, Color = "red" }, "chart-x-axis-notes-line")),
+                        Tag(new ChartXAxisPlotBandsTagHelper(), "plot-bands",
+                            Tag(new ChartXAxisPlotBandTagHelper { From = 0, To = 5 }, "chart-x-axis-plot-band",
+                                Tag(new ChartXAxisPlotBandLabelSettingsTagHelper { Text = "low" }, "label",
+                                    Tag(new ChartXAxisPlotBandLabelBorderSettingsTagHelper { Width = 2 }, "border")))))),
+                Tag(new ChartYAxisTagHelperCollection(), "y-axis",
+                    Tag(new ChartYAxisTagHelper { Name = "y" }, "y-axis-item",
+                        Tag(new ChartYAxisCrosshairSettingsTagHelper { Color = "blue", Visible = true }, "crosshair"),
+                        Tag(new ChartYAxisLabelsSettingsTagHelper { Format = "{0:N0}" }, "labels")))).Run();
+
+            var helper = Options(html);
+            var tag = Options(tagHtml);
+
+            // The x axis title, the crosshair tooltip and the label date formats have no tag under these items.
+            var x = (JObject)helper["xAxis"][0];
+            Assert.True(JToken.DeepEquals(JObject.Parse("{\"text\":\"Amount\",\"border\":{\"color\":\"#000\",\"width\":1}}"), x["title"]));
+            x.Remove("title");
+            var y = (JObject)helper["yAxis"][0];
+            Assert.True(JToken.DeepEquals(JObject.Parse("{\"visible\":true,\"border\":{\"width\":1}}"), y["crosshair"]["tooltip"]));
+            ((JObject)y["crosshair"]).Remove("tooltip");
+            Assert.Equal("dd", (string)y["labels"]["dateFormats"]["days"]);
+            ((JObject)y["labels"]).Remove("dateFormats");
+
+            Assert.True(JToken.DeepEquals(tag["xAxis"], helper["xAxis"]), tag["xAxis"] + " / " + helper["xAxis"]);
+            Assert.True(JToken.DeepEquals(tag["yAxis"], helper["yAxis"]), tag["yAxis"] + " / " + helper["yAxis"]);
+        }
+
+        [Fact]
+        public void Axis_template_ids_read_the_chart_id_prefix()
+        {
+            var html = Kendo().Chart<Sale>().Name("tips")
+                .XAxis(x => x.Notes(notes => notes.Label(label => label.TemplateId("note"))))
+                .YAxis(y => y.Crosshair(crosshair => crosshair.Tooltip(tooltip => tooltip.TemplateId("tip"))))
+                .ToHtmlString();
+
+            Assert.Contains("\"xAxis\":[{\"notes\":{\"label\":{\"template\":jQuery('#note').html()}}}],\"yAxis\":[{\"crosshair\":{\"tooltip\":{\"template\":jQuery('#tip').html()}}}]", html);
         }
     }
 }
