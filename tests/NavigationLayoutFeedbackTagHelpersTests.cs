@@ -346,8 +346,9 @@ namespace Tests
                 new Tag("drawer-items", new DrawerItemsTagHelper(), null, new Tag("drawer-item", new DrawerItemTagHelper { Text = "Home", Icon = "home" }))));
             yield return T("FloatingToolBar", "<div id=\"w\" name=\"w\"></div>", "{\"items\":[{\"type\":\"button\",\"text\":\"Cut\"}]}", new Tag("kendo-floatingtoolbar", W(new FloatingToolBarTagHelper(Gen)), null,
                 new Tag("floatingtoolbar-items", new FloatingToolBarItemsTagHelper(), null, new Tag("item", new ToolBarItemTagHelper { Type = CommandType.Button, Text = "Cut" }))));
-            yield return T("ActionSheet", "<div id=\"w\" name=\"w\"></div>", "{\"items\":[{\"text\":\"Edit\",\"icon\":\"pencil\"}],\"title\":\"Pick\"}", new Tag("kendo-actionsheet", W(new ActionSheetTagHelper(Gen) { Title = "Pick" }), null,
-                new Tag("items", new ActionSheetItemsTagHelper(), null, new Tag("item", new ActionSheetItemTagHelper { Text = "Edit", Icon = "pencil" }))));
+            yield return T("ActionSheet", "<div id=\"w\" name=\"w\"></div>", "{\"items\":[{\"text\":\"Edit\",\"icon\":\"pencil\"}],\"title\":\"Pick\",\"animation\":{\"open\":{\"effects\":\"fade:in\"}}}", new Tag("kendo-actionsheet", W(new ActionSheetTagHelper(Gen) { Title = "Pick" }), null,
+                new Tag("items", new ActionSheetItemsTagHelper(), null, new Tag("item", new ActionSheetItemTagHelper { Text = "Edit", Icon = "pencil" })),
+                new Tag("popup-animation", new ActionSheetAnimationSettingsTagHelper(), null, new Tag("open", new DropDownPopupAnimationOpenSettingsTagHelper { Effects = "fade:in" }))));
             yield return T("AppBar", "<div id=\"w\" name=\"w\"></div>", "{\"position\":\"top\",\"items\":[{\"type\":\"contentItem\",\"template\":\"<b>Title<\\/b>\"},{\"type\":\"spacer\",\"width\":\"8px\"}]}",
                 new Tag("kendo-appbar", W(new AppBarTagHelper(Gen) { Position = AppBarPosition.Top }), null, new Tag("appbar-items", new AppBarItemsTagHelper(), null,
                     new Tag("appbar-item", new AppBarItemTagHelper { Type = AppBarItemType.ContentItem }, "<b>Title</b>"), new Tag("appbar-item", new AppBarItemTagHelper { Type = AppBarItemType.Spacer, Width = "8px" }))));
