@@ -182,6 +182,54 @@ namespace Tests
         }
 
         [Fact]
+        public void Diagram_tooltip_accessibility_and_navigatable_are_written()
+        {
+            var html = Kendo().Diagram().Name("flow")
+                .Tooltip(t => t.Enabled(true).ShapeTemplateHandler("shapeTip").Delay(50))
+                .Accessibility(a => a.AriaLabel("Flow"))
+                .Navigatable(n => n.SmallStep(5).LargeStep(20))
+                .ToHtmlString();
+
+            Assert.Contains("\"tooltip\":{\"shapeTemplate\":shapeTip,\"delay\":50},\"accessibility\":{\"ariaLabel\":\"Flow\"}," +
+                "\"navigatable\":{\"smallStep\":5,\"largeStep\":20}", html);
+            Assert.Contains("\"tooltip\":false", Kendo().Diagram().Name("d").Tooltip(t => t.Enabled(false)).ToHtmlString());
+        }
+
+        [Fact]
+        public void Diagram_shape_defaults_hover_and_rotation_are_written()
+        {
+            var html = Kendo().Diagram().Name("flow")
+                .ShapeDefaults(d => d.Hover(h => h.Fill(f => f.Color("#ff0").Opacity(0.3))).Rotation(r => r.Angle(45)))
+                .ToHtmlString();
+
+            Assert.Contains("\"shapeDefaults\":{\"hover\":{\"fill\":{\"color\":\"#ff0\",\"opacity\":0.3}},\"rotation\":{\"angle\":45}}", html);
+        }
+
+        [Fact]
+        public void Diagram_connection_defaults_end_cap_and_selection_are_written()
+        {
+            var html = Kendo().Diagram().Name("flow")
+                .ConnectionDefaults(d => d
+                    .EndCap(c => c.Type("ArrowEnd").Fill("red").Stroke(s => s.Color("blue").Width(2)).Anchor(1, 2))
+                    .Selection(s => s.Handles(h => h.Fill(f => f.Color("#fff")).Stroke(st => st.Color("#000")).Width(8))))
+                .ToHtmlString();
+
+            Assert.Contains("\"connectionDefaults\":{\"endCap\":{\"fill\":\"red\",\"stroke\":{\"color\":\"blue\",\"width\":2},\"type\":\"ArrowEnd\",\"anchor\":{\"x\":1,\"y\":2}}," +
+                "\"selection\":{\"handles\":{\"fill\":{\"color\":\"#fff\"},\"stroke\":{\"color\":\"#000\"},\"width\":8}}}", html);
+        }
+
+        [Fact]
+        public void Diagram_shape_tool_menu_buttons_are_written()
+        {
+            var html = Kendo().Diagram().Name("flow")
+                .Shapes(shapes => shapes.Add().Id("a").Editable(e => e.Tools(t => t.Custom().Type(DiagramButtonType.SplitButton).Text("More")
+                    .MenuButtons(m => m.Add().Id("m1").Text("One")))))
+                .ToHtmlString();
+
+            Assert.Contains("\"menuButtons\":[{\"id\":\"m1\",\"text\":\"One\"}]", html);
+        }
+
+        [Fact]
         public void Sankey_with_nodes_and_links_renders_its_element_and_script()
         {
             var html = Kendo().Sankey()

@@ -59,6 +59,12 @@ namespace Kendo.Mvc.UI
 
         public DiagramSelectableSettings<TShapeModel, TConnectionModel> SelectableSettings { get; } = new DiagramSelectableSettings<TShapeModel, TConnectionModel>();
 
+        public DiagramTooltipSettings<TShapeModel, TConnectionModel> Tooltip { get; } = new DiagramTooltipSettings<TShapeModel, TConnectionModel>();
+
+        public DiagramAccessibilitySettings<TShapeModel, TConnectionModel> Accessibility { get; } = new DiagramAccessibilitySettings<TShapeModel, TConnectionModel>();
+
+        public DiagramNavigatableSettings<TShapeModel, TConnectionModel> Navigatable { get; } = new DiagramNavigatableSettings<TShapeModel, TConnectionModel>();
+
         public string LayoutType { get; set; }
 
         public string Theme { get; set; }
@@ -124,6 +130,25 @@ namespace Kendo.Mvc.UI
             else if (selectable.Any())
             {
                 settings["selectable"] = selectable;
+            }
+            var tooltip = Tooltip.Serialize();
+            if (Tooltip.Enabled == false || (Tooltip.Enabled == true && !tooltip.Any()))
+            {
+                settings["tooltip"] = Tooltip.Enabled;
+            }
+            else if (tooltip.Any())
+            {
+                settings["tooltip"] = tooltip;
+            }
+            var accessibility = Accessibility.Serialize();
+            if (accessibility.Any())
+            {
+                settings["accessibility"] = accessibility;
+            }
+            var navigatable = Navigatable.Serialize();
+            if (navigatable.Any())
+            {
+                settings["navigatable"] = navigatable;
             }
             if (LayoutType.HasValue())
             {

@@ -33,6 +33,10 @@ namespace Kendo.Mvc.UI
 
         public DiagramConnectionDefaultsStartCapSettings<TShapeModel, TConnectionModel> StartCapSettings { get; } = new DiagramConnectionDefaultsStartCapSettings<TShapeModel, TConnectionModel>();
 
+        public DiagramConnectionDefaultsEndCapSettings EndCapSettings { get; } = new DiagramConnectionDefaultsEndCapSettings();
+
+        public DiagramConnectionDefaultsSelectionSettings<TShapeModel, TConnectionModel> Selection { get; } = new DiagramConnectionDefaultsSelectionSettings<TShapeModel, TConnectionModel>();
+
         public DiagramConnectionDefaultsContentSettings Content { get; } = new DiagramConnectionDefaultsContentSettings();
 
         public Dictionary<string, object> Serialize()
@@ -77,6 +81,19 @@ namespace Kendo.Mvc.UI
                 {
                     settings["startCap"] = startCapSettings;
                 }
+            }
+            if (!EndCap.HasValue())
+            {
+                var endCapSettings = EndCapSettings.ToJson();
+                if (endCapSettings.Any())
+                {
+                    settings["endCap"] = endCapSettings;
+                }
+            }
+            var selectionSettings = Selection.Serialize();
+            if (selectionSettings.Any())
+            {
+                settings["selection"] = selectionSettings;
             }
             var contentSettings = Content.ToJson();
             if (contentSettings.Any())

@@ -35,6 +35,10 @@ namespace Kendo.Mvc.UI
 
         public DiagramShapeDefaultsConnectorDefaultsSettings<TShapeModel, TConnectionModel> ConnectorDefaults { get; } = new DiagramShapeDefaultsConnectorDefaultsSettings<TShapeModel, TConnectionModel>();
 
+        public DiagramShapeDefaultsHoverSettings<TShapeModel, TConnectionModel> Hover { get; } = new DiagramShapeDefaultsHoverSettings<TShapeModel, TConnectionModel>();
+
+        public DiagramShapeDefaultsRotationSettings<TShapeModel, TConnectionModel> Rotation { get; } = new DiagramShapeDefaultsRotationSettings<TShapeModel, TConnectionModel>();
+
         public List<DiagramShapeDefaultsSettingsConnector<TShapeModel, TConnectionModel>> Connectors { get; } = new List<DiagramShapeDefaultsSettingsConnector<TShapeModel, TConnectionModel>>();
 
         public Dictionary<string, object> Serialize()
@@ -86,6 +90,16 @@ namespace Kendo.Mvc.UI
             if (contentSettings.Any())
             {
                 settings["content"] = contentSettings;
+            }
+            var hoverSettings = Hover.Serialize();
+            if (hoverSettings.Any())
+            {
+                settings["hover"] = hoverSettings;
+            }
+            var rotationSettings = Rotation.Serialize();
+            if (rotationSettings.Any())
+            {
+                settings["rotation"] = rotationSettings;
             }
             if (Connectors.Any())
             {

@@ -378,6 +378,15 @@ namespace Kendo.Mvc.UI
         }
 
         /// <summary>
+        /// Sets the menu buttons of the tool.
+        /// </summary>
+        public DiagramShapeEditableSettingsToolBuilder<TShapeModel, TConnectionModel> MenuButtons(Action<DiagramShapeEditableSettingsToolMenuButtonFactory<TShapeModel, TConnectionModel>> configurator)
+        {
+            configurator(new DiagramShapeEditableSettingsToolMenuButtonFactory<TShapeModel, TConnectionModel>(Settings.MenuButtons));
+            return this;
+        }
+
+        /// <summary>
         /// Gets the settings.
         /// </summary>
         /// <value>The settings.</value>

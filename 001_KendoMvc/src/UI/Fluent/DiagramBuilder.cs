@@ -107,6 +107,24 @@ namespace Kendo.Mvc.UI.Fluent
             return this;
         }
 
+        public DiagramBuilder<TShapeModel, TConnectionModel> Tooltip(Action<DiagramTooltipSettingsBuilder<TShapeModel, TConnectionModel>> configurator)
+        {
+            configurator(new DiagramTooltipSettingsBuilder<TShapeModel, TConnectionModel>(Component.Tooltip));
+            return this;
+        }
+
+        public DiagramBuilder<TShapeModel, TConnectionModel> Accessibility(Action<DiagramAccessibilitySettingsBuilder<TShapeModel, TConnectionModel>> configurator)
+        {
+            configurator(new DiagramAccessibilitySettingsBuilder<TShapeModel, TConnectionModel>(Component.Accessibility));
+            return this;
+        }
+
+        public DiagramBuilder<TShapeModel, TConnectionModel> Navigatable(Action<DiagramNavigatableSettingsBuilder<TShapeModel, TConnectionModel>> configurator)
+        {
+            configurator(new DiagramNavigatableSettingsBuilder<TShapeModel, TConnectionModel>(Component.Navigatable));
+            return this;
+        }
+
         /// <summary>
         /// The layout type, e.g. "tree", "force" or "layered".
         /// </summary>

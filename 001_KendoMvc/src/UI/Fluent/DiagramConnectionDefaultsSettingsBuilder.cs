@@ -78,5 +78,17 @@ namespace Kendo.Mvc.UI.Fluent
             configurator(new DiagramConnectionDefaultsHoverSettingsBuilder<TShapeModel, TConnectionModel>(container.Hover));
             return this;
         }
+
+        public DiagramConnectionDefaultsSettingsBuilder<TShapeModel, TConnectionModel> EndCap(Action<DiagramConnectionDefaultsEndCapSettingsBuilder<TShapeModel, TConnectionModel>> configurator)
+        {
+            configurator(new DiagramConnectionDefaultsEndCapSettingsBuilder<TShapeModel, TConnectionModel>(container.EndCapSettings));
+            return this;
+        }
+
+        public DiagramConnectionDefaultsSettingsBuilder<TShapeModel, TConnectionModel> Selection(Action<DiagramConnectionDefaultsSelectionSettingsBuilder<TShapeModel, TConnectionModel>> configurator)
+        {
+            configurator(new DiagramConnectionDefaultsSelectionSettingsBuilder<TShapeModel, TConnectionModel>(container.Selection));
+            return this;
+        }
     }
 }

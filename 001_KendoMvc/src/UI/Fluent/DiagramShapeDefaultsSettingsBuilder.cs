@@ -84,5 +84,17 @@ namespace Kendo.Mvc.UI.Fluent
             configurator(new DiagramShapeDefaultsSettingsConnectorFactory<TShapeModel, TConnectionModel>(container.Connectors));
             return this;
         }
+
+        public DiagramShapeDefaultsSettingsBuilder<TShapeModel, TConnectionModel> Hover(Action<DiagramShapeDefaultsHoverSettingsBuilder<TShapeModel, TConnectionModel>> configurator)
+        {
+            configurator(new DiagramShapeDefaultsHoverSettingsBuilder<TShapeModel, TConnectionModel>(container.Hover));
+            return this;
+        }
+
+        public DiagramShapeDefaultsSettingsBuilder<TShapeModel, TConnectionModel> Rotation(Action<DiagramShapeDefaultsRotationSettingsBuilder<TShapeModel, TConnectionModel>> configurator)
+        {
+            configurator(new DiagramShapeDefaultsRotationSettingsBuilder<TShapeModel, TConnectionModel>(container.Rotation));
+            return this;
+        }
     }
 }
