@@ -230,6 +230,21 @@ namespace Tests
         }
 
         [Fact]
+        public void Diagram_editable_writes_resize_rotate_and_tools()
+        {
+            var html = Kendo().Diagram().Name("flow")
+                .Editable(e => e
+                    .Resize(r => r.Handles(h => h.Width(6).Stroke(s => s.Color("#00f"))))
+                    .Rotate(r => r.Enabled(false))
+                    .Tools(t => t.Add().Name("undo").MenuButtons(m => m.Add().Text("Again"))))
+                .ToHtmlString();
+
+            Assert.Contains("\"editable\":{\"resize\":{\"handles\":{\"stroke\":{\"color\":\"#00f\"},\"width\":6}},\"rotate\":false," +
+                "\"tools\":[{\"name\":\"undo\",\"menuButtons\":[{\"text\":\"Again\"}]}]}", html);
+            Assert.Contains("\"editable\":false", Kendo().Diagram().Name("d").Editable(false).ToHtmlString());
+        }
+
+        [Fact]
         public void Sankey_with_nodes_and_links_renders_its_element_and_script()
         {
             var html = Kendo().Sankey()

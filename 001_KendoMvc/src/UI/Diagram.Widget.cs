@@ -53,6 +53,8 @@ namespace Kendo.Mvc.UI
 
         public bool? Editable { get; set; }
 
+        public DiagramEditableSettings<TShapeModel, TConnectionModel> EditableSettings { get; } = new DiagramEditableSettings<TShapeModel, TConnectionModel>();
+
         public bool? Pannable { get; set; }
 
         public bool? Selectable { get; set; }
@@ -114,9 +116,18 @@ namespace Kendo.Mvc.UI
             {
                 settings["autoBind"] = AutoBind;
             }
-            if (Editable.HasValue)
+            foreach (var tool in EditableSettings.Tools)
+            {
+                tool.Diagram = this;
+            }
+            var editable = EditableSettings.Serialize();
+            if (Editable == false || (Editable == true && !editable.Any()))
             {
                 settings["editable"] = Editable;
+            }
+            else if (editable.Any())
+            {
+                settings["editable"] = editable;
             }
             if (Pannable.HasValue)
             {

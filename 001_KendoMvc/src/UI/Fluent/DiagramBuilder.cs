@@ -86,6 +86,15 @@ namespace Kendo.Mvc.UI.Fluent
             return this;
         }
 
+        /// <summary>
+        /// The editing options: resizing, rotating and the tools of the toolbar.
+        /// </summary>
+        public DiagramBuilder<TShapeModel, TConnectionModel> Editable(Action<DiagramEditableSettingsBuilder<TShapeModel, TConnectionModel>> configurator)
+        {
+            configurator(new DiagramEditableSettingsBuilder<TShapeModel, TConnectionModel>(Component.EditableSettings));
+            return this;
+        }
+
         public DiagramBuilder<TShapeModel, TConnectionModel> Pannable(bool value)
         {
             Component.Pannable = value;
