@@ -245,6 +245,16 @@ namespace Tests
         }
 
         [Fact]
+        public void Diagram_shape_defaults_editable_writes_its_tools()
+        {
+            var html = Kendo().Diagram().Name("flow")
+                .ShapeDefaults(d => d.Editable(e => e.Connect(false).Tools(t => t.Delete().MenuButtons(m => m.Add().Text("Sure")))))
+                .ToHtmlString();
+
+            Assert.Contains("\"shapeDefaults\":{\"editable\":{\"connect\":false,\"tools\":[{\"name\":\"delete\",\"menuButtons\":[{\"text\":\"Sure\"}]}]}}", html);
+        }
+
+        [Fact]
         public void Sankey_with_nodes_and_links_renders_its_element_and_script()
         {
             var html = Kendo().Sankey()

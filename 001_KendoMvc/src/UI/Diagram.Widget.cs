@@ -102,6 +102,10 @@ namespace Kendo.Mvc.UI
             {
                 settings["connections"] = Connections.ToJson();
             }
+            foreach (var tool in ShapeDefaults.EditableSettings.Tools)
+            {
+                tool.Diagram = this;
+            }
             var shapeDefaults = ShapeDefaults.Serialize();
             if (shapeDefaults.Any())
             {

@@ -23,6 +23,11 @@ namespace Kendo.Mvc.UI
 
         public bool? Editable { get; set; }
 
+        /// <summary>
+        /// The editing options of the shapes (the same options a shape's own Editable holds).
+        /// </summary>
+        public DiagramShapeEditableSettings<TShapeModel, TConnectionModel> EditableSettings { get; } = new DiagramShapeEditableSettings<TShapeModel, TConnectionModel>();
+
         public DiagramShapeDefaultsFillSettings<TShapeModel, TConnectionModel> Fill { get; private set; }
 
         public DiagramShapeDefaultsStrokeSettings<TShapeModel, TConnectionModel> Stroke { get; private set; }
@@ -57,7 +62,16 @@ namespace Kendo.Mvc.UI
             {
                 settings["height"] = Height;
             }
-            if (Editable.HasValue)
+            var editableSettings = EditableSettings.Serialize();
+            if (Editable == false || EditableSettings.Enabled == false)
+            {
+                settings["editable"] = false;
+            }
+            else if (editableSettings.Any())
+            {
+                settings["editable"] = editableSettings;
+            }
+            else if (Editable.HasValue)
             {
                 settings["editable"] = Editable;
             }

@@ -96,5 +96,11 @@ namespace Kendo.Mvc.UI.Fluent
             configurator(new DiagramShapeDefaultsRotationSettingsBuilder<TShapeModel, TConnectionModel>(container.Rotation));
             return this;
         }
+
+        public DiagramShapeDefaultsSettingsBuilder<TShapeModel, TConnectionModel> Editable(Action<DiagramShapeEditableSettingsBuilder<TShapeModel, TConnectionModel>> configurator)
+        {
+            configurator(new DiagramShapeEditableSettingsBuilder<TShapeModel, TConnectionModel>(container.EditableSettings));
+            return this;
+        }
     }
 }
