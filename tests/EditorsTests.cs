@@ -73,6 +73,26 @@ namespace Tests
         }
 
         [Fact]
+        public void Picker_messages_join_the_date_input_messages_under_one_key()
+        {
+            Assert.Equal("{\"messages\":{\"weekColumnHeader\":\"Wk\",\"dateInput\":{\"year\":\"Y\"}}}",
+                Options(Kendo().DatePicker().Name("d").Messages(m => m.WeekColumnHeader("Wk")).DateInputMessages(m => m.Year("Y")).ToHtmlString(), "DatePicker"));
+            Assert.Equal("{\"messages\":{\"weekColumnHeader\":\"Wk\"}}",
+                Options(Kendo().DateTimePicker().Name("dt").Messages(m => m.WeekColumnHeader("Wk")).ToHtmlString(), "DateTimePicker"));
+            Assert.Equal("{\"messages\":{\"now\":\"Jetzt\",\"cancel\":\"Nein\",\"set\":\"OK\"}}",
+                Options(Kendo().TimePicker().Name("t").Messages(m => m.Now("Jetzt").Cancel("Nein").Set("OK")).ToHtmlString(), "TimePicker"));
+        }
+
+        [Fact]
+        public void Picker_popups_write_their_placement()
+        {
+            const string popup = "{\"popup\":{\"appendTo\":\"#box\",\"origin\":\"top left\",\"position\":\"bottom\"}}";
+            Assert.Equal(popup, Options(Kendo().DatePicker().Name("d").Popup(p => p.AppendTo("#box").Origin("top left").Position("bottom")).ToHtmlString(), "DatePicker"));
+            Assert.Equal(popup, Options(Kendo().DateTimePicker().Name("dt").Popup(p => p.AppendTo("#box").Origin("top left").Position("bottom")).ToHtmlString(), "DateTimePicker"));
+            Assert.Equal(popup, Options(Kendo().TimePicker().Name("t").Popup(p => p.AppendTo("#box").Origin("top left").Position("bottom")).ToHtmlString(), "TimePicker"));
+        }
+
+        [Fact]
         public void Form_with_items_and_validation_summary_through_the_program_services()
         {
             var html = Kendo().Form<object>()

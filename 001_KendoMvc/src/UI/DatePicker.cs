@@ -17,6 +17,8 @@ namespace Kendo.Mvc.UI
         public DatePicker(ViewContext viewContext, IJavaScriptInitializer initializer, ViewDataDictionary viewData)
             : base(viewContext, initializer, viewData)
         {
+            Messages = new DatePickerMessagesSettings { DatePicker = this };
+            Popup = new DatePickerPopupSettings { DatePicker = this };
         }
 
         public CalendarView? Start { get; set; }
@@ -30,6 +32,10 @@ namespace Kendo.Mvc.UI
         public string DisableDates { get; set; }
 
         public MonthTemplate MonthTemplate { get; } = new MonthTemplate();
+
+        public DatePickerMessagesSettings Messages { get; private set; }
+
+        public DatePickerPopupSettings Popup { get; private set; }
 
         protected override string DefaultFormat
         {
@@ -74,6 +80,23 @@ namespace Kendo.Mvc.UI
             if (DisableDates.HasValue())
             {
                 json["disableDates"] = new ClientHandlerDescriptor { HandlerName = DisableDates };
+            }
+
+            var messages = Messages.Serialize();
+            if (json.ContainsKey("messages"))
+            {
+                // The date input messages set through DateInputMessages share the "messages" key.
+                messages["dateInput"] = ((IDictionary<string, object>)json["messages"])["dateInput"];
+            }
+            if (messages.Any())
+            {
+                json["messages"] = messages;
+            }
+
+            var popup = Popup.Serialize();
+            if (popup.Any())
+            {
+                json["popup"] = popup;
             }
 
             return json;

@@ -17,6 +17,8 @@ namespace Kendo.Mvc.UI
         public DateTimePicker(ViewContext viewContext, IJavaScriptInitializer initializer, ViewDataDictionary viewData)
             : base(viewContext, initializer, viewData)
         {
+            Messages = new DateTimePickerMessagesSettings { DateTimePicker = this };
+            Popup = new DateTimePickerPopupSettings { DateTimePicker = this };
         }
 
         public CalendarView? Start { get; set; }
@@ -36,6 +38,10 @@ namespace Kendo.Mvc.UI
         public DateTime? FocusTime { get; set; }
 
         public MonthTemplate MonthTemplate { get; } = new MonthTemplate();
+
+        public DateTimePickerMessagesSettings Messages { get; private set; }
+
+        public DateTimePickerPopupSettings Popup { get; private set; }
 
         protected override string DefaultFormat
         {
@@ -95,6 +101,23 @@ namespace Kendo.Mvc.UI
             if (DisableDates.HasValue())
             {
                 json["disableDates"] = new ClientHandlerDescriptor { HandlerName = DisableDates };
+            }
+
+            var messages = Messages.Serialize();
+            if (json.ContainsKey("messages"))
+            {
+                // The date input messages set through DateInputMessages share the "messages" key.
+                messages["dateInput"] = ((IDictionary<string, object>)json["messages"])["dateInput"];
+            }
+            if (messages.Any())
+            {
+                json["messages"] = messages;
+            }
+
+            var popup = Popup.Serialize();
+            if (popup.Any())
+            {
+                json["popup"] = popup;
             }
 
             return json;

@@ -18,6 +18,8 @@ namespace Kendo.Mvc.UI
             : base(viewContext, initializer, viewData)
         {
             IntervalSettings = new IntervalSettings();
+            Messages = new TimePickerMessagesSettings { TimePicker = this };
+            Popup = new TimePickerPopupSettings { TimePicker = this };
         }
 
         public int? Interval { get; set; }
@@ -27,6 +29,10 @@ namespace Kendo.Mvc.UI
         public IList<DateTime> Dates { get; set; }
 
         public IntervalSettings IntervalSettings { get; private set; }
+
+        public TimePickerMessagesSettings Messages { get; private set; }
+
+        public TimePickerPopupSettings Popup { get; private set; }
 
         protected override string DefaultFormat
         {
@@ -56,6 +62,23 @@ namespace Kendo.Mvc.UI
             if (Dates != null && Dates.Any())
             {
                 json["dates"] = Dates;
+            }
+
+            var messages = Messages.Serialize();
+            if (json.ContainsKey("messages"))
+            {
+                // The date input messages set through DateInputMessages share the "messages" key.
+                messages["dateInput"] = ((IDictionary<string, object>)json["messages"])["dateInput"];
+            }
+            if (messages.Any())
+            {
+                json["messages"] = messages;
+            }
+
+            var popup = Popup.Serialize();
+            if (popup.Any())
+            {
+                json["popup"] = popup;
             }
 
             return json;

@@ -73,6 +73,18 @@ namespace Kendo.Mvc.UI.Fluent
         }
 
 
+        public DatePickerBuilder Messages(Action<DatePickerMessagesSettingsBuilder> configurator)
+        {
+            configurator(new DatePickerMessagesSettingsBuilder(Component.Messages));
+            return this;
+        }
+
+        public DatePickerBuilder Popup(Action<DatePickerPopupSettingsBuilder> configurator)
+        {
+            configurator(new DatePickerPopupSettingsBuilder(Component.Popup));
+            return this;
+        }
+
         public DatePickerBuilder MonthTemplate(Action<MonthTemplateBuilder> configurator)
         {
             configurator(new MonthTemplateBuilder(Component.MonthTemplate));

@@ -91,6 +91,18 @@ namespace Kendo.Mvc.UI.Fluent
         }
 
 
+        public DateTimePickerBuilder Messages(Action<DateTimePickerMessagesSettingsBuilder> configurator)
+        {
+            configurator(new DateTimePickerMessagesSettingsBuilder(Component.Messages));
+            return this;
+        }
+
+        public DateTimePickerBuilder Popup(Action<DateTimePickerPopupSettingsBuilder> configurator)
+        {
+            configurator(new DateTimePickerPopupSettingsBuilder(Component.Popup));
+            return this;
+        }
+
         public DateTimePickerBuilder MonthTemplate(Action<MonthTemplateBuilder> configurator)
         {
             configurator(new MonthTemplateBuilder(Component.MonthTemplate));

@@ -133,6 +133,20 @@ namespace Kendo.Mvc.UI.Fluent
 			return this;
 		}
 
+		public TimePickerBuilder Messages(Action<TimePickerMessagesSettingsBuilder> configurator)
+		{
+			configurator(new TimePickerMessagesSettingsBuilder(Component.Messages));
+
+			return this;
+		}
+
+		public TimePickerBuilder Popup(Action<TimePickerPopupSettingsBuilder> configurator)
+		{
+			configurator(new TimePickerPopupSettingsBuilder(Component.Popup));
+
+			return this;
+		}
+
 		Type IHideObjectMembers.GetType()
 		{
 			return base.GetType();
