@@ -291,5 +291,15 @@ namespace Tests
                 "\"items\":[{\"id\":\"formal\",\"text\":\"Formal\",\"prompt\":formalPrompt,\"icon\":\"pen\"}]}]",
                 new Kendo.Mvc.Serialization.DefaultJavaScriptSerializer().Serialize(commands.ConvertAll(c => c.Serialize())));
         }
+
+        [Fact]
+        public void RecurrenceEditor_messages_send_the_summary_texts_that_differ_from_their_defaults()
+        {
+            var html = Kendo().RecurrenceEditor().Name("rule")
+                .Messages(m => m.Summary(s => s.On("am").Until("until")))
+                .ToHtmlString();
+
+            Assert.Equal("{\"messages\":{\"summary\":{\"on\":\"am\"}}}", Options(html, "RecurrenceEditor"));
+        }
     }
 }

@@ -180,5 +180,15 @@ namespace Tests
             var spreadsheet = new SpreadsheetBuilder(new Spreadsheet(vc, init, urls)).Name("sheet").Rows(50).Columns(10).Events(e => e.Change("onChange")).ToHtmlString();
             Assert.Contains("kendoSpreadsheet({\"change\":onChange,\"columns\":10,\"rows\":50})", spreadsheet);
         }
+
+        [Fact]
+        public void Grid_messages_send_the_ai_texts_that_differ_from_their_defaults()
+        {
+            var html = NewGrid<PatientModel>().Name("g")
+                .Messages(m => m.AI(ai => ai.Success("Done:").Error("Operation is not successful. Error:")))
+                .ToHtmlString();
+
+            Assert.Contains("\"messages\":{\"ai\":{\"success\":\"Done:\"}}", html);
+        }
     }
 }

@@ -431,5 +431,19 @@ namespace Tests
             Assert.EndsWith("kendoDialog({\"messages\":{\"close\":\"Shut\"}});});</script>", dialog);
             Assert.EndsWith("kendoPanelBar({});});</script>", panelbar);
         }
+
+        [Fact]
+        public async Task Animation_tag_sends_the_expand_and_collapse_of_the_panelbar_and_turns_off_the_treeview()
+        {
+            var panelbar = await Render(new Tag("kendo-panelbar", new PanelBarTagHelper(Gen) { ViewContext = NewViewContext(), Name = "p" }, null,
+                new Tag("animation", new ItemsAnimationSettingsTagHelper(), null,
+                    new Tag("expand", new ItemsAnimationExpandSettingsTagHelper { Effects = "expandVertical", Duration = 200 }),
+                    new Tag("collapse", new ItemsAnimationCollapseSettingsTagHelper { Duration = 100 }))));
+            var treeview = await Render(new Tag("kendo-treeview", new TreeViewTagHelper(Gen) { ViewContext = NewViewContext(), Name = "t" }, null,
+                new Tag("animation", new ItemsAnimationSettingsTagHelper { Enabled = false })));
+
+            Assert.EndsWith("kendoPanelBar({\"animation\":{\"collapse\":{\"duration\":100},\"expand\":{\"effects\":\"expandVertical\",\"duration\":200}}});});</script>", panelbar);
+            Assert.EndsWith("kendoTreeView({\"animation\":false});});</script>", treeview);
+        }
     }
 }

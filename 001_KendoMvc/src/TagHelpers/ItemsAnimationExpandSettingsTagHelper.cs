@@ -8,6 +8,7 @@ namespace Kendo.Mvc.TagHelpers
     /// <summary>
     /// The expand animation of the items of a widget: a child of its animation tag.
     /// </summary>
+    [HtmlTargetElement("expand", ParentTag = "animation", TagStructure = TagStructure.WithoutEndTag)]
     [SuppressTagRendering]
     public class ItemsAnimationExpandSettingsTagHelper : TagHelperChildBase
     {

@@ -10,6 +10,8 @@ using System.Reflection;
 
 namespace Kendo.Mvc.TagHelpers
 {
+    [HtmlTargetElement("animation", ParentTag = "kendo-panelbar")]
+    [HtmlTargetElement("animation", ParentTag = "kendo-treeview")]
     [SuppressTagRendering]
     public class ItemsAnimationSettingsTagHelper : TagHelperChildBase
     {

@@ -15,7 +15,7 @@ namespace Kendo.Mvc.TagHelpers
     /// The tag helper of the PanelBar: a list element and its nested items.
     /// </summary>
     [HtmlTargetElement("kendo-panelbar")]
-    public class PanelBarTagHelper : TagHelperBase
+    public class PanelBarTagHelper : ItemsCollectionTagHelperBase
     {
         [HtmlAttributeNotBound]
         public PanelBarMessagesSettings Messages { get; } = new PanelBarMessagesSettings();

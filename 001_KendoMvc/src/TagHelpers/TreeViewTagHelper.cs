@@ -15,7 +15,7 @@ namespace Kendo.Mvc.TagHelpers
     /// The tag helper of the TreeView: an element and its nested items.
     /// </summary>
     [HtmlTargetElement("kendo-treeview")]
-    public class TreeViewTagHelper : TagHelperBase
+    public class TreeViewTagHelper : ItemsCollectionTagHelperBase
     {
         public bool? AutoScroll { get; set; }
 

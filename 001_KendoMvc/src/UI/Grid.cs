@@ -25,6 +25,7 @@ namespace Kendo.Mvc.UI
             Columns = new List<GridColumnBase<T>>();
             ToolBar = new GridToolBarSettings<T>(this);
             MessagesCommands = new GridMessagesCommandsSettings();
+            MessagesAI = new GridMessagesAISettings();
             Pageable = new GridPageableSettings();
             Sortable = new GridSortableSettings();
             Filterable = new GridFilterableSettings();
@@ -60,6 +61,11 @@ namespace Kendo.Mvc.UI
         /// The default texts of the toolbar's commands.
         /// </summary>
         public GridMessagesCommandsSettings MessagesCommands { get; private set; }
+
+        /// <summary>
+        /// The texts of the AI assistant (messages.ai).
+        /// </summary>
+        public GridMessagesAISettings MessagesAI { get; private set; }
 
         public GridPageableSettings Pageable { get; private set; }
 
@@ -182,9 +188,13 @@ namespace Kendo.Mvc.UI
 
             // Only the command texts that differ from their defaults are sent.
             var commands = MessagesCommands.Serialize();
-            if (commands.Any())
+            var ai = MessagesAI.Serialize();
+            if (commands.Any() || ai.Any())
             {
-                json["messages"] = new Dictionary<string, object> { ["commands"] = commands };
+                var messages = new Dictionary<string, object>();
+                if (commands.Any()) messages["commands"] = commands;
+                if (ai.Any()) messages["ai"] = ai;
+                json["messages"] = messages;
             }
 
             WriteFeature(json, "resizable", Resizable.Enabled || Resizable.Rows, Resizable.Serialize());

@@ -11,9 +11,12 @@ namespace Kendo.Mvc.UI
         public SchedulerRecurrenceEditorMessages()
         {
             Frequencies = new SchedulerRecurrenceEditorFrequenciesMessages();
+            Summary = new SchedulerRecurrenceEditorSummaryMessages();
         }
 
         public SchedulerRecurrenceEditorFrequenciesMessages Frequencies { get; private set; }
+
+        public SchedulerRecurrenceEditorSummaryMessages Summary { get; private set; }
 
         protected override void Serialize(IDictionary<string, object> json)
         {
@@ -21,6 +24,12 @@ namespace Kendo.Mvc.UI
             if (frequencies.Any())
             {
                 json["frequencies"] = frequencies;
+            }
+
+            var summary = Summary.ToJson();
+            if (summary.Any())
+            {
+                json["summary"] = summary;
             }
         }
     }

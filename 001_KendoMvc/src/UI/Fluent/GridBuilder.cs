@@ -208,7 +208,7 @@ namespace Kendo.Mvc.UI.Fluent
 
         public GridBuilder<T> Messages(Action<GridMessagesSettingsBuilder> configurator)
         {
-            configurator(new GridMessagesSettingsBuilder(Component.MessagesCommands));
+            configurator(new GridMessagesSettingsBuilder(Component.MessagesCommands, Component.MessagesAI));
             return this;
         }
 

@@ -19,5 +19,11 @@ namespace Kendo.Mvc.UI.Fluent
             configurator(new SchedulerRecurrenceEditorFrequenciesMessagesBuilder(container.Frequencies));
             return this;
         }
+
+        public SchedulerRecurrenceEditorMessagesBuilder Summary(Action<SchedulerRecurrenceEditorSummaryMessagesBuilder> configurator)
+        {
+            configurator(new SchedulerRecurrenceEditorSummaryMessagesBuilder(container.Summary));
+            return this;
+        }
     }
 }
