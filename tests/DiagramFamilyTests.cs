@@ -236,7 +236,7 @@ namespace Tests
                 .Editable(e => e
                     .Resize(r => r.Handles(h => h.Width(6).Stroke(s => s.Color("#00f"))))
                     .Rotate(r => r.Enabled(false))
-                    .Tools(t => t.Add().Name("undo").MenuButtons(m => m.Add().Text("Again"))))
+                    .Tools(t => t.Custom().Name("undo").MenuButtons(m => m.Add().Text("Again"))))
                 .ToHtmlString();
 
             Assert.Contains("\"editable\":{\"resize\":{\"handles\":{\"stroke\":{\"color\":\"#00f\"},\"width\":6}},\"rotate\":false," +

@@ -13,7 +13,7 @@ namespace Kendo.Mvc.UI
 
         public DiagramEditableRotateSettings<TShapeModel, TConnectionModel> Rotate { get; } = new DiagramEditableRotateSettings<TShapeModel, TConnectionModel>();
 
-        public List<DiagramEditableSettingsTool<TShapeModel, TConnectionModel>> Tools { get; } = new List<DiagramEditableSettingsTool<TShapeModel, TConnectionModel>>();
+        public List<DiagramShapeEditableSettingsTool<TShapeModel, TConnectionModel>> Tools { get; } = new List<DiagramShapeEditableSettingsTool<TShapeModel, TConnectionModel>>();
 
         public Dictionary<string, object> Serialize()
         {

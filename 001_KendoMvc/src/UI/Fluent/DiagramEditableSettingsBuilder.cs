@@ -26,9 +26,9 @@ namespace Kendo.Mvc.UI.Fluent
             return this;
         }
 
-        public DiagramEditableSettingsBuilder<TShapeModel, TConnectionModel> Tools(Action<DiagramEditableSettingsToolFactory<TShapeModel, TConnectionModel>> configurator)
+        public DiagramEditableSettingsBuilder<TShapeModel, TConnectionModel> Tools(Action<DiagramShapeEditableSettingsToolFactory<TShapeModel, TConnectionModel>> configurator)
         {
-            configurator(new DiagramEditableSettingsToolFactory<TShapeModel, TConnectionModel>(container.Tools));
+            configurator(new DiagramShapeEditableSettingsToolFactory<TShapeModel, TConnectionModel>(container.Tools));
             return this;
         }
     }
