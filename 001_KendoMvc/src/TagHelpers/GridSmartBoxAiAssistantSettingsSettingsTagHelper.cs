@@ -127,7 +127,7 @@ namespace Kendo.Mvc.TagHelpers
                 {
                     settings["speechToTextButton"] = speechToTextButtonObject;
                 }
-                else if (SpeechToTextButton.Enabled.HasValue && SpeechToTextButton.Enabled.Value)
+                else if (SpeechToTextButton.Enabled.HasValue && !SpeechToTextButton.Enabled.Value)
                 {
                     settings["speechToTextButton"] = SpeechToTextButton.Enabled;
                 }
