@@ -10,7 +10,7 @@ using Microsoft.AspNetCore.Razor.TagHelpers;
 namespace Kendo.Mvc.TagHelpers
 {
     /// A tag helper for Kendo.Mvc.UI.SmartBoxSearchSettings used in TagHelpers for ASP.​NET Core
-    [HtmlTargetElement("search-settings", ParentTag = "smart-box", TagStructure = TagStructure.WithoutEndTag)]
+    [HtmlTargetElement("search-settings", ParentTag = "smart-box", TagStructure = TagStructure.NormalOrSelfClosing)]
     [SuppressTagRendering]
     public class GridSmartBoxSearchSettingsSettingsTagHelper : TagHelperChildBase
     {
