@@ -98,7 +98,7 @@ namespace Kendo.Mvc.TagHelpers
                 {
                     settings["history"] = historySettings;
                 }
-                else if (History.Enabled.HasValue && History.Enabled.Value)
+                else if (History.Enabled.HasValue && !History.Enabled.Value)
                 {
                     settings["history"] = History.Enabled;
                 }
