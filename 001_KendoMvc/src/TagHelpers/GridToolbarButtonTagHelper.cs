@@ -121,10 +121,7 @@ namespace Kendo.Mvc.TagHelpers
             // overrides Template.
             if (Template?.HasValue() ?? false)
             {
-                settings["template"] = new ClientHandlerDescriptor
-                {
-                    HandlerName = Template
-                };
+                settings["template"] = Template;
             }
             // TemplateId becomes a client-side expression that reads the script element's HTML
             // through jQuery, using IdPrefix followed by the ID.
