@@ -23,7 +23,7 @@ namespace Kendo.Mvc.UI
         internal static string Serialize(this ColumnMenuType value)
         {
             // Lifting to nullable means this result is never null.
-            return ((ColumnMenuType?)value).Serialize();
+            return ColumnMenuComponentTypeExtensions.Serialize((ColumnMenuType?)value);
         }
     }
 }
