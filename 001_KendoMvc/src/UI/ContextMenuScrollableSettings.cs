@@ -64,10 +64,15 @@ namespace Kendo.Mvc.UI
         {
             var result = new Dictionary<string, object>();
             // A Distance of 0 still has a value and is written. Only null leaves the key out, so
-            // an unset Distance gives an empty map.
+            // an unset Distance and Enabled give an empty map.
             if (Distance.HasValue)
             {
                 result["distance"] = Distance;
+            }
+
+            if (Enabled.HasValue)
+            {
+                result["enabled"] = Enabled;
             }
 
             return result;
