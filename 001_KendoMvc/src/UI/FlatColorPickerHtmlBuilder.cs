@@ -26,11 +26,11 @@ namespace Kendo.Mvc.UI
         }
 
         /// <summary>
-        /// The flat color picker renders on an input element, unlike the filter's div.
+        /// The flat color picker renders on a div element, as the filter does.
         /// </summary>
         protected virtual IHtmlNode CreateElement()
         {
-            return new HtmlElement("input");
+            return new HtmlElement("div");
         }
 
         protected virtual void AddEventAttributes(IHtmlNode html, IDictionary<string, object> events)
