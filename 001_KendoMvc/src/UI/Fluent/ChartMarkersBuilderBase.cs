@@ -115,7 +115,7 @@ namespace Kendo.Mvc.UI.Fluent
 
         public TBuilder ZIndex(double value)
         {
-            lineMarkers.ZIndexHandler.HandlerName = null;
+            lineMarkers.ZIndexHandler = null;
             lineMarkers.ZIndex = value;
             return this as TBuilder;
         }
