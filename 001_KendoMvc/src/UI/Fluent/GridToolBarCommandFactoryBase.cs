@@ -94,7 +94,7 @@ namespace Kendo.Mvc.UI.Fluent
         {
             var command = new GridToolBarSearchCommand<T>
             {
-                Name = "Search",
+                Name = "search",
                 Text = messagesCommandsSettings.Search
             };
 
