@@ -222,7 +222,7 @@ namespace Kendo.Mvc.UI.Fluent
     /// Represents the fluent API for configuring the Kendo UI PivotGrid remote data source.
     /// </summary>
     /// <typeparam name="TModel">The type of the model.</typeparam>
-    public class PivotAjaxDataSourceV2Builder<TModel> : PivotAjaxDataSourceBuilderBase<TModel, PivotAjaxDataSourceBuilder<TModel>> where TModel : class
+    public class PivotAjaxDataSourceV2Builder<TModel> : PivotAjaxDataSourceBuilderBase<TModel, PivotAjaxDataSourceV2Builder<TModel>> where TModel : class
     {
         /// <summary>
         /// Initializes a new instance of the <see cref="PivotAjaxDataSourceV2Builder{TModel}"/> class.
