@@ -14,9 +14,8 @@ namespace Kendo.Mvc.UI.Fluent
 
         public SliderTooltipBuilder Format(string value)
         {
-            // The format is URL-decoded before it is stored, so percent escapes and '+' become
-            // plain characters.
-            settings.Format = HttpUtility.UrlDecode(value);
+            // The format is stored as given.
+            settings.Format = value;
 
             return this;
         }
