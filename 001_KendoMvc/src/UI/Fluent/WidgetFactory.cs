@@ -173,9 +173,9 @@ namespace Kendo.Mvc.UI.Fluent
         {
             var builder = Grid<DataRowView>();
 
-            // Reads the view's underlying Table, so the DataView's own RowFilter, Sort and row
-            // state filter are not carried over.
-            builder.Component.DataSource.Data = dataSource.Table.WrapAsEnumerable();
+            // Enumerates the view itself, so the DataView's own RowFilter, Sort and row state
+            // filter are carried over.
+            builder.Component.DataSource.Data = dataSource.Cast<DataRowView>();
 
             return builder;
         }
