@@ -177,8 +177,8 @@ namespace Kendo.Mvc.UI
                 return icon;
             }
 
-            // Resolve returns null for names containing spaces. Any other character that is not a
-            // letter, digit or hyphen makes its normalization throw ArgumentException.
+            // Resolve returns null for names containing spaces or any other character that is not a
+            // letter, digit or hyphen.
             var resolvedOverride = IconOverrideService.Instance.Resolve(iconName, componentName);
             if (resolvedOverride == null)
             {
@@ -630,7 +630,14 @@ namespace Kendo.Mvc.UI
                 return null;
             }
 
-            iconName = NormalizeIconName(iconName, null);
+            try
+            {
+                iconName = NormalizeIconName(iconName, null);
+            }
+            catch (ArgumentException)
+            {
+                return null;
+            }
 
             // Locked because the Set methods can mutate the tables concurrently.
             lock (this._syncRoot)
