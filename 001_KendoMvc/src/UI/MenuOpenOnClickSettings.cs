@@ -61,6 +61,10 @@ namespace Kendo.Mvc.UI
                json["subMenuItems"] = SubMenuItems;
             }
 
+           if (Enabled.HasValue) {
+               json["enabled"] = Enabled;
+            }
+
             return json;
         }
     }
