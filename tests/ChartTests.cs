@@ -145,14 +145,13 @@ namespace Tests
         }
 
         [Fact]
-        public void Stock_chart_writes_its_date_field_even_when_unset()
+        public void Stock_chart_leaves_out_an_unset_date_field()
         {
             var chart = Kendo().StockChart<Sale>();
 
             var json = chart.Component.Serialize();
 
-            Assert.True(json.ContainsKey("dateField"));
-            Assert.Null(json["dateField"]);
+            Assert.False(json.ContainsKey("dateField"));
             Assert.False(json.ContainsKey("navigator"));
         }
 

@@ -43,8 +43,11 @@ namespace Kendo.Mvc.UI
             // Navigator options are added to the base chart options under the navigator key.
             SerializeData("navigator", Navigator.CreateSerializer().Serialize(), result);
 
-            // dateField is always added, even when it is null.
-            result.Add("dateField", this.DateField);
+            // dateField is added only when it has a value.
+            if (!string.IsNullOrEmpty(this.DateField))
+            {
+                result.Add("dateField", this.DateField);
+            }
 
             return result;
         }
