@@ -135,7 +135,7 @@ namespace Telerik.Web.PDF
 
 
             // Builds a CSS font shorthand, e.g. "italic 700 12px 'Arial'".
-            string font = $"{stringFontStyle} {stringFontWeight} {renderingContext.FontSize}px '{renderingContext.FontProperties.FontFamilyName}'";
+            string font = $"{stringFontStyle} {stringFontWeight} {renderingContext.FontSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}px '{renderingContext.FontProperties.FontFamilyName}'";
             TextGeometry geometry = page.AddText(renderingContext.Text, font, renderingContext.GeometryProperties.ToGeometryProperties());
             geometry.Transform = CalculateGeometryMatrix();
             // Moves the text origin up by one font size, e.g. 12px text is drawn from (0, -12) in
