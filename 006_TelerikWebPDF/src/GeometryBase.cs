@@ -89,13 +89,13 @@ namespace Telerik.Web.PDF
             if (Properties != null)
             {
 
-                // Fill is written in preference to stroke, so at most one of the two option keys
-                // appears.
+                // A filled and stroked shape carries both option keys.
                 if (Properties.Fill != null)
                 {
                     result["fillOptions"] = Properties.Fill.Serialize();
                 }
-                else if (Properties.Stroke != null)
+
+                if (Properties.Stroke != null)
                 {
                     result["strokeOptions"] = Properties.Stroke.Serialize();
                 }

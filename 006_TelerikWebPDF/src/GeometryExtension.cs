@@ -117,7 +117,7 @@ namespace Telerik.Web.PDF
             // endpoint.
             strokeLineCap = strokeLineCap == "flat" ? "butt" : strokeLineCap;
 
-            // Stroke wins over fill: a path that is both stroked and filled only carries stroke
+            // A path that is both stroked and filled carries both stroke and fill
             // options.
             if (propertiesOwner.IsStroked)
             {
@@ -130,7 +130,8 @@ namespace Telerik.Web.PDF
 
                 properties.Stroke = stroke;
             }
-            else if (propertiesOwner.IsFilled)
+
+            if (propertiesOwner.IsFilled)
             {
                 properties.Fill = new FillOptions(propertiesOwner.Fill.ToPaintOptions());
             }
