@@ -40,6 +40,7 @@ namespace Telerik.Web.PDF
         internal static PathFigure ToUIFigure(this Windows.Documents.Core.Shapes.PathFigure figure, DOMMatrix textMatrix)
         {
             List<PathSegment> path = new List<PathSegment>();
+            double lastX = figure.StartPoint.X, lastY = figure.StartPoint.Y;
 
             foreach (var segment in figure.Segments)
             {
@@ -50,6 +51,8 @@ namespace Telerik.Web.PDF
                     var transformed = new LineSegment(new Point(((Windows.Documents.Core.Shapes.LineSegment)segment).Point.X, ((Windows.Documents.Core.Shapes.LineSegment)segment).Point.Y));
                     transformed.Transform(textMatrix);
                     path.Add(transformed);
+                    lastX = ((Windows.Documents.Core.Shapes.LineSegment)segment).Point.X;
+                    lastY = ((Windows.Documents.Core.Shapes.LineSegment)segment).Point.Y;
                 }
                 else if (segment is Windows.Documents.Core.Shapes.BezierSegment)
                 {
@@ -58,16 +61,21 @@ namespace Telerik.Web.PDF
                             new Point(((Windows.Documents.Core.Shapes.BezierSegment)segment).Point3.X, ((Windows.Documents.Core.Shapes.BezierSegment)segment).Point3.Y));
                     transformed.Transform(textMatrix);
                     path.Add(transformed);
+                    lastX = ((Windows.Documents.Core.Shapes.BezierSegment)segment).Point3.X;
+                    lastY = ((Windows.Documents.Core.Shapes.BezierSegment)segment).Point3.Y;
                 }
                 else if (segment is Windows.Documents.Core.Shapes.QuadraticBezierSegment)
                 {
-                    // A quadratic curve is stored as a Bezier whose second point doubles as the
-                    // end point.
-                    var transformed = new BezierSegment(new Point(((Windows.Documents.Core.Shapes.QuadraticBezierSegment)segment).Point1.X, ((Windows.Documents.Core.Shapes.QuadraticBezierSegment)segment).Point1.Y),
-                        new Point(((Windows.Documents.Core.Shapes.QuadraticBezierSegment)segment).Point2.X, ((Windows.Documents.Core.Shapes.QuadraticBezierSegment)segment).Point2.Y),
-                        new Point(((Windows.Documents.Core.Shapes.QuadraticBezierSegment)segment).Point2.X, ((Windows.Documents.Core.Shapes.QuadraticBezierSegment)segment).Point2.Y));
+                    // A quadratic curve is stored as a cubic Bezier whose control points lie two
+                    // thirds of the way from each end point towards the quadratic control point.
+                    var quadratic = (Windows.Documents.Core.Shapes.QuadraticBezierSegment)segment;
+                    var transformed = new BezierSegment(new Point(lastX + 2.0 / 3.0 * (quadratic.Point1.X - lastX), lastY + 2.0 / 3.0 * (quadratic.Point1.Y - lastY)),
+                        new Point(quadratic.Point2.X + 2.0 / 3.0 * (quadratic.Point1.X - quadratic.Point2.X), quadratic.Point2.Y + 2.0 / 3.0 * (quadratic.Point1.Y - quadratic.Point2.Y)),
+                        new Point(quadratic.Point2.X, quadratic.Point2.Y));
                     transformed.Transform(textMatrix);
                     path.Add(transformed);
+                    lastX = quadratic.Point2.X;
+                    lastY = quadratic.Point2.Y;
                 }
                 else
                 {
