@@ -10,7 +10,7 @@ using Microsoft.AspNetCore.Razor.TagHelpers;
 namespace Kendo.Mvc.TagHelpers
 {
     /// A tag helper for Kendo.Mvc.UI.SmartBoxSemanticSearchSettings used in TagHelpers for ASP.​NET Core
-    [HtmlTargetElement("semantic-search-settings", ParentTag = "smart-box", TagStructure = TagStructure.WithoutEndTag)]
+    [HtmlTargetElement("semantic-search-settings", ParentTag = "smart-box", TagStructure = TagStructure.NormalOrSelfClosing)]
     [SuppressTagRendering]
     public class GridSmartBoxSemanticSearchSettingsSettingsTagHelper : TagHelperChildBase
     {
