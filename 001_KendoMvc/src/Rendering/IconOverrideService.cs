@@ -129,15 +129,22 @@ namespace Kendo.Mvc.Rendering
 
         public object Resolve(string iconName, string componentName = null)
         {
-            // Names containing a space return null here rather than throwing in NormalizeIconName,
-            // but other invalid names still throw below.
+            // Names containing a space, or any other character that NormalizeIconName refuses,
+            // have no override and return null.
             if (!HasOverrides || string.IsNullOrEmpty(iconName) || iconName.Contains(" "))
             {
                 return null;
             }
 
             // The lookup name must be normalized the same way as the stored keys.
-            iconName = NormalizeIconName(iconName, null);
+            try
+            {
+                iconName = NormalizeIconName(iconName, null);
+            }
+            catch (ArgumentException)
+            {
+                return null;
+            }
 
             Dictionary<string, object> componentOverrides;
             // componentName is compared as given, with no normalization, so it must match the
