@@ -44,6 +44,7 @@ namespace Telerik.Web.PDF
             foreach (var figure in figures)
             {
                 List<PathSegment> path = new List<PathSegment>();
+                double lastX = figure.StartPoint.X, lastY = figure.StartPoint.Y;
 
                 foreach (var segment in figure.Segments)
                 {
@@ -52,20 +53,27 @@ namespace Telerik.Web.PDF
                     if (segment is Windows.Documents.Fixed.Model.Graphics.LineSegment)
                     {
                         path.Add(new LineSegment(new Point(((Windows.Documents.Fixed.Model.Graphics.LineSegment)segment).Point.X, ((Windows.Documents.Fixed.Model.Graphics.LineSegment)segment).Point.Y)));
+                        lastX = ((Windows.Documents.Fixed.Model.Graphics.LineSegment)segment).Point.X;
+                        lastY = ((Windows.Documents.Fixed.Model.Graphics.LineSegment)segment).Point.Y;
                     }
                     else if (segment is Windows.Documents.Fixed.Model.Graphics.BezierSegment)
                     {
                         path.Add(new BezierSegment(new Point(((Windows.Documents.Fixed.Model.Graphics.BezierSegment)segment).Point1.X, ((Windows.Documents.Fixed.Model.Graphics.BezierSegment)segment).Point1.Y),
                             new Point(((Windows.Documents.Fixed.Model.Graphics.BezierSegment)segment).Point2.X, ((Windows.Documents.Fixed.Model.Graphics.BezierSegment)segment).Point2.Y),
                             new Point(((Windows.Documents.Fixed.Model.Graphics.BezierSegment)segment).Point3.X, ((Windows.Documents.Fixed.Model.Graphics.BezierSegment)segment).Point3.Y)));
+                        lastX = ((Windows.Documents.Fixed.Model.Graphics.BezierSegment)segment).Point3.X;
+                        lastY = ((Windows.Documents.Fixed.Model.Graphics.BezierSegment)segment).Point3.Y;
                     }
                     else if (segment is Windows.Documents.Fixed.Model.Graphics.QuadraticBezierSegment)
                     {
-                        // A quadratic curve is stored as a three-point Bezier with its second
-                        // point repeated as the last control and end point.
-                        path.Add(new BezierSegment(new Point(((Windows.Documents.Fixed.Model.Graphics.QuadraticBezierSegment)segment).Point1.X, ((Windows.Documents.Fixed.Model.Graphics.QuadraticBezierSegment)segment).Point1.Y),
-                        new Point(((Windows.Documents.Fixed.Model.Graphics.QuadraticBezierSegment)segment).Point2.X, ((Windows.Documents.Fixed.Model.Graphics.QuadraticBezierSegment)segment).Point2.Y),
-                        new Point(((Windows.Documents.Fixed.Model.Graphics.QuadraticBezierSegment)segment).Point2.X, ((Windows.Documents.Fixed.Model.Graphics.QuadraticBezierSegment)segment).Point2.Y)));
+                        // A quadratic curve is stored as a cubic Bezier whose control points lie two
+                        // thirds of the way from each end point towards the quadratic control point.
+                        var quadratic = (Windows.Documents.Fixed.Model.Graphics.QuadraticBezierSegment)segment;
+                        path.Add(new BezierSegment(new Point(lastX + 2.0 / 3.0 * (quadratic.Point1.X - lastX), lastY + 2.0 / 3.0 * (quadratic.Point1.Y - lastY)),
+                        new Point(quadratic.Point2.X + 2.0 / 3.0 * (quadratic.Point1.X - quadratic.Point2.X), quadratic.Point2.Y + 2.0 / 3.0 * (quadratic.Point1.Y - quadratic.Point2.Y)),
+                        new Point(quadratic.Point2.X, quadratic.Point2.Y)));
+                        lastX = quadratic.Point2.X;
+                        lastY = quadratic.Point2.Y;
                     }
                     else
                     {
