@@ -106,6 +106,32 @@ public class FixedDocumentTests
         Assert.Equal(new[] { 2.0, 0, 0, -2, 50, 130 }, rect["transform"].Select(v => (double)v));
     }
 
+    [Fact]
+    public void A_filled_and_stroked_shape_carries_both_options()
+    {
+        var rect = Geometries(JObject.Parse(FixedDocument.Load(HandMade("1 0 0 RG 0 0 1 rg 10 10 20 20 re B")).GetPage(1))).Single();
+
+        Assert.Equal("rgb(255,0,0)", (string)rect["strokeOptions"]["color"]);
+        Assert.Equal("rgb(0,0,255)", (string)rect["fillOptions"]["color"]);
+    }
+
+    [Fact]
+    public void A_fractional_font_size_is_written_with_a_point_in_any_culture()
+    {
+        var culture = System.Globalization.CultureInfo.CurrentCulture;
+        System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+        try
+        {
+            var text = Geometries(JObject.Parse(FixedDocument.Load(HandMade("BT /F1 10.5 Tf 10 10 Td (x) Tj ET")).GetPage(1))).Single();
+
+            Assert.Equal("italic 700 10.5px 'Times'", (string)text["font"]);
+        }
+        finally
+        {
+            System.Globalization.CultureInfo.CurrentCulture = culture;
+        }
+    }
+
     private class Ellipse : Telerik.Windows.Documents.Fixed.Model.Graphics.GeometryBase
     {
         public override Telerik.Documents.Primitives.Rect Bounds => new Telerik.Documents.Primitives.Rect(0, 0, 1, 1);
