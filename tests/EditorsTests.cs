@@ -196,6 +196,7 @@ namespace Tests
             Assert.Equal(
                 "{\"change\":onChange,\"value\":\"#ff0000\",\"opacity\":true,\"tileSize\":20,\"view\":\"palette\",\"toolIcon\":{\"name\":\"brush\"},\"palette\":\"websafe\"}",
                 Options(picker, "ColorPicker"));
+            Assert.StartsWith("<div", Kendo().FlatColorPicker().Name("flat").ToHtmlString());
             Assert.Equal("{\"value\":\"#00ff00\",\"preview\":false}", Options(Kendo().FlatColorPicker().Name("flat").Value("#00ff00").Preview(false).ToHtmlString(), "FlatColorPicker"));
             Assert.Equal(
                 "{\"value\":\"#000\",\"columns\":2,\"palette\":[\"#000\",\"#fff\"]}",

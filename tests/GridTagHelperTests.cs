@@ -56,6 +56,7 @@ namespace Tests
                         Tag(new GridColumnMenuColumnsGroupsTagHelper(), "column-menu-columns-groups",
                             Tag(new GridColumnMenuColumnsGroupTagHelper { Title = "Names", Columns = new[] { "first", "last" } }, "column-menu-columns-group")))),
                 Tag(new GridAllowCopySettingsTagHelper { Enabled = false }, "allow-copy"),
+                Tag(new GridSmartBoxSettingsTagHelper(), "smart-box", Tag(new GridSmartBoxHistorySettingsTagHelper { Enabled = false }, "history")),
                 Tag(new GridContextMenuSettingsTagHelper(), "context-menu",
                     Tag(new GridContextMenuHeadTagHelper(), "head",
                         Tag(new GridContextMenuCommandTagHelper { Name = "sortAsc" }, "item")),
@@ -69,6 +70,7 @@ namespace Tests
 
             Assert.Contains("\"columnMenu\":{\"sortable\":false,\"columns\":{\"sort\":\"asc\",\"groups\":[{\"title\":\"Names\",\"columns\":[\"first\",\"last\"]}]}}", html);
             Assert.Contains("\"allowCopy\":false", html);
+            Assert.Contains("\"smartBox\":{\"history\":false}", html);
             Assert.Contains("\"contextMenu\":{\"head\":[{\"name\":\"sortAsc\"}],\"body\":[{\"name\":\"export\",\"icon\":{\"name\":\"file-excel\"},\"command\":\"ExportCommand\"}]}", html);
             Assert.Contains("\"ai\":{\"service\":{\"url\":\"/ai/grid\",\"outputGetter\":getOutput},\"autoClose\":true,\"aiAssistantWindow\":{\"title\":\"Assistant\",\"width\":\"400px\"},\"aiAssistant\":{\"speechToText\":true}}", html);
         }
@@ -95,8 +97,12 @@ namespace Tests
             var html = await Tag(
                 new GridTagHelper(new KendoHtmlGenerator()) { ViewContext = TagHelperRunner.NewViewContext(), Name = "grid" }, "kendo-grid",
                 Tag(new GridToolbarTagHelper { ClientTemplateId = "bar" }, "toolbar")).Run();
+            var button = await Tag(
+                new GridTagHelper(new KendoHtmlGenerator()) { ViewContext = TagHelperRunner.NewViewContext(), Name = "grid" }, "kendo-grid",
+                Tag(new GridToolbarTagHelper(), "toolbar", Tag(new GridToolbarButtonTagHelper { Template = "Hello" }, "toolbar-button"))).Run();
 
             Assert.Contains("\"toolbar\":kendo.template(jQuery('#bar').html())", html);
+            Assert.Contains("\"toolbar\":[{\"template\":\"Hello\"}]", button);
         }
     }
 }

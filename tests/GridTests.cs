@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using Kendo.Mvc;
 using Kendo.Mvc.Infrastructure;
 using Kendo.Mvc.UI;
@@ -115,14 +116,30 @@ namespace Tests
         public void Smart_box_settings_are_written_with_their_events_and_nested_history()
         {
             var html = NewGrid<PatientModel>().Name("g")
-                .ToolBar(t => t.SmartBox())
+                .ToolBar(t => { t.SmartBox(); t.Search(); })
                 .SmartBox(box => box.Placeholder("Ask").ActiveMode(SmartBoxActiveMode.AIAssistant)
                     .History(h => h.Size(5))
                     .AiAssistantSettings(ai => ai.PromptSuggestions("Sort by name").Service(s => s.Url("/ai/grid")))
                     .Events(e => e.Search("onSearch")))
                 .ToHtmlString();
 
+            Assert.Contains("{\"name\":\"search\"", html);
             Assert.Contains("\"smartBox\":{\"placeholder\":\"Ask\",\"history\":{\"size\":5},\"aiAssistantSettings\":{\"service\":{\"url\":\"/ai/grid\"},\"promptSuggestions\":[\"Sort by name\"]},\"activeMode\":\"aiAssistant\",\"search\":onSearch}", html);
+        }
+
+        [Fact]
+        public void A_data_view_binds_the_grid_to_its_filtered_and_sorted_rows()
+        {
+            var table = new System.Data.DataTable();
+            table.Columns.Add("Id", typeof(int));
+            table.Rows.Add(1);
+            table.Rows.Add(3);
+            table.Rows.Add(2);
+            var view = new System.Data.DataView(table) { RowFilter = "Id > 1", Sort = "Id" };
+
+            var rows = ProgramFactory.HtmlHelper(TaskBoardTests.Program).Kendo().Grid(view).Component.DataSource.Data.Cast<System.Data.DataRowView>();
+
+            Assert.Equal(new[] { 2, 3 }, rows.Select(row => (int)row["Id"]));
         }
 
         [Fact]

@@ -71,6 +71,7 @@ namespace Tests
             Assert.Contains("k-svg-i-filter", builder.CreateIcon("search", null, "TabStrip").ToString());
             Assert.Contains("k-svg-i-filter", builder.CreateIcon(SvgIcon.Search, null, null).ToString());
             Assert.Contains("k-svg-i-plus", builder.CreateIcon("plus", null, "Grid").ToString());
+            Assert.Contains("my_glyph", builder.CreateIcon("my_glyph", null, "Grid").ToString());
         }
 
         [Fact]
