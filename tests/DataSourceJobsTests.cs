@@ -8,7 +8,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// Jobs 5-7: the patient and grid actions answer data-source requests posted as a grid posts them.
+    /// The patient and grid actions answer data-source requests posted as a grid posts them.
     /// </summary>
     public class DataSourceJobsTests : IClassFixture<ProgramFactory>
     {

@@ -4,7 +4,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The patients grid page of the program (PLAN job 4).
+    /// The patients grid page of the program.
     /// </summary>
     public class PatientGridPageTests : IClassFixture<ProgramFactory>
     {

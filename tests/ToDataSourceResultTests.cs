@@ -12,7 +12,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The rules under jobs 5-7: a request read by the [DataSourceRequest] binder, answered by ToDataSourceResult.
+    /// The data-source request rules: a request read by the [DataSourceRequest] binder, answered by ToDataSourceResult.
     /// </summary>
     public class ToDataSourceResultTests
     {
