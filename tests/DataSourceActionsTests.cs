@@ -10,11 +10,11 @@ namespace Tests
     /// <summary>
     /// The patient and grid actions answer data-source requests posted as a grid posts them.
     /// </summary>
-    public class DataSourceJobsTests : IClassFixture<ProgramFactory>
+    public class DataSourceActionsTests : IClassFixture<ProgramFactory>
     {
         private readonly ProgramFactory factory;
 
-        public DataSourceJobsTests(ProgramFactory factory)
+        public DataSourceActionsTests(ProgramFactory factory)
         {
             this.factory = factory;
         }
