@@ -24,8 +24,7 @@ namespace KendoMVCWrappers.Controllers
         {
             try
             {
-                string defaultLanguageCode = LanguageCodes.ENGLISH;
-                return defaultLanguageCode;
+                return LanguageCodes.ENGLISH;
             }
             catch (Exception)
             {
