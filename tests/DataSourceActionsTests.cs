@@ -8,13 +8,13 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// Jobs 5-7: the patient and grid actions answer data-source requests posted as a grid posts them.
+    /// The patient and grid actions answer data-source requests posted as a grid posts them.
     /// </summary>
-    public class DataSourceJobsTests : IClassFixture<ProgramFactory>
+    public class DataSourceActionsTests : IClassFixture<ProgramFactory>
     {
         private readonly ProgramFactory factory;
 
-        public DataSourceJobsTests(ProgramFactory factory)
+        public DataSourceActionsTests(ProgramFactory factory)
         {
             this.factory = factory;
         }
