@@ -30,13 +30,13 @@ namespace Kendo.Mvc.UI.Fluent
         public virtual ChatMessageSettingsMessageActionBuilder Add() {
             // The new action is added to the list before it is configured; it stays in the list
             // even if it is never configured.
-            var controlType = new ChatMessageSettingsMessageAction();
+            var item = new ChatMessageSettingsMessageAction();
 
-            container.Add(controlType);
+            container.Add(item);
 
             // The builder edits the same instance that is already in the list, so later calls
             // still take effect.
-            return new ChatMessageSettingsMessageActionBuilder(controlType);
+            return new ChatMessageSettingsMessageActionBuilder(item);
         }
     }
 }

@@ -30,13 +30,13 @@ namespace Kendo.Mvc.UI.Fluent
         public virtual ChatMessageSettingsMessageToolbarActionBuilder Add() {
             // Each call adds one more entry to the list; duplicate names are not checked, and
             // order follows the order of the calls.
-            var controlType = new ChatMessageSettingsMessageToolbarAction();
+            var item = new ChatMessageSettingsMessageToolbarAction();
 
-            container.Add(controlType);
+            container.Add(item);
 
             // The returned builder wraps the instance that was just added, so configuring it after
             // this point still changes the list.
-            return new ChatMessageSettingsMessageToolbarActionBuilder(controlType);
+            return new ChatMessageSettingsMessageToolbarActionBuilder(item);
         }
     }
 }

@@ -30,11 +30,11 @@ namespace Kendo.Mvc.UI.Fluent
         public virtual ChatMessageToolbarActionBuilder Add() {
             // The new action is added to the list before it is configured, so an action left
             // unconfigured still appears with default values.
-            var controlType = new ChatMessageToolbarAction();
+            var item = new ChatMessageToolbarAction();
 
-            container.Add(controlType);
+            container.Add(item);
 
-            return new ChatMessageToolbarActionBuilder(controlType);
+            return new ChatMessageToolbarActionBuilder(item);
         }
     }
 }

@@ -29,11 +29,11 @@ namespace Kendo.Mvc.UI.Fluent
         public virtual ChatPinnedMessageBuilder Add() {
             // The message is added to the list before it is configured, so a message that is never
             // configured still appears with default values.
-            var controlType = new ChatPinnedMessage();
+            var item = new ChatPinnedMessage();
 
-            container.Add(controlType);
+            container.Add(item);
 
-            return new ChatPinnedMessageBuilder(controlType);
+            return new ChatPinnedMessageBuilder(item);
         }
     }
 }

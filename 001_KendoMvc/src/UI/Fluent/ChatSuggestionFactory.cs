@@ -30,11 +30,11 @@ namespace Kendo.Mvc.UI.Fluent
         public virtual ChatSuggestionBuilder Add() {
             // The suggestion is added before its text is set, so one left unconfigured stays in
             // the list with its default text.
-            var controlType = new ChatSuggestion();
+            var item = new ChatSuggestion();
 
-            container.Add(controlType);
+            container.Add(item);
 
-            return new ChatSuggestionBuilder(controlType);
+            return new ChatSuggestionBuilder(item);
         }
     }
 }

@@ -32,13 +32,13 @@ namespace Kendo.Mvc.UI.Fluent
         /// </summary>
         public virtual FloatingActionButtonItemBuilder Add()
         {
-            var textBlock = new FloatingActionButtonItem();
+            var item = new FloatingActionButtonItem();
 
             // The item joins the list before any option is set, so it is kept even if the returned
             // builder is never used. The builder then edits this same instance.
-            container.Add(textBlock);
+            container.Add(item);
 
-            var builder = new FloatingActionButtonItemBuilder(textBlock);
+            var builder = new FloatingActionButtonItemBuilder(item);
             return builder;
         }
     }

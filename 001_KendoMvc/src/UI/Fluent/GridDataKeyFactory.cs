@@ -30,15 +30,15 @@ namespace Kendo.Mvc.UI.Fluent
 
         public GridDataKeyBuilder<TModel> Add<TValue>(Expression<Func<TModel, TValue>> expression)
         {
-            var column = new GridDataKey<TModel, TValue>(expression);
+            var key = new GridDataKey<TModel, TValue>(expression);
             // When names double as route keys, the route key is copied from the key name once, at
             // creation.
             if (nameAsRouteKey)
             {
-                column.RouteKey = column.Name;
+                key.RouteKey = key.Name;
             }
-            DataKeys.Add(column);
-            return new GridDataKeyBuilder<TModel>(column);
+            DataKeys.Add(key);
+            return new GridDataKeyBuilder<TModel>(key);
         }
 
         public GridDataKeyBuilder<TModel> Add(string fieldName)

@@ -19,13 +19,13 @@ namespace Kendo.Mvc.UI.Fluent
         {
             // A new button is created on every call, so calling Add twice gives two entries, even
             // if both get the same settings.
-            var toolBarCommand = new TaskBoardColumnSettingsSettingsButton();
+            var button = new TaskBoardColumnSettingsSettingsButton();
 
             // The button is added before it is configured. It stays in the list even if no builder
             // method is ever called on it.
-            container.Add(toolBarCommand);
+            container.Add(button);
 
-            return new TaskBoardColumnSettingsSettingsButtonBuilder<TCard, TColumn>(toolBarCommand);
+            return new TaskBoardColumnSettingsSettingsButtonBuilder<TCard, TColumn>(button);
         }
     }
 }

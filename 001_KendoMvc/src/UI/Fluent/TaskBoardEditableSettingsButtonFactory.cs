@@ -17,13 +17,13 @@ namespace Kendo.Mvc.UI.Fluent
         public virtual TaskBoardEditableSettingsButtonBuilder<TCard, TColumn> Add()
         {
             // A new button is created on each call, so duplicates are allowed.
-            var toolBarCommand = new TaskBoardEditableSettingsButton();
+            var button = new TaskBoardEditableSettingsButton();
 
             // The button is added before it is configured, so an Add() with no further calls still
             // leaves a default button in the list.
-            container.Add(toolBarCommand);
+            container.Add(button);
 
-            return new TaskBoardEditableSettingsButtonBuilder<TCard, TColumn>(toolBarCommand);
+            return new TaskBoardEditableSettingsButtonBuilder<TCard, TColumn>(button);
         }
     }
 }
