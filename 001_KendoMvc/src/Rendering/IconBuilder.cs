@@ -211,14 +211,12 @@ namespace Kendo.Mvc.Rendering
 
             if (icon is FontIcon)
             {
-                var fontIcon = (FontIcon)icon;
-
-                return fontIcon;
+                return icon;
             }
 
             if (icon is ISvgIcon)
             {
-                return (ISvgIcon)icon;
+                return icon;
             }
 
             else if (icon is string)

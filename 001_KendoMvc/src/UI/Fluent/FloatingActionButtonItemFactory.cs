@@ -38,8 +38,7 @@ namespace Kendo.Mvc.UI.Fluent
             // builder is never used. The builder then edits this same instance.
             container.Add(item);
 
-            var builder = new FloatingActionButtonItemBuilder(item);
-            return builder;
+            return new FloatingActionButtonItemBuilder(item);
         }
     }
 }

@@ -26,8 +26,7 @@ namespace Kendo.Mvc.UI.Fluent
             // order of the Add calls.
             container.Add(item);
 
-            var builder = new FormGridGutterSettingsColBuilder<T>(item);
-            return builder;
+            return new FormGridGutterSettingsColBuilder<T>(item);
         }
     }
 }
