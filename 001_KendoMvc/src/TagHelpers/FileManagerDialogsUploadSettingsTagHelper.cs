@@ -81,21 +81,21 @@ namespace Kendo.Mvc.TagHelpers
             var settings = new Dictionary<string, object>();
             if (Width.HasValue)
             {
-                settings["width"] = (object)Width;
+                settings["width"] = Width;
             }
             // The null-conditional call gives null for a null Title, and comparing with true turns
             // that into false.
             if (Title?.HasValue() == true)
             {
-                settings["title"] = (object)Title;
+                settings["title"] = Title;
             }
             if (Closable.HasValue)
             {
-                settings["closable"] = (object)Closable;
+                settings["closable"] = Closable;
             }
             if (Content?.HasValue() == true)
             {
-                settings["content"] = (object)Content;
+                settings["content"] = Content;
             }
             if (Actions != null)
             {
@@ -107,7 +107,7 @@ namespace Kendo.Mvc.TagHelpers
                 });
                 if (list.Any())
                 {
-                    settings["actions"] = (object)list;
+                    settings["actions"] = list;
                 }
             }
             return settings;

@@ -82,25 +82,25 @@ namespace Kendo.Mvc.TagHelpers
             var settings = new Dictionary<string, object>();
             if (Title?.HasValue() == true)
             {
-                settings["title"] = (object)Title;
+                settings["title"] = Title;
             }
             if (Content?.HasValue() == true)
             {
-                settings["content"] = (object)Content;
+                settings["content"] = Content;
             }
             if (OkText?.HasValue() == true)
             {
                 // Keys are the browser-side option names, so okText must keep this exact casing
                 // even though the property is OkText.
-                settings["okText"] = (object)OkText;
+                settings["okText"] = OkText;
             }
             if (Cancel?.HasValue() == true)
             {
-                settings["cancel"] = (object)Cancel;
+                settings["cancel"] = Cancel;
             }
             if (Close?.HasValue() == true)
             {
-                settings["close"] = (object)Close;
+                settings["close"] = Close;
             }
             return settings;
         }

@@ -89,7 +89,7 @@ namespace Kendo.Mvc.TagHelpers
                 var items = Upload.Serialize();
                 if (items.Any())
                 {
-                    settings["upload"] = (object)items;
+                    settings["upload"] = items;
                 }
             }
             if (MoveConfirm != null)
@@ -97,7 +97,7 @@ namespace Kendo.Mvc.TagHelpers
                 var items = MoveConfirm.Serialize();
                 if (items.Any())
                 {
-                    settings["moveConfirm"] = (object)items;
+                    settings["moveConfirm"] = items;
                 }
             }
             if (DeleteConfirm != null)
@@ -105,7 +105,7 @@ namespace Kendo.Mvc.TagHelpers
                 var items = DeleteConfirm.Serialize();
                 if (items.Any())
                 {
-                    settings["deleteConfirm"] = (object)items;
+                    settings["deleteConfirm"] = items;
                 }
             }
             if (RenamePrompt != null)
@@ -113,7 +113,7 @@ namespace Kendo.Mvc.TagHelpers
                 var items = RenamePrompt.Serialize();
                 if (items.Any())
                 {
-                    settings["renamePrompt"] = (object)items;
+                    settings["renamePrompt"] = items;
                 }
             }
             return settings;

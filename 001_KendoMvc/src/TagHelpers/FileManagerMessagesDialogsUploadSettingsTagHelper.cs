@@ -71,15 +71,15 @@ namespace Kendo.Mvc.TagHelpers
             var settings = new Dictionary<string, object>();
             if (Title?.HasValue() == true)
             {
-                settings["title"] = (object)Title;
+                settings["title"] = Title;
             }
             if (Clear?.HasValue() == true)
             {
-                settings["clear"] = (object)Clear;
+                settings["clear"] = Clear;
             }
             if (Done?.HasValue() == true)
             {
-                settings["done"] = (object)Done;
+                settings["done"] = Done;
             }
             return settings;
         }

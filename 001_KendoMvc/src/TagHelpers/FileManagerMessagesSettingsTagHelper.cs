@@ -85,7 +85,7 @@ namespace Kendo.Mvc.TagHelpers
                 var items = Toolbar.Serialize();
                 if (items.Any())
                 {
-                    settings["toolbar"] = (object)items;
+                    settings["toolbar"] = items;
                 }
             }
             if (Views != null)
@@ -93,7 +93,7 @@ namespace Kendo.Mvc.TagHelpers
                 var items = Views.Serialize();
                 if (items.Any())
                 {
-                    settings["views"] = (object)items;
+                    settings["views"] = items;
                 }
             }
             if (Dialogs != null)
@@ -101,7 +101,7 @@ namespace Kendo.Mvc.TagHelpers
                 var items = Dialogs.Serialize();
                 if (items.Any())
                 {
-                    settings["dialogs"] = (object)items;
+                    settings["dialogs"] = items;
                 }
             }
             if (PreviewPane != null)
@@ -109,7 +109,7 @@ namespace Kendo.Mvc.TagHelpers
                 var items = PreviewPane.Serialize();
                 if (items.Any())
                 {
-                    settings["previewPane"] = (object)items;
+                    settings["previewPane"] = items;
                 }
             }
             return settings;

@@ -64,7 +64,7 @@ namespace Kendo.Mvc.TagHelpers
 			// The skip set uses the default ordinal, case-sensitive comparer, while the target
 			// lookup below ignores case, so skip names must match TItem's casing exactly.
 			HashSet<string> skipSet = new HashSet<string>(skipProperties ?? global::System.Array.Empty<string>());
-			foreach (var sourceProp in ((IEnumerable<PropertyInfo>)typeof(TItem).GetProperties()).Where(p => !skipSet.Contains(p.Name)))
+			foreach (var sourceProp in typeof(TItem).GetProperties().Where(p => !skipSet.Contains(p.Name)))
 			{
 				// IgnoreCase means two target properties differing only by case make this lookup
 				// throw AmbiguousMatchException.
@@ -190,23 +190,23 @@ namespace Kendo.Mvc.TagHelpers
 			Dictionary<string, object> settings = new Dictionary<string, object>();
 			if (this.Bottom.HasValue)
 			{
-				settings["bottom"] = (object)this.Bottom;
+				settings["bottom"] = this.Bottom;
 			}
 			if (this.Left.HasValue)
 			{
-				settings["left"] = (object)this.Left;
+				settings["left"] = this.Left;
 			}
 			if (this.Pinned.HasValue)
 			{
-				settings["pinned"] = (object)this.Pinned;
+				settings["pinned"] = this.Pinned;
 			}
 			if (this.Right.HasValue)
 			{
-				settings["right"] = (object)this.Right;
+				settings["right"] = this.Right;
 			}
 			if (this.Top.HasValue)
 			{
-				settings["top"] = (object)this.Top;
+				settings["top"] = this.Top;
 			}
 			return settings;
 		}
@@ -298,7 +298,7 @@ namespace Kendo.Mvc.TagHelpers
 			}
 			if (this.Floating.HasValue)
 			{
-				settings["floating"] = (object)this.Floating;
+				settings["floating"] = this.Floating;
 			}
 			return settings;
 		}
