@@ -16,7 +16,7 @@ namespace Kendo.Mvc.TagHelpers
         }
 
         /// <summary>
-        /// Runs after the tag helpers of the first commit on the same element, and is in the
+        /// Runs after the other tag helpers on the same element, and is in the
         /// context items before any of them renders the children.
         /// </summary>
         public override int Order => 1;
