@@ -46,13 +46,13 @@ namespace Kendo.Mvc.TagHelpers
         {
             // The parent is looked up by its type, which is the key it stored itself under in the
             // shared context items.
-            var variableName = typeof(ChatMessageStatusSettingsSettingsTagHelper);
+            var parentType = typeof(ChatMessageStatusSettingsSettingsTagHelper);
 
             // If the element is used outside a message-status-settings parent, nothing is attached
             // and the settings are silently dropped.
-            if (context.Items.ContainsKey(variableName))
+            if (context.Items.ContainsKey(parentType))
             {
-                ((ChatMessageStatusSettingsSettingsTagHelper)context.Items[variableName]).Sent = this;
+                ((ChatMessageStatusSettingsSettingsTagHelper)context.Items[parentType]).Sent = this;
             }
         }
 

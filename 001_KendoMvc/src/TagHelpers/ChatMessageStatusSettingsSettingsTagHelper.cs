@@ -46,11 +46,11 @@ namespace Kendo.Mvc.TagHelpers
         {
             // Keyed by the chat tag helper type, which is how the chat element publishes itself to
             // its descendants.
-            var variableName = typeof(ChatTagHelper);
+            var parentType = typeof(ChatTagHelper);
 
-            if (context.Items.ContainsKey(variableName))
+            if (context.Items.ContainsKey(parentType))
             {
-                ((ChatTagHelper)context.Items[variableName]).MessageStatusSettings = this;
+                ((ChatTagHelper)context.Items[parentType]).MessageStatusSettings = this;
             }
         }
 

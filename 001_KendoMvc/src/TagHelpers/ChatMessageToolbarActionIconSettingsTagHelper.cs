@@ -44,12 +44,12 @@ namespace Kendo.Mvc.TagHelpers
         protected override void AddSelfToParent(TagHelperContext context)
         {
             // The lookup target is the message toolbar action that encloses this icon.
-            var variableName = typeof(ChatMessageToolbarActionTagHelper);
+            var parentType = typeof(ChatMessageToolbarActionTagHelper);
 
-            if (context.Items.ContainsKey(variableName))
+            if (context.Items.ContainsKey(parentType))
             {
                 //downstream variable
-                ((ChatMessageToolbarActionTagHelper)context.Items[variableName]).IconSettings = this;
+                ((ChatMessageToolbarActionTagHelper)context.Items[parentType]).IconSettings = this;
             }
         }
 

@@ -55,13 +55,13 @@ namespace Kendo.Mvc.TagHelpers
         {
             // The owner is the pinned-messages collection, and this item is appended to it in
             // document order.
-            var variableName = typeof(ChatPinnedMessagesTagHelper);
+            var parentType = typeof(ChatPinnedMessagesTagHelper);
 
             // Outside a pinned-messages parent the message is not added anywhere.
-            if (context.Items.ContainsKey(variableName))
+            if (context.Items.ContainsKey(parentType))
             {
                 //downstream variable
-                ((ChatPinnedMessagesTagHelper)context.Items[variableName]).Add(this);
+                ((ChatPinnedMessagesTagHelper)context.Items[parentType]).Add(this);
             }
         }
 

@@ -68,13 +68,13 @@ namespace Kendo.Mvc.TagHelpers
         {
             // Keyed by the chat tag helper type, which is where the chat element placed itself in
             // the context items.
-            var variableName = typeof(ChatTagHelper);
+            var parentType = typeof(ChatTagHelper);
 
             // If this element is not inside a kendo-chat, the gathered messages are dropped.
-            if (context.Items.ContainsKey(variableName))
+            if (context.Items.ContainsKey(parentType))
             {
                 //downstream variable
-                ((ChatTagHelper)context.Items[variableName]).PinnedMessages = this;
+                ((ChatTagHelper)context.Items[parentType]).PinnedMessages = this;
             }
         }
 

@@ -45,12 +45,12 @@ namespace Kendo.Mvc.TagHelpers
         {
             // Attaches to the enclosing speech-to-text element, whose icon attribute, if set, wins
             // over this element.
-            var variableName = typeof(ChatSpeechToTextSettingsTagHelper);
+            var parentType = typeof(ChatSpeechToTextSettingsTagHelper);
 
-            if (context.Items.ContainsKey(variableName))
+            if (context.Items.ContainsKey(parentType))
             {
                 //downstream variable
-                ((ChatSpeechToTextSettingsTagHelper)context.Items[variableName]).IconSettings = this;
+                ((ChatSpeechToTextSettingsTagHelper)context.Items[parentType]).IconSettings = this;
             }
         }
 

@@ -36,11 +36,11 @@ namespace Kendo.Mvc.TagHelpers
         /// </summary>
         protected override void AddSelfToParent(TagHelperContext context)
         {
-            Type height = typeof(SankeyDataSettingsLinkTagHelper);
+            Type parentType = typeof(SankeyDataSettingsLinkTagHelper);
 
-            if (context.Items.ContainsKey(height))
+            if (context.Items.ContainsKey(parentType))
             {
-                (context.Items[height] as SankeyDataSettingsLinkTagHelper).Highlight = this;
+                (context.Items[parentType] as SankeyDataSettingsLinkTagHelper).Highlight = this;
             }
         }
 

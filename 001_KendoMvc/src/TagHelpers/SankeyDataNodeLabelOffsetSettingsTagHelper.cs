@@ -35,11 +35,11 @@ namespace Kendo.Mvc.TagHelpers
         /// </summary>
         protected override void AddSelfToParent(TagHelperContext context)
         {
-            Type height = typeof(SankeyDataNodeLabelSettingsTagHelper);
+            Type parentType = typeof(SankeyDataNodeLabelSettingsTagHelper);
 
-            if (context.Items.ContainsKey(height))
+            if (context.Items.ContainsKey(parentType))
             {
-                (context.Items[height] as SankeyDataNodeLabelSettingsTagHelper).Offset = this;
+                (context.Items[parentType] as SankeyDataNodeLabelSettingsTagHelper).Offset = this;
             }
         }
 
