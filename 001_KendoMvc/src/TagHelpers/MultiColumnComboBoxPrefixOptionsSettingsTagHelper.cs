@@ -52,13 +52,13 @@ namespace Kendo.Mvc.TagHelpers
         /// <returns>A <see cref="Dictionary{TKey, TValue}"/> which represents the current object.</returns>
         public Dictionary<string, object> Serialize()
         {
-            var suffixOptions = this.SerializeSettings();
+            var prefixOptions = this.SerializeSettings();
 
             // Templates collected from child template tags are added to the dictionary already
             // built from the attributes.
-            SuffixPrefixTemplateSerializer.SerializeTemplateComponent(Templates, suffixOptions);
+            SuffixPrefixTemplateSerializer.SerializeTemplateComponent(Templates, prefixOptions);
 
-            return suffixOptions;
+            return prefixOptions;
         }
 
         //Properties
