@@ -61,7 +61,7 @@ namespace Kendo.Mvc.UI
 
             // A string is written only when HasValue() holds for it. Otherwise the key is left out
             // and the documented default applies.
-            if(((string)Text).HasValue()) 
+            if(Text.HasValue()) 
             {
                 obj["text"] = Text;
             }
@@ -75,27 +75,27 @@ namespace Kendo.Mvc.UI
                 obj["labelFormat"] = labelformat;
             }
 
-            if(((string)Font).HasValue()) 
+            if(Font.HasValue()) 
             {
                 obj["font"] = Font;
             }
 
-            if(((string)FontPlaceholder).HasValue()) 
+            if(FontPlaceholder.HasValue()) 
             {
                 obj["fontPlaceholder"] = FontPlaceholder;
             }
 
-            if(((string)Size).HasValue()) 
+            if(Size.HasValue()) 
             {
                 obj["size"] = Size;
             }
 
-            if(((string)SizePlaceholder).HasValue()) 
+            if(SizePlaceholder.HasValue()) 
             {
                 obj["sizePlaceholder"] = SizePlaceholder;
             }
 
-            if(((string)Color).HasValue()) 
+            if(Color.HasValue()) 
             {
                 obj["color"] = Color;
             }

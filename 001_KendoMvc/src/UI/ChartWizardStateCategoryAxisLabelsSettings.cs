@@ -34,17 +34,17 @@ namespace Kendo.Mvc.UI
         {
             var obj = new Dictionary<string, object>();
 
-            if(((string)Color).HasValue()) 
+            if(Color.HasValue()) 
             {
                 obj["color"] = Color;
             }
 
-            if(((string)Font).HasValue()) 
+            if(Font.HasValue()) 
             {
                 obj["font"] = Font;
             }
 
-            if(((string)Format).HasValue()) 
+            if(Format.HasValue()) 
             {
                 obj["format"] = Format;
             }

@@ -26,7 +26,7 @@ namespace Kendo.Mvc.UI
             // are applied after the id.
             html.Attribute("data-role", "dockmanager")
                 .Attribute("id", component.Id)
-.Attributes((IDictionary<string, object>)component.HtmlAttributes);
+.Attributes(component.HtmlAttributes);
             return html;
         }
 

@@ -23,7 +23,7 @@ namespace Kendo.Mvc.UI
 
             html.Attribute("data-role", "drawer")
                 .Attribute("id", component.Id)
-.Attributes((IDictionary<string, object>)component.HtmlAttributes);
+.Attributes(component.HtmlAttributes);
             // Content is applied to the root node after its attributes are set, filling the drawer
             // with its inner markup.
             component.Content.Apply(html);

@@ -24,7 +24,7 @@ namespace Kendo.Mvc.UI
 
             html.Attribute("data-role", "dropdownbutton")
                 .Attribute("id", component.Id)
-.Attributes((IDictionary<string, object>)component.HtmlAttributes);
+.Attributes(component.HtmlAttributes);
             // component.Text becomes a text node inside the button and serves as its visible
             // label.
             html.Children.Add(new TextNode(component.Text));

@@ -16,7 +16,7 @@ namespace Kendo.Mvc.UI
 
         public List<GridLayoutColumn> ColumnCollection { get; set; } = new List<GridLayoutColumn>();
 
-        public GridLayout(ViewContext viewContext, IJavaScriptInitializer initializer) : base(viewContext, initializer, (ViewDataDictionary)null)
+        public GridLayout(ViewContext viewContext, IJavaScriptInitializer initializer) : base(viewContext, initializer, null)
         {
             // The widget has no client-side component; the layout comes only from the rendered
             // markup and styles.

@@ -38,7 +38,7 @@ namespace Kendo.Mvc.UI
             // null.
             if (Name.HasValue())
             {
-                json["name"] = (String)Name;
+                json["name"] = Name;
             }
             if (Variant.HasValue)
             {

@@ -34,7 +34,7 @@ namespace Kendo.Mvc.UI
 
             if (this.DashType.HasValue)
             {
-                json["dashType"] = this.DashType.HasValue ? this.DashType.Value.Serialize() : (String)null;
+                json["dashType"] = this.DashType.HasValue ? this.DashType.Value.Serialize() : null;
             }
         }
     }

@@ -71,7 +71,7 @@ namespace Kendo.Mvc.UI
             // "source".
             if (ColorType.HasValue)
             {
-                json["colorType"] = ColorType.HasValue ? ColorType.Value.Serialize() : (String)null;
+                json["colorType"] = ColorType.HasValue ? ColorType.Value.Serialize() : null;
             }
         }
     }

@@ -75,7 +75,7 @@ namespace Kendo.Mvc.UI
             // Align is sent lowercase, for example NodesAlign.Stretch as "stretch".
             if (Align.HasValue)
             {
-                json["align"] = Align.HasValue ? Align.Value.Serialize() : (String)null;
+                json["align"] = Align.HasValue ? Align.Value.Serialize() : null;
             }
 
             if (Id != null)

@@ -31,7 +31,7 @@ namespace Kendo.Mvc.UI
             // itself.
             if (DashType.HasValue)
             {
-                result["dashType"] = ((ChartDashType?)DashType).Serialize();
+                result["dashType"] = DashType.Serialize();
             }
             // Visible = false is still written; only null is skipped.
             if(Visible.HasValue) {

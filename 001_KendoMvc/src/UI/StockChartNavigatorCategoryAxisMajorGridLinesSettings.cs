@@ -33,7 +33,7 @@ namespace Kendo.Mvc.UI
             // The dash type goes out through its Serialize extension, not as the raw enum value.
             if (DashType.HasValue)
             {
-                result["dashType"] = ((ChartDashType?)DashType).Serialize();
+                result["dashType"] = DashType.Serialize();
             }
             if(Visible.HasValue) {
                result["visible"] = Visible;

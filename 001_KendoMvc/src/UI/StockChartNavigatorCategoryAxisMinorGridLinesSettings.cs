@@ -34,7 +34,7 @@ namespace Kendo.Mvc.UI
             // itself.
             if (DashType.HasValue)
             {
-                result["dashType"] = ((ChartDashType?)DashType).Serialize();
+                result["dashType"] = DashType.Serialize();
             }
             if(Visible.HasValue) {
                result["visible"] = Visible;

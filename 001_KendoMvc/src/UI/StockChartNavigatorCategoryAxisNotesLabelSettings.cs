@@ -28,7 +28,7 @@ namespace Kendo.Mvc.UI
             }
             if (DashType.HasValue)
             {
-                result["dashType"] = ((ChartDashType?)DashType).Serialize();
+                result["dashType"] = DashType.Serialize();
             }
             if(Width.HasValue) {
                result["width"] = Width;
