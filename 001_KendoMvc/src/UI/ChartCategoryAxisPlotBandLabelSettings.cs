@@ -26,14 +26,12 @@ namespace Kendo.Mvc.UI
         {
             var result = new Dictionary<string, object>();
 
-            var align = Align;
-            if (align.HasValue())
+            if (Align.HasValue())
             {
                 result["align"] = Align;
             }
 
-            var background = Background;
-            if (background.HasValue())
+            if (Background.HasValue())
             {
                 result["background"] = Background;
             }
@@ -46,14 +44,12 @@ namespace Kendo.Mvc.UI
                 result["border"] = border;
             }
 
-            var color = Color;
-            if (color.HasValue())
+            if (Color.HasValue())
             {
                 result["color"] = Color;
             }
 
-            var font = Font;
-            if (font.HasValue())
+            if (Font.HasValue())
             {
                 result["font"] = Font;
             }
@@ -70,8 +66,7 @@ namespace Kendo.Mvc.UI
                 result["padding"] = padding;
             }
 
-            var position = Position;
-            if (position.HasValue())
+            if (Position.HasValue())
             {
                 result["position"] = Position;
             }
@@ -83,8 +78,7 @@ namespace Kendo.Mvc.UI
                 result["rotation"] = Rotation;
             }
 
-            var text = Text;
-            if (text.HasValue())
+            if (Text.HasValue())
             {
                 result["text"] = Text;
             }

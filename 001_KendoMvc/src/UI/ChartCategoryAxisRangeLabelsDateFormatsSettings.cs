@@ -25,32 +25,27 @@ namespace Kendo.Mvc.UI
         {
             var result = new Dictionary<string, object>();
 
-            var days = Days;
-            if (days.HasValue())
+            if (Days.HasValue())
             {
                 result["days"] = Days;
             }
 
-            var hours = Hours;
-            if (hours.HasValue())
+            if (Hours.HasValue())
             {
                 result["hours"] = Hours;
             }
 
-            var months = Months;
-            if (months.HasValue())
+            if (Months.HasValue())
             {
                 result["months"] = Months;
             }
 
-            var weeks = Weeks;
-            if (weeks.HasValue())
+            if (Weeks.HasValue())
             {
                 result["weeks"] = Weeks;
             }
 
-            var years = Years;
-            if (years.HasValue())
+            if (Years.HasValue())
             {
                 result["years"] = Years;
             }

@@ -25,8 +25,7 @@ namespace Kendo.Mvc.UI
         {
             var result = new Dictionary<string, object>();
 
-            var align = Align;
-            if (align.HasValue())
+            if (Align.HasValue())
             {
                 result["align"] = Align;
             }

@@ -26,8 +26,7 @@ namespace Kendo.Mvc.UI
         {
             var result = new Dictionary<string, object>();
 
-            var background = Background;
-            if (background.HasValue())
+            if (Background.HasValue())
             {
                 result["background"] = Background;
             }
@@ -38,14 +37,12 @@ namespace Kendo.Mvc.UI
                 result["border"] = border;
             }
 
-            var color = Color;
-            if (color.HasValue())
+            if (Color.HasValue())
             {
                 result["color"] = Color;
             }
 
-            var culture = Culture;
-            if (culture.HasValue())
+            if (Culture.HasValue())
             {
                 result["culture"] = Culture;
             }
@@ -56,14 +53,12 @@ namespace Kendo.Mvc.UI
                 result["dateFormats"] = dateFormats;
             }
 
-            var font = Font;
-            if (font.HasValue())
+            if (Font.HasValue())
             {
                 result["font"] = Font;
             }
 
-            var format = Format;
-            if (format.HasValue())
+            if (Format.HasValue())
             {
                 result["format"] = Format;
             }

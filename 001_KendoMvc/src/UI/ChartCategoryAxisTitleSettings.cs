@@ -26,8 +26,7 @@ namespace Kendo.Mvc.UI
         {
             var result = new Dictionary<string, object>();
 
-            var background = Background;
-            if (background.HasValue())
+            if (Background.HasValue())
             {
                 result["background"] = Background;
             }
@@ -40,14 +39,12 @@ namespace Kendo.Mvc.UI
                 result["border"] = border;
             }
 
-            var color = Color;
-            if (color.HasValue())
+            if (Color.HasValue())
             {
                 result["color"] = Color;
             }
 
-            var font = Font;
-            if (font.HasValue())
+            if (Font.HasValue())
             {
                 result["font"] = Font;
             }
@@ -70,8 +67,7 @@ namespace Kendo.Mvc.UI
                 result["rotation"] = Rotation;
             }
 
-            var text = Text;
-            if (text.HasValue())
+            if (Text.HasValue())
             {
                 result["text"] = Text;
             }

@@ -25,8 +25,7 @@ namespace Kendo.Mvc.UI
         {
             var result = new Dictionary<string, object>();
 
-            var color = Color;
-            if (color.HasValue())
+            if (Color.HasValue())
             {
                 result["color"] = Color;
             }

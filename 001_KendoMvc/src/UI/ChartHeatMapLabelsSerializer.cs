@@ -12,9 +12,7 @@ namespace Kendo.Mvc.UI
 
         public override IDictionary<string, object> Serialize()
         {
-            IDictionary<string, object> dictionary = base.Serialize();
-
-            return dictionary;
+            return base.Serialize();
         }
     }
 }

@@ -33,9 +33,7 @@ namespace Kendo.Mvc.UI
         /// </summary>
         protected virtual IHtmlNode CreateElement()
         {
-            IHtmlNode element = new HtmlElement("div");
-
-            return element;
+            return new HtmlElement("div");
         }
     }
 }

@@ -40,26 +40,21 @@ namespace Kendo.Mvc.UI
         protected virtual Dictionary<string, object> SerializeSettings()
         {
             var settings = new Dictionary<string, object>();
-            var shapeRole = Role;
 
             // HasValue comes from Kendo.Mvc.Extensions; the null-conditional call plus "== true"
             // also skips a null Role, so unset options are omitted rather than sent as null.
-            if (shapeRole?.HasValue() == true)
+            if (Role?.HasValue() == true)
             {
                 // Keys are camelCase to match the option names the browser-side widget reads.
                 settings["role"] = Role;
             }
 
-            var shapeAriaRoleDescription = AriaRoleDescription;
-
-            if (shapeAriaRoleDescription?.HasValue() == true)
+            if (AriaRoleDescription?.HasValue() == true)
             {
                 settings["ariaRoleDescription"] = AriaRoleDescription;
             }
 
-            var shapeAriaLabel = AriaLabel;
-
-            if (shapeAriaLabel?.HasValue() == true)
+            if (AriaLabel?.HasValue() == true)
             {
                 settings["ariaLabel"] = AriaLabel;
             }

@@ -142,9 +142,7 @@ namespace Kendo.Mvc.UI
         /// </summary>
         protected virtual Dictionary<string, object> SerializeSettings()
         {
-            var result = new Dictionary<string, object>();
-
-            return result;
+            return new Dictionary<string, object>();
         }
     }
 }

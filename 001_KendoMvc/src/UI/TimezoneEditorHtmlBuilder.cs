@@ -13,7 +13,6 @@ namespace Kendo.Mvc.UI
 
         public IHtmlNode Build()
         {
-            var validValue = Component.GetValue(Component.Value);
             // The div gets input-validation-error when the component reports itself invalid, so
             // the error style shows without a posted value.
             IHtmlNode html = new HtmlElement("div")
