@@ -61,18 +61,18 @@ namespace Kendo.Mvc.UI
         protected virtual System.Collections.Generic.Dictionary<string, object> SerializeSettings()
         {
             System.Collections.Generic.Dictionary<string, object> dictionary = new System.Collections.Generic.Dictionary<string, object>();
-            System.Collections.Generic.Dictionary<string, object> dictionary2 = Fill.Serialize();
+            System.Collections.Generic.Dictionary<string, object> fill = Fill.Serialize();
             // An empty fill map is dropped rather than sent as {}, so "fill" appears only when
             // Color or Opacity was set.
-            if (dictionary2.Any())
+            if (fill.Any())
             {
-                dictionary["fill"] = dictionary2;
+                dictionary["fill"] = fill;
             }
 
-            System.Collections.Generic.Dictionary<string, object> dictionary3 = Stroke.Serialize();
-            if (dictionary3.Any())
+            System.Collections.Generic.Dictionary<string, object> stroke = Stroke.Serialize();
+            if (stroke.Any())
             {
-                dictionary["stroke"] = dictionary3;
+                dictionary["stroke"] = stroke;
             }
 
             if (Radius.HasValue)

@@ -96,10 +96,10 @@ namespace Kendo.Mvc.UI
             }
             else
             {
-                IDictionary<string, object> json2 = IconSettings.ToJson();
-                if (json2.Any())
+                IDictionary<string, object> iconJson = IconSettings.ToJson();
+                if (iconJson.Any())
                 {
-                    json["icon"] = json2;
+                    json["icon"] = iconJson;
                 }
             }
 

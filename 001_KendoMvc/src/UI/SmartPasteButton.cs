@@ -133,11 +133,11 @@ namespace Kendo.Mvc.UI
             }
             else
             {
-                var iJsonObject = CancelIconSettings.ToJson();
+                var cancelIconJson = CancelIconSettings.ToJson();
 
-                if (iJsonObject.Any())
+                if (cancelIconJson.Any())
                 {
-                    settings["cancelIcon"] = iJsonObject;
+                    settings["cancelIcon"] = cancelIconJson;
                 }
             }
             // Same rule as the cancel icon: the Icon string wins over IconSettings.
@@ -147,11 +147,11 @@ namespace Kendo.Mvc.UI
             }
             else
             {
-                var iJsonObject = IconSettings.ToJson();
+                var iconJson = IconSettings.ToJson();
 
-                if (iJsonObject.Any())
+                if (iconJson.Any())
                 {
-                    settings["icon"] = iJsonObject;
+                    settings["icon"] = iconJson;
                 }
             }
             if (EndIcon.HasValue())
