@@ -23,20 +23,20 @@ namespace Kendo.Mvc.UI
         {
             var result = new Dictionary<string, object>();
 
-            var DateFormatsSettings = DateFormats.Serialize();
-            if (DateFormatsSettings.Any())
+            var dateFormatsSettings = DateFormats.Serialize();
+            if (dateFormatsSettings.Any())
             {
-                result["dateFormats"] = DateFormatsSettings;
+                result["dateFormats"] = dateFormatsSettings;
             }
-            var MarginSettings = Margin.Serialize();
-            if (MarginSettings.Any())
+            var marginSettings = Margin.Serialize();
+            if (marginSettings.Any())
             {
-                result["margin"] = MarginSettings;
+                result["margin"] = marginSettings;
             }
-            var PaddingSettings = Padding.Serialize();
-            if (PaddingSettings.Any())
+            var paddingSettings = Padding.Serialize();
+            if (paddingSettings.Any())
             {
-                result["padding"] = PaddingSettings;
+                result["padding"] = paddingSettings;
             }
 
             return result;

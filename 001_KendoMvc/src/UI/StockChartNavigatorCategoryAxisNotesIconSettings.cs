@@ -60,10 +60,10 @@ namespace Kendo.Mvc.UI
             }
             // Border always exists, so it is serialized and kept only when non-empty. An untouched
             // border adds no "border" key.
-            var BorderSettings = Border.Serialize();
-            if (BorderSettings.Any())
+            var borderSettings = Border.Serialize();
+            if (borderSettings.Any())
             {
-                result["border"] = BorderSettings;
+                result["border"] = borderSettings;
             }
             if(Size.HasValue) {
                result["size"] = Size;

@@ -68,10 +68,10 @@ namespace Kendo.Mvc.UI
                result["background"] = Background;
             }
             // The border is serialized and kept only when it has content.
-            var BorderSettings = Border.Serialize();
-            if (BorderSettings.Any())
+            var borderSettings = Border.Serialize();
+            if (borderSettings.Any())
             {
-                result["border"] = BorderSettings;
+                result["border"] = borderSettings;
             }
             if(Color.HasValue()) {
                result["color"] = Color;

@@ -31,20 +31,20 @@ namespace Kendo.Mvc.UI
             }
             // Each child is serialized and kept only when non-empty. Untouched children add no
             // key, and an unset instance serializes to an empty dictionary.
-            var IconSettings = Icon.Serialize();
-            if (IconSettings.Any())
+            var iconSettings = Icon.Serialize();
+            if (iconSettings.Any())
             {
-                result["icon"] = IconSettings;
+                result["icon"] = iconSettings;
             }
-            var LabelSettings = Label.Serialize();
-            if (LabelSettings.Any())
+            var labelSettings = Label.Serialize();
+            if (labelSettings.Any())
             {
-                result["label"] = LabelSettings;
+                result["label"] = labelSettings;
             }
-            var LineSettings = Line.Serialize();
-            if (LineSettings.Any())
+            var lineSettings = Line.Serialize();
+            if (lineSettings.Any())
             {
-                result["line"] = LineSettings;
+                result["line"] = lineSettings;
             }
 
             return result;

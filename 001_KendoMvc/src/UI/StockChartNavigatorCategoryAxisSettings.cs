@@ -27,40 +27,40 @@ namespace Kendo.Mvc.UI
         {
             var result = new Dictionary<string, object>();
 
-            var LabelsSettings = Labels.Serialize();
-            if (LabelsSettings.Any())
+            var labelsSettings = Labels.Serialize();
+            if (labelsSettings.Any())
             {
-                result["labels"] = LabelsSettings;
+                result["labels"] = labelsSettings;
             }
-            var LineSettings = Line.Serialize();
-            if (LineSettings.Any())
+            var lineSettings = Line.Serialize();
+            if (lineSettings.Any())
             {
-                result["line"] = LineSettings;
+                result["line"] = lineSettings;
             }
-            var MajorGridLinesSettings = MajorGridLines.Serialize();
-            if (MajorGridLinesSettings.Any())
+            var majorGridLinesSettings = MajorGridLines.Serialize();
+            if (majorGridLinesSettings.Any())
             {
-                result["majorGridLines"] = MajorGridLinesSettings;
+                result["majorGridLines"] = majorGridLinesSettings;
             }
-            var MajorTicksSettings = MajorTicks.Serialize();
-            if (MajorTicksSettings.Any())
+            var majorTicksSettings = MajorTicks.Serialize();
+            if (majorTicksSettings.Any())
             {
-                result["majorTicks"] = MajorTicksSettings;
+                result["majorTicks"] = majorTicksSettings;
             }
-            var MinorGridLinesSettings = MinorGridLines.Serialize();
-            if (MinorGridLinesSettings.Any())
+            var minorGridLinesSettings = MinorGridLines.Serialize();
+            if (minorGridLinesSettings.Any())
             {
-                result["minorGridLines"] = MinorGridLinesSettings;
+                result["minorGridLines"] = minorGridLinesSettings;
             }
-            var MinorTicksSettings = MinorTicks.Serialize();
-            if (MinorTicksSettings.Any())
+            var minorTicksSettings = MinorTicks.Serialize();
+            if (minorTicksSettings.Any())
             {
-                result["minorTicks"] = MinorTicksSettings;
+                result["minorTicks"] = minorTicksSettings;
             }
-            var NotesSettings = Notes.Serialize();
-            if (NotesSettings.Any())
+            var notesSettings = Notes.Serialize();
+            if (notesSettings.Any())
             {
-                result["notes"] = NotesSettings;
+                result["notes"] = notesSettings;
             }
 
             return result;
