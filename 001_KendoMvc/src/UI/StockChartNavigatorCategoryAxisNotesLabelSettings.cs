@@ -28,7 +28,7 @@ namespace Kendo.Mvc.UI
             }
             if (DashType.HasValue)
             {
-                result["dashType"] = ((ChartDashType?)DashType).Serialize();
+                result["dashType"] = DashType.Serialize();
             }
             if(Width.HasValue) {
                result["width"] = Width;
@@ -68,10 +68,10 @@ namespace Kendo.Mvc.UI
                result["background"] = Background;
             }
             // The border is serialized and kept only when it has content.
-            var BorderSettings = Border.Serialize();
-            if (BorderSettings.Any())
+            var borderSettings = Border.Serialize();
+            if (borderSettings.Any())
             {
-                result["border"] = BorderSettings;
+                result["border"] = borderSettings;
             }
             if(Color.HasValue()) {
                result["color"] = Color;
