@@ -1172,12 +1172,12 @@ namespace Kendo.Mvc.UI.Fluent
             IDictionary<object, object> items = HtmlHelper.ViewContext.HttpContext.Items;
             // The key is a plain string literal, not a shared constant. It must match the key
             // under which widgets queue themselves, or nothing is serialized.
-            if (items.ContainsKey("$KendoWidgetsKey$"))
+            if (items.ContainsKey(WidgetBase.WidgetsKey))
             {
                 // Read the licensing-script tracking flag before clearing it. It has to be read
                 // before the untrack call below, because that call changes the answer.
                 var needLicensingInitialization = ViewContext.IsHtmlHelperLicensingScriptRendered();
-                List<WidgetBase> widgets = (List<WidgetBase>)items["$KendoWidgetsKey$"];
+                List<WidgetBase> widgets = (List<WidgetBase>)items[WidgetBase.WidgetsKey];
 
                 WidgetBase currentItem = widgets.FirstOrDefault();
 
