@@ -117,10 +117,10 @@ namespace Kendo.Mvc.UI
             var resolvedIcon = this.ResolveOverride(icon, componentName);
             var resolvedValue = this.ParseIcon(resolvedIcon);
 
-            var fontIcon = resolvedValue as ISvgIcon;
-            if (fontIcon != null)
+            var svgIcon = resolvedValue as ISvgIcon;
+            if (svgIcon != null)
             {
-                return this.CreateSvgIcon(fontIcon, elementType, variant);
+                return this.CreateSvgIcon(svgIcon, elementType, variant);
             }
 
             if (resolvedValue is FontIcon)
@@ -242,8 +242,7 @@ namespace Kendo.Mvc.UI
 
             if (icon is FontIcon)
             {
-                var iconValue = (FontIcon)icon;
-                return iconValue;
+                return icon;
             }
 
             var svgIcon = icon as ISvgIcon;
@@ -260,14 +259,14 @@ namespace Kendo.Mvc.UI
                 var strippedIconValue = iconString.Replace("Telerik.SvgIcons.", string.Empty).Replace("Telerik.FontIcons.", string.Empty).ToLower();
                 var iconValue = strippedIconValue.KebabCaseToPascalCase();
 
-                FontIcon suppressOut;
+                FontIcon fontIcon;
                 // Case-insensitive. Enum.TryParse also accepts numeric strings and comma-separated
                 // names, so those count as matches as well.
-                if (Enum.TryParse(iconValue, true, out suppressOut))
+                if (Enum.TryParse(iconValue, true, out fontIcon))
                 {
                     if (!this.renderSvgIcons)
                     {
-                        return suppressOut;
+                        return fontIcon;
                     }
 
                     if (this.renderSvgIcons)
