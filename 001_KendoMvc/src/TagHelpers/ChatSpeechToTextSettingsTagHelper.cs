@@ -36,11 +36,11 @@ namespace Kendo.Mvc.TagHelpers
         {
             // Keyed by the chat tag helper type, which is where the chat element placed itself in
             // the context items.
-            var variableName = typeof(ChatTagHelper);
+            var parentType = typeof(ChatTagHelper);
 
-            if (context.Items.ContainsKey(variableName))
+            if (context.Items.ContainsKey(parentType))
             {
-                ((ChatTagHelper)context.Items[variableName]).SpeechToText = this;
+                ((ChatTagHelper)context.Items[parentType]).SpeechToText = this;
             }
         }
 
