@@ -28,8 +28,8 @@ namespace Kendo.Mvc.TagHelpers
         /// <inheritdoc />
         public override async Task ProcessAsync(TagHelperContext context, TagHelperOutput output)
         {
-            // This helper never registers itself in the context in Init, unlike its children,
-            // which look it up there by type to attach their settings.
+            // The base registers this helper in the context before its children run; they look
+            // it up there by type to attach their settings.
             await base.ProcessAsync(context, output);
         }
 

@@ -100,8 +100,6 @@ namespace Kendo.Mvc.UI
             if (HtmlAttributes.Any())
             {
                 var attributes = new Dictionary<string, object>();
-                // The AntiXss encoder is detected by its type name only, so no compile-time
-                // reference to it is needed.
                 var hasAntiXss = false; // ASP.NET Core has no replaceable AntiXss HttpEncoder
 
                 HtmlAttributes.Each((KeyValuePair<string, object> attr) =>
