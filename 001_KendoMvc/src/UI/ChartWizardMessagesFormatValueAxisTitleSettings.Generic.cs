@@ -65,37 +65,37 @@ namespace Kendo.Mvc.UI
 
             // Example: Text = "Heading" with Color left unset gives {"text": "Heading"}, and no
             // "color" key is written.
-            if(((string)Text).HasValue()) 
+            if(Text.HasValue()) 
             {
                 obj["text"] = Text;
             }
 
-            if(((string)Placeholder).HasValue()) 
+            if(Placeholder.HasValue()) 
             {
                 obj["placeholder"] = Placeholder;
             }
 
-            if(((string)Font).HasValue()) 
+            if(Font.HasValue()) 
             {
                 obj["font"] = Font;
             }
 
-            if(((string)FontPlaceholder).HasValue()) 
+            if(FontPlaceholder.HasValue()) 
             {
                 obj["fontPlaceholder"] = FontPlaceholder;
             }
 
-            if(((string)Size).HasValue()) 
+            if(Size.HasValue()) 
             {
                 obj["size"] = Size;
             }
 
-            if(((string)SizePlaceholder).HasValue()) 
+            if(SizePlaceholder.HasValue()) 
             {
                 obj["sizePlaceholder"] = SizePlaceholder;
             }
 
-            if(((string)Color).HasValue()) 
+            if(Color.HasValue()) 
             {
                 obj["color"] = Color;
             }

@@ -29,7 +29,7 @@ namespace Kendo.Mvc.UI
         {
             var obj = new Dictionary<string, object>();
 
-            if(((string)ExpandText).HasValue()) 
+            if(ExpandText.HasValue()) 
             {
                 obj["expandText"] = ExpandText;
             }

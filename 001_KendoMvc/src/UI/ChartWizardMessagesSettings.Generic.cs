@@ -60,22 +60,22 @@ namespace Kendo.Mvc.UI
 
             // The four export texts sit directly in this map rather than in a nested section. Each
             // is written only when HasValue() holds.
-            if(((string)Export).HasValue()) 
+            if(Export.HasValue()) 
             {
                 obj["export"] = Export;
             }
 
-            if(((string)ExportPDF).HasValue()) 
+            if(ExportPDF.HasValue()) 
             {
                 obj["exportPDF"] = ExportPDF;
             }
 
-            if(((string)ExportSVG).HasValue()) 
+            if(ExportSVG.HasValue()) 
             {
                 obj["exportSVG"] = ExportSVG;
             }
 
-            if(((string)ExportPNG).HasValue()) 
+            if(ExportPNG.HasValue()) 
             {
                 obj["exportPNG"] = ExportPNG;
             }

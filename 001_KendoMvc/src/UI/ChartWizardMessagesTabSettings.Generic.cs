@@ -46,12 +46,12 @@ namespace Kendo.Mvc.UI
                 obj["chart"] = this.Chart;
             }
 
-            if(((string)Data).HasValue()) 
+            if(Data.HasValue()) 
             {
                 obj["data"] = Data;
             }
 
-            if(((string)Format).HasValue()) 
+            if(Format.HasValue()) 
             {
                 obj["format"] = Format;
             }

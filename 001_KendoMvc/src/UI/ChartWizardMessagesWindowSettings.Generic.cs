@@ -29,7 +29,7 @@ namespace Kendo.Mvc.UI
         {
             var obj = new Dictionary<string, object>();
 
-            if(((string)Title).HasValue()) 
+            if(Title.HasValue()) 
             {
                 obj["title"] = Title;
             }

@@ -38,7 +38,7 @@ namespace Kendo.Mvc.UI
         {
             var obj = new Dictionary<string, object>();
 
-            if(((string)Background).HasValue()) 
+            if(Background.HasValue()) 
             {
                 obj["background"] = Background;
             }

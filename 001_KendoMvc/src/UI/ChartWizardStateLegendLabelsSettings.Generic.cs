@@ -28,12 +28,12 @@ namespace Kendo.Mvc.UI
         {
             var obj = new Dictionary<string, object>();
 
-            if(((string)Color).HasValue()) 
+            if(Color.HasValue()) 
             {
                 obj["color"] = Color;
             }
 
-            if(((string)Font).HasValue()) 
+            if(Font.HasValue()) 
             {
                 obj["font"] = Font;
             }

@@ -69,8 +69,8 @@ namespace Kendo.Mvc.UI
             {
                 obj["path"] = Path;
             }
-            System.Collections.Generic.Dictionary<string, object> serialized2 = Anchor.Serialize();
-            if (serialized2.Any()) { obj["anchor"] = serialized2; }
+            System.Collections.Generic.Dictionary<string, object> anchor = Anchor.Serialize();
+            if (anchor.Any()) { obj["anchor"] = anchor; }
             // Radius is written as a boxed double, not as a nullable.
             if (Radius.HasValue)
             {

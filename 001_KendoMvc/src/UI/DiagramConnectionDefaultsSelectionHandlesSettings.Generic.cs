@@ -45,8 +45,8 @@ namespace Kendo.Mvc.UI
             }
             // Stroke has no string shortcut here, so it is always the nested map and is omitted
             // when empty.
-            System.Collections.Generic.Dictionary<string, object> serialized2 = Stroke.Serialize();
-            if (serialized2.Any()) { obj["stroke"] = serialized2; }
+            System.Collections.Generic.Dictionary<string, object> stroke = Stroke.Serialize();
+            if (stroke.Any()) { obj["stroke"] = stroke; }
             // Width and Height are independent, so either may be written without the other.
             if (Width.HasValue)
             {
