@@ -4,44 +4,54 @@ using Kendo.Mvc.Extensions;
 namespace Kendo.Mvc.UI
 {
     /// <summary>
-    /// Builds the client "label" map. It is empty when neither content nor floating is set.
+    /// Specifies localized labels.
     /// </summary>
-    public class TextBoxLabelSettings<T>
+    public class TextBoxLabelSettings : JsonObject
     {
-        public string Content { get; set; }
-
-        public ClientHandlerDescriptor ContentHandler { get; set; }
-
-        public bool? Floating { get; set; }
-
-        public TextBox<T> TextBox { get; set; }
-
-        public Dictionary<string, object> Serialize()
+        /// <summary>
+        /// Creates an instance of the <see cref="TextBoxLabelSettings"/> class.
+        /// </summary>
+        public TextBoxLabelSettings()
         {
-            return SerializeSettings();
+            // ContentHandler starts non-null so Serialize can test it without a null check.
+            ContentHandler = new ClientHandlerDescriptor();
         }
 
-        protected virtual Dictionary<string, object> SerializeSettings()
-        {
-            var settings = new Dictionary<string, object>();
+        /// <summary>
+        /// Specifies the label text. The name of the input field will be used if not configured.
+        /// Applies to TextBox and TextArea components only.
+        /// </summary>
+        public string Content { get; set; }
 
-            // A handler beats plain Content. A null handler makes the == true test false, so
-            // Content is tried instead.
-            if (ContentHandler?.HasValue() == true)
+        /// <summary>
+        /// Specifies whether the label will float inside the TextBox.
+        /// </summary>
+        public bool? Floating { get; set; }
+
+        /// <summary>
+        /// Specifies the label text. The name of the input field will be used if not configured.
+        /// Applies to TextBox and TextArea components only.
+        /// </summary>
+        public ClientHandlerDescriptor ContentHandler { get; set; }
+
+        protected override void Serialize(IDictionary<string, object> json)
+        {
+            if (Content.HasValue())
             {
-                settings["content"] = ContentHandler;
-            }
-            else if (Content != null && Content.HasValue())
-            {
-                settings["content"] = Content;
+                json["content"] = Content;
             }
 
             if (Floating.HasValue)
             {
-                settings["floating"] = Floating;
+                json["floating"] = Floating;
             }
 
-            return settings;
+            // Runs after Content so a set handler overwrites the plain text under the same
+            // "content" key; the handler always wins when both are given.
+            if (ContentHandler.HasValue())
+            {
+                json["content"] = ContentHandler;
+            }
         }
     }
 }

@@ -1,93 +1,51 @@
+using System.IO;
+
 namespace Kendo.Mvc.UI.Fluent
 {
     /// <summary>
-    /// Defines the configuration API for the <see cref="NumericTextBoxLabelSettings"/> class.
+    /// Fluent builder that writes straight into the settings object it was given, so changes show
+    /// on that same instance; each setter returns this for chaining.
     /// </summary>
-    public class NumericTextBoxLabelSettingsBuilder<T> where T : struct
+    public class NumericTextBoxLabelSettingsBuilder
+        : IHideObjectMembers
     {
-        /// <summary>
-        /// Initializes a new instance of the <see cref="NumericTextBoxLabelSettingsBuilder<T>" /> class.
-        /// </summary>
-        /// <param name="container">The label settings.</param>
-        public NumericTextBoxLabelSettingsBuilder(NumericTextBoxLabelSettings<T> container)
+        private readonly NumericTextBoxLabelSettings container;
+
+        public NumericTextBoxLabelSettingsBuilder(NumericTextBoxLabelSettings settings)
         {
-            // The builder keeps no state of its own. Every call writes into the caller's label
-            // settings.
-            this.Container = container;
-        }
-        
-        protected NumericTextBoxLabelSettings<T> Container
-        {
-            get;
-            // The setter is private, so the container is fixed once the builder is constructed.
-            private set;
+            container = settings;
         }
 
-        /// <summary>
-        /// Sets the content of the label.
-        /// </summary>
-        /// <param name="value">The content</param>
-        public NumericTextBoxLabelSettingsBuilder<T> Content(string value)
+        public NumericTextBoxLabelSettingsBuilder Content(string value)
         {
-            // Content and ContentHandler exclude each other. Setting one clears the other, so only
-            // the last call takes effect.
-            this.Container.ContentHandler = null;
-            this.Container.Content = value;
+            container.Content = value;
+
+            return this;
+        }
+
+        public NumericTextBoxLabelSettingsBuilder ContentHandler(string handler)
+        {
+            // Only the handler name is stored here, so the client-side function is referenced by
+            // name rather than supplied as code.
+            container.ContentHandler = new ClientHandlerDescriptor { HandlerName = handler };
+
+            return this;
+        }
+
+        public NumericTextBoxLabelSettingsBuilder Floating(bool value)
+        {
+            container.Floating = value;
+
             return this;
         }
 
         /// <summary>
-        /// Sets the content handler of the label.
+        /// Explicit implementation lets the interface hide GetType while still returning the
+        /// runtime type.
         /// </summary>
-        /// <param name="handler">The handler to be sent the required values in a format based on the rendering type.</param>
-        public NumericTextBoxLabelSettingsBuilder<T> ContentHandler(string handler)
+        System.Type IHideObjectMembers.GetType()
         {
-            // Clears static content so only the named client handler remains.
-            this.Container.Content = null;
-            this.Container.ContentHandler = new ClientHandlerDescriptor
-            {
-                HandlerName = handler
-            };
-            return this;
-        }
-
-        /// <summary>
-        /// Sets the content handler of the label.
-        /// </summary>
-        /// <param name="handler">The handler to be sent the required values in a format based on the rendering type.</param>
-        public NumericTextBoxLabelSettingsBuilder<T> ContentHandler(System.Func<dynamic, object> handler)
-        {
-            // Same exclusion as above, with the server-side delegate kept as TemplateDelegate
-            // rather than a handler name.
-            this.Container.Content = null;
-            this.Container.ContentHandler = new ClientHandlerDescriptor
-            {
-                TemplateDelegate = handler
-            };
-            return this;
-        }
-
-        /// <summary>
-        /// Specify whether the Label should float above the NumericTextBox or be embeded in it.
-        /// </summary>
-        /// <param name="value">
-        /// When true, the component's label will float above the input element when the input is focused and when it has value.
-        /// When false, if the component has label it will always be displayed above the input element.
-        /// </param>
-        public NumericTextBoxLabelSettingsBuilder<T> Floating(bool value)
-        {
-            this.Container.Floating = value;
-            return this;
-        }
-
-        /// <summary>
-        /// Specify whether the Label should float above the NumericTextBox or be embeded in it.
-        /// </summary>
-        public NumericTextBoxLabelSettingsBuilder<T> Floating()
-        {
-            // Shorthand for Floating(true).
-            this.Container.Floating = true;
-            return this;
+            return GetType();
         }
     }
 }
