@@ -62,6 +62,10 @@ namespace Kendo.Mvc.UI
                json["scrollButtonsPosition"] = ScrollButtonsPosition.Serialize();
             }
 
+           if (Enabled.HasValue) {
+               json["enabled"] = Enabled;
+            }
+
             return json;
         }
     }
