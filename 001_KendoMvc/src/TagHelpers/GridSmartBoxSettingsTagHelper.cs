@@ -91,8 +91,8 @@ namespace Kendo.Mvc.TagHelpers
             {
                 var historySettings = History.Serialize();
                 // History settings are written only when Serialize yields entries and Enabled is
-                // unset or true; an explicit Enabled of false drops history even when other
-                // history options were set.
+                // unset or true; an explicit Enabled of false is sent as a bare false, even when
+                // other history options were set.
                 if (historySettings.Any() &&
                     (!History.Enabled.HasValue || History.Enabled.Value))
                 {
