@@ -110,20 +110,22 @@ namespace Tests
         }
 
         [Fact]
-        public async Task Chat_action_under_message_settings_keeps_its_icon_to_itself()
+        public async Task Chat_action_under_message_settings_keeps_its_icon_to_itself_and_switched_off_tags_send_nothing()
         {
             var tree = R(Widget(new ChatTagHelper(Generator), "chat"), "kendo-chat",
                 R(new ChatMessageSettingsTagHelper(), "author-message-settings",
                     R(new ChatMessageSettingsMessageActionsTagHelper(), "message-actions",
                         R(new ChatMessageSettingsMessageActionTagHelper { Name = "edit" }, "message-action",
                             R(new ChatMessageMessageActionIconSettingsTagHelper { Name = "pencil" }, "icon")))),
-                R(new ChatFileAttachmentSettingsTagHelper { Enabled = false }, "file-attachment"));
+                R(new ChatFileAttachmentSettingsTagHelper { Enabled = false }, "file-attachment"),
+                R(new ChatSpeechToTextSettingsTagHelper { Enabled = false, Lang = "en-US" }, "speech-to-text"));
 
             var html = await tree.Run();
 
             Assert.Contains("\"authorMessageSettings\":{\"messageActions\":[{\"icon\":{\"name\":\"pencil\"},\"name\":\"edit\"}]}", html);
             Assert.DoesNotContain("\"messageActions\":[{\"icon\":{\"name\":\"pencil\"},\"name\":\"edit\"}],", html);
             Assert.DoesNotContain("fileAttachment", html);
+            Assert.DoesNotContain("speechToText", html);
         }
 
         [Fact]

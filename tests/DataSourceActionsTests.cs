@@ -55,6 +55,16 @@ namespace Tests
         }
 
         [Fact]
+        public void Facture_number_longer_than_25_characters_fails_validation_with_its_message()
+        {
+            var facture = new KendoUIMVC5.Models.FactureViewModel { NouveauNumeroFacture = new string('7', 26) };
+            var results = new List<System.ComponentModel.DataAnnotations.ValidationResult>();
+
+            Assert.False(System.ComponentModel.DataAnnotations.Validator.TryValidateObject(facture, new System.ComponentModel.DataAnnotations.ValidationContext(facture), results, true));
+            Assert.Equal("Le champ NouveauNumeroFacture ne doit pas dépasser 25 caractères.", Assert.Single(results).ErrorMessage);
+        }
+
+        [Fact]
         public async Task LoadGrid_pages_sorts_and_filters_the_file()
         {
             var grid = await Post("/Grid/LoadGrid", ("page", "2"), ("pageSize", "2"), ("sort", "ID-desc"), ("filter", "CODE_FLUX~neq~'CHQ'"));

@@ -143,13 +143,13 @@ namespace Tests
         }
 
         [Fact]
-        public void Decorated_table_puts_the_detail_col_before_one_group_col_per_group_and_skips_hidden_columns()
+        public void Decorated_table_puts_one_group_col_per_group_before_the_detail_col_and_skips_hidden_columns()
         {
             var factory = new Kendo.Mvc.UI.Html.GridTableBuilderFactory();
             var cols = new[] { new Kendo.Mvc.UI.Html.GridColData { Width = "100px" }, new Kendo.Mvc.UI.Html.GridColData { Hidden = true }, new Kendo.Mvc.UI.Html.GridColData() };
 
             Assert.Equal("<table><colgroup><col style=\"width:100px\" /><col /></colgroup></table>", factory.CreateDecoratedTableBuilder(cols, new Kendo.Mvc.UI.Html.GridRenderingData()).CreateTable().ToString());
-            Assert.Equal("<table><colgroup><col class=\"k-hierarchy-col\" /><col class=\"k-group-col\" /><col class=\"k-group-col\" /><col style=\"width:100px\" /><col /></colgroup></table>",
+            Assert.Equal("<table><colgroup><col class=\"k-group-col\" /><col class=\"k-group-col\" /><col class=\"k-hierarchy-col\" /><col style=\"width:100px\" /><col /></colgroup></table>",
                 factory.CreateDecoratedTableBuilder(cols, new Kendo.Mvc.UI.Html.GridRenderingData { GroupMembers = new[] { "a", "b" }, HasDetailTemplate = true }).CreateTable().ToString());
         }
 

@@ -31,7 +31,7 @@ namespace KendoUIMVC5.Models
         /// Model validation rejects values longer than 25 characters; null or empty passes this
         /// check, so a new number is not required.
         /// </summary>
-        [StringLength(25, ErrorMessageResourceName = "LongueurMaximum")]
+        [StringLength(25, ErrorMessageResourceName = "LongueurMaximum", ErrorMessageResourceType = typeof(ValidationMessages))]
         [Display(Name = "NouveauNumeroFacture")]
         public string NouveauNumeroFacture { get; set; }
 

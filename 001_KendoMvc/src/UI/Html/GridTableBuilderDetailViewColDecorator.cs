@@ -23,8 +23,8 @@ namespace Kendo.Mvc.UI.Html
             {
                 IHtmlNode column = CreateCol();
 
-                // Inserted at index 0, so this col sits before any group or data cols already
-                // present.
+                // Inserted at index 0, so this col sits before the data cols; group cols are
+                // inserted after it runs and go before it.
                 colGroup.Children.Insert(0, column);
             }
         }

@@ -25,13 +25,14 @@ namespace Kendo.Mvc.UI.Html
         {
             IGridTableBuilder builder = this.CreateTableBuilder(colsData);
 
+            // Both decorators insert at index 0, so whichever runs later ends up leftmost in the
+            // colgroup: the group cols go before the hierarchy col, as group cells go before the
+            // hierarchy cell in a row.
+            builder.Decorators.Add(new GridTableBuilderDetailViewColDecorator(renderingData.HasDetailTemplate));
+
             // Adds one group col per grouped member. With no grouping the count is 0 and nothing
             // is added.
             builder.Decorators.Add(new GridTableBuilderGroupColDecorator(renderingData.GroupMembers.Count()));
-
-            // Both decorators insert at index 0, so whichever runs later ends up leftmost in the
-            // colgroup.
-            builder.Decorators.Add(new GridTableBuilderDetailViewColDecorator(renderingData.HasDetailTemplate));
 
             return builder;
         }
