@@ -87,6 +87,17 @@ public class FixedDocumentTests
     }
 
     [Fact]
+    public void FromJson_of_a_document_or_page_gives_back_the_same_json()
+    {
+        var whole = FixedDocument.Load(SamplePath());
+        var lazy = FixedDocument.Load(SamplePath(), true);
+
+        Assert.Equal(whole.ToJson(), FixedDocument.FromJson(whole.ToJson()).ToJson());
+        Assert.Equal(lazy.ToJson(), FixedDocument.FromJson(lazy.ToJson()).ToJson());
+        Assert.All(new[] { 1, 2 }, number => Assert.Equal(lazy.GetPage(number), FixedPage.FromJson(lazy.GetPage(number)).ToJson()));
+    }
+
+    [Fact]
     public void Font_weight_and_style_become_css()
     {
         var page = JObject.Parse(FixedDocument.Load(SamplePath()).ToJson())["pages"];

@@ -16,11 +16,13 @@ namespace Telerik.Web.PDF
         /// <summary>
         /// Gets or set the pages of PDF document.
         /// </summary>
+        [JsonProperty("pages")]
         private List<FixedPage> Pages { get; set; }
 
         /// <summary>
         /// Gets or set informations about the PDF document - author, title and description.
         /// </summary>
+        [JsonProperty("info")]
         private FixedDocumentInfo Info { get; set; }
 
         /// <summary>

@@ -11,16 +11,19 @@ namespace Telerik.Web.PDF
         /// <summary>
         /// Holds the geometries added to this instance.
         /// </summary>
+        [JsonProperty("geometries", ItemConverterType = typeof(GeometryConverter))]
         private List<GeometryBase> Geometries { get; set; }
 
         /// <summary>
         /// Gets or set the page height.
         /// </summary>
+        [JsonProperty("height")]
         protected double Height { get; set; }
 
         /// <summary>
         /// Gets or set the page width.
         /// </summary>
+        [JsonProperty("width")]
         protected double Width { get; set; }
 
         /// <summary>
